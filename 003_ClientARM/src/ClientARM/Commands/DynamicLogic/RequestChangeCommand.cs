@@ -1,0 +1,25 @@
+using ClientARM.Base;
+using ClientARM.Logics;
+using DALDATIX.Common.Cashe;
+using DALDATIX.Common.Interfaces;
+using DALDATIX.DataManager.Common.Interfaces.Builders;
+using DALDATIX.FormWorkerInterfaces.Enums;
+
+namespace ClientARM.Commands.DynamicLogic
+{
+    /// <summary>
+    /// Сообщение о внесении изменений для SFM
+    /// </summary>
+    internal class RequestChangeCommand : ChangeDocumentCommandBase
+    {
+        public RequestChangeCommand(IManagerBuilder dataManagerBuilder, DynamicFormLogic dynamicFormManager,IMainForm mainForm, DocumentCache documentCache)
+            : base(dataManagerBuilder, dynamicFormManager,mainForm, documentCache)
+        {
+        }
+
+        public override string Name
+        {
+            get { return Clicked.RequestChange.ToString(); }
+        }
+    }
+}

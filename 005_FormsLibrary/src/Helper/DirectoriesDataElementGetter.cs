@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using DALDATIX.DataManager.Common.Interfaces.Objects;
+
+namespace FormsLibrary.Helper
+{
+  /// <summary>
+  /// Returns the directory elements the form shows.
+  /// </summary>
+  public delegate List<IStaticDirectoryElementItem> DirectoriesDataElementGetter();
+}

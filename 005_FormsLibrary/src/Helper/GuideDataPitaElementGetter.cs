@@ -1,0 +1,9 @@
+using DALDATIX.DataManager.Common.DataObjects.StaticDirectories.StaticDirectories ;
+
+namespace FormsLibrary.Helper
+{
+    /// <summary>
+    /// Returns an untyped object, so the caller must cast it to the type it expects.
+    /// </summary>
+    public delegate object GuideDataPitaElementGetter();
+}

@@ -1,0 +1,25 @@
+using System;
+using FormsLibrary.Enums;
+using DALDATIX.DataManager.Common.Interfaces.Objects;
+
+namespace FormsLibrary.Helper
+{
+    /// <summary>
+    /// Result of the contact window: the button pressed, the organization and the contact chosen.
+    /// </summary>
+    public class SFMContactFormEventArgs : EventArgs
+    {
+        public SFMContactFormEventArgs(ResultClick resultClick, IOrganizationShotInfo selectSfm, IContactInfo selectContactSfm)
+        {
+            ResultClick = resultClick;
+            SelectSfm = selectSfm;
+            SelectContactSfm = selectContactSfm;
+        }
+
+        public ResultClick ResultClick { get; internal set; }
+
+        public IOrganizationShotInfo SelectSfm { get; internal set; }
+
+        public IContactInfo SelectContactSfm { get; internal set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace FormsLibrary.Helper
+{
+    /// <summary>
+    /// Raised when the SFM data form saves.
+    /// </summary>
+    public delegate void SFMDataFormSaveEventHandler(object sender, SFMDataFormSaveEventArgs args);
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Linq;
+using DALDATIX.Core.Common.BL.Models;
+using DALDATIX.Core.Common.DAL;
+using DALDATIX.Core.DAL.SLC;
+using DALDATIX.Core.Utils;
+
+namespace DALDATIX.Core.BL
+{
+	/// <summary>
+	/// Field XPaths start from a fixed version's fields and are swapped for the document's own
+	/// version's fields once that version is read.
+	/// </summary>
+	public class FM1AdditionalInfoResponseValidator: XmlStructureValidator
+	{
+		private Dictionary<string, string> _fileds;
+		private readonly IAdditionalInfoService _additionalInfoService;
+		private readonly Guid _lastVersion = Guid.Parse("DC782CFD-A9C0-4BCA-98F9-96702270A90A");
+
+		public FM1AdditionalInfoResponseValidator(IAdditionalInfoService additionalInfoService, IErrorHandlerService errorHandlerService, RuleService ruleService, IDirectoryService directoryService, ITimeService timeService) : base(errorHandlerService, ruleService, directoryService, timeService)
+		{
+			_additionalInfoService = additionalInfoService;
+			_fileds = ruleService.GetFields(_lastVersion).ToDictionary(f => f.ID, f => f.XPath);
+		}
+
+		protected override MessageVersion GetVersionFromXml(XDocument xml)
+		{
+			var id = xml.GetNodeValue<Guid?>(_fileds["Version"]);
+			if (id == null)
+				return null;
+			// The fields are reloaded here so that the ID lookup, which Validate runs first, uses
+			// the XPaths of the previous document's version; the instance holds per-document
+			// state.
+			if (id == null || id != _lastVersion)
+			{
+				_fileds = _ruleService.GetFields(id.Value).ToDictionary(f => f.ID, f => f.XPath);
+			}
+			var version = new MessageVersion { VersionGuid = id };
+			return version;
+		}
+
+		protected override MessageID GetMessageIDFromXml(XDocument xml)
+		{
+			var id = xml.GetNodeValue<string>(_fileds["ID"]);
+			if (string.IsNullOrEmpty(id))
+				return null;
+			return new MessageID(id);
+		}
+
+		protected override bool SignatureVerificationRequires()
+		{
+			return true;
+		}
+
+		protected override bool MessageExists(Guid documentID)
+		{
+			return _additionalInfoService.MessageExists(documentID);
+		}
+
+		/// <summary>
+		/// Only Guid ids are produced by this validator, so the long overload is never reached from
+		/// Validate.
+		/// </summary>
+		protected override bool MessageExists(long messageID)
+		{
+			throw new NotSupportedException();
+		}
+
+		protected override long GetAT(DirectoryDataCode dataCode, MessageVersion version)
+		{
+			throw new NotSupportedException();
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace DALDATIX.Core.BL.Models
+{
+	/// <summary>
+	/// Operations request message with typed details.
+	/// </summary>
+	public class OperationsRequestMessage : Message<OperationsRequestDetails>
+	{
+	}
+}

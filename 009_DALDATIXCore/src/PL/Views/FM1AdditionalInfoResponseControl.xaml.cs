@@ -1,0 +1,19 @@
+using System.Windows.Controls;
+using System.Windows;
+
+namespace DALDATIX.Core.PL.Views
+{
+	/// <summary>
+	/// Interaction logic for FM1AdditionalInfoResponseControl.xaml
+	/// </summary>
+	public partial class FM1AdditionalInfoResponseControl
+	{
+		/// <summary>
+		/// Code-behind only; all content is defined in the XAML.
+		/// </summary>
+		public FM1AdditionalInfoResponseControl()
+		{
+			InitializeComponent();
+		}
+	}
+}

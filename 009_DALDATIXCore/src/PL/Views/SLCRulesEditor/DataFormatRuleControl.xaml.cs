@@ -1,0 +1,14 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace DALDATIX.Core.PL.Views.SLCRulesEditor
+{
+    public partial class DataFormatRuleControl : RuleControl
+    {
+        public DataFormatRuleControl()
+        {
+            // Loads the markup, which binds to the rule Entity and its conditions.
+            this.InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using DALDATIX.DataManager.Common.Interfaces.Managers;
+using DALDATIX.DataManager.DBManager;
+using DALDATIX.DataManager.Managers.BaseManager;
+
+namespace DALDATIX.DataManager.Managers
+{
+    internal class SfmMessageLoggerManager : MessageLoggerManagerBase, ISfmMessageLoggerManager
+    {
+        public SfmMessageLoggerManager(DbConfigurationManager dbManager) : base(dbManager)
+        {
+        }
+
+        protected override string TableNameSpace
+        {
+            // The namespace picks the table group this logger writes to.
+            get { return "VELVAZO"; }
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using DALDATIX.DataManager.Common.Interfaces.Objects;
+
+namespace DALDATIX.DataManager.Common.Interfaces.Managers
+{
+    /// <summary>
+    /// Интерфейс доступа к данным для ОФМ
+    /// </summary>
+    public interface IOfmReportsManager : IReportsManager
+    {
+        /// <summary>
+        /// Загрузка из БД отчета
+        /// </summary>
+        /// <param name="report">Отчет</param>
+        void Load(IOfmReport report);
+    }
+}

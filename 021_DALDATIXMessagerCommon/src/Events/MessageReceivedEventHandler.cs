@@ -1,0 +1,4 @@
+namespace DALDATIX.Messager.Common.Events
+{
+    public delegate void MessageReceivedEventHandler(object sender, MessageReceivedEventArgs e);
+}

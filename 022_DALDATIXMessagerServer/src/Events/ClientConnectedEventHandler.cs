@@ -1,0 +1,4 @@
+namespace DALDATIX.Messager.Server.Events
+{
+    public delegate void ClientConnectedEventHandler(object sender, ClientConnectedEventArgs e);
+}
