@@ -1,0 +1,10 @@
+using Xunit;
+
+namespace Infra.Tests
+{
+    public class Smoke
+    {
+        [Fact]
+        public void Runs() { Assert.True(true); }
+    }
+}
