@@ -1,0 +1,9 @@
+namespace DALDATIX.DataManager.Common.Enums
+{
+    /// <summary>
+    /// Тип разрешения
+    /// </summary>
+    public enum PermissionType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DALDATIX.DataManager.Common.Interfaces.Managers
+{
+    /// <summary>
+    /// Журнал сообщений модуля ОФМ
+    /// </summary>
+    public interface IOfmMessageLoggerManager : IMessageLoggerManager
+    {
+    }
+}

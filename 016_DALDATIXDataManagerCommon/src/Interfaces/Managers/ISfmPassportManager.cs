@@ -1,0 +1,9 @@
+namespace DALDATIX.DataManager.Common.Interfaces.Managers
+{
+    /// <summary>
+    /// Паспорт в БД модуля СФМ
+    /// </summary>
+    public interface ISfmPassportManager : IPassportManager
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DALDATIX.DataManager.Common.Interfaces.Objects
+{
+    /// <summary>
+    /// Получатель письма
+    /// </summary>
+    public interface IMailReceiver
+    {
+    }
+}
