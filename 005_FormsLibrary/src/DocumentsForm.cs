@@ -9,6 +9,7 @@ using ObjectListViewComponent;
 using DALDATIX.Core.Common.BL.Models;
 using DALDATIX.Core.Common.DAL;
 using DALDATIX.DataManager.Common.Enums;
+using MessageType = DALDATIX.DataManager.Common.Enums.MessageType;
 using DALDATIX.DataManager.Common.Interfaces;
 using DALDATIX.DataManager.Common.Interfaces.Forms;
 using DALDATIX.DataManager.Common.Interfaces.Objects;

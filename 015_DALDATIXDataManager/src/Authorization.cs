@@ -46,7 +46,7 @@ namespace DALDATIX.DataManager
         {
             if (!OracleHelper.IsInstalled())
             {
-                throw new OracleServerNotFoundException("Oracle Client not installed", ExceptionType.DataManagerOracle, OracleServerNotFoundType.ClientNotInstalled);
+                throw new OracleServerNotFoundException("Oracle Client not installed", ExceptionType.DataManagerOracle, OracleServerNotFoundType.ClientOracleNotInstalled);
             }
 
             _dbConfigurationManager.Server = server;

@@ -17,6 +17,7 @@ using DALDATIX.FormWorkerInterfaces.Structs;
 using DALDATIX.DataManager.Common;
 using DALDATIX.DataManager.Common.Constants;
 using DALDATIX.DataManager.Common.Enums;
+using MessageType = DALDATIX.DataManager.Common.Enums.MessageType;
 using DALDATIX.DataManager.Common.Interfaces;
 using DALDATIX.RequestAdditionalInfo.Base;
 using DALDATIX.ResourceHandler;
@@ -261,7 +262,7 @@ namespace DALDATIX.RequestAdditionalInfo
             var validator = ServiceLocator.Get<FM1AdditionalInfoRequestValidator>();
             var lv = ServiceLocator.Get<XmlLogicalValidator>();
             XDocument xDoc = XDocument.Parse(xmlDoc.InnerXml);
-            VerificationResult verificationResult = validator.Validate(xDoc, MessageType.AdditionalInformationRequest, "", 0).VerificationResult;
+            VerificationResult verificationResult = validator.Validate(xDoc, MessageType.RequestAdditionalDocumentInfo, "", 0).VerificationResult;
             // Error code -355 is accepted like 0. The logical validator runs only when the first
             // validator passes.
             if (verificationResult == null || verificationResult.ErrorCode == 0 || verificationResult.ErrorCode == -355)

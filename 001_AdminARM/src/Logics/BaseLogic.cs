@@ -27,6 +27,7 @@ using DALDATIX.Core.SFMAdminARM.DAL;
 using DALDATIX.Core.SFMAdminARM.Helpers;
 using DALDATIX.DataManager;
 using DALDATIX.DataManager.Common.Enums;
+using MessageType = DALDATIX.DataManager.Common.Enums.MessageType;
 using DALDATIX.DataManager.Common.Exceptions;
 using DALDATIX.DataManager.Common.Exceptions.Enums;
 using DALDATIX.DataManager.Common.Interfaces.Objects;

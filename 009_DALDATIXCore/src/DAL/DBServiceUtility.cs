@@ -64,7 +64,7 @@ namespace DALDATIX.Core.DAL
 
                     // Any other entity error, or one without an Oracle cause, is reported as a
                     // logic error.
-                    throw new DataManagerException(ex, ExceptionType.LogicError);
+                    throw new DataManagerException(ex, ExceptionType.LogicalError);
                 }
                 catch (OracleException ex)
                 {
@@ -92,7 +92,7 @@ namespace DALDATIX.Core.DAL
                 {
                     context.UndoChanges();
                     log.Error("Ошибка при обращении к базе данных", ex);
-                    throw new DataManagerException(ex, ExceptionType.LogicError);
+                    throw new DataManagerException(ex, ExceptionType.LogicalError);
                 }
             }
         }

@@ -101,29 +101,29 @@ namespace DALDATIX.DataManager.DBManager
             {
                 // ArgumentException, as from a malformed connection string, is reported as a
                 // missing data source.
-                throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.NoDataSource);
+                throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.ServerNotRegistered);
             }
             catch (OracleException e)
             {
                 switch (e.Number)
                 {
                     case 12154:
-                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.NoDataSource);
+                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.ServerNotRegistered);
                     case 12541:
-                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.NoConnection);
+                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.PortClosed);
                     case 12545:
-                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.Service);
+                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.HostNotFound);
                     case 12170:
-                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.TimeOut);
+                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.TimeOutOcorupted);
                     case 12532:
-                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.ConnectionTimeOut);
+                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.BadConnection);
                     // 1017 is the Oracle invalid username/password error.
                     case 1017:
-                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.WrongLoginPass);
+                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.UnknownLogin);
                     // Codes not listed above keep the Oracle message and are reported as an
                     // unknown error.
                     default:
-                        throw new OracleServerNotFoundException(e.Message, e, ExceptionType.Oracle, OracleServerNotFoundType.UnknowError);
+                        throw new OracleServerNotFoundException(e.Message, e, ExceptionType.Oracle, OracleServerNotFoundType.Message);
                 }
             }
 

@@ -11,7 +11,7 @@ namespace DALDATIX.DataManager.DataObjects
         /// Only the name and status are required. The message type defaults to UNDEFINED, and both
         /// IDs start as null.
         /// </summary>
-        public DocumentTypeInfo(string oName, DocumentStatus status, MessageType messageType = MessageType.UNDEFINED)
+        public DocumentTypeInfo(string oName, DocumentStatus status, MessageType messageType = MessageType.Empty)
         {
             this.oName = oName;
             Status = status;

@@ -97,7 +97,7 @@ namespace DALDATIX.DataManager.Managers
                   }
                   catch (OracleException ex)
                   {
-                     throw new DataManagerException(ex, ExceptionType.DataBase, ex.Number);
+                     throw new DataManagerException(ex, ExceptionType.Database, ex.Number);
                   }
                   catch (Exception ex)
                   {
@@ -178,7 +178,7 @@ namespace DALDATIX.DataManager.Managers
                   }
                   catch (OracleException ex)
                   {
-                     throw new DataManagerException(ex, ExceptionType.DataBase, ex.Number);
+                     throw new DataManagerException(ex, ExceptionType.Database, ex.Number);
                   }
                   catch (Exception ex)
                   {

@@ -1,15 +1,9 @@
 using DALDATIX.DataManager.Common.Exceptions;
 using DALDATIX.DataManager.Common.Interfaces.Managers;
-using DALDATIX.DataManager.DAO;
-using DALDATIX.DataManager.DAO.Pagination;
-using DALDATIX.DataManager.DBCommand;
-using DALDATIX.DataManager.DBCommand.DS;
 using DALDATIX.DataManager.DBManager;
 
 namespace DALDATIX.DataManager.Managers
 {
-    using Common.Interfaces.Managers.Entities;
-    using DAO.Entities;
 
     internal class GARRONOManager : BaseManager.OrganizationManagerBase, IKFMManager
     {

@@ -6,7 +6,6 @@ using DALDATIX.DataManager.Common.Exceptions.Enums;
 using DALDATIX.DataManager.DataObjects;
 using DALDATIX.DataManager.Helper;
 using DALDATIX.DataManager.Managers.BaseManager;
-using DALDATIX.DataManager.Managers.BaseManager.Helper;
 using DALDATIX.DataManager.Common.Interfaces.Managers;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
 using DALDATIX.DataManager.Common.Enums;

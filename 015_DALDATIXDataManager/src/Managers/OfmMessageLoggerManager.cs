@@ -1,12 +1,9 @@
 using DALDATIX.DataManager.Common.Interfaces.Managers;
-using DALDATIX.DataManager.DAO;
 using DALDATIX.DataManager.DBManager;
 using DALDATIX.DataManager.Managers.BaseManager;
 
 namespace DALDATIX.DataManager.Managers
 {
-    using Common.Interfaces.Managers.Entities;
-    using DAO.Entities;
 
     internal class OfmMessageLoggerManager : MessageLoggerManagerBase, IOfmMessageLoggerManager
     {

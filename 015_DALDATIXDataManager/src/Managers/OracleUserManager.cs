@@ -80,7 +80,7 @@ namespace DALDATIX.DataManager.Managers
                 // The package signals failure through a nonzero result code, which is checked only
                 // after the reader is open; zero means success.
                 if (Convert.ToInt32(result.Value) != 0)
-                  throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DbEror, Convert.ToInt32(result.Value));
+                  throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DbError, Convert.ToInt32(result.Value));
 
                 while (dr.Read())
                 {

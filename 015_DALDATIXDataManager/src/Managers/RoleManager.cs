@@ -97,7 +97,7 @@ namespace DALDATIX.DataManager.Managers
                 // A nonzero code from the package becomes a DbEror DataManagerException carrying
                 // that code; the rows are read only when it is zero.
                 if (Convert.ToInt32(result.Value) != 0)
-                  throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DbEror, Convert.ToInt32(result.Value));
+                  throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DbError, Convert.ToInt32(result.Value));
 
                 while (dr.Read())
                 {
@@ -180,7 +180,7 @@ namespace DALDATIX.DataManager.Managers
               using (OracleDataReader dr = cmd.ExecuteReader())
               {
                 if (Convert.ToInt32(result.Value) != 0)
-                  throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DbEror, Convert.ToInt32(result.Value));
+                  throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DbError, Convert.ToInt32(result.Value));
 
                 while (dr.Read())
                 {
@@ -277,7 +277,7 @@ namespace DALDATIX.DataManager.Managers
               cmd.ExecuteNonQuery();
               // The code is read only after the call completes; zero means the role was added.
               if (Convert.ToInt32(result.Value) != 0)
-                throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DbEror, Convert.ToInt32(result.Value));
+                throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DbError, Convert.ToInt32(result.Value));
             }
             catch (OracleException ex)
             {
@@ -346,7 +346,7 @@ namespace DALDATIX.DataManager.Managers
             {
               cmd.ExecuteNonQuery();
               if (Convert.ToInt32(result.Value) != 0)
-                throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DbEror, Convert.ToInt32(result.Value));
+                throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DbError, Convert.ToInt32(result.Value));
             }
             catch (OracleException ex)
             {
@@ -412,7 +412,7 @@ namespace DALDATIX.DataManager.Managers
             {
               cmd.ExecuteNonQuery();
               if (Convert.ToInt32(result.Value) != 0)
-                throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DbEror, Convert.ToInt32(result.Value));
+                throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DbError, Convert.ToInt32(result.Value));
 
               // The cast assumes pRolesGroup holds a value castable to ModuleRole; if the cast
               // fails, the catch-all below reports it as UnknownPackageException.

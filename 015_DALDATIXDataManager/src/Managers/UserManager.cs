@@ -112,7 +112,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.DBError, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DbError, exception.Number);
                         }
                         catch (DataManagerException exception)
                         {
@@ -202,7 +202,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.DBError, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DbError, exception.Number);
                         }
                         catch (DataManagerException exception)
                         {
@@ -298,7 +298,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.DBError, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DbError, exception.Number);
                         }
                         catch (DataManagerException exception)
                         {
@@ -424,7 +424,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.DBError, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DbError, exception.Number);
                         }
                         catch (Exception exception)
                         {
@@ -480,7 +480,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.DBError, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DbError, exception.Number);
                         }
                         catch (Exception exception)
                         {
@@ -529,7 +529,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.DBError, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DbError, exception.Number);
                         }
                         catch (Exception exception)
                         {
@@ -655,7 +655,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.DBError, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DbError, exception.Number);
                         }
                         catch (Exception exception)
                         {
@@ -713,7 +713,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.DBError, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DbError, exception.Number);
                         }
                         catch (Exception exception)
                         {

@@ -11,7 +11,8 @@ namespace DALDATIX.DataManager.Common.Enums
         City = 3,
         Street = 4,
         House = 5,
-        Office = 6
+        Office = 6,
+        Country = 7
 
 
     }

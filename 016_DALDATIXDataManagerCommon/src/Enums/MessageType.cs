@@ -130,6 +130,36 @@ namespace DALDATIX.DataManager.Common.Enums
         /// </summary>
         ClientOperationsResponseReceipt = 25,
 
+        INBOX = 26,
+
+        BadMessage = 27,
+
+        FM1UR = 28,
+
+        GARRONO_init_create = 29,
+
+        GARRONO_monit_send = 30,
+
+        NewUpdateModules = 31,
+
+        NotApprovedRequestUpdateModulesCheckRequest = 32,
+
+        SendingRequestUpdateModulesCheckRequest = 33,
+
+        Ticket1eFM = 34,
+
+        Concurs = 35,
+
+        CounterReportRequest = 36,
+
+        Notice = 37,
+
+        OnLine = 38,
+
+        Protocol = 39,
+
+        Result = 40,
+
         /// <summary>
         /// Пустое сообщение
         /// </summary>

@@ -15,6 +15,8 @@ namespace DALDATIX.DataManager.Common.Enums
         TimeOutOcorupted = 4,
         BadConnection = 5,
         LoginFaild = 6,
-        Unknown = 7
+        Unknown = 7,
+        UnknownLogin = 8,
+        Message = 9
     }
 }

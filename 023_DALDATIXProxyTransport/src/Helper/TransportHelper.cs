@@ -98,7 +98,7 @@ namespace DALDATIX.ProxyTransport.Helper
         {
             // The out value is set to NotDefined first so it has a defined value when false is
             // returned.
-            type = MessageType.NotDefined;
+            type = MessageType.Empty;
 
             // The comparison is exact and case-sensitive, so "ack1" or "Doc" is not recognised.
             switch (messagetype)
@@ -107,19 +107,19 @@ namespace DALDATIX.ProxyTransport.Helper
                     type = MessageType.Document;
                     break;
                 case "Ack1":
-                    type = MessageType.Ack1;
+                    type = MessageType.Quittance1;
                     break;
                 case "Ack3":
-                    type = MessageType.Ack3;
+                    type = MessageType.Quittance3;
                     break;
                 case "Ack2":
-                    type = MessageType.Ack2;
+                    type = MessageType.Quittance2;
                     break;
                 case "DocInfo":
-                    type = MessageType.DocInfo;
+                    type = MessageType.RequestAdditionalDocumentInfo;
                     break;
                 case "UponDocInfo":
-                    type = MessageType.UponDocInfo;
+                    type = MessageType.UponRequestAdditionalDocumentInfo;
                     break;
                 case "UpdateInfo":
                     type = MessageType.UpdateInfo;
@@ -134,22 +134,22 @@ namespace DALDATIX.ProxyTransport.Helper
                     type = MessageType.Registration;
                     break;
                 case "Ack12":
-                    type = MessageType.Ack12;
+                    type = MessageType.RegistrationQuittanceDelivery;
                     break;
                 case "Ack13":
-                    type = MessageType.Ack13;
+                    type = MessageType.RegistrationQuittanceReject;
                     break;
                 case "Ack14":
-                    type = MessageType.Ack14;
+                    type = MessageType.RegistratuinQuittanceAccept;
                     break;
                 case "Ack16":
-                    type = MessageType.Ack16;
+                    type = MessageType.CheckReportDelivery;
                     break;
                 case "CheckReport":
                     type = MessageType.CheckReport;
                     break;
                 case "Ack23":
-                    type = MessageType.Ack23;
+                    type = MessageType.ClientOperationsRequestReceipt;
                     break;
                 case "ClientOperationsResponse":
                     type = MessageType.ClientOperationsResponse;

@@ -50,7 +50,7 @@ namespace DALDATIX.RegistrationFormWorker.FormBuilder
                     {
                         switch (ex.ExceptionType)
                         {
-                            case DALDATIX.DataManager.Common.Exceptions.Enums.ExceptionType.DataBaseError:
+                            case DALDATIX.DataManager.Common.Exceptions.Enums.ExceptionType.DatabaseError:
                                 IError ErrInfo = ManagerBuilder.ErrorManager.GetError(ex.ErrorCode);
                                 MessageBox.Show(ErrInfo.Description, GetMessage("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 break;

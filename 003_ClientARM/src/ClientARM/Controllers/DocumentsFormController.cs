@@ -32,6 +32,7 @@ using DALDATIX.Core.SFMClientARM.DAL;
 using DALDATIX.Crypto;
 using DALDATIX.DataManager;
 using DALDATIX.DataManager.Common.Enums;
+using MessageType = DALDATIX.DataManager.Common.Enums.MessageType;
 using DALDATIX.DataManager.Common.Exceptions;
 using DALDATIX.DataManager.Common.Interfaces.Builders;
 using DALDATIX.DataManager.Common.Interfaces.Forms;

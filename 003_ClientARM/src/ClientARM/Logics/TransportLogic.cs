@@ -16,6 +16,7 @@ using DALDATIX.Core.SFMClientARM;
 using DALDATIX.Core.SFMClientARM.BL;
 using DALDATIX.DataManager.Common;
 using DALDATIX.DataManager.Common.Enums;
+using MessageType = DALDATIX.DataManager.Common.Enums.MessageType;
 using DALDATIX.DataManager.Common.Exceptions;
 using DALDATIX.DataManager.Common.Exceptions.Enums;
 using DALDATIX.DataManager.Common.Interfaces.Builders;
@@ -88,10 +89,10 @@ namespace ClientARM.Logics
             {
                 return new List<MessageType>
                     {
-                        MessageType.Ticket1,
-                        MessageType.Ticket3,
-                        MessageType.Ticket2,
-                        MessageType.AdditionalInformationRequest
+                        MessageType.Quittance1,
+                        MessageType.Quittance3,
+                        MessageType.Quittance2,
+                        MessageType.RequestAdditionalDocumentInfo
                     };
             }
         }
@@ -223,7 +224,7 @@ namespace ClientARM.Logics
                 var message = new TransportMessage
                 {
                     Message = ticket.Body,
-                    MessageType = MessageType.Ticket1,
+                    MessageType = MessageType.Quittance1,
                     MessageID = ticket.Header.ID,
                     Receiver = ticket.Header.Receiver,
                     FileName = string.Format("Ack1.{0}.xml", Guid.NewGuid().ToString("D").ToUpper()),
@@ -599,7 +600,7 @@ namespace ClientARM.Logics
         private TransportMessage FillTransportMessage(IDocument document)
         {
             // по умолчанию файл имеет вид {транспортное имя сообщения}.{Внешний номер документа}.xml - ЭТО ТАК ЗАДУМАНО
-            var messageType = MessageType.Unknown;
+            var messageType = MessageType.Empty;
             // {0} is left as a placeholder for the type prefix, which the switch below fills in.
             // Example: ExternalID 77 gives {0}.77.xml, and for a Document this becomes doc.77.xml.
             var fileName = "{0}." + document.Header.ExternalID + ".xml";
@@ -629,37 +630,37 @@ namespace ClientARM.Logics
                     fileName = string.Format(fileName, "doc");
                     messageType = MessageType.Document;
                     break;
-                case MessageType.Ticket1:
+                case MessageType.Quittance1:
                     fileName = string.Format(fileName, "Ack1");
-                    messageType = MessageType.Ticket1;
+                    messageType = MessageType.Quittance1;
                     break;
-                case MessageType.Ticket3:
-                    messageType = MessageType.Ticket3;
+                case MessageType.Quittance3:
+                    messageType = MessageType.Quittance3;
                     fileName = string.Format(fileName, "Ack3");
                     break;
-                case MessageType.Ticket2:
-                    messageType = MessageType.Ticket2;
+                case MessageType.Quittance2:
+                    messageType = MessageType.Quittance2;
                     fileName = string.Format(fileName, "Ack2");
                     break;
-                case MessageType.AdditionalInformationRequest:
-                    messageType = MessageType.AdditionalInformationRequest;
+                case MessageType.RequestAdditionalDocumentInfo:
+                    messageType = MessageType.RequestAdditionalDocumentInfo;
                     fileName = string.Format(fileName, "DocInfo");
                     break;
-                case MessageType.AdditionalInformationResponse:
-                    messageType = MessageType.AdditionalInformationResponse;
+                case MessageType.UponRequestAdditionalDocumentInfo:
+                    messageType = MessageType.UponRequestAdditionalDocumentInfo;
                     fileName = string.Format(fileName, "UponDocInfo");
                     break;
-                case MessageType.Ticket11:
-                    messageType = MessageType.Ticket11;
+                case MessageType.Registration:
+                    messageType = MessageType.Registration;
                     fileName = string.Format(fileName, "Registration");
                     break;
-                case MessageType.Ticket15:
-                    messageType = MessageType.Ticket15;
+                case MessageType.CheckReport:
+                    messageType = MessageType.CheckReport;
                     fileName = string.Format(fileName, "CheckReport");
                     break;
                 default:
                     fileName = string.Format(fileName, "UknownType");
-                    messageType = document.Header.MessageType != null ? (MessageType)document.Header.MessageType : MessageType.Unknown;
+                    messageType = document.Header.MessageType != null ? (MessageType)document.Header.MessageType : MessageType.Empty;
                     break;
             }
 
@@ -801,7 +802,7 @@ namespace ClientARM.Logics
             {
                 switch (args.Message.MessageType)
                 {
-                    case MessageType.AdditionalInformationRequest:
+                    case MessageType.RequestAdditionalDocumentInfo:
                         #region Получение доп. информации
                         try
                         {
@@ -825,12 +826,12 @@ namespace ClientARM.Logics
                         #endregion
                         break;
                     case MessageType.Document:
-                    case MessageType.Ticket1:
-                    case MessageType.Ticket2:
-                    case MessageType.Ticket3:
-                    case MessageType.Ticket12:
-                    case MessageType.Ticket13:
-                    case MessageType.Ticket14:
+                    case MessageType.Quittance1:
+                    case MessageType.Quittance2:
+                    case MessageType.Quittance3:
+                    case MessageType.RegistrationQuittanceDelivery:
+                    case MessageType.RegistrationQuittanceReject:
+                    case MessageType.RegistratuinQuittanceAccept:
                         #region Получение любого документа
                         IDocument document = null;
                         // The signed body is wrapped in a new document and saved. The Save result,
@@ -859,25 +860,25 @@ namespace ClientARM.Logics
                             {
                                 // Requests are handled by the outer case and never reach this
                                 // branch.
-                                case MessageType.AdditionalInformationRequest:
+                                case MessageType.RequestAdditionalDocumentInfo:
                                     addMessage = GetMessage("ReceiveRequestAddInfo") + args.Message.Sender;
                                     break;
-                                case MessageType.Ticket1:
+                                case MessageType.Quittance1:
                                     addMessage = GetMessage("ReceiveTicket") + " " + args.Message.Sender;
                                     break;
-                                case MessageType.Ticket2:
+                                case MessageType.Quittance2:
                                     addMessage = GetMessage("ReceiveTicket2") + " " + args.Message.Sender;
                                     break;
-                                case MessageType.Ticket3:
+                                case MessageType.Quittance3:
                                     addMessage = GetMessage("ReceiveTicket3") + " " + args.Message.Sender;
                                     break;
-                                case MessageType.Ticket12:
+                                case MessageType.RegistrationQuittanceDelivery:
                                     addMessage = GetMessage("ReceiveTicket12") + " " + args.Message.Sender;
                                     break;
-                                case MessageType.Ticket13:
+                                case MessageType.RegistrationQuittanceReject:
                                     addMessage = GetMessage("ReceiveTicket13") + " " + args.Message.Sender;
                                     break;
-                                case MessageType.Ticket14:
+                                case MessageType.RegistratuinQuittanceAccept:
                                     addMessage = GetMessage("ReceiveTicket14") + " " + args.Message.Sender;
                                     break;
                                 default:
@@ -913,7 +914,7 @@ namespace ClientARM.Logics
                             // A logic error means the content was rejected. The file goes to the
                             // error folder and the message counts as handled, so it is not
                             // delivered again. Other data errors leave it unreceived.
-                            if (ex.ExceptionType == ExceptionType.Logic)
+                            if (ex.ExceptionType == ExceptionType.LogicalError)
                             {
                                 //сохраняем в папку с ошибочными файлами
                                 SaveMessageToErrorFolder(args.Message.MessageBytes, args.Message.FileName, errorMessage,
@@ -1023,13 +1024,13 @@ namespace ClientARM.Logics
                     case MessageType.Document:
                         addMessage = GetMessage("DocumentSend") + " " + args.Message.Receiver;
                         break;
-                    case MessageType.AdditionalInformationResponse:
+                    case MessageType.UponRequestAdditionalDocumentInfo:
                         addMessage = GetMessage("ResponseAddInfoSend") + " " + args.Message.Receiver;
                         break;
-                    case MessageType.Ticket1:
+                    case MessageType.Quittance1:
                         addMessage = GetMessage("Ticket1Send") + " " + args.Message.Receiver;
                         break;
-                    case MessageType.Ticket11:
+                    case MessageType.Registration:
                         addMessage = GetMessage("RegistrationSend") + " " + args.Message.Receiver;
                         break;
                     default:

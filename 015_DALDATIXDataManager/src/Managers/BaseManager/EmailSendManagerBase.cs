@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.OleDb;
 using DALDATIX.DataManager.Common;
 using DALDATIX.DataManager.Common.Interfaces.Managers;
-using DALDATIX.DataManager.Common.Delegates;
 using DALDATIX.DataManager.Common.Exceptions;
 using DALDATIX.DataManager.Common.Exceptions.Enums;
 using DALDATIX.DataManager.Common.Interfaces.Objects;

@@ -106,7 +106,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                                 // as the error code.
                                 if (Convert.ToInt32(prmResult.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.DataBaseError, Convert.ToInt32(prmResult.Value));
+                                    throw new DataManagerException(null, ExceptionType.DatabaseError, Convert.ToInt32(prmResult.Value));
                                 }
 
                                 while (reader.Read())
@@ -263,7 +263,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                                 // contact is read.
                                 if (Convert.ToInt32(prmResult.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.DataBaseError, Convert.ToInt32(prmResult.Value));
+                                    throw new DataManagerException(null, ExceptionType.DatabaseError, Convert.ToInt32(prmResult.Value));
                                 }
 
                                 while (reader.Read())

@@ -130,7 +130,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                                 // rows are returned.
                                 if (Convert.ToInt32(prmResult.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.DataBaseError, Convert.ToInt32(prmResult.Value));
+                                    throw new DataManagerException(null, ExceptionType.DatabaseError, Convert.ToInt32(prmResult.Value));
                                 }
                                 while (reader.Read())
                                 {
@@ -217,7 +217,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                             {
                                 if (Convert.ToInt32(prmResult.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.DataBaseError, Convert.ToInt32(prmResult.Value));
+                                    throw new DataManagerException(null, ExceptionType.DatabaseError, Convert.ToInt32(prmResult.Value));
                                 }
                                 while (reader.Read())
                                 {

@@ -107,7 +107,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                   }
                   catch(OracleException ex)
                   {
-                     throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.DataBase, ex.Number);
+                     throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Database, ex.Number);
                   }
                   catch(DataManagerException dme)
                   {
@@ -199,7 +199,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                      }
                      catch(OracleException ex)
                      {
-                        throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.DataBase, ex.Number);
+                        throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Database, ex.Number);
                      }
                      catch(DataManagerException dme)
                      {
@@ -293,7 +293,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                   }
                   catch(OracleException ex)
                   {
-                     throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.DataBase, ex.Number);
+                     throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Database, ex.Number);
                   }
                   catch(DataManagerException dme)
                   {
