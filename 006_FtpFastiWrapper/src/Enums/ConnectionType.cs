@@ -18,6 +18,33 @@ namespace FtpFastiWrapper.Enums
         /// <summary>
         /// Отправка
         /// </summary>
-        Transfer
+        Transfer,
+
+        // Имена, под которыми транспорт запрашивает те же два режима (библиотека знает только прием и отправку)
+
+        /// <summary>
+        /// Отправка пакета документов
+        /// </summary>
+        Send = Transfer,
+
+        /// <summary>
+        /// Отправка документа при автоматической работе
+        /// </summary>
+        AutoCheck = Transfer,
+
+        /// <summary>
+        /// Отправка через центр управления
+        /// </summary>
+        CtrlCenter = Transfer,
+
+        /// <summary>
+        /// Проверка входящих
+        /// </summary>
+        Check = Receive,
+
+        /// <summary>
+        /// Получение архива с сервера
+        /// </summary>
+        Free = Receive
     }
 }

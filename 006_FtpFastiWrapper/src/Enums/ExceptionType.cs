@@ -18,6 +18,20 @@ namespace FtpFastiWrapper.Enums
         /// <summary>
         /// Функция не найдена
         /// </summary>
-        FuncNotFound
+        FuncNotFound,
+
+        /// <summary>
+        /// Неизвестная ошибка
+        /// </summary>
+        Unknow,
+
+        // Имена, под которыми транспорт читает те же ошибки
+
+        DllNotFound = LibNotFound,
+        LibraryNotFound = LibNotFound,
+        LibraryNotInit = LibNotLoaded,
+        LibraryNotLoad = LibNotLoaded,
+        MethodNotFound = FuncNotFound,
+        LibraryFunctionNotLoad = FuncNotFound
     }
 }
