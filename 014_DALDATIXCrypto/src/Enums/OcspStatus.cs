@@ -1,0 +1,14 @@
+namespace DALDATIX.Crypto.Enums
+{
+    /// <summary>
+    /// Статус сертификата по ответу OCSP сервера.
+    /// </summary>
+    public enum OcspStatus
+    {
+        Unknown,
+        NotRevoked,
+        Revoked,
+        CertificateHold,
+        CertificateRevoked
+    }
+}
