@@ -266,7 +266,7 @@ namespace AdminARM.Logics {
             switch (args.Message.MessagerType) {
                 // A payload that is not a string sequence is ignored, and no reports list is
                 // shown.
-                case MessagerType.NewReports:
+                case MessagerType.RequestAllForms:
                     try {
                         var clientFormsName = (IEnumerable<string>) args.Message.MessageContent;
                         var currentReportsData = new List<ShowClientFormsFormData>();
@@ -279,7 +279,7 @@ namespace AdminARM.Logics {
                     catch (InvalidCastException) {
                     }
                     break;
-                case MessagerType.SendCriticalMessageResult:
+                case MessagerType.CriticalMessage:
                     // The content is read as a bool; false means the client did not accept the
                     // critical message.
                     var result = (bool) args.Message.MessageContent;
@@ -287,7 +287,7 @@ namespace AdminARM.Logics {
                         MessageBox.Show(args.Message.Client.ModuleName + " " + Core.GetMessage("NotTakeCriticalMessage"), Core.GetMessage("Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                     break;
-                case MessagerType.UpdatesPath:
+                case MessagerType.RequestUpdateSettings:
                     var message =
                         string.Format(
                             Core.GetMessage("UpdatePath"),
@@ -295,7 +295,7 @@ namespace AdminARM.Logics {
                             string.IsNullOrEmpty(args.Message.MessageContent.ToString()) ? Core.GetMessage("Warning") : args.Message.MessageContent);
                     ShowBalloonWindow(message);
                     break;
-                case MessagerType.ErrorsDuringUpdate:
+                case MessagerType.UpdateException:
                     var errorsText =
                         string.Format(
                             Core.GetMessage("ErrorsDuringUpdate"),
@@ -305,7 +305,7 @@ namespace AdminARM.Logics {
                     var mainFormError = (MainForm) MainForm;
                     mainFormError.InvokeBalloonMessage(balloonMessageError);
                     break;
-                case MessagerType.WorkplaceUpdate:
+                case MessagerType.UpdateComplete:
                     string workplaceUpdateNotificationString;
                     // True means the client updated; false means no update was needed.
                     var updatedResult = (bool) args.Message.MessageContent;

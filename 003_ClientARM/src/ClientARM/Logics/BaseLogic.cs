@@ -159,7 +159,7 @@ namespace ClientARM.Logics
         {
             switch (args.Message.MessagerType)
             {
-                case MessagerType.CheckVersion:
+                case MessagerType.UpdateMessage:
                     ModuleUpdater upd = new ModuleUpdater(Core.Config.UpdatePath);
 
                     upd.ChangeMaxProgressValue += new UpdateProcessEventHandler(ModuleUpdaterChangeMaxProgressValue);
@@ -178,7 +178,7 @@ namespace ClientARM.Logics
                     thread.Start();
                     break;
 
-                case MessagerType.Bulloon:
+                case MessagerType.NormalMessage:
                     NormalMessageForm message = new NormalMessageForm(args.Message);
                     ((MainForm)MainForm).InvokeBalloonMessage(message);
                     break;
@@ -189,7 +189,7 @@ namespace ClientARM.Logics
                     ((MainForm)MainForm).InvokeBalloonMessage(criticalMessage);
                     break;
 
-                case MessagerType.GetForms:
+                case MessagerType.RequestAllForms:
                     if (MainForm == null)
                     {
                         break;
@@ -208,7 +208,7 @@ namespace ClientARM.Logics
                     MessagerClient.SendMessageToServer(m);
                     break;
 
-                case MessagerType.GetUpdatePath:
+                case MessagerType.RequestUpdateSettings:
                     if (MainForm == null)
                     {
                         break;
@@ -220,7 +220,7 @@ namespace ClientARM.Logics
                     MessagerClient.SendMessageToServer(mess);
                     break;
 
-                case MessagerType.SetUpdatePath:
+                case MessagerType.SetUpdateSettings:
                     Core.Config.UpdatePath = args.Message.MessageContent.ToString();
 
                     try
@@ -457,7 +457,7 @@ namespace ClientARM.Logics
             if (mf.Message != null)
             {
                 Message m = (Message)mf.Message.Clone();
-                m.MessagerType = MessagerType.OnLoadModules;
+                m.MessagerType = MessagerType.UpdateComplete;
                 mf.Message = null;
                 m.MessageContent = args.NeedRestart;
 
@@ -479,7 +479,7 @@ namespace ClientARM.Logics
             if (mf.Message != null)
             {
                 Message m = (Message)mf.Message.Clone();
-                m.MessagerType = MessagerType.ShitException;
+                m.MessagerType = MessagerType.UpdateException;
                 mf.Message = null;
                 m.MessageContent = args.Exception;
 
