@@ -41,8 +41,6 @@ using DALDATIX.ProxyTransport.Exceptions;
 using DALDATIX.ProxyTransport.Helper;
 using DALDATIX.ProxyTransport.Interfaces;
 using DALDATIX.ProxyTransport.Configuration;
-using DALDATIX.Updater.Decompress;
-using DALDATIX.Updater.Objects;
 using DALDATIX.Messager.Server;
 using DALDATIX.Updater;
 using DALDATIX.Messager.Server.Events;
@@ -51,7 +49,6 @@ using DALDATIX.FormManager.Exceptions;
 using DALDATIX.FormWorkerInterfaces.Helper;
 using DALDATIX.FormWorkerInterfaces.Helper.UpdateHelper;
 using DALDATIX.FormWorkerInterfaces.Interfaces;
-using UpdaterDecompress.Common.Exceptions;
 
 namespace AdminARM.Logics {
 

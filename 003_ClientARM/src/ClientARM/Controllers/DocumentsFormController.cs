@@ -50,7 +50,6 @@ using DALDATIX.Messager.Common;
 using DALDATIX.ProxyTransport;
 using DALDATIX.RegistryHelper;
 using DALDATIX.ResourceHandler;
-using DALDATIX.Updater.Transport;
 using DALDATIX.Common.Extension;
 using IDocument = DALDATIX.DataManager.Common.Interfaces.Objects.IDocument;
 using IDirectoryService = DALDATIX.Core.Common.DAL.IDirectoryService;

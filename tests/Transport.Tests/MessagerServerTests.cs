@@ -1,0 +1,46 @@
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using DALDATIX.Messager.Common;
+using DALDATIX.Messager.Common.Configuration;
+using DALDATIX.Messager.Common.Enums;
+using DALDATIX.Messager.Server;
+using Xunit;
+
+namespace Transport.Tests
+{
+    public class MessagerServerTests
+    {
+        private static void Send(NetworkStream stream, Message message)
+        {
+            var bytes = MessageBinarySerializer.Serialize(message);
+            stream.Write(bytes, 0, bytes.Length);
+        }
+
+        [Fact]
+        public void ServerRaisesMessageReceived()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+
+            var server = new MessagerServer(new ConnectionParameters("Admin", IPAddress.Loopback, port));
+            var received = new ManualResetEventSlim();
+            Message got = null;
+            server.MessageReceived += (s, e) => { got = e.Message; received.Set(); };
+            server.Start();
+            using (var client = new TcpClient("127.0.0.1", port))
+            {
+                var stream = client.GetStream();
+                var me = new ClientInfo("Client", IPAddress.Parse("127.0.0.1"));
+                Send(stream, new Message(me, MessagerType.ConnectionRequest, null));
+                Assert.Equal(MessagerType.ConnectionRequest, MessageBinarySerializer.Deserialize(stream).MessagerType);
+                Send(stream, new Message(me, MessagerType.NormalMessage, "привет"));
+                Assert.True(received.Wait(5000));
+            }
+            server.Close();
+            Assert.Equal("привет", got.MessageContent);
+        }
+    }
+}
