@@ -36,7 +36,38 @@ namespace DALDATIX.FormWorkerInterfaces.Enums
         SendToGarrono,
         Registration,
         RegistrationAccept,
-        RegistrationReject
+        RegistrationReject,
+        AddEditor,
+        Apply,
+        Close,
+        CreateCopyAndSend,
+        Error,
+        ErrorStatus,
+        GuideKatoList,
+        GuideList,
+        Next,
+        Ok,
+        Others,
+        PushDistUpdate,
+        RunScript,
+        SLK,
+        Save,
+        SaveAndSend,
+        SaveAs,
+        SaveEditedDoc,
+        SaveWithNew,
+        SaveWithoutNew,
+        Savecurrent,
+        SearchActionList,
+        SendComplete,
+        SetNextStage,
+        SetPreviousStage,
+        SfmDetail,
+        StageFirst,
+        TrainingDistUpdate,
+        built,
+        nextStage,
+        previousStage
     }
     /// <summary>
     /// RegistrationForm is set explicitly to 11. Members added before it must not shift its value.
@@ -53,7 +84,13 @@ namespace DALDATIX.FormWorkerInterfaces.Enums
         UpdateInfoForm,
         TicketForm,
         SfmUpdateForm,
-        RegistrationForm = 11
+        RegistrationForm = 11,
+        AdminAddDocuments,
+        Create,
+        FM1,
+        FM1UponRequestAnswer,
+        FM1UponRequestCorrection,
+        Information
 
     }
 }

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using DALDATIX.Core.Common.Interface;
 using DALDATIX.FormWorkerInterfaces.FormFmHelper.ParticipantInfo.AdditionalInfo;
 using DALDATIX.FormWorkerInterfaces.Helper.XmlHelper;
 

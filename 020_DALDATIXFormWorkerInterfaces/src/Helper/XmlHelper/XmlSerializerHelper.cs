@@ -249,7 +249,7 @@ namespace DALDATIX.FormWorkerInterfaces.Helper.XmlHelper
         /// <summary>
         /// Обертка. Для моментального чтения из типа <![CDATA[<xs:element name="INPUTDATA" type ="xs:string" />]]>
         /// </summary>
-        public static string ReadNodeAsString(XmlNode node, string nodename)
+        public static string ReadNodeAsString(this XmlNode node, string nodename)
         {
             var response = string.Empty;
             if (node != null)
@@ -266,7 +266,7 @@ namespace DALDATIX.FormWorkerInterfaces.Helper.XmlHelper
         /// <summary>
         /// Обертка. Для моментального чтения из типа <![CDATA[<xs:element name="INPUTDATA" type ="xs:string" />]]>
         /// </summary>
-        public static int? ReadNodeAsInt(XmlNode node, string nodename)
+        public static int? ReadNodeAsInt(this XmlNode node, string nodename)
         {
             if (node != null)
             {
@@ -282,7 +282,7 @@ namespace DALDATIX.FormWorkerInterfaces.Helper.XmlHelper
         /// <summary>
         /// Обертка. Для моментального чтения из типа <![CDATA[<xs:element name="INPUTDATA" type ="xs:string" />]]>
         /// </summary>
-        public static decimal? ReadNodeAsDecimal(XmlNode node, string nodename)
+        public static decimal? ReadNodeAsDecimal(this XmlNode node, string nodename)
         {
             if (node != null)
             {
@@ -337,7 +337,7 @@ namespace DALDATIX.FormWorkerInterfaces.Helper.XmlHelper
         /// Culture = neutral, PublicKeyToken = b77a5c561934e089" msdata:targetNamespace = "" />]]
         ///"/>
         /// </summary>
-        public static DateTime? ReadNodeAsDateTime(XmlNode node, string nodename, bool isShort = true)
+        public static DateTime? ReadNodeAsDateTime(this XmlNode node, string nodename, bool isShort = true)
         {
             if (node != null)
             {
