@@ -10,14 +10,14 @@ namespace DALDATIX.DataManager.Helper
         /// Any value that does not parse as an int, including null and DBNull, gives null instead
         /// of throwing.
         /// </summary>
-        internal static int? ToInt32(object value)
+        internal static int? ToInt32(this object value)
         {
             int result;
 
             return int.TryParse(Convert.ToString(value), out result) ? (int?)result : null;
         }
 
-        internal static long? ToInt64(object value)
+        internal static long? ToInt64(this object value)
         {
             long result;
 
@@ -27,7 +27,7 @@ namespace DALDATIX.DataManager.Helper
         /// <summary>
         /// DBNull gives null, and any conversion failure is swallowed and also returns null.
         /// </summary>
-        internal static DateTime? ToDateTime(object value)
+        internal static DateTime? ToDateTime(this object value)
         {
             try
             {
@@ -42,7 +42,7 @@ namespace DALDATIX.DataManager.Helper
         /// <summary>
         /// Only 1 is true; any other integer is false, and text that does not parse gives null.
         /// </summary>
-        internal static bool? ToBoolean(object value)
+        internal static bool? ToBoolean(this object value)
         {
             int result;
             return int.TryParse(Convert.ToString(value), out result) ? (result == 1) : (bool?) null;
@@ -52,7 +52,7 @@ namespace DALDATIX.DataManager.Helper
         /// Values above int.MaxValue set overflow and return null; the flag is only ever set, never
         /// reset, so one flag can gather the result for a whole row.
         /// </summary>
-        internal static int? ToInt32(OracleDataReader reader, int index, ref bool overflow)
+        internal static int? ToInt32(this OracleDataReader reader, int index, ref bool overflow)
         {
             if (reader.IsDBNull(index))
                 return null;
@@ -72,7 +72,7 @@ namespace DALDATIX.DataManager.Helper
             return d.ToInt32();
         }
 
-        internal static long? ToInt64(OracleDataReader reader, int index, ref bool overflow)
+        internal static long? ToInt64(this OracleDataReader reader, int index, ref bool overflow)
         {
             if (reader.IsDBNull(index))
                 return null;
@@ -91,7 +91,7 @@ namespace DALDATIX.DataManager.Helper
             return d.ToInt64();
         }
 
-        internal static decimal? ToDecimal(OracleDataReader reader, int index, ref bool overflow)
+        internal static decimal? ToDecimal(this OracleDataReader reader, int index, ref bool overflow)
         {
             if (reader.IsDBNull(index))
                 return null;
@@ -110,7 +110,7 @@ namespace DALDATIX.DataManager.Helper
             return d.Value;
         }
 
-        internal static decimal? ToDecimal(OracleDataReader reader, string paramname, ref bool overflow)
+        internal static decimal? ToDecimal(this OracleDataReader reader, string paramname, ref bool overflow)
         {
             int index = GetOrdinal(reader, paramname);
             return ToDecimal(reader, index, ref overflow);
@@ -119,7 +119,7 @@ namespace DALDATIX.DataManager.Helper
         /// <summary>
         /// Unlike ToInt32 this has no null check, and overflow returns -1 rather than null.
         /// </summary>
-        internal static int ToInt(OracleDataReader reader, int index, ref bool overflow)
+        internal static int ToInt(this OracleDataReader reader, int index, ref bool overflow)
         {
             var d = reader.GetOracleDecimal(index);
 
@@ -132,7 +132,7 @@ namespace DALDATIX.DataManager.Helper
             return d.ToInt32();
         }
 
-        internal static DateTime? ToDateTime(OracleDataReader reader, int index)
+        internal static DateTime? ToDateTime(this OracleDataReader reader, int index)
         {
             OracleDate dt = new OracleDate();
 
@@ -148,7 +148,7 @@ namespace DALDATIX.DataManager.Helper
         /// <summary>
         /// NULL gives an empty string, not null, so callers cannot tell NULL from ''.
         /// </summary>
-        internal static string ToString(OracleDataReader reader, int index)
+        internal static string ToString(this OracleDataReader reader, int index)
         {
             OracleString s = new OracleString();
 
@@ -164,7 +164,7 @@ namespace DALDATIX.DataManager.Helper
         /// <summary>
         /// Keeps the full decimal text, so a value too large for int still comes back, as a string.
         /// </summary>
-        internal static string ToIntAsString(OracleDataReader reader, int index)
+        internal static string ToIntAsString(this OracleDataReader reader, int index)
         {
             OracleDecimal d = new OracleDecimal();
 
@@ -180,7 +180,7 @@ namespace DALDATIX.DataManager.Helper
         /// <summary>
         /// NULL and text that is not a valid GUID both give Guid.Empty.
         /// </summary>
-        internal static Guid ToGuid(OracleDataReader reader, int index)
+        internal static Guid ToGuid(this OracleDataReader reader, int index)
         {
             OracleString s = new OracleString();
 

@@ -89,9 +89,9 @@ namespace DALDATIX.DataManager.Managers
                                     var documentInfo
                                         = new DocumentTypeInfo
                                         (
-                                            Value: reader["listname"].ToString (),
-                                            DocumentStatus: (DocumentStatus) Convert.ToInt32 (reader["listnum"]),
-                                            MessageType:MessageType.INBOX
+                                            oName: reader["listname"].ToString (),
+                                            status: (DocumentStatus) Convert.ToInt32 (reader["listnum"]),
+                                            messageType:MessageType.INBOX
                                         );
                                     documentTypesInfo.Add (documentInfo);
                                 }
@@ -2856,7 +2856,7 @@ namespace DALDATIX.DataManager.Managers
                                         // different case or trailing spaces, maps to Paper.
                                         term.Method = (string) reader["method"] == "Электронным способом"
                                                           ? ProvidingTermMethod.Electronically
-                                                          : ProvidingTermMethod.Paper;
+                                                          : ProvidingTermMethod.OnPaper;
                                         // Decimal.ToInt32 truncates toward zero, so a limit of
                                         // 10.9 becomes 10. Values beyond the Int32 range throw
                                         // OverflowException.

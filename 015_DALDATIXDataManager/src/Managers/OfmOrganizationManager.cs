@@ -227,13 +227,13 @@ namespace DALDATIX.DataManager.Managers
                         OracleParameter pCFMCODE = new OracleParameter("pCFMCODE", OracleDbType.Int32) { Direction = System.Data.ParameterDirection.Input, Value = (object)organizationInfo.SFMCode ?? DBNull.Value };
                         command.Parameters.Add(pCFMCODE);
 
-                        OracleParameter pMAINCODE = new OracleParameter("pMAINCODE", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = organizationInfo.MainCode ?? DBNull.Value };
+                        OracleParameter pMAINCODE = new OracleParameter("pMAINCODE", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = (object)organizationInfo.MainCode ?? DBNull.Value };
                         command.Parameters.Add(pMAINCODE);
 
-                        OracleParameter pTAXCODE = new OracleParameter("pTAXCODE", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = organizationInfo.TaxCode ?? DBNull.Value };
+                        OracleParameter pTAXCODE = new OracleParameter("pTAXCODE", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = (object)organizationInfo.TaxCode ?? DBNull.Value };
                         command.Parameters.Add(pTAXCODE);
 
-                        OracleParameter pOKPO = new OracleParameter("pOKPO", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = organizationInfo.OKPOCode ?? DBNull.Value };
+                        OracleParameter pOKPO = new OracleParameter("pOKPO", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = (object)organizationInfo.OKPOCode ?? DBNull.Value };
                         command.Parameters.Add(pOKPO);
 
                         OracleParameter pOKED = new OracleParameter("pOKED", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = organizationInfo.OKEDCode };
@@ -360,13 +360,13 @@ namespace DALDATIX.DataManager.Managers
                         OracleParameter pCFMCODE = new OracleParameter("pCFMCODE", OracleDbType.Int32) { Direction = System.Data.ParameterDirection.Input, Value = (object)organizationInfo.SFMCode ?? DBNull.Value };
                         command.Parameters.Add(pCFMCODE);
 
-                        OracleParameter pMAINCODE = new OracleParameter("pMAINCODE", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = organizationInfo.MainCode ?? DBNull.Value };
+                        OracleParameter pMAINCODE = new OracleParameter("pMAINCODE", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = (object)organizationInfo.MainCode ?? DBNull.Value };
                         command.Parameters.Add(pMAINCODE);
 
-                        OracleParameter pTAXCODE = new OracleParameter("pTAXCODE", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = organizationInfo.TaxCode ?? DBNull.Value };
+                        OracleParameter pTAXCODE = new OracleParameter("pTAXCODE", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = (object)organizationInfo.TaxCode ?? DBNull.Value };
                         command.Parameters.Add(pTAXCODE);
 
-                        OracleParameter pOKPO = new OracleParameter("pOKPO", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = organizationInfo.OKPOCode ?? DBNull.Value };
+                        OracleParameter pOKPO = new OracleParameter("pOKPO", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = (object)organizationInfo.OKPOCode ?? DBNull.Value };
                         command.Parameters.Add(pOKPO);
 
                         OracleParameter pOKED = new OracleParameter("pOKED", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = organizationInfo.OKEDCode };

@@ -41,7 +41,7 @@ namespace DALDATIX.DataManager.Managers
 			// Only confirmed documents that are past the SfmSend stage and have a posted date get
 			// the date prefix. For example, number 42 posted on a given day becomes "<that day as
 			// yyyyMMdd>-42"; any other document shows the bare number.
-			if (status == (int)DocumentStatus.Confirmed && stage != (int)DocumentStage.SfmSend && postedDate != null)
+			if (status == (int)DocumentStatus.Accepted && stage != (int)DocumentStage.SfmSend && postedDate != null)
 			{
 				docNumberStr = string.Format("{0}-{1}", postedDate.Value.ToString("yyyyMMdd"), documentNumber);
 			}

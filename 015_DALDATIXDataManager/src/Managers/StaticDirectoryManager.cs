@@ -289,7 +289,7 @@ namespace DALDATIX.DataManager.Managers
             // For DEPTYPE the first row is treated as a placeholder and dropped before the general
             // rule below runs. For example, IDs [0, 3] become [3], and the next step turns that
             // into [0, 3].
-            if (directoryType == StaticDirectoryType.DEPTYPE && items.Count > 0)
+            if (directoryType == StaticDirectoryType.DepartmentCodes && items.Count > 0)
                 items.RemoveAt(0); //Удаляем как-бы "пустое" значение
             // An empty list stays empty. Otherwise an item with ID 0 and empty names is put in
             // front unless the first item already has ID 0. For example, IDs [3, 5] become [0, 3,

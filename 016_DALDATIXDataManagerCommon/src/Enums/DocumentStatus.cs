@@ -33,6 +33,7 @@ namespace DALDATIX.DataManager.Common.Enums
         SentRequests = 11,
         ResponsesToTequests = 12,
         InformationMessages = 13,
+        AllNotDeleted = 14,
         AllUpdate = 15,
         LastUpdate = 16,
         UpdateInfo = 17,

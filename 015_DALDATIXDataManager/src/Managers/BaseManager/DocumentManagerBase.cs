@@ -75,7 +75,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
         {
             var pDate = Out("pDate", OracleDbType.Date);
             Call("RequestCounterLastDate(:pDate)", NonQuery, pDate);
-            return MyConvert(pDate.Value);
+            return ToDate(pDate.Value);
         }
 
         #endregion
@@ -435,7 +435,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
             return value == null || value == DBNull.Value ? null : value.ToString();
         }
 
-        private static DateTime? MyConvert(object value)
+        private static DateTime? ToDate(object value)
         {
             if (value is OracleDate)
             {
