@@ -567,7 +567,7 @@ namespace FormsLibrary
         /// </summary>
         public void SetPermissions(ModuleRole role, string moduleName)
         {
-            if ((role & ModuleRole.Write) == ModuleRole.None)
+            if ((role & ModuleRole.Write) == ModuleRole.Unknown)
             {
                 toolStripButtonGuidCodeAdd.Visible = false;
                 toolStripButtonGuidCodeEdit.Visible = false;

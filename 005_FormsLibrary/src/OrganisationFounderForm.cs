@@ -207,7 +207,7 @@ namespace FormsLibrary
             // type combo box.
             this.comboBoxType.DataSource=this.GuideDirectoryItemsGet(StaticDirectoryType.FounderType);
             this.comboBoxOrganisation.DataSource = this.GuideDirectoryItemsGet(StaticDirectoryType.Organisation);
-            this.comboBoxResident.DataSource = this.GuideDirectoryItemsGet(StaticDirectoryType.Resident);
+            this.comboBoxResident.DataSource = this.GuideDirectoryItemsGet(StaticDirectoryType.Residence);
 
         }
 

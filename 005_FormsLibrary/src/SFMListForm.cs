@@ -173,7 +173,7 @@ namespace FormsLibrary
                                 }
                                 break;
 
-                            case ContactType.Block:
+                            case ContactType.Closed:
                                 if (!info.Status)
                                 {
                                     list2.Add(info);
@@ -206,7 +206,7 @@ namespace FormsLibrary
                                 }
                                 break;
 
-                            case ContactType.Block:
+                            case ContactType.Closed:
                                 if (!info2.StatusActive)
                                 {
                                     list.Add(info2);
@@ -308,7 +308,7 @@ namespace FormsLibrary
                                 }
                                 break;
 
-                            case ContactType.Block:
+                            case ContactType.Closed:
                                 if (info.Enabled != null)
                                 {
                                     if (!info.Enabled.Value)
@@ -487,9 +487,9 @@ namespace FormsLibrary
             // The empty list is immediately replaced by the getter's result, which may be null. On
             // null the combo stays unbound and the name column shows empty text.
             _opfList = new List<IStaticDirectoryItem>();
-            _opfList = this.GuideDirectoryItemsGet(StaticDirectoryType.OPFCodes);
+            _opfList = this.GuideDirectoryItemsGet(StaticDirectoryType.OrganisationFormTypes);
             _sfmList = new List<IStaticDirectoryItem>();
-            _sfmList = this.GuideDirectoryItemsGet(StaticDirectoryType.SFMCodes);
+            _sfmList = this.GuideDirectoryItemsGet(StaticDirectoryType.SfmType);
             if (_opfList != null)
             {
                 // Assigning a DataSource selects the first item. Because the handlers are not yet

@@ -57,12 +57,12 @@ namespace FormsLibrary
                 ComboBoxTaskType.ValueMember = "Type";
                 ComboBoxTaskType.DisplayMember = "Description";
 
-                TextBoxBindingSourceType.DataSource = DirectoryDataGetter(StaticDirectoryType.TaskBindingSourceType);//типы источников данных
+                TextBoxBindingSourceType.DataSource = DirectoryDataGetter(StaticDirectoryType.BindingSourсeType);//типы источников данных
                 TextBoxBindingSourceType.ValueMember = "Name";
                 TextBoxBindingSourceType.DisplayMember = "Description";
 
 
-                List<IStaticDirectoryItem> list = DirectoryDataGetter(StaticDirectoryType.TaskIntervalType);//интервалы
+                List<IStaticDirectoryItem> list = DirectoryDataGetter(StaticDirectoryType.IntervalType);//интервалы
                 // Each interval combo gets its own list copy: combos bound to the same list
                 // instance share one position in the form's BindingContext, so choosing an
                 // interval in one would change the other two.

@@ -45,9 +45,9 @@ namespace FormsLibrary
             // order is the order shown to the user.
             List<TaskTypeHelper> sts = new List<TaskTypeHelper>()
                 {
-                    new TaskTypeHelper( GetItem( "Form.TaskListForm.TypeTaskListView.Item1") ,TaskStatus.AllTask) ,
+                    new TaskTypeHelper( GetItem( "Form.TaskListForm.TypeTaskListView.Item1") ,TaskStatus.All) ,
                     new TaskTypeHelper(GetItem("Form.TaskListForm.TypeTaskListView.Item2") ,TaskStatus.Enabled) ,
-                    new TaskTypeHelper(GetItem("Form.TaskListForm.TypeTaskListView.Item3"),TaskStatus.Disabled) ,
+                    new TaskTypeHelper(GetItem("Form.TaskListForm.TypeTaskListView.Item3"),TaskStatus.Blocked) ,
                     new TaskTypeHelper(GetItem("Form.TaskListForm.TypeTaskListView.Item4") ,TaskStatus.Log) ,
                 };
             TypeTaskListView.AddObjects(sts);

@@ -311,7 +311,7 @@ namespace FormsLibrary
             // The lookup lists are loaded on Load, not in the constructor, so GetDirectories
             // subscribers attached after construction are still called.
             FillStaticData(ComboBoxDocumentType, StaticDirectoryType.DocType);
-            FillStaticData(comboBoxDepartment, StaticDirectoryType.DepartmentsDirectory);
+            FillStaticData(comboBoxDepartment, StaticDirectoryType.DepartmentCodes);
         }
 
         private IEnumerable<IStaticDirectoryItem> GetDirectoryItems(StaticDirectoryType type)

@@ -403,7 +403,7 @@ namespace DALDATIX.Common
 		{
 			// Checks the Role property, not the role parameter. This only works because Run passes
 			// Role itself.
-			if (Role == ModuleRole.None)
+			if (Role == ModuleRole.Unknown)
 			{
 				MessageBox.Show(GetMessage("NoPermissionWithModule"), GetMessage("Error"), MessageBoxButtons.OK,
 								MessageBoxIcon.Error);

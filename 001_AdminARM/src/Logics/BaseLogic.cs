@@ -463,7 +463,7 @@ namespace AdminARM.Logics {
             form.OrganisationTypeFormItemGetter = () => {
                 List<IStaticDirectoryItem> items = null;
                 try {
-                    items = Builder.StaticDirectoryManager.Get(StaticDirectoryType.Opf, (int) Language.Values.Russian);
+                    items = Builder.StaticDirectoryManager.Get(StaticDirectoryType.OrganisationFormTypes, (int) Language.Values.Russian);
                 }
                 catch (AuthorizationException ex) {
                     MessageInformation.ShowAuthorizationException(ex);
@@ -824,7 +824,7 @@ namespace AdminARM.Logics {
             List<IRole> userRoles;
             try {
                 var user = shortUser;
-                userRoles = Builder.RoleManager.GetRoles(user, UserRoleStatus.Active);
+                userRoles = Builder.RoleManager.GetRoles(user, UserRoleStatus.Assigned);
             }
             catch (AuthorizationException ex) {
                 MessageInformation.ShowAuthorizationException(ex);
@@ -892,7 +892,7 @@ namespace AdminARM.Logics {
             var isSuccessfullUpdate = true;
             List<IRole> activeRoles;
             try {
-                activeRoles = Builder.RoleManager.GetRoles(args.SelectedUser, UserRoleStatus.Active);
+                activeRoles = Builder.RoleManager.GetRoles(args.SelectedUser, UserRoleStatus.Assigned);
             }
             catch (AuthorizationException ex) {
                 MessageInformation.ShowAuthorizationException(ex);
@@ -911,7 +911,7 @@ namespace AdminARM.Logics {
             }
             List<IRole> allRoles;
             try {
-                allRoles = Builder.RoleManager.GetRoles(args.SelectedUser, UserRoleStatus.All);
+                allRoles = Builder.RoleManager.GetRoles(args.SelectedUser, UserRoleStatus.Allowed);
             }
             catch (AuthorizationException ex) {
                 MessageInformation.ShowAuthorizationException(ex);
@@ -1370,7 +1370,7 @@ namespace AdminARM.Logics {
             document.Header.ID = args.Child.ChildId;
             IDocument docs;
             try {
-                docs = Builder.DocumentManager.TransformMessage(DocumentTransformType.Html, document.Header);
+                docs = Builder.DocumentManager.TransformMessage(DocumentTransformType.HTML, document.Header);
             }
             catch (AuthorizationException ex) {
                 MessageInformation.ShowAuthorizationException(ex);

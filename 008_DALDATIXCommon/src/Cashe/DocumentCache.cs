@@ -361,7 +361,7 @@ namespace DALDATIX.Common.Cashe
         /// </summary>
         IEnumerable<IDocumentInfo> GetCachedDocuments(DocumentStatus status)
         {
-            if (status == DocumentStatus.None || _allDocuments == null)
+            if (status == DocumentStatus.Unknown || _allDocuments == null)
                 return new List<IDocumentInfo>(0);
 
             if (_documentsCache.ContainsKey(status))

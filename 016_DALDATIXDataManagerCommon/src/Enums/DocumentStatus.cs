@@ -39,6 +39,8 @@ namespace DALDATIX.DataManager.Common.Enums
         UpdateInfo = 17,
         Update = 19,
         UpdateRequest = 20,
+        InWork = 21,
+        Incoming = 22,
 
         /// <summary>
         /// Equals Unknown (0), so a default status reads as NoSend as well.

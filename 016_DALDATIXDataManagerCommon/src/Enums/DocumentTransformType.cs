@@ -9,6 +9,11 @@ namespace DALDATIX.DataManager.Common.Enums
         OuterXML1,
         OuterXML2,
         HTML,
-        SignedXML
+        SignedXML,
+        Cancel,
+        PostSend,
+        PreSend,
+        XML2XHTML,
+        XsltString
     }
 }

@@ -185,6 +185,20 @@ namespace DALDATIX.DataManager.Common.Enums
         Analytic = 16,
         Manager = 32,
         ApplicationAdmin = 64,
-        SecurityAdmin = 128
+        SecurityAdmin = 128,
+        Administrator = 256,
+        AdministratorWithoutUserPermission = 512,
+        BiologicalReceiverInspector = 1024,
+        CanCreate = 2048,
+        CanSend = 4096,
+        FormFill = 8192,
+        OFMSupervisor = 16384,
+        ProductionAccounting = 32768,
+        Protocols = 65536,
+        SFMEditor = 131072,
+        SFMSuperVisor = 262144,
+        StageInit = 524288,
+        StagingExecutor = 1048576,
+        Write = 2097152
     }
 }

@@ -6,6 +6,7 @@ namespace DALDATIX.DataManager.Common.Enums
     public enum PitaDirectoryOrgStatus
     {
         Participial=2,
-        Involve=3
+        Involve=3,
+        PermanentOrTemporary=4
     }
 }

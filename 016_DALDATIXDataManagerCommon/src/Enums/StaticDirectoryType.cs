@@ -84,7 +84,13 @@ namespace DALDATIX.DataManager.Common.Enums
         EmailYesNo = 10107,
         DocumentType = 11009,
         DocumentTypeV2 = 10200,
-        OrganisationFormTypes = 31003
+        OrganisationFormTypes = 31003,
+        DocType = 10201,
+        FounderType = 10202,
+        MessageStates = 10203,
+        Messreason = 10204,
+        Organisation = 10205,
+        TerritorialCodesTreeRegion = 10206
         #endregion SFM specific
 
 

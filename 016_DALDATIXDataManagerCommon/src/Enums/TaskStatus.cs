@@ -8,6 +8,8 @@ namespace DALDATIX.DataManager.Common.Enums
         All = 0,
         WithOutError = 1, 
         WithError = 2,
-        Blocked = 3
+        Blocked = 3,
+        Enabled = 4,
+        Log = 5
     }
 }

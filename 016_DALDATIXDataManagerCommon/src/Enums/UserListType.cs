@@ -12,7 +12,8 @@ namespace DALDATIX.DataManager.Common.Enums
         //Активный
         Active = 1,
         //Все 
-        All = 2
+        All = 2,
+        GARRONO_EMPLOYEE = 3
     }
 
     /// <summary>

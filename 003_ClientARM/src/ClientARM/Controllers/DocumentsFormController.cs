@@ -171,7 +171,7 @@ namespace ClientARM.Controllers
                                            try
                                            {
                                                return _builder.StaticDirectoryManager.GetElementsByTypeAndStatus(
-                                                   StaticDirectoryType.Messreason, StaticDirectoryStatus.Actual);
+                                                   StaticDirectoryType.Messreason, StaticDirectoryStatus.Active);
                                            }
                                            catch (AuthorizationException authorizationException)
                                            {

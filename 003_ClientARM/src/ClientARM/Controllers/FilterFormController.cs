@@ -39,7 +39,7 @@ namespace ClientARM.Controllers
 
         public void Show(Form owner, DocumentStatus documentStatus)
         {
-            IDocumentFilterForm documentFilterForm = new DocumentFilterForm(ClientType.Client);
+            IDocumentFilterForm documentFilterForm = new DocumentFilterForm(ClientType.SFM);
 
             // The form edits the cache's own FilterOptions object. The status is overwritten
             // before display, so the dialog opens on the caller's status.
@@ -89,7 +89,7 @@ namespace ClientARM.Controllers
                 {
                     args.DocumentsForm.RefreshDocumentsType();
                     // For All, only the type list is refreshed and no filtered list is applied.
-                    if (args.FilterOptions.Status != DocumentStatus.All)
+                    if (args.FilterOptions.Status != DocumentStatus.Any)
                     {
                         var documentInfos = _documentCache.Get(args.FilterOptions.Status);
                         args.DocumentsForm.ApplyFilter(documentInfos);

@@ -386,7 +386,7 @@ namespace ClientARM.Logics
             // An existing FM1 document opens in the XAML edit view. Unlike the new-form overload,
             // no DocumentTypeCode or generated number is set here; the view model is filled only
             // from the stored message.
-            if (document.Header.MessageType == (int)MessageType.FM1)
+            if (document.Header.MessageType == (int)DALDATIX.Core.Common.BL.Models.MessageType.FM1)
             {
                 ViewBuilderService formBuilder = ServiceLocator.Instance.Get<ViewBuilderService>();
 
@@ -532,7 +532,7 @@ namespace ClientARM.Logics
                         try
                         {
                             baseDocument = this.builder.DocumentManager.TransformMessage(
-                                DocumentTransformType.Html,
+                                DocumentTransformType.HTML,
                                 originalDocumentHeader);
                         }
                         catch (AuthorizationException exception)
@@ -600,7 +600,7 @@ namespace ClientARM.Logics
             IDocument originalDocument = null;
             try
             {
-                originalDocument = this.builder.DocumentManager.TransformMessage(DocumentTransformType.Html, originalDocumentHeader);
+                originalDocument = this.builder.DocumentManager.TransformMessage(DocumentTransformType.HTML, originalDocumentHeader);
             }
             catch (AuthorizationException ex)
             {

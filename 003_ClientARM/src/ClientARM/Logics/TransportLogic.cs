@@ -17,6 +17,7 @@ using DALDATIX.Core.SFMClientARM.BL;
 using DALDATIX.DataManager.Common;
 using DALDATIX.DataManager.Common.Enums;
 using MessageType = DALDATIX.DataManager.Common.Enums.MessageType;
+using SignatureValidateStatus = DALDATIX.DataManager.Common.Enums.SignatureValidateStatus;
 using DALDATIX.DataManager.Common.Exceptions;
 using DALDATIX.DataManager.Common.Exceptions.Enums;
 using DALDATIX.DataManager.Common.Interfaces.Builders;
