@@ -83,29 +83,44 @@ namespace Ninject
         internal object Create(Type type, IParameter[] parameters)
         {
             var arguments = parameters.OfType<ConstructorArgument>().ToList();
-            foreach (var ctor in type.GetConstructors().OrderByDescending(c => c.GetParameters().Length))
+            var ctors = type.GetConstructors();
+            if (ctors.Length == 0)
+                throw new ActivationException("Error activating " + type + ": no public constructor.");
+            var best = ctors.GroupBy(c => Score(c, arguments)).OrderByDescending(g => g.Key).First().ToList();
+            if (best.Count > 1)
+                throw new ActivationException("Error activating " + type + ": several constructors have the same score.");
+            var context = new Context(this);
+            var values = best[0].GetParameters().Select(p =>
             {
-                var targets = ctor.GetParameters();
-                if (!targets.All(p => arguments.Any(a => a.Name == p.Name) || CanResolve(p.ParameterType) || p.HasDefaultValue))
-                    continue;
-                var context = new Context(this);
-                var values = targets.Select(p =>
-                {
-                    var argument = arguments.FirstOrDefault(a => a.Name == p.Name);
-                    if (argument != null)
-                        return argument.GetValue(context);
-                    return CanResolve(p.ParameterType) ? Get(p.ParameterType) : p.DefaultValue;
-                }).ToArray();
-                try
-                {
-                    return ctor.Invoke(values);
-                }
-                catch (TargetInvocationException e)
-                {
-                    throw e.InnerException;
-                }
+                var argument = arguments.FirstOrDefault(a => a.Name == p.Name);
+                if (argument != null)
+                    return argument.GetValue(context);
+                return p.HasDefaultValue && !CanResolve(p.ParameterType) ? p.DefaultValue : Get(p.ParameterType);
+            }).ToArray();
+            try
+            {
+                return best[0].Invoke(values);
             }
-            throw new ActivationException("Error activating " + type + ": no constructor can be filled.");
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>
+        /// A parameter filled by an argument, an explicit binding or its default value adds one; any other
+        /// parameter puts the constructor behind every constructor without such parameters.
+        /// </summary>
+        private int Score(ConstructorInfo ctor, List<ConstructorArgument> arguments)
+        {
+            var score = 1;
+            foreach (var p in ctor.GetParameters())
+            {
+                score++;
+                if (!arguments.Any(a => a.Name == p.Name) && BindingsOf(p.ParameterType).Length == 0 && !p.HasDefaultValue && score > 0)
+                    score += int.MinValue;
+            }
+            return score;
         }
 
         private bool CanResolve(Type service)
