@@ -154,6 +154,8 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper
 			XmlNode nodeRegistrationDataInfo = doc.SelectSingleNode("Root/RegistrationData");
 			if (nodeRegistrationDataInfo != null)
 				RegistrationData.ReadXml(nodeRegistrationDataInfo);
+
+			_documentUniqueIdentifier = XmlSerializerHelper.ReadNodeAsGuid(doc.DocumentElement, "DocumentUniqueIdentifier");
 		}
 		public void WriteXml(System.Xml.XmlWriter writer)
 		{
