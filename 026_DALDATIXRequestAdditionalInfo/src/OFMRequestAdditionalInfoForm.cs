@@ -15,14 +15,12 @@ using DALDATIX.FormWorkerInterfaces.Exceptions;
 using DALDATIX.FormWorkerInterfaces.Interfaces;
 using DALDATIX.FormWorkerInterfaces.Structs;
 using DALDATIX.DataManager.Common;
-using DALDATIX.DataManager.Common.Constants;
 using DALDATIX.DataManager.Common.Enums;
 using MessageType = DALDATIX.DataManager.Common.Enums.MessageType;
 using DALDATIX.DataManager.Common.Interfaces;
 using DALDATIX.RequestAdditionalInfo.Base;
 using DALDATIX.ResourceHandler;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
-using DALDATIX.DataManager.Common.Interfaces.MessageFields.Requests;
 
 namespace DALDATIX.RequestAdditionalInfo
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DALDATIX.DataManager.Common;
 using DALDATIX.DataManager.Common.Enums;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
-using DALDATIX.DataManager.Common.Objects.ReferenceItems;
 using DALDATIX.FormWorkerInterfaces;
 using DALDATIX.FormWorkerInterfaces.Enums;
 using DALDATIX.FormWorkerInterfaces.Exceptions;

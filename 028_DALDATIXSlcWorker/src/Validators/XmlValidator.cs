@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
-using DALDATIX.DataManager.Common.Types;
 using System.Xml.XPath;
 using System.Reflection;
 

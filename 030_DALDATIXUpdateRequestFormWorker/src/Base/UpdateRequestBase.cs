@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 using DALDATIX.DataManager.Common.Interfaces.Forms;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
-using DALDATIX.DataManager.Common.Struct;
 using DALDATIX.FormWorkerInterfaces.Exceptions;
 using DALDATIX.FormWorkerInterfaces.Helper;
 using DALDATIX.FormWorkerInterfaces.Interfaces;

@@ -38,7 +38,6 @@ using DALDATIX.DataManager.Common.Interfaces.Builders;
 using DALDATIX.DataManager.Common.Interfaces.Forms;
 using DALDATIX.DataManager.Common.Interfaces.Managers;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
-using DALDATIX.DataManager.Common.Request;
 using DALDATIX.FileWorker;
 using DALDATIX.FileWorker.Enums;
 using DALDATIX.FileWorker.Interfaces;
