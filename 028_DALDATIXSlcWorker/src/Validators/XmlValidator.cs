@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
+using DALDATIX.DataManager.Common.Types;
 using System.Xml.XPath;
 using System.Reflection;
 
