@@ -321,7 +321,7 @@ namespace DALDATIX.UponRequestAdditionalInfo
             // document is not editable. In those cases unsaved edits in the form are not written
             // first.
             ConfirmationSave();
-            InvokeFormFillComplete(Clicked.nextStage, _uponRequestdocument);
+            InvokeFormFillComplete(Clicked.StageNext, _uponRequestdocument);
         }
 
         private void StagePreviousBtn_Click(object sender, EventArgs e)
@@ -330,7 +330,7 @@ namespace DALDATIX.UponRequestAdditionalInfo
 
             // Stepping back a stage needs a stored document, as Send does.
             if (_uponRequestdocument != null && _uponRequestdocument.Header.ID != 0)
-                InvokeFormFillComplete(Clicked.previousStage, _uponRequestdocument);
+                InvokeFormFillComplete(Clicked.StagePrevious, _uponRequestdocument);
             else
             {
                 MessageBox.Show(GetMessageSfm("SaveDocumentAndRepeat"), GetGlobalMessage("Information"),

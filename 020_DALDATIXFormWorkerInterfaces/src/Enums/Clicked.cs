@@ -37,10 +37,8 @@ namespace DALDATIX.FormWorkerInterfaces.Enums
         Registration,
         RegistrationAccept,
         RegistrationReject,
-        AddEditor,
         Apply,
         Close,
-        CreateCopyAndSend,
         Error,
         ErrorStatus,
         GuideKatoList,
@@ -50,24 +48,18 @@ namespace DALDATIX.FormWorkerInterfaces.Enums
         Others,
         PushDistUpdate,
         RunScript,
-        SLK,
         Save,
         SaveAndSend,
         SaveAs,
-        SaveEditedDoc,
         SaveWithNew,
         SaveWithoutNew,
         Savecurrent,
         SearchActionList,
         SendComplete,
-        SetNextStage,
-        SetPreviousStage,
         SfmDetail,
         StageFirst,
         TrainingDistUpdate,
-        built,
-        nextStage,
-        previousStage
+        built
     }
     /// <summary>
     /// RegistrationForm is set explicitly to 11. Members added before it must not shift its value.

@@ -28,7 +28,7 @@ namespace ClientARM.Commands.DynamicLogic
 
 		public override string Name
 		{
-			get { return Clicked.AddEditor.ToString(); }
+			get { return Clicked.AddDocument.ToString(); }
 		}
 
 		public override List<string> Execute(object sender, IDocument document)

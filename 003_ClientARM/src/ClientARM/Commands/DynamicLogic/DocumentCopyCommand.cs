@@ -17,7 +17,7 @@ namespace ClientARM.Commands.DynamicLogic
 
         public override string Name
         {
-            get { return Clicked.CreateCopyAndSend.ToString(); }
+            get { return Clicked.DocumentCopy.ToString(); }
         }
 
         /// <summary>

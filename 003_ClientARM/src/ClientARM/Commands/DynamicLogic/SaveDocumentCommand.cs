@@ -29,7 +29,7 @@ namespace ClientARM.Commands.DynamicLogic
 
 		public override string Name
 		{
-			get { return Clicked.SaveEditedDoc.ToString(); }
+			get { return Clicked.SaveDocument.ToString(); }
 		}
 
 		public override List<string> Execute(object sender, IDocument document)

@@ -31,7 +31,7 @@ namespace ClientARM.Commands.DynamicLogic
 
         public override string Name
         {
-            get { return Clicked.SetNextStage.ToString(); }
+            get { return Clicked.StageNext.ToString(); }
         }
 
         public override List<string> Execute(object sender, IDocument document)

@@ -24,7 +24,7 @@ namespace ClientARM.Commands.DynamicLogic
 
         public override string Name
         {
-            get { return Clicked.SetPreviousStage.ToString(); }
+            get { return Clicked.StagePrevious.ToString(); }
         }
 
         /// <summary>

@@ -66,7 +66,7 @@ namespace ClientARM.Commands.DynamicLogic
 
 		public override string Name
 		{
-			get { return Clicked.SLK.ToString(); }
+			get { return Clicked.ValidateDocument.ToString(); }
 		}
 
 		public override List<string> Execute(object sender, IDocument document)
