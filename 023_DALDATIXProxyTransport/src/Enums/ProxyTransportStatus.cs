@@ -18,6 +18,18 @@ namespace DALDATIX.ProxyTransport.Enums
         /// Состояние ожидания (транспорт работает автоматически, интервал повторного опроса шлюза уже установлен и транспорт ожидает повторной выборки)
         ///</para>
         ///</summary>
-        Wait
+        Wait,
+        /// <summary>
+        /// Ошибка транспорта
+        /// </summary>
+        Error,
+        /// <summary>
+        /// Идёт ускоренная (booster) отправка или проверка
+        /// </summary>
+        Booster,
+        /// <summary>
+        /// Идёт проверка входящих
+        /// </summary>
+        CheckIncoming
     }
 }

@@ -28,6 +28,10 @@ namespace DALDATIX.ProxyTransport.Enums
         /// <summary>
         /// F2.Web, выбирается как транспортная библиотека
         /// </summary>
-        WebSfmFM2
+        WebSfmFM2,
+        /// <summary>
+        /// Транспорт не определён
+        /// </summary>
+        NN
     }
 }

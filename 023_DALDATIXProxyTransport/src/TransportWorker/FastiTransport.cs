@@ -10,8 +10,6 @@ using FtpFastiWrapper.Exceptions;
 using FtpFastiWrapper.Struct;
 using log4net;
 using DALDATIX.DataManager.Common.Enums;
-using DALDATIX.DataManager.Common.Interface;
-using DALDATIX.DataManager.Common.Object;
 using DALDATIX.ProxyTransport.Base;
 using DALDATIX.ProxyTransport.Configuration;
 using DALDATIX.ProxyTransport.Converters;
@@ -20,7 +18,6 @@ using DALDATIX.ProxyTransport.Events;
 using DALDATIX.ProxyTransport.Exceptions;
 using DALDATIX.ProxyTransport.Helper;
 using DALDATIX.ProxyTransport.Helper.XmlHelper;
-using DALDATIX.ProxyTransport.Interface;
 using Enums = DALDATIX.ProxyTransport.Enums;
 using MessageType = DALDATIX.DataManager.Common.Enums.MessageType;
 

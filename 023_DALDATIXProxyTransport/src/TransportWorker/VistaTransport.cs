@@ -675,11 +675,11 @@ namespace DALDATIX.ProxyTransport.TransportWorker
 
                                 // Both checks run independently, so a single document can raise
                                 // both counters.
-                                if (XmlHelper.XmlDataHelper.SuspiciousReason(xmlDocument.InnerXml))
+                                if (Helper.XmlHelper.XmlDataHelper.SuspiciousReason(xmlDocument.InnerXml))
                                 {
                                     reasonsCount[0]++;
                                 }
-                                if (XmlHelper.XmlDataHelper.StoppingReason(xmlDocument.InnerXml))
+                                if (Helper.XmlHelper.XmlDataHelper.StoppingReason(xmlDocument.InnerXml))
                                 {
                                     reasonsCount[1]++;
                                 }

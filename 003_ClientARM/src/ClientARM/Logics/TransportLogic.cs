@@ -289,9 +289,9 @@ namespace ClientARM.Logics
                 return;
             }
             //Прерываем http запрос, если включен режим Часового механизма + Проверка входящих по таймеру
-            if (_transport.IsCheckIncomingAuto && _transport.Status == ProxyTransportStatus.TransportWait)
+            if (_transport.IsCheckIncomingAuto && _transport.Status == ProxyTransportStatus.Wait)
             {
-                _transport.Status = ProxyTransportStatus.TransportLogicWork;
+                _transport.Status = ProxyTransportStatus.WorkLogic;
             }
             var listDocuments = new List<IDocument>();
             // If InitializeProcessUpdateForm was never assigned, _processUpdateForm stays null and
@@ -446,10 +446,10 @@ namespace ClientARM.Logics
                     UpdateDocumentsForms();
                     UpdateSFMRequestAdditionalInfoForms();
                 }
-                //Если список новых сообщений был обработан при включенной конвейрной обработке - меняем статус проверки на 2 - TransportWait
-                if (_transport.IsCheckIncomingAuto && _transport.Status == ProxyTransportStatus.TransportLogicWork)
+                //Если список новых сообщений был обработан при включенной конвейрной обработке - меняем статус проверки на 2 - Wait
+                if (_transport.IsCheckIncomingAuto && _transport.Status == ProxyTransportStatus.WorkLogic)
                 {
-                    _transport.Status = ProxyTransportStatus.TransportWait;
+                    _transport.Status = ProxyTransportStatus.Wait;
                 }
             }
             catch (NotSetupTransport ex)
@@ -768,13 +768,13 @@ namespace ClientARM.Logics
             var statusMessage = string.Empty;
             switch (args.Status)
             {
-                case ProxyTransportStatus.IncomingAuto:
+                case ProxyTransportStatus.CheckIncoming:
                     statusMessage = GetMessage("TransportCheckIncomingAuto");
                     break;
-                case ProxyTransportStatus.TransportWait:
+                case ProxyTransportStatus.Wait:
                     statusMessage = GetMessage("TransportWait");
                     break;
-                case ProxyTransportStatus.TransportLogicWork:
+                case ProxyTransportStatus.WorkLogic:
                     statusMessage = GetMessage("TransportLogicWork");
                     break;
             }
