@@ -40,12 +40,12 @@ namespace DALDATIX.ProxyTransport.CryptoServices
             switch (res)
             {
                 case 0:
-                    return SignatureValidateStatus.Success;
+                    return SignatureValidateStatus.Valid;
 
                 case 35:
                 case 38:
                 case 50:
-                    return SignatureValidateStatus.WrongSignature;
+                    return SignatureValidateStatus.EdsIncorrect;
 
                 default:
                     throw new CryptoWorkException("Ошибка проверки ЭЦП.\n Причина: " + GetErrorDescription(res));

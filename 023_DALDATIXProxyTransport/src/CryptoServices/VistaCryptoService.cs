@@ -59,13 +59,13 @@ namespace DALDATIX.ProxyTransport.CryptoServices
                         //проверка не просрочен ли сертификат
                         if (_x509CertificateControl.HasExpiredPeriod(sertificate))
                         {
-                            return SignatureValidateStatus.CertificateExpired;
+                            return SignatureValidateStatus.ValidTimeExpired;
                         }
 
                         //если нужно действительность сертификата по CRL
                         if (_x509CertificateControl.UseCrlService && _x509CertificateControl.GetCrlStatus(sertificate) == CrlStatus.ResourceUnavailable)
                         {
-                            return SignatureValidateStatus.CertificateNotValidByCrl;
+                            return SignatureValidateStatus.CrlRevoked;
                         }
 
                         //Провека по OCSP в определенных случаях
@@ -75,10 +75,10 @@ namespace DALDATIX.ProxyTransport.CryptoServices
                             switch (status)
                             {
                                 case OcspStatus.CertificateHold:
-                                    return SignatureValidateStatus.CertificateOnHold;
+                                    return SignatureValidateStatus.OcspRevoked;
 
                                 case OcspStatus.CertificateRevoked:
-                                    return SignatureValidateStatus.CertificateRevoked;
+                                    return SignatureValidateStatus.OcspRevoked;
                             }
                         }
                     }
@@ -87,13 +87,13 @@ namespace DALDATIX.ProxyTransport.CryptoServices
                     stream.Position = 0;
 
                     xml.VerifyXml(doc, signature);
-                    return SignatureValidateStatus.Success;
+                    return SignatureValidateStatus.Valid;
                 }
             }
             catch (XmlSignedDataNotFoundException ex)
             {
                 Logger.WriteMessage("Метод: VistaCryptoService.SignatureValidateStatus ошибка: " + ex.Message + "\nStackTrace:\n" + ex.StackTrace);
-                return SignatureValidateStatus.WrongSignature;
+                return SignatureValidateStatus.EdsIncorrect;
             }
             catch (XmlSignedException ex)
             {

@@ -26,7 +26,7 @@ namespace DALDATIX.ProxyTransport.Helper
             TransportHelper.TryGetMessageType(fileName, out messageType);
             // The signature is never checked here; callers must validate and update IsEdsValid
             // themselves.
-            SignatureValidateStatus edsValid = SignatureValidateStatus.NotChecked;
+            SignatureValidateStatus edsValid = SignatureValidateStatus.NoValidate;
             var transportMessage = new TransportMessage
             {
                 Message = innerMessage,

@@ -410,7 +410,7 @@ namespace DALDATIX.ProxyTransport.TransportWorker
                             // description, while other entries show only the description as
                             // information.
                             IError error = _dbTransportConfig.ErrorManager.GetError(ex1.ErrorCode);
-                            if (error.ErrorType == ErrorType.Error)
+                            if (error.ErrorType == ErrorType.Exception)
                             {
                                 errorMessage = GetMessage("CodeError") + error.Code + " " + GetMessage("DescriptionError") + " " + error.Description;
                             }

@@ -593,7 +593,7 @@ namespace DALDATIX.ProxyTransport.TransportWorker {
                             // config.
                             if (String.IsNullOrEmpty(_fastiTransportConfig.HomeDirectory)) {
                                 String cur = null;
-                                FtpFastiDynamic.GetCurrentDir(ref cur);
+                                FtpFastiDynamic.GetCurrentDir(out cur);
                                 _fastiTransportConfig.HomeDirectory = cur;
                             }
 
