@@ -340,7 +340,7 @@ namespace DALDATIX.ProxyTransport.Base
                 XmlDocument doc = null;
 
                 {
-                    var verifyStatus = SignatureValidateStatus.NoValidate;
+                    var verifyStatus = SignatureValidateStatus.Unknown;
 
                     if (xmlDoc != null)
                     {

@@ -65,7 +65,7 @@ namespace DALDATIX.ProxyTransport.CryptoServices
                         //если нужно действительность сертификата по CRL
                         if (_x509CertificateControl.UseCrlService && _x509CertificateControl.GetCrlStatus(sertificate) == CrlStatus.ResourceUnavailable)
                         {
-                            return SignatureValidateStatus.CrlRevoked;
+                            return SignatureValidateStatus.CertificateCRLnotFound;
                         }
 
                         //Провека по OCSP в определенных случаях
@@ -75,10 +75,10 @@ namespace DALDATIX.ProxyTransport.CryptoServices
                             switch (status)
                             {
                                 case OcspStatus.CertificateHold:
-                                    return SignatureValidateStatus.OcspRevoked;
+                                    return SignatureValidateStatus.CertificateOnHold;
 
                                 case OcspStatus.CertificateRevoked:
-                                    return SignatureValidateStatus.OcspRevoked;
+                                    return SignatureValidateStatus.CertificateRevoked;
                             }
                         }
                     }
