@@ -246,7 +246,7 @@ namespace DALDATIX.Messager.Server
                     {
                         _serverListener.Stop();
                     }
-                    foreach (var client in _clients.Values)
+                    foreach (var client in new List<TcpClient>(_clients.Values))
                     {
                         if (client != null && client.Connected)
                         {
