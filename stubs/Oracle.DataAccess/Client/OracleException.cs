@@ -33,9 +33,9 @@ namespace Oracle.DataAccess.Client
                 if (m.Success) return new OracleException(int.Parse(m.Groups[1].Value), m.Groups[2].Value, e);
                 return new OracleException(MapState(pg.SqlState), pg.MessageText, e);
             }
-            if (e is NpgsqlException)
+            if (e is NpgsqlException || e is SocketException)
             {
-                for (var inner = e.InnerException; inner != null; inner = inner.InnerException)
+                for (var inner = e; inner != null; inner = inner.InnerException)
                 {
                     var se = inner as SocketException;
                     if (se != null)
@@ -52,7 +52,7 @@ namespace Oracle.DataAccess.Client
                         }
                     }
                     if (inner is TimeoutException) return new OracleException(12170, "TNS:Connect timeout occurred", e);
-                    if (inner is IOException) return new OracleException(3135, "connection lost contact", e);
+                    if (inner is IOException && inner != e) return new OracleException(3135, "connection lost contact", e);
                 }
                 return new OracleException(3113, e.Message, e);
             }
