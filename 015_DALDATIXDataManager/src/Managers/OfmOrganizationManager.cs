@@ -6,9 +6,7 @@ using Oracle.DataAccess.Client;
 using DALDATIX.DataManager.Common.Exceptions.Enums;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
 using DALDATIX.DataManager.DataObjects;
-using DALDATIX.DataManager.Common.DataManagerObjects;
 using DALDATIX.DataManager.Common.Enums;
-using DALDATIX.DataManager.P360.Objects.OFM;
 using DALDATIX.DataManager.Common.Interfaces.Managers;
 using DALDATIX.DataManager.Helper;
 using DALDATIX.DataManager.Managers.BaseManager;
@@ -229,13 +227,13 @@ namespace DALDATIX.DataManager.Managers
                         OracleParameter pCFMCODE = new OracleParameter("pCFMCODE", OracleDbType.Int32) { Direction = System.Data.ParameterDirection.Input, Value = (object)organizationInfo.SFMCode ?? DBNull.Value };
                         command.Parameters.Add(pCFMCODE);
 
-                        OracleParameter pMAINCODE = new OracleParameter("pMAINCODE", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = organizationInfo.MainCode ?? DBNull.Value };
+                        OracleParameter pMAINCODE = new OracleParameter("pMAINCODE", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = (object)organizationInfo.MainCode ?? DBNull.Value };
                         command.Parameters.Add(pMAINCODE);
 
-                        OracleParameter pTAXCODE = new OracleParameter("pTAXCODE", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = organizationInfo.TaxCode ?? DBNull.Value };
+                        OracleParameter pTAXCODE = new OracleParameter("pTAXCODE", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = (object)organizationInfo.TaxCode ?? DBNull.Value };
                         command.Parameters.Add(pTAXCODE);
 
-                        OracleParameter pOKPO = new OracleParameter("pOKPO", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = organizationInfo.OKPOCode ?? DBNull.Value };
+                        OracleParameter pOKPO = new OracleParameter("pOKPO", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = (object)organizationInfo.OKPOCode ?? DBNull.Value };
                         command.Parameters.Add(pOKPO);
 
                         OracleParameter pOKED = new OracleParameter("pOKED", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = organizationInfo.OKEDCode };
@@ -362,13 +360,13 @@ namespace DALDATIX.DataManager.Managers
                         OracleParameter pCFMCODE = new OracleParameter("pCFMCODE", OracleDbType.Int32) { Direction = System.Data.ParameterDirection.Input, Value = (object)organizationInfo.SFMCode ?? DBNull.Value };
                         command.Parameters.Add(pCFMCODE);
 
-                        OracleParameter pMAINCODE = new OracleParameter("pMAINCODE", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = organizationInfo.MainCode ?? DBNull.Value };
+                        OracleParameter pMAINCODE = new OracleParameter("pMAINCODE", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = (object)organizationInfo.MainCode ?? DBNull.Value };
                         command.Parameters.Add(pMAINCODE);
 
-                        OracleParameter pTAXCODE = new OracleParameter("pTAXCODE", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = organizationInfo.TaxCode ?? DBNull.Value };
+                        OracleParameter pTAXCODE = new OracleParameter("pTAXCODE", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = (object)organizationInfo.TaxCode ?? DBNull.Value };
                         command.Parameters.Add(pTAXCODE);
 
-                        OracleParameter pOKPO = new OracleParameter("pOKPO", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = organizationInfo.OKPOCode ?? DBNull.Value };
+                        OracleParameter pOKPO = new OracleParameter("pOKPO", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = (object)organizationInfo.OKPOCode ?? DBNull.Value };
                         command.Parameters.Add(pOKPO);
 
                         OracleParameter pOKED = new OracleParameter("pOKED", OracleDbType.Varchar2) { Direction = System.Data.ParameterDirection.Input, Value = organizationInfo.OKEDCode };

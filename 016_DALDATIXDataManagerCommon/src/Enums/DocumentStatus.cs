@@ -33,11 +33,14 @@ namespace DALDATIX.DataManager.Common.Enums
         SentRequests = 11,
         ResponsesToTequests = 12,
         InformationMessages = 13,
+        AllNotDeleted = 14,
         AllUpdate = 15,
         LastUpdate = 16,
         UpdateInfo = 17,
         Update = 19,
         UpdateRequest = 20,
+        InWork = 21,
+        Incoming = 22,
 
         /// <summary>
         /// Equals Unknown (0), so a default status reads as NoSend as well.
