@@ -33,7 +33,7 @@ create table if not exists users (
     is_dismissed smallint default 0
 );
 
--- A role's bit in the roles group (ModuleRole) is 2^roleid.
+-- A role's bit in the roles group (ModuleRole) is 2^roleid; roles 1..21 follow ModuleRole's flags.
 create table if not exists roles (
     roleid integer primary key,
     rolename varchar(100),
@@ -221,14 +221,28 @@ begin
     result := 0;
 end $$;
 
-insert into roles (roleid, rolename, description) values
-    (1, 'Оператор', 'Оператор'),
-    (2, 'Ответственный', 'Ответственный сотрудник'),
-    (3, 'Администратор учётных записей', 'Администратор учётных записей'),
-    (4, 'Аналитик', 'Аналитик'),
-    (5, 'Руководитель', 'Руководитель'),
-    (6, 'Администратор приложения', 'Администратор приложения'),
-    (7, 'Администратор безопасности', 'Администратор безопасности')
+insert into roles (roleid, rolename) values
+    (1, 'Оператор'),
+    (2, 'Ответственный'),
+    (3, 'Администратор учётных записей'),
+    (4, 'Аналитик'),
+    (5, 'Руководитель'),
+    (6, 'Администратор приложения'),
+    (7, 'Администратор безопасности'),
+    (8, 'Администратор'),
+    (9, 'Администратор без управления пользователями'),
+    (10, 'Инспектор-получатель'),
+    (11, 'Создание документов'),
+    (12, 'Отправка документов'),
+    (13, 'Заполнение форм'),
+    (14, 'Контролёр OFM'),
+    (15, 'Учёт'),
+    (16, 'Протоколы'),
+    (17, 'Редактор SFM'),
+    (18, 'Контролёр SFM'),
+    (19, 'Начальный этап'),
+    (20, 'Исполнитель этапа'),
+    (21, 'Запись')
 on conflict (roleid) do nothing;
 
 -- The administrator: a database role to log in with, a user row, and every role.

@@ -106,6 +106,8 @@ namespace Oracle.DataAccess.Client
             if (!m.Success)
                 throw new OracleException(12154, "TNS:could not resolve the connect identifier specified", null);
             var user = Get(source, "User Id").ToLowerInvariant();
+            if (Get(source, "Password").Length == 0)
+                throw new OracleException(1005, "null password given; logon denied", null);
             var b = new NpgsqlConnectionStringBuilder
             {
                 Host = m.Groups[1].Value,

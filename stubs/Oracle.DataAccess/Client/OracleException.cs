@@ -15,7 +15,7 @@ namespace Oracle.DataAccess.Client
         private readonly int number;
 
         internal OracleException(int number, string message, Exception inner)
-            : base("ORA-" + number.ToString("00000") + ": " + message, inner)
+            : base("ORA-" + number + ": " + message, inner)
         {
             this.number = number;
         }
