@@ -114,5 +114,16 @@ namespace Oracle.DataAccess.Client
             catch (Exception e) { throw OracleException.From(e); }
             finally { connection.Transaction = null; }
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            // Disposed while still open, the transaction is rolled back.
+            if (disposing && connection.Transaction == this)
+            {
+                Inner.Dispose();
+                connection.Transaction = null;
+            }
+            base.Dispose(disposing);
+        }
     }
 }

@@ -74,7 +74,7 @@ namespace Oracle.DataAccess.Client
             else if (v is OracleDate) v = ((OracleDate)v).Value;
             else if (v is Enum) v = Convert.ToInt64(v);
             var inv = CultureInfo.InvariantCulture;
-            var isNull = v == null || v is DBNull;
+            var isNull = v == null || v is DBNull || "".Equals(v); // to Oracle an empty string is NULL
             value = DBNull.Value;
             switch (OracleDbType)
             {
