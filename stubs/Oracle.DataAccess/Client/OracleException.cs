@@ -15,7 +15,7 @@ namespace Oracle.DataAccess.Client
         private readonly int number;
 
         internal OracleException(int number, string message, Exception inner)
-            : base("ORA-" + number.ToString("00000") + ": " + message, inner)
+            : base("ORA-" + number + ": " + message, inner)
         {
             this.number = number;
         }
@@ -113,6 +113,17 @@ namespace Oracle.DataAccess.Client
             try { Inner.Rollback(); }
             catch (Exception e) { throw OracleException.From(e); }
             finally { connection.Transaction = null; }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            // Disposed while still open, the transaction is rolled back.
+            if (disposing && connection.Transaction == this)
+            {
+                Inner.Dispose();
+                connection.Transaction = null;
+            }
+            base.Dispose(disposing);
         }
     }
 }
