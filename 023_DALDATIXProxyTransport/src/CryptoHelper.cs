@@ -54,13 +54,13 @@ namespace DALDATIX.ProxyTransport
                     // message.
                     switch (ex.Type)
                     {
-                        case FtpFastiWrapper.Enums.ExceptionType.LibraryNotFound:
+                        case FtpFastiWrapper.Enums.ExceptionType.LibNotFound:
                             throw new CryptoHelperException("Не неайденна библиотека Fasti " + ex.Message);
 
-                        case FtpFastiWrapper.Enums.ExceptionType.LibraryNotLoad:
+                        case FtpFastiWrapper.Enums.ExceptionType.LibNotLoaded:
                             throw new CryptoHelperException("Библиотека Fasti не загруженна");
 
-                        case FtpFastiWrapper.Enums.ExceptionType.LibraryFunctionNotLoad:
+                        case FtpFastiWrapper.Enums.ExceptionType.FuncNotFound:
                             throw new CryptoHelperException("в библиотеке не найдена экспортируемая функция " + ex.Message);
 
                         case FtpFastiWrapper.Enums.ExceptionType.Unknow:

@@ -18,33 +18,6 @@ namespace FtpFastiWrapper.Enums
         /// <summary>
         /// Отправка
         /// </summary>
-        Transfer,
-
-        // Имена, под которыми транспорт запрашивает те же два режима (библиотека знает только прием и отправку)
-
-        /// <summary>
-        /// Отправка пакета документов
-        /// </summary>
-        Send = Transfer,
-
-        /// <summary>
-        /// Отправка документа при автоматической работе
-        /// </summary>
-        AutoCheck = Transfer,
-
-        /// <summary>
-        /// Отправка через центр управления
-        /// </summary>
-        CtrlCenter = Transfer,
-
-        /// <summary>
-        /// Проверка входящих
-        /// </summary>
-        Check = Receive,
-
-        /// <summary>
-        /// Получение архива с сервера
-        /// </summary>
-        Free = Receive
+        Transfer
     }
 }

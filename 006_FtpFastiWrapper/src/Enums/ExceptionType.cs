@@ -24,14 +24,5 @@ namespace FtpFastiWrapper.Enums
         /// Неизвестная ошибка
         /// </summary>
         Unknow,
-
-        // Имена, под которыми транспорт читает те же ошибки
-
-        DllNotFound = LibNotFound,
-        LibraryNotFound = LibNotFound,
-        LibraryNotInit = LibNotLoaded,
-        LibraryNotLoad = LibNotLoaded,
-        MethodNotFound = FuncNotFound,
-        LibraryFunctionNotLoad = FuncNotFound
     }
 }

@@ -147,7 +147,7 @@ namespace DALDATIX.ProxyTransport.Base
         public virtual void Send(TransportMessage transportMessage,bool isboosterlogic)
         {
             // Without a connection the send ends silently, with no event and no exception.
-            if(!Connect(ConnectionType.AutoCheck))
+            if(!Connect(ConnectionType.Transfer))
             {
                 return;
             } 

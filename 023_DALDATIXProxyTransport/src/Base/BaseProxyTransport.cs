@@ -337,7 +337,7 @@ namespace DALDATIX.ProxyTransport.Base
                     // Each transport gets its messages in one batch, connecting and disconnecting
                     // around it. If Connect returns false, that batch is skipped without any event
                     // from this method.
-                    if (daldatixTransport.Connect(ConnectionType.Send))
+                    if (daldatixTransport.Connect(ConnectionType.Transfer))
                     {
                         daldatixTransport.Send(tms);
                         daldatixTransport.Disconect();
@@ -502,7 +502,7 @@ namespace DALDATIX.ProxyTransport.Base
                     // An automatic check marks each transport as WorkAutomatic before connecting.
                     if (!isboosterlogic) daldatixTransport.Status = ProxyTransportStatus.WorkAutomatic;
                     
-                    bool isConnect = daldatixTransport.Connect(ConnectionType.Check);
+                    bool isConnect = daldatixTransport.Connect(ConnectionType.Receive);
                     
                     if (isConnect)
                     {

@@ -113,15 +113,15 @@ namespace DALDATIX.ProxyTransport.CryptoServices
                     string msg;
                     switch (ex.Type)
                     {
-                        case FtpFastiWrapper.Enums.ExceptionType.LibraryNotFound:
+                        case FtpFastiWrapper.Enums.ExceptionType.LibNotFound:
                             msg = "Не неайденна библиотека Fasti v. 1 " + ex.Message;
                             break;
 
-                        case FtpFastiWrapper.Enums.ExceptionType.LibraryNotLoad:
+                        case FtpFastiWrapper.Enums.ExceptionType.LibNotLoaded:
                             msg = "Библиотека Fasti не загруженна";
                             break;
 
-                        case FtpFastiWrapper.Enums.ExceptionType.LibraryFunctionNotLoad:
+                        case FtpFastiWrapper.Enums.ExceptionType.FuncNotFound:
                             msg = "в библиотеке не найдена экспортируемая функция " + ex.Message;
                             break;
 

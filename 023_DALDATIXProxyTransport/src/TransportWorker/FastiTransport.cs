@@ -839,13 +839,13 @@ namespace DALDATIX.ProxyTransport.TransportWorker {
         private static string CreateErrorStatusText(FtpFastiDynamicException ex) {
             string result;
             switch (ex.Type) {
-                case ExceptionType.DllNotFound:
+                case ExceptionType.LibNotFound:
                     result = "Не неайденна библиотека Fasti " + ex.Message;
                     break;
-                case ExceptionType.LibraryNotInit:
+                case ExceptionType.LibNotLoaded:
                     result = "Библиотека Fasti не загруженна";
                     break;
-                case ExceptionType.MethodNotFound:
+                case ExceptionType.FuncNotFound:
                     result = "в библиотеке не найдена экспортируемая функция " + ex.Message;
                     break;
                 default:

@@ -176,7 +176,7 @@ namespace DALDATIX.ProxyTransport.TransportWorker
         {
             // Sending needs a control-center connection; without one the document is reported and
             // the send fails with DocumentSendException.
-            if (!Connect(ConnectionType.CtrlCenter))
+            if (!Connect(ConnectionType.Transfer))
             {
                 _informationHelper.ShowError("\nСоединение отсутсвует. Документ не отправлен.\n");
 
@@ -436,7 +436,7 @@ namespace DALDATIX.ProxyTransport.TransportWorker
                     {
                         // The connection is checked per archive; a lost connection skips only this
                         // item.
-                        if (!Connect(ConnectionType.Free))
+                        if (!Connect(ConnectionType.Receive))
                         {
                             if (IsCheckIncomingAuto == false)
                             {
