@@ -21,7 +21,7 @@ namespace DALDATIX.Common
 	public abstract class AdminArmCore : Core
 	{
 		protected IMessagerServer MessagerServer = null;
-        protected TransportType WorkTransportType;
+        protected DALDATIX.ProxyTransport.Enums.TransportType WorkTransportType;
         
         protected override ConnectionParameters MessagerConnectionParameters
 		{

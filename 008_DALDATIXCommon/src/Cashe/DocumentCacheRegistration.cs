@@ -141,14 +141,14 @@ namespace DALDATIX.Common.Cashe
                         writer.WriteElementString("IsReceiveDateNow", options.IsReceiveDateNow.ToString());
                         writer.Write("ReceiveDayCount", options.ReceiveDayCount);
                         writer.Write("ReceiveDateBegin", options.ReceiveDateBegin);
-                        writer.Write("ReceiveDateEnd", options.ReceiveDateEnd, toMax: false);
+                        writer.Write("ReceiveDateEnd", options.ReceiveDateEnd, isShort: false);
                         writer.Write("SendDateBegin", options.SendDateBegin);
 
                         if (options.SendDateEnd != null)
                         {
                             options.SendDateEnd = options.SendDateEnd.Value.MaxCurrent();
                         }
-                        writer.Write("SendDateEnd", options.SendDateEnd, toMax: false);
+                        writer.Write("SendDateEnd", options.SendDateEnd, isShort: false);
 
                         writer.Write("SfmName", options.SfmName);
                         writer.Write("SfmType", options.SfmType);

@@ -174,9 +174,9 @@ namespace DALDATIX.Common.Helper
                                     {
                                         ShowAuthorizationException(exception, out errorMessage);
                                     }
-                                    catch (DataManagerException error)
+                                    catch (DataManagerException exception)
                                     {
-                                        ShowError(error, out errorMessage);
+                                        ShowError(exception, out errorMessage);
                                     }
                                 }
                                 // Unlike ShowError(DataManagerException), the lookup also runs

@@ -37,7 +37,7 @@ namespace DALDATIX.Common.Interfaces
         /// <summary>
         /// The message currently bound to the main window.
         /// </summary>
-        Message Message
+        DALDATIX.Messager.Common.Message Message
         {
             get;
             set;
