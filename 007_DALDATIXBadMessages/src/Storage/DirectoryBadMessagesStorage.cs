@@ -98,7 +98,7 @@ namespace DALDATIX.BadMessages.Storage
                 string currentFolderName;
                 if (badMessageFolder != null)
                 {
-                    currentFolderName = badMessageFolder.Remove(0, badMessageFolder.LastIndexOf("\\") + 1);
+                    currentFolderName = badMessageFolder.Remove(0, badMessageFolder.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
                     // Replace swaps every occurrence of the folder name in the full path, so a
                     // parent folder with the same name text is renamed too.
@@ -120,7 +120,7 @@ namespace DALDATIX.BadMessages.Storage
 
             if (badMessageFolder != null)
             {
-                string currentFolderName = badMessageFolder.Remove(0, badMessageFolder.LastIndexOf("\\") + 1);
+                string currentFolderName = badMessageFolder.Remove(0, badMessageFolder.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 Directory.Move(badMessageFolder, badMessageFolder.Replace(currentFolderName, "!" + currentFolderName));
             }
         }
@@ -155,9 +155,9 @@ namespace DALDATIX.BadMessages.Storage
             foreach (var currentDirectory in directories)
             {
                 var fullName = currentDirectory;
-                // The removed prefix stops at the last backslash, so the "!" check covers only the
+                // The removed prefix stops at the last path separator, so the "!" check covers only the
                 // final folder name.
-                var directoryName = fullName.Remove(0, fullName.LastIndexOf("\\"));
+                var directoryName = fullName.Remove(0, fullName.LastIndexOf(Path.DirectorySeparatorChar));
                 if (!directoryName.Contains("!"))
                 {
                     folders.Add(currentDirectory);
