@@ -27,6 +27,7 @@ using DALDATIX.Core.SFMAdminARM.DAL;
 using DALDATIX.Core.SFMAdminARM.Helpers;
 using DALDATIX.DataManager;
 using DALDATIX.DataManager.Common.Enums;
+using MessageType = DALDATIX.DataManager.Common.Enums.MessageType;
 using DALDATIX.DataManager.Common.Exceptions;
 using DALDATIX.DataManager.Common.Exceptions.Enums;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
@@ -459,7 +460,7 @@ namespace AdminARM.Logics {
             form.OrganisationTypeFormItemGetter = () => {
                 List<IStaticDirectoryItem> items = null;
                 try {
-                    items = Builder.StaticDirectoryManager.Get(StaticDirectoryType.Opf, (int) Language.Values.Russian);
+                    items = Builder.StaticDirectoryManager.Get(StaticDirectoryType.OrganisationFormTypes, (int) Language.Values.Russian);
                 }
                 catch (AuthorizationException ex) {
                     MessageInformation.ShowAuthorizationException(ex);
@@ -820,7 +821,7 @@ namespace AdminARM.Logics {
             List<IRole> userRoles;
             try {
                 var user = shortUser;
-                userRoles = Builder.RoleManager.GetRoles(user, UserRoleStatus.Active);
+                userRoles = Builder.RoleManager.GetRoles(user, UserRoleStatus.Assigned);
             }
             catch (AuthorizationException ex) {
                 MessageInformation.ShowAuthorizationException(ex);
@@ -888,7 +889,7 @@ namespace AdminARM.Logics {
             var isSuccessfullUpdate = true;
             List<IRole> activeRoles;
             try {
-                activeRoles = Builder.RoleManager.GetRoles(args.SelectedUser, UserRoleStatus.Active);
+                activeRoles = Builder.RoleManager.GetRoles(args.SelectedUser, UserRoleStatus.Assigned);
             }
             catch (AuthorizationException ex) {
                 MessageInformation.ShowAuthorizationException(ex);
@@ -907,7 +908,7 @@ namespace AdminARM.Logics {
             }
             List<IRole> allRoles;
             try {
-                allRoles = Builder.RoleManager.GetRoles(args.SelectedUser, UserRoleStatus.All);
+                allRoles = Builder.RoleManager.GetRoles(args.SelectedUser, UserRoleStatus.Allowed);
             }
             catch (AuthorizationException ex) {
                 MessageInformation.ShowAuthorizationException(ex);
@@ -1366,7 +1367,7 @@ namespace AdminARM.Logics {
             document.Header.ID = args.Child.ChildId;
             IDocument docs;
             try {
-                docs = Builder.DocumentManager.TransformMessage(DocumentTransformType.Html, document.Header);
+                docs = Builder.DocumentManager.TransformMessage(DocumentTransformType.HTML, document.Header);
             }
             catch (AuthorizationException ex) {
                 MessageInformation.ShowAuthorizationException(ex);

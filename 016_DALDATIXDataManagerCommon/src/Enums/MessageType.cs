@@ -130,6 +130,36 @@ namespace DALDATIX.DataManager.Common.Enums
         /// </summary>
         ClientOperationsResponseReceipt = 25,
 
+        INBOX = 26,
+
+        BadMessage = 27,
+
+        FM1UR = 28,
+
+        GARRONO_init_create = 29,
+
+        GARRONO_monit_send = 30,
+
+        NewUpdateModules = 31,
+
+        NotApprovedRequestUpdateModulesCheckRequest = 32,
+
+        SendingRequestUpdateModulesCheckRequest = 33,
+
+        Ticket1eFM = 34,
+
+        Concurs = 35,
+
+        CounterReportRequest = 36,
+
+        Notice = 37,
+
+        OnLine = 38,
+
+        Protocol = 39,
+
+        Result = 40,
+
         /// <summary>
         /// Пустое сообщение
         /// </summary>
@@ -155,6 +185,20 @@ namespace DALDATIX.DataManager.Common.Enums
         Analytic = 16,
         Manager = 32,
         ApplicationAdmin = 64,
-        SecurityAdmin = 128
+        SecurityAdmin = 128,
+        Administrator = 256,
+        AdministratorWithoutUserPermission = 512,
+        BiologicalReceiverInspector = 1024,
+        CanCreate = 2048,
+        CanSend = 4096,
+        FormFill = 8192,
+        OFMSupervisor = 16384,
+        ProductionAccounting = 32768,
+        Protocols = 65536,
+        SFMEditor = 131072,
+        SFMSuperVisor = 262144,
+        StageInit = 524288,
+        StagingExecutor = 1048576,
+        Write = 2097152
     }
 }
