@@ -3,7 +3,6 @@ namespace FormsLibrary
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    using FormsLibrary.DataObjects;
     using FormsLibrary.Properties;
 
     using ObjectListViewComponent;

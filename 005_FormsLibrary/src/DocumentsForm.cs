@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using FormsLibrary.DataObjects;
 using FormsLibrary.Helper;
 using FormsLibrary.Interfaces;
 using ObjectListViewComponent;

@@ -23,6 +23,9 @@ namespace FormsLibrary.Enums
         Install,
         UnInstall,
         ViewDetail,
-        Compare
+        Compare,
+        AddWithoutParentNoDialog,
+        SendUpdateRequest,
+        OpenGuideForm
     }
 }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
 using DALDATIX.DataManager.DataObjects;
-using DALDATIX.DataManager.Interfaces.DataObjects;
 
 namespace FormsLibrary.Helper
 {

@@ -1,4 +1,3 @@
-using DALDATIX.DataManager.Common.DataObjects.StaticDirectories.StaticDirectories ;
 
 namespace FormsLibrary.Helper
 {

@@ -8,7 +8,7 @@ namespace FormsLibrary.Helper
     /// </summary>
     internal static class MyConvert
     {
-        internal static int? ToInt32(object value)
+        internal static int? ToInt32(this object value)
         {
             try
             {

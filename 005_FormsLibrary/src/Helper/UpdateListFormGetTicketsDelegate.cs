@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DALDATIX.DataManager.Common.DataObjects.DocumentAggregate;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
 
 namespace FormsLibrary.Helper

@@ -57,8 +57,8 @@ namespace FormsLibrary.Balloon.WinApi
             int state = result.ToInt32();
 
             // The state is a bit mask, so each flag is tested on its own.
-            this.AlwaysOnTop = (state & (int)AbState.AlwaysOnTop) == (int)AbState.AlwaysOnTop;
-            this.AutoHide = (state & (int)AbState.AutoHide) == (int)AbState.AutoHide;
+            this.AlwaysOnTop = (state & (int)Abs.AlwaysOnTop) == (int)Abs.AlwaysOnTop;
+            this.AutoHide = (state & (int)Abs.Autohide) == (int)Abs.Autohide;
         }
         #endregion
     }
