@@ -1,4 +1,7 @@
 using System;
+using Receipt = DALDATIX.Core.Common.BL.Models.Receipt;
+using Message = DALDATIX.Core.Common.BL.Models.Message;
+using VerificationResult = DALDATIX.Core.Common.BL.Models.VerificationResult;
 using System.IO;
 using System.Transactions;
 using System.Xml.Linq;
@@ -11,7 +14,6 @@ using DALDATIX.Core.Common.DAL.Exceptions;
 using DALDATIX.Core.DAL;
 using DALDATIX.Core.DAL.SLC;
 using DALDATIX.DataManager.Common.Exceptions;
-using DALDATIX.Core.BL.Resources;
 
 namespace DALDATIX.Core.BL
 {
@@ -80,7 +82,7 @@ namespace DALDATIX.Core.BL
 					}
 					catch
 					{
-						result = GetErrorResult(ErrorCode.MessageIsDamaged);
+						result = GetErrorResult(ErrorCode.XMLParseError);
 						_errorHandlerService.SaveMessageToErrorFolder(messageData, fileName, result.Error, transport);
 						// The receipt builder needs a TransportMessage even for unparseable data,
 						// so one is built with null content.
@@ -95,7 +97,7 @@ namespace DALDATIX.Core.BL
 				//контроль 1.1 - наличие транспортного элемента
 				if (transportMessage.Data == null)
 				{
-					result = GetErrorResult(ErrorCode.MessageTransportElementMissing);
+					result = GetErrorResult(ErrorCode.NoSenderNorRecevierNorSendDateTime);
 
 					_errorHandlerService.SaveMessageToErrorFolder(messageData, fileName, result.Error, transport);
 
@@ -107,7 +109,7 @@ namespace DALDATIX.Core.BL
 				//контроль 2 - транспортное сообщение
 				if (transportMessage.TimeStamp == default(DateTime) || !ValidateTransportMessage(transportMessage))
 				{
-					result = GetErrorResult(ErrorCode.InvalidMessageStructure);
+					result = GetErrorResult(ErrorCode.InvalidFormat);
 
 					_errorHandlerService.SaveMessageToErrorFolder(messageData, fileName, result.Error, transport);
 
@@ -121,7 +123,7 @@ namespace DALDATIX.Core.BL
 				MessageType? messageType = GetMessageTypeByFileName(fileName);
 				if (messageType == null)
 				{
-					result = GetErrorResult(ErrorCode.InvalidMessageID);
+					result = GetErrorResult(ErrorCode.UnknownMessageType);
 
 					_errorHandlerService.SaveMessageToErrorFolder(messageData, fileName, result.Error, transport);
 
@@ -220,7 +222,7 @@ namespace DALDATIX.Core.BL
 			{
 				// Keeps an error code already found by a validation step rather than replacing it
 				// with UnknownError.
-				result = result ?? GetErrorResult(ErrorCode.UnknownError);
+				result = result ?? GetErrorResult(ErrorCode.UnknownSystemError);
 				_errorHandlerService.SaveMessageToErrorFolder(messageData, fileName, String.Format("{0}\n\n{1}", result.Error, ex), transport);
 				// Without a parsed transport message there is nothing to build a receipt from, so
 				// only the error folder copy is made.

@@ -1,4 +1,5 @@
 using System;
+using VerificationResult = DALDATIX.Core.Common.BL.Models.VerificationResult;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -14,7 +15,6 @@ using DALDATIX.Core.Common.BL.Models;
 using DALDATIX.Core.Common.DAL;
 using DALDATIX.Core.DAL.SLC;
 using DALDATIX.Core.Utils;
-using DALDATIX.Common;
 using DALDATIX.Core.PL.Utils;
 using DALDATIX.FormWorkerInterfaces.Exceptions;
 using DirectoryDataCode = DALDATIX.Core.Common.BL.Models.DirectoryDataCode;
@@ -42,7 +42,7 @@ namespace DALDATIX.Core.BL
 			public MessageID(string guid)
 			{
 				Guid parsedGuid;
-				if (Guid.TryParse(guid, out parsedGuid))
+				if (System.Guid.TryParse(guid, out parsedGuid))
 				{
 					OriginalGuid = guid;
 					Guid = parsedGuid;
@@ -93,14 +93,14 @@ namespace DALDATIX.Core.BL
 			var id = GetMessageIDFromXml(xml);
 			if (id == null || id.IsEmpty)
 			{
-				result = GetErrorResult(ErrorCode.FM_EMPTY_MSGID);
+				result = GetErrorResult(ErrorCode.MessageIDNotFound);
 				return new XmlStructureValidatorResult(result);
 			}
 			var version = GetVersionFromXml(xml);
 
 			if (version == null || version.IsEmpty)
 			{
-				result = GetErrorResult(ErrorCode.FM_EMPTY_VERSION);
+				result = GetErrorResult(ErrorCode.MessageVersionNotFound);
 				return new XmlStructureValidatorResult(result, id);
 			}
 
@@ -115,7 +115,7 @@ namespace DALDATIX.Core.BL
 			// from a Guid, or Guid.Empty when resolved from a number.
 			if ((version.Version == -1 && version.VersionGuid.HasValue) || version.VersionGuid == Guid.Empty)
 			{
-				result = GetErrorResult(ErrorCode.FM_WRONG_VERSION);
+				result = GetErrorResult(ErrorCode.MessageVersionNotSupported);
 				return new XmlStructureValidatorResult(result, id, version);
 			}
 
@@ -127,12 +127,12 @@ namespace DALDATIX.Core.BL
 			// end date has passed counts as no longer current.
 			if (now < ver.StartDate)
 			{
-				result = GetErrorResult(ErrorCode.FM_WRONG_VERSION);
+				result = GetErrorResult(ErrorCode.MessageVersionNotSupported);
 				return new XmlStructureValidatorResult(result, id, version);
 			}
 			if (now > ver.EndDate)
 			{
-				result = GetErrorResult(ErrorCode.FM_VERSION_NOT_ACTUAL);
+				result = GetErrorResult(ErrorCode.MessageVersionObsolete);
 				return new XmlStructureValidatorResult(result, id, version);
 			}
 
@@ -145,7 +145,7 @@ namespace DALDATIX.Core.BL
 
 			if (existed)
 			{
-				result = GetErrorResult(ErrorCode.FM_MESSAGE_EXISTS);
+				result = GetErrorResult(ErrorCode.DuplicateMessage);
 				return new XmlStructureValidatorResult(result, id, version);
 			}
 
@@ -187,7 +187,7 @@ namespace DALDATIX.Core.BL
 			var notExisting = _directoryService.GetNotExistingDictionaries(dictionaries);
 			if (notExisting.Count > 0)
 			{
-				result = GetErrorResult(ErrorCode.FM_WRONG_DICT, string.Join(", ", notExisting));
+				result = GetErrorResult(ErrorCode.DictionariesNotExist, string.Join(", ", notExisting));
 
 				return new XmlStructureValidatorResult(result, id, version);
 			}
@@ -198,7 +198,7 @@ namespace DALDATIX.Core.BL
 				var notExistingExtraCodes = _directoryService.GetNotExistingExtraCodes(extraCodes);
 				if (notExistingExtraCodes.Count > 0)
 				{
-					result = GetErrorResult(ErrorCode.FM_WRONG_EXTRACODE,
+					result = GetErrorResult(ErrorCode.ValuesNotExist,
 						string.Join(", ", notExistingExtraCodes.Select(ec => ec.Value).ToArray()),
 						string.Join(", ", notExistingExtraCodes.Select(ec => ec.Key).ToArray()));
 
@@ -285,26 +285,26 @@ namespace DALDATIX.Core.BL
 		#region helpers
 
 		/// <summary>
-		/// Ok and any status not listed map to 0, which means no signature error.
+		/// Matched and any status not listed map to 0, which means no signature error.
 		/// </summary>
 		private ErrorCode GetSignatureErrorCode(SignatureValidateStatus signatureStatus)
 		{
 			switch (signatureStatus)
 			{
-				case SignatureValidateStatus.Ok:
+				case SignatureValidateStatus.Matched:
 					return 0;
-				case SignatureValidateStatus.Error:
-					return ErrorCode.SignatureIsUnvalid;
-				case SignatureValidateStatus.NotForSigned:
-					return ErrorCode.SignatureNotForSigned;
-				case SignatureValidateStatus.NotTrusted:
-					return ErrorCode.SignatureNotTrusted;
-				case SignatureValidateStatus.NotTrustedToUserMessage:
-					return ErrorCode.SignatureNotTrustedToUserMessage;
-				case SignatureValidateStatus.NotVerified:
-					return ErrorCode.SignatureNotVerified;
-				case SignatureValidateStatus.RevocationIssues:
-					return ErrorCode.SignatureRevocationIssues;
+				case SignatureValidateStatus.Unmatched:
+					return ErrorCode.InvalidSignature;
+				case SignatureValidateStatus.CertificateExpired:
+					return ErrorCode.CertificateExpired;
+				case SignatureValidateStatus.CertificateCRLRevoked:
+					return ErrorCode.CertificateIsCLRRevoked;
+				case SignatureValidateStatus.CertificateOCSPRevoked:
+					return ErrorCode.CertificateIsOCSPRevoked;
+				case SignatureValidateStatus.CertificateOCSPUnknown:
+					return ErrorCode.CertificateOCSPStateIsUnkown;
+				case SignatureValidateStatus.CertificateUnknown:
+					return ErrorCode.CertificateUnknown;
 
 				default:
 					return 0;

@@ -1,4 +1,6 @@
 using System;
+using ANALYTICTYPES = DALDATIX.Core.DAL.EF.Directory.ANALYTICTYPES;
+using ANALYTICCODES = DALDATIX.Core.DAL.EF.Directory.ANALYTICCODES;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
@@ -10,9 +12,7 @@ using DALDATIX.Core.Common;
 using System.Reflection;
 using DALDATIX.Core.Common.DAL;
 using DALDATIX.Core.Resources;
-using DALDATIX.DataManager.Common.BL;
 using DALDATIX.Core.DAL.EF;
-using DALDATIX.DataManager.Common.Services;
 using DALDATIX.DataManager.Common.Exceptions;
 using Oracle.DataAccess.Client;
 using Oracle.DataAccess.Types;
@@ -140,7 +140,7 @@ namespace DALDATIX.Core.DAL
 							Name = isKazakhLanguage ? c.NAME_KZ : c.NAME,
 							ShortName = isKazakhLanguage ? c.SHORTNAME_KZ : c.SHORTNAME,
 							IndexOfValue = c.VALUE_INDEX,
-							ParentCode = c.OWNER == null ? (long?) null : (long) c.OWNER,
+							ParentCode = c.PARENTCODE == null ? (long?) null : (long) c.PARENTCODE,
 							IsCopyFromPisPage = c.COPY_FROM_PIS_PAGE == 1
 						}
 				).ToList();
@@ -159,7 +159,7 @@ namespace DALDATIX.Core.DAL
 			{
 				values = (
 						from c in ctx.ANALYTICCODES
-						where c.OWNER == (decimal)value.AnalyticCode
+						where c.PARENTCODE == (decimal)value.AnalyticCode
 						orderby c.VALUE_INDEX
 						select new HierarchicalDirectoryValue
 						{
@@ -170,7 +170,7 @@ namespace DALDATIX.Core.DAL
 							Name = isKazakhLanguage ? c.NAME_KZ : c.NAME,
 							ShortName = isKazakhLanguage ? c.SHORTNAME_KZ : c.SHORTNAME,
 							IndexOfValue = c.VALUE_INDEX,
-							ParentCode = c.OWNER == null ? (long?)null : (long)c.OWNER,
+							ParentCode = c.PARENTCODE == null ? (long?)null : (long)c.PARENTCODE,
 							IsCopyFromPisPage = c.COPY_FROM_PIS_PAGE == 1
 						}
 				).ToList();
@@ -212,7 +212,7 @@ namespace DALDATIX.Core.DAL
 							(Decimal)directory.DataCode, ParameterDirection.Input);
 
 						var isKzParam = new OracleParameter("isKz", OracleDbType.Decimal,
-							useLanguage == DALDATIX.Core.Common.Language.KZ ? 1 : 0, ParameterDirection.Input);
+							useLanguage == DALDATIX.Core.Common.Language.Kazakh ? 1 : 0, ParameterDirection.Input);
 
 						OracleParameter searchParam, searchCodeParam;
 						if (byCode)
@@ -463,7 +463,7 @@ namespace DALDATIX.Core.DAL
 			var now = timeService.GetCurrentDateTime();
 			bool isKazakhLanguage = LocalizationService.Instance.IsKazakhLanguage(envService.Language);
 
-			if (messageType == MessageType.PIS)
+			if (messageType == MessageType.FM1)
 			{
 				DBServiceUtility.DBInvoke<DirectoryContext>(connectionContext.SyncObj, serviceLocator, ctx =>
 				{
@@ -583,7 +583,7 @@ namespace DALDATIX.Core.DAL
 				result =
 					(
 					from c in ctx.ANALYTICCODES
-					join e in ctx.ANALYTICCODES_EXPORT
+					join e in ctx.ANALYTICTYPES_EXPORT
 					on c.DATACODE equals e.DATACODE
 					where e.EXPORTABLE_ARMSFM == 1
 					select c

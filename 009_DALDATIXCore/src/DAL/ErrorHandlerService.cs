@@ -12,7 +12,7 @@ using DALDATIX.Core.Common.DAL;
 
 namespace DALDATIX.Core.DAL
 {
-	public class ErrorHandlerService : IErrorHandlerService
+	public abstract class ErrorHandlerService : IErrorHandlerService
 	{
 		private readonly DBConnectionContext _connectionContext;
 		private readonly IServiceLocator _serviceLocator;
@@ -66,5 +66,7 @@ namespace DALDATIX.Core.DAL
 		{
 			return GetErrorsDescription(errors as IEnumerable<long>);
 		}
+	
+		public abstract void SaveMessageToErrorFolder(byte[] document, string filename, string errorMessage, TransportType transportType);
 	}
 }

@@ -8,7 +8,6 @@ using DALDATIX.Core.Common.BL;
 using DALDATIX.Core.Common.BL.Models;
 using System.Data.Entity;
 using DALDATIX.Core.DAL.EF.Directory;
-using DALDATIX.Core.DAL.EF.DM;
 
 namespace DALDATIX.Core.DAL
 {

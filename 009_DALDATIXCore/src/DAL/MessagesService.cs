@@ -60,7 +60,7 @@ namespace DALDATIX.Core.DAL
             // every stored code must exist there.
             if (result.SourceCode != null)
             {
-                List<BLM.DirectoryValue> sources = _directoryService.GetDirectoryUnionValues(new BLM.DirectoryDataCode[] { BLM.DirectoryDataCode.MessageSource });
+                List<BLM.DirectoryValue> sources = _directoryService.GetDirectoryUnionValues(new BLM.DirectoryDataCode[] { BLM.DirectoryDataCode.SourceType });
                 message.SourceName = sources.First(x => x.AnalyticCode == result.SourceCode.Value).Name;
             }
         }

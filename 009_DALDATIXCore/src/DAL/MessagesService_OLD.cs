@@ -1,4 +1,5 @@
 using System;
+using Receipt = DALDATIX.Core.BL.Models.Receipt;
 using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
@@ -12,14 +13,10 @@ using DALDATIX.Core.BL.MessageWorkflow;
 using DALDATIX.DataManager.Common.Exceptions.Enums;
 using System.Data.Objects.SqlClient;
 using System.Data.SqlTypes;
-using DALDATIX.Core.Entity;
 using Oracle.DataAccess.Client;
 using Oracle.DataAccess.Types;
 using System.Data;
-using DALDATIX.Core.Utility;
-using DALDATIX.Core.Utility.Extensions;
 using DALDATIX.DataManager.Common.Exceptions;
-using DALDATIX.FormWorkerInterfaces;
 
 
 namespace DALDATIX.Core.DAL

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using DALDATIX.Core.Messages;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using System.Reflection;

@@ -32,8 +32,8 @@ namespace DALDATIX.Core.Utils {
                 // The simple name is everything before the first comma of the full name, e.g.
                 // "DALDATIX.Core" from "DALDATIX.Core, Version=...".
                 var assName = ass.Substring(0, ass.IndexOf(','));
-                attr.Description = LocalizationService.Instance.GetString(assName, attr.ResourceID, Language.RU);
-                attr.DescriptionKz = LocalizationService.Instance.GetString(assName, attr.ResourceID, Language.KZ);
+                attr.Description = LocalizationService.Instance.GetString(assName, attr.ResourceID, Language.Russian);
+                attr.DescriptionKz = LocalizationService.Instance.GetString(assName, attr.ResourceID, Language.Kazakh);
             }
             return attr;
         }

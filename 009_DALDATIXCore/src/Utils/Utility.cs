@@ -231,7 +231,7 @@ namespace DALDATIX.Core.Utils
 
 				// Only format errors are wrapped as ErrorRegXMLParsing; other failures such as
 				// overflow or invalid cast pass through unchanged.
-				throw new ErrorCodeException(ErrorCode.ErrorRegXMLParsing, ex);
+				throw new ErrorCodeException(ErrorCode.XMLParseError, ex);
 			}
 			catch(Exception)
 			{

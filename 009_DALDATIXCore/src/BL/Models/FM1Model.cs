@@ -55,7 +55,7 @@ namespace DALDATIX.Core.BL.Models
     /// <summary>
     /// FM1 report model; its MessageType is fixed to FM1 by the constructor.
     /// </summary>
-    public class FM1Message : Message
+    public class FM1Message : Common.BL.Models.Message
     {
         public FM1Message()
             : base(MessageType.FM1)

@@ -1,4 +1,3 @@
-using DALDATIX.Core.BL.Utils.DataValidation;
 using DALDATIX.Core.PL.Utils;
 using DALDATIX.Core.PL.ViewModels;
 using GalaSoft.MvvmLight;

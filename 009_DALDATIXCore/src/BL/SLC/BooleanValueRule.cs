@@ -2,11 +2,9 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Data;
 using System.Xml.Serialization;
-using DALDATIX.Common;
 using DALDATIX.Core.BL.Models;
 using DALDATIX.Core.Common;
 using DALDATIX.Core.DAL.SLC;
-using DALDATIX.Core.DAL.Utils;
 using Oracle.DataAccess.Client;
 
 

@@ -65,9 +65,9 @@ namespace DALDATIX.Core.BL.SLC {
                 throw new Exception(
                     string.Format(
                         "Данное сочетание типа и формата не предусмотрено: {0}, {1}\rПоле: {2}",
-                        DataTypeUtils.GetDescription(documentField.DataType, Language.RU),
+                        DataTypeUtils.GetDescription(documentField.DataType, Language.Russian),
                         DataFormat.HasValue
-                            ? DataFormatUtils.GetDescription(DataFormat.Value, Language.RU)
+                            ? DataFormatUtils.GetDescription(DataFormat.Value, Language.Russian)
                             : "не указано",
                         documentField.ID));
 
@@ -136,10 +136,10 @@ namespace DALDATIX.Core.BL.SLC {
                         errorListener.SetError(sourceValue,
                             ProcessError(
                                 LocExtension.ResolveLocalizedValue<RequirementRule>("SLCDataFormatRuleError",
-                                    CultureInfo.GetCultureInfo("ru-RU")), doc, sourceValue, Language.RU),
+                                    CultureInfo.GetCultureInfo("ru-RU")), doc, sourceValue, Language.Russian),
                             ProcessError(
                                 LocExtension.ResolveLocalizedValue<RequirementRule>("SLCDataFormatRuleError",
-                                    CultureInfo.GetCultureInfo("kk")), doc, sourceValue, Language.KZ));
+                                    CultureInfo.GetCultureInfo("kk")), doc, sourceValue, Language.Kazakh));
                         continue;
                     }
                     // A false predicate means the rule does not apply to this value.
@@ -150,8 +150,8 @@ namespace DALDATIX.Core.BL.SLC {
                     var resultOfTypeCheck = CheckDataFormat(value, this.DocumentField);
                     if (resultOfTypeCheck == null) {
                         errorListener.SetError(sourceValue,
-                            ProcessError(ErrorTemplate, doc, sourceValue, Language.RU),
-                            ProcessError(ErrorTemplateKz, doc, sourceValue, Language.KZ));
+                            ProcessError(ErrorTemplate, doc, sourceValue, Language.Russian),
+                            ProcessError(ErrorTemplateKz, doc, sourceValue, Language.Kazakh));
                         continue;
                     }
 
@@ -159,15 +159,15 @@ namespace DALDATIX.Core.BL.SLC {
                     // at most one error from this rule.
                     if (!resultOfTypeCheck.Value) {
                         errorListener.SetError(sourceValue,
-                            ProcessError(ErrorTemplate, doc, sourceValue, Language.RU),
-                            ProcessError(ErrorTemplateKz, doc, sourceValue, Language.KZ));
+                            ProcessError(ErrorTemplate, doc, sourceValue, Language.Russian),
+                            ProcessError(ErrorTemplateKz, doc, sourceValue, Language.Kazakh));
                     } else {
                         //производим проверку длины строки
                         bool? resultOdDataLengthCheck = CheckLength(value);
                         if (resultOdDataLengthCheck == null || !resultOdDataLengthCheck.Value) {
                             errorListener.SetError(sourceValue,
-                                ProcessError(LengthErrorTemplate, doc, sourceValue, Language.RU),
-                                ProcessError(LengthErrorTemplateKz, doc, sourceValue, Language.KZ));
+                                ProcessError(LengthErrorTemplate, doc, sourceValue, Language.Russian),
+                                ProcessError(LengthErrorTemplateKz, doc, sourceValue, Language.Kazakh));
                         }
                     }
                 }

@@ -314,6 +314,17 @@ namespace DALDATIX.Core.BL.SLC
         }
 
         /// <summary>
+        /// Проверяет код СФМ: положительное целое число без знака и пробелов
+        /// </summary>
+        /// <param name="value">Код СФМ</param>
+        /// <returns>True в случае успешной проверки</returns>
+        public bool CheckSfmID(string value)
+        {
+            long buf;
+            return long.TryParse(value, NumberStyles.None, CultureInfo.InvariantCulture, out buf) && buf > 0;
+        }
+
+        /// <summary>
         /// Проверяет номер на корректность формата
         /// </summary>
         private bool CheckSumBINIIN(string number)

@@ -17,6 +17,7 @@ namespace DALDATIX.Core.BL.SLC
         /// <hint>Число</hint>
         /// <hintKz>Сан</hintKz>
         /// </summary>
+        [LocalizedDescription("DataType.NUMBER")]
         NUMBER,
 
         /// <summary>
@@ -24,6 +25,7 @@ namespace DALDATIX.Core.BL.SLC
         /// <hint>Строка текста</hint>
         /// <hintKz>Мәтін жолы</hintKz>
         /// </summary>
+        [LocalizedDescription("DataType.TEXT")]
         TEXT,
 
         /// <summary>
@@ -31,6 +33,7 @@ namespace DALDATIX.Core.BL.SLC
         /// <hint>Справочник</hint>
         /// <hintKz>Анықтамалық</hintKz>
         /// </summary>
+        [LocalizedDescription("DataType.DIRECTORY")]
         DIRECTORY,
 
         /// <summary>
@@ -38,6 +41,7 @@ namespace DALDATIX.Core.BL.SLC
         /// <hint>Да/Нет</hint>
         /// <hintKz>Ия/Жоқ</hintKz>
         /// </summary>
+        [LocalizedDescription("DataType.BOOLEAN")]
         BOOLEAN,
 
         /// <summary>
@@ -45,6 +49,7 @@ namespace DALDATIX.Core.BL.SLC
         /// <hint>Дата</hint>
         /// <hintKz>Күні</hintKz>
         /// </summary>
+        [LocalizedDescription("DataType.DATE")]
         DATE,
 
         /// <summary>
@@ -52,6 +57,7 @@ namespace DALDATIX.Core.BL.SLC
         /// <hint>Справочник-КАТО</hint>
         /// <hintKz>Анықтамалық-КАТО</hintKz>
         /// </summary>
+        [LocalizedDescription("DataType.KATO_CITY")]
         KATO_CITY,
 
         /// <summary>
@@ -59,6 +65,7 @@ namespace DALDATIX.Core.BL.SLC
         /// <hint>Агрегация</hint>
         /// <hintKz>Агрегация</hintKz>
         /// </summary>
+        [LocalizedDescription("DataType.ANALYTICTYPE")]
         ANALYTICTYPE,
 
         /// <summary>
@@ -66,21 +73,29 @@ namespace DALDATIX.Core.BL.SLC
         /// <hint>Агрегация - не пустой</hint>
         /// <hintKz>Агрегация - не пустой</hintKz>
         /// </summary>
-        V_NOTEMPTY,
+        [LocalizedDescription("DataType.V_NOTEMPTY")]
+        V_NOTEMPTY = 0x10000 | BOOLEAN,
 
         /// <summary>
         /// Агрегация - количество
         /// <hint>Агрегация - количество</hint>
         /// <hintKz>Агрегация - количество</hintKz>
         /// </summary>
-        V_COUNT,
+        [LocalizedDescription("DataType.V_COUNT")]
+        V_COUNT = 0x10000 | NUMBER,
 
         /// <summary>
         /// Агрегация - числовое
         /// <hint>Агрегация - числовое</hint>
         /// <hintKz>Агрегация - числовое</hintKz>
         /// </summary>
-        V_NUMBER
+        [LocalizedDescription("DataType.V_NUMBER")]
+        V_NUMBER = 0x100000 | NUMBER,
+
+        /// <summary>
+        /// Маска скалярного типа составного типа
+        /// </summary>
+        NumValues = 0xFFFF
     }
 
     /// <summary>
@@ -117,9 +132,9 @@ namespace DALDATIX.Core.BL.SLC
 
             switch (lang)
             {
-                case Language.RU:
+                case Language.Russian:
                     return attr.Description;
-                case Language.KZ:
+                case Language.Kazakh:
                     return attr.DescriptionKz;
                 default:
                     throw new ArgumentOutOfRangeException("lang");

@@ -112,8 +112,8 @@ namespace DALDATIX.Core.BL.SLC
                     // value instead of being skipped.
                     if (shouldApply == null)
                     {
-                        errorListener.SetError(value, ProcessError("SLCNumericValueRuleError".ResolveLocalizedValue<RequirementRule>(new CultureInfo("ru-RU")), doc, value, Language.RU),
-                                               ProcessError("SLCNumericValueRuleError".ResolveLocalizedValue<RequirementRule>(new CultureInfo("kk")), doc, value, Language.KZ));
+                        errorListener.SetError(value, ProcessError("SLCNumericValueRuleError".ResolveLocalizedValue<RequirementRule>(new CultureInfo("ru-RU")), doc, value, Language.Russian),
+                                               ProcessError("SLCNumericValueRuleError".ResolveLocalizedValue<RequirementRule>(new CultureInfo("kk")), doc, value, Language.Kazakh));
                     }
                     else
                     {
@@ -122,8 +122,8 @@ namespace DALDATIX.Core.BL.SLC
                             bool left = Check(value.Value, Sample);
                             if (!left)
                             {
-                                errorListener.SetError(value, ProcessError(ErrorTemplate, doc, value, Language.RU),
-                                                       ProcessError(ErrorTemplateKz, doc, value, Language.KZ));
+                                errorListener.SetError(value, ProcessError(ErrorTemplate, doc, value, Language.Russian),
+                                                       ProcessError(ErrorTemplateKz, doc, value, Language.Kazakh));
                             }
                         }
                     }

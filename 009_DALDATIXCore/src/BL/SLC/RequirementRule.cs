@@ -86,8 +86,8 @@ namespace DALDATIX.Core.BL.SLC
                 {
                     errorListener.SetError(
                         value, 
-                        ProcessError("SLCMakesSenseRuleError".ResolveLocalizedValue<RequirementRule>(new CultureInfo("ru-RU")), doc, value, Language.RU),
-                        ProcessError("SLCMakesSenseRuleError".ResolveLocalizedValue<RequirementRule>(new CultureInfo("kk")), doc, value, Language.KZ)
+                        ProcessError("SLCMakesSenseRuleError".ResolveLocalizedValue<RequirementRule>(new CultureInfo("ru-RU")), doc, value, Language.Russian),
+                        ProcessError("SLCMakesSenseRuleError".ResolveLocalizedValue<RequirementRule>(new CultureInfo("kk")), doc, value, Language.Kazakh)
                         );
                 }
                 else
@@ -100,8 +100,8 @@ namespace DALDATIX.Core.BL.SLC
                         {
                             errorListener.SetError(
                                 value, 
-                                ProcessError("SLCRequirementRuleError".ResolveLocalizedValue<RequirementRule>(new CultureInfo("ru-RU")), doc, value, Language.RU),
-                                ProcessError("SLCRequirementRuleError".ResolveLocalizedValue<RequirementRule>(new CultureInfo("kk")), doc, value, Language.KZ)
+                                ProcessError("SLCRequirementRuleError".ResolveLocalizedValue<RequirementRule>(new CultureInfo("ru-RU")), doc, value, Language.Russian),
+                                ProcessError("SLCRequirementRuleError".ResolveLocalizedValue<RequirementRule>(new CultureInfo("kk")), doc, value, Language.Kazakh)
                                 );
                         }
                         else
@@ -112,8 +112,8 @@ namespace DALDATIX.Core.BL.SLC
                             {
                                 errorListener.SetError(
                                     value, 
-                                    ProcessError(ErrorTemplate, doc, value, Language.RU),
-                                    ProcessError(ErrorTemplateKz, doc, value, Language.KZ)
+                                    ProcessError(ErrorTemplate, doc, value, Language.Russian),
+                                    ProcessError(ErrorTemplateKz, doc, value, Language.Kazakh)
                                 );
                             }
                         }
@@ -126,8 +126,8 @@ namespace DALDATIX.Core.BL.SLC
                         {
                             errorListener.SetError(
                                 value, 
-                                ProcessError(NonsenseErrorTemplate, doc, value, Language.RU),
-                                ProcessError(NonsenseErrorTemplateKz, doc, value, Language.KZ)
+                                ProcessError(NonsenseErrorTemplate, doc, value, Language.Russian),
+                                ProcessError(NonsenseErrorTemplateKz, doc, value, Language.Kazakh)
                                 );
                         }
                     }

@@ -40,9 +40,9 @@ namespace DALDATIX.Core.BL.SLC
         {
             Dictionary<string, Func<string>> replacement = new Dictionary<string, Func<string>>
             {
-                {"{DocumentField.Name}", () => language == Language.Rus ? DocumentField.Name : DocumentField.NameKz},
+                {"{DocumentField.Name}", () => language == Language.Russian ? DocumentField.Name : DocumentField.NameKz},
                 {"{DocumentField.Value}", () => processContext.Value},
-                {"{Context.Name}", () => DocumentField.Context == null ? null : (language == Language.Rus ? DocumentField.Context.Name : DocumentField.Context.NameKz)},
+                {"{Context.Name}", () => DocumentField.Context == null ? null : (language == Language.Russian ? DocumentField.Context.Name : DocumentField.Context.NameKz)},
                 {"{Context.Value}", () => DocumentField.Context == null ? null : doc.GetContextValue(processContext, DocumentField.Context)},
             };
 

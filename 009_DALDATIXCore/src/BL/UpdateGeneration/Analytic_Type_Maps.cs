@@ -7,7 +7,7 @@ namespace DALDATIX.Core.BL.UpdateGeneration
 	/// order; the names document the header. Properties not present in the file are ignored so
 	/// CsvHelper does not try to read or write them.
 	/// </summary>
-	internal class ANALYTICTYPESMap : CsvClassMap<DAL.EF.Directory.ANALYTICTYPES>
+	internal class ANALYTICTYPESMap : ClassMap<DAL.EF.Directory.ANALYTICTYPES>
 	{
 		public ANALYTICTYPESMap()
 		{
@@ -18,7 +18,7 @@ namespace DALDATIX.Core.BL.UpdateGeneration
 			Map( m => m.NAME_KZ ).Name( "NAME_KZ" ).Index( 4 );
 			// Dates must be day.month.year with dots, e.g. "01.01.2015"; another format fails
 			// conversion.
-			Map( m => m.START_DATE ).TypeConverterOption( "dd.MM.yyyy" ).Name( "START_DATE" ).Index( 5 );
+			Map( m => m.START_DATE ).TypeConverterOption.Format( "dd.MM.yyyy" ).Name( "START_DATE" ).Index( 5 );
 
 			Map( m => m.SHORTNAME ).Ignore();
 			Map( m => m.SHORTNAME_KZ ).Ignore();
@@ -32,7 +32,7 @@ namespace DALDATIX.Core.BL.UpdateGeneration
 		}
 	}
 
-	internal class ANALYTICCODESMap : CsvClassMap<DAL.EF.Directory.ANALYTICCODES>
+	internal class ANALYTICCODESMap : ClassMap<DAL.EF.Directory.ANALYTICCODES>
 	{
 		public ANALYTICCODESMap()
 		{
@@ -53,7 +53,7 @@ namespace DALDATIX.Core.BL.UpdateGeneration
 	/// <summary>
 	/// Unlike the other maps, this one ignores no properties.
 	/// </summary>
-	internal class FM1_REV_ANALYTICTYPESMap : CsvClassMap<DAL.DirectoryService.FM1_REV_ANALYTICTYPES>
+	internal class FM1_REV_ANALYTICTYPESMap : ClassMap<DAL.DirectoryService.FM1_REV_ANALYTICTYPES>
 	{
 		public FM1_REV_ANALYTICTYPESMap()
 		{

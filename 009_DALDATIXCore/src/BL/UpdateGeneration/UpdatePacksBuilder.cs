@@ -15,7 +15,6 @@ using DALDATIX.Core.Common;
 using DALDATIX.Core.Common.BL.Models;
 using DALDATIX.Core.DAL;
 using DALDATIX.Core.DAL.SLC;
-using DALDATIX.Core.DAL.Utils;
 using DALDATIX.Core.Resources;
 using DALDATIX.Core.Utils;
 
@@ -166,22 +165,18 @@ namespace DALDATIX.Core.BL.UpdateGeneration
 
 					// Invariant culture keeps decimal and date text the same whatever the machine
 					// locale.
-					CsvConfiguration csvConfiguration = new CsvConfiguration
+					CsvConfiguration csvConfiguration = new CsvConfiguration(CultureInfo.InvariantCulture)
 					{
-						CultureInfo = CultureInfo.InvariantCulture,
 						Delimiter = ";",
 						Encoding = Encoding.UTF8,
 						HasHeaderRecord = true
 					};
 
-					csvConfiguration.RegisterClassMap<ANALYTICTYPESMap>();
-					csvConfiguration.RegisterClassMap<ANALYTICCODESMap>();
-					csvConfiguration.RegisterClassMap<FM1_REV_ANALYTICTYPESMap>();
-
 					StringBuilder result = new StringBuilder();
 					using (StringWriter sw = new StringWriter(result))
 					using (CsvWriter csv = new CsvWriter(sw, csvConfiguration))
 					{
+						csv.Context.RegisterClassMap<ANALYTICTYPESMap>();
 						csv.WriteRecords(_directoryService.GetExporteableToBISDirectory());
 					}
 					zipArchive.AddEntry("analytictypes.csv", result.ToString(), Encoding.UTF8);
@@ -190,6 +185,7 @@ namespace DALDATIX.Core.BL.UpdateGeneration
 					using (StringWriter sw = new StringWriter(result))
 					using (CsvWriter csv = new CsvWriter(sw, csvConfiguration))
 					{
+						csv.Context.RegisterClassMap<ANALYTICCODESMap>();
 						csv.WriteRecords(_directoryService.GetExporteableToBISDirectoryValues());
 					}
 					zipArchive.AddEntry("analyticcodes.csv", result.ToString(), Encoding.UTF8);
@@ -198,6 +194,7 @@ namespace DALDATIX.Core.BL.UpdateGeneration
 					using (StringWriter sw = new StringWriter(result))
 					using (CsvWriter csv = new CsvWriter(sw, csvConfiguration))
 					{
+						csv.Context.RegisterClassMap<FM1_REV_ANALYTICTYPESMap>();
 						// The FM1 analytic types follow the selected FM1 version; First throws if
 						// there is no FM1 entry.
 						csv.WriteRecords(_directoryService.GetExporteableToBISFM1Directories(messageVersions.First(x => x.MessageType == MessageType.FM1).VersionCode));

@@ -256,7 +256,7 @@ namespace DALDATIX.Core.DAL.SLC
                 .Select(f => new _DocumentField
                 {
                     Context = new DocumentField { ID = f.CONTEXT },
-                    DataCode = f.DATACODE,
+                    DataCode = (long?)f.DATACODE,
                     DataType = f.DATA_TYPE,
                     DefaultValue = f.DEFAULT_VALUE,
                     ID = f.ID,
@@ -281,7 +281,7 @@ namespace DALDATIX.Core.DAL.SLC
                 .Select(f => new _DocumentField
                 {
                     Context = new DocumentField { ID = f.CONTEXT },
-                    DataCode = f.DATACODE,
+                    DataCode = (long?)f.DATACODE,
                     DataType = f.DATA_TYPE,
                     DefaultValue = f.DEFAULT_VALUE,
                     ID = f.ID,

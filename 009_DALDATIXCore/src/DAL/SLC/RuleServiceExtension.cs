@@ -99,7 +99,7 @@ namespace DALDATIX.Core.DAL.SLC
             result.ERROR_TEMPLATE = r.DirectoryValueErrorTemplate;
             result.ERROR_TEMPLATE_KZ = r.DirectoryValueErrorTemplateKz;
             // A directory rule without a parent leaves both parent columns null.
-            result.PARENT_FIELD_ID = r.Parent == null ? (decimal?) null : r.Parent.ID;
+            result.PARENT_FIELD_ID = r.Parent == null ? null : r.Parent.ID;
             result.PARENT_VERSIONCODE = r.Parent == null ? null : r.Parent.MessageVersionCode.ToString().ToUpper();
         }
 

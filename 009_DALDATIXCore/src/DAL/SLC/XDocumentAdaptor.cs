@@ -2,7 +2,6 @@ using DALDATIX.Core.BL;
 using DALDATIX.Core.BL.SLC;
 using DALDATIX.Core.Common.BL.Models;
 using DALDATIX.Core.Common.DAL;
-using DALDATIX.Core.Messages;
 using DALDATIX.Core.Utils;
 using System;
 using System.Collections.Generic;
@@ -207,7 +206,7 @@ namespace DALDATIX.Core.DAL.SLC
 					if (value.Field.DataType == DataType.KATO_CITY)
 						at = new[] { at[0], at[0] + 1 };
 					break;
-				case MessageType.RGRP:
+				case MessageType.RegistrationRequest:
 					{
 						try
 						{

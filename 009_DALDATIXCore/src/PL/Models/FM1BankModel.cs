@@ -29,7 +29,7 @@ namespace DALDATIX.Core.PL.Models
             // static is still 0; after that every new bank reuses the cached value. The cache is
             // shared by all instances.
             if (DefaultBankCountryCode == 0)
-                DefaultBankCountryCode = dirValues.GetDirectoryCode(DirectoryDataCode.OST_STR, DefaultBankCountryExtraCode);
+                DefaultBankCountryCode = dirValues.GetDirectoryCode(DirectoryDataCode.Country, DefaultBankCountryExtraCode);
 
             // The country is assigned before IsOffshore. When DefaultIsOffshore is true, the
             // IsOffshore setter then clears the country code again.
@@ -78,7 +78,7 @@ namespace DALDATIX.Core.PL.Models
                         // BankCountry. The lookup on the next line then overwrites it, so this
                         // order must stay.
                         BankOffshoreCode = 0;
-                        BankCountry = dirValues.GetDirectoryValue(DirectoryDataCode.OST_STR, value, value != 0);
+                        BankCountry = dirValues.GetDirectoryValue(DirectoryDataCode.Country, value, value != 0);
                     }
                     else
                         BankCountry = "";
@@ -127,7 +127,7 @@ namespace DALDATIX.Core.PL.Models
                         // This clears the country before BankCountry is set, because the country
                         // setter writes "" when it receives 0.
                         BankCountryCode = 0;
-                        BankCountry = dirValues.GetDirectoryValue(DirectoryDataCode.OST_BAN_FIL, value, value != 0);
+                        BankCountry = dirValues.GetDirectoryValue(DirectoryDataCode.Offshore, value, value != 0);
                     }
                     else
                         BankCountry = "";

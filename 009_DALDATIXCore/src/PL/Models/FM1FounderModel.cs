@@ -47,7 +47,7 @@ namespace DALDATIX.Core.PL.Models
                 // with the flag false, and that flag is what controls the lookup for an empty
                 // code.
                 if (Set("FounderTypeCode", ref _founderTypeCode, value))
-                    FounderType = dirValues.GetDirectoryValue(DirectoryDataCode.OST_ROD, value, value != 0);
+                    FounderType = dirValues.GetDirectoryValue(DirectoryDataCode.ParticipantType, value, value != 0);
             }
         }
 
@@ -73,7 +73,7 @@ namespace DALDATIX.Core.PL.Models
                 // The display text follows the code through the country directory, the same one
                 // used for bank countries.
                 if (Set("ResidenceCountryCode", ref _residenceCountryCode, value))
-                    ResidenceCountry = dirValues.GetDirectoryValue(DirectoryDataCode.OST_STR, value, value != 0);
+                    ResidenceCountry = dirValues.GetDirectoryValue(DirectoryDataCode.Country, value, value != 0);
             }
         }
 
@@ -99,7 +99,7 @@ namespace DALDATIX.Core.PL.Models
                 // The legal-form name is read from the legal-form directory. The company model
                 // uses the same directory for its OrganizationOPFCode.
                 if (Set("CompanyOPFCode", ref _companyOPFCode, value))
-                    CompanyOPF = dirValues.GetDirectoryValue(DirectoryDataCode.OST_OPF, value, value != 0);
+                    CompanyOPF = dirValues.GetDirectoryValue(DirectoryDataCode.OpfCode, value, value != 0);
             }
         }
 

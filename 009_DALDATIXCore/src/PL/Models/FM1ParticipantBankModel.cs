@@ -51,7 +51,7 @@ namespace DALDATIX.Core.PL.Models
             set
             {
                 if (Set("MoneyTransferServiceCode", ref _moneyTransferServiceCode, value))
-                    MoneyTransferService = dirValues.GetDirectoryValue(DirectoryDataCode.OST_SDP, value, value != 0);
+                    MoneyTransferService = dirValues.GetDirectoryValue(DirectoryDataCode.MoneyTransferService, value, value != 0);
             }
         }
 

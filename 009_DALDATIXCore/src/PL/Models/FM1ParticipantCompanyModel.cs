@@ -43,7 +43,7 @@ namespace DALDATIX.Core.PL.Models
                 // OrganizationOPF is a plain auto-property, so its change raises no notification.
                 // Only the OrganizationOPFCode change is announced.
                 if (Set("OrganizationOPFCode", ref _organizationOPFCode, value))
-                    OrganizationOPF = dirValues.GetDirectoryValue(DirectoryDataCode.OST_OPF, value, value != 0);
+                    OrganizationOPF = dirValues.GetDirectoryValue(DirectoryDataCode.OpfCode, value, value != 0);
             }
         }
         #endregion Организацинно-правовая форма организации

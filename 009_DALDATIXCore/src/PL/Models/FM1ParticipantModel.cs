@@ -44,7 +44,7 @@ namespace DALDATIX.Core.PL.Models
             // shared by all participants. While DefaultCitizenExtraCode cannot be resolved to a
             // non-zero code, the lookup is repeated on every construction.
             if (DefaultCitizenCode == 0)
-                DefaultCitizenCode = dirValues.GetDirectoryCode(DirectoryDataCode.OST_STR, DefaultCitizenExtraCode);
+                DefaultCitizenCode = dirValues.GetDirectoryCode(DirectoryDataCode.Country, DefaultCitizenExtraCode);
 
             CitizenCode = DefaultCitizenCode;
             Document = new IdentityDocumentViewModel(dirValues);
@@ -68,7 +68,7 @@ namespace DALDATIX.Core.PL.Models
             set
             {
                 if (Set("RoleCode", ref _roleCode, value))
-                    Role = dirValues.GetDirectoryValue(DirectoryDataCode.OST_ROL, value, value != 0);
+                    Role = dirValues.GetDirectoryValue(DirectoryDataCode.ParticipantRole, value, value != 0);
             }
         }
 
@@ -92,7 +92,7 @@ namespace DALDATIX.Core.PL.Models
             set
             {
                 if (Set("ClientSFMCode", ref _clientSFMCode, value))
-                    ClientSFM = dirValues.GetDirectoryValue(DirectoryDataCode.OST_KLC, value, value != 0);
+                    ClientSFM = dirValues.GetDirectoryValue(DirectoryDataCode.ClientSFM, value, value != 0);
             }
         }
 
@@ -116,7 +116,7 @@ namespace DALDATIX.Core.PL.Models
             set
             {
                 if (Set("KindCode", ref _kindCode, value))
-                    Kind = dirValues.GetDirectoryValue(DirectoryDataCode.OST_KAT, value, value != 0);
+                    Kind = dirValues.GetDirectoryValue(DirectoryDataCode.ParticipantKind, value, value != 0);
             }
         }
 
@@ -140,7 +140,7 @@ namespace DALDATIX.Core.PL.Models
             set
             {
                 if (Set("CitizenCode", ref _citizenCode, value))
-                    Citizen = dirValues.GetDirectoryValue(DirectoryDataCode.OST_STR, value, value != 0);
+                    Citizen = dirValues.GetDirectoryValue(DirectoryDataCode.Country, value, value != 0);
             }
         }
 
@@ -170,7 +170,7 @@ namespace DALDATIX.Core.PL.Models
                 // Setting 0 keeps the previous Type text and the founders.
                 if (Set("TypeCode", ref _typeCode, value) && value != 0)
                 {
-                    Type = dirValues.GetDirectoryValue(DirectoryDataCode.OST_ROD, value, value != 0);
+                    Type = dirValues.GetDirectoryValue(DirectoryDataCode.ParticipantType, value, value != 0);
                     // Changing the business-entity type removes every founder that was entered,
                     // with no confirmation step.
                     Founders.Clear();
@@ -198,7 +198,7 @@ namespace DALDATIX.Core.PL.Models
             set
             {
                 if (Set("ForeignPersonCode", ref _foreignPersonCode, value))
-                    ForeignPerson = dirValues.GetDirectoryValue(DirectoryDataCode.OST_PRZ, value, value != 0);
+                    ForeignPerson = dirValues.GetDirectoryValue(DirectoryDataCode.ForeignPublicPerson, value, value != 0);
             }
         }
 
@@ -298,7 +298,7 @@ namespace DALDATIX.Core.PL.Models
             set
             {
                 if (Set("OKEDCode", ref _OKEDCode, value))
-                    OKED = dirValues.GetDirectoryValue(DirectoryDataCode.OST_OKE, value, value != 0);
+                    OKED = dirValues.GetDirectoryValue(DirectoryDataCode.OKED, value, value != 0);
             }
         }
 
@@ -375,7 +375,7 @@ namespace DALDATIX.Core.PL.Models
             {
                 if (Set("AddressCountryCode", ref _addressCountryCode, value))
                 {
-                    AddressCountry = dirValues.GetDirectoryValue(DirectoryDataCode.OST_STR, value, value != 0);
+                    AddressCountry = dirValues.GetDirectoryValue(DirectoryDataCode.Country, value, value != 0);
                     // A new country makes the entered address invalid, so the existing address is
                     // reset rather than replaced.
                     if (Address != null)
@@ -443,7 +443,7 @@ namespace DALDATIX.Core.PL.Models
             {
                 if (Set("RealAddressCountryCode", ref _realAddressCountryCode, value))
                 {
-                    RealAddressCountry = dirValues.GetDirectoryValue(DirectoryDataCode.OST_STR, value, value != 0);
+                    RealAddressCountry = dirValues.GetDirectoryValue(DirectoryDataCode.Country, value, value != 0);
                     // This follows the same rule as the legal address: changing the country resets
                     // the postal address in place.
                     if (RealAddress != null)

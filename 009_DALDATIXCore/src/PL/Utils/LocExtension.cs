@@ -64,7 +64,7 @@ namespace DALDATIX.Core.PL.Utils
 		public static string ResolveLocalizedValue<TTypeFromAssembly>(this string resourceID, Language lang)
 		{
 			// Every language other than Kz falls back to Russian.
-			return ResolveLocalizedValue<TTypeFromAssembly>(resourceID, lang == Language.Kz ? new CultureInfo("kk") : new CultureInfo("ru"));
+			return ResolveLocalizedValue<TTypeFromAssembly>(resourceID, lang == Language.Kazakh ? new CultureInfo("kk") : new CultureInfo("ru"));
 		}
 	}
 }

@@ -14,9 +14,7 @@ using DALDATIX.Core.PL.Models;
 using DALDATIX.Core.PL.Views;
 using DALDATIX.Core.PL.ViewModels.SLC;
 using DALDATIX.Core.PL.Utils;
-using DALDATIX.Core.DAL.SLC.FM1;
 using DALDATIX.Core.Common.BL.Models;
-using DALDATIX.Core.Common.BL.Utils;
 using DALDATIX.Core.Common;
 using DALDATIX.Core.Common.DAL;
 using GalaSoft.MvvmLight.Command;
@@ -667,7 +665,7 @@ namespace DALDATIX.Core.PL.ViewModels
                 this.CloseCommand.Execute(null);
 
                 var form = _viewBuilderService.GetFM1EditForm(vm);
-                DALDATIX.Core.PL.Views.FMChildForm.AddToWindowItemsMenu(form);
+                DALDATIX.Common.Logics.MdiWorkLogic.AddToWindowItemsMenu(form);
                 form.Show();
             }
             else
@@ -702,7 +700,7 @@ namespace DALDATIX.Core.PL.ViewModels
                 return _correctCommand
                     ?? (_correctCommand = new RelayCommand(() =>
                     {
-                        SwitchDocumentType(DirectoryValueEnums.FM1MessageKind.Correction);
+                        SwitchDocumentType(DirectoryValueEnums.FM1MessageKind.Adjustment);
                         this.CanExecuteCorrectCommand = false;
                     }, () => this.CanExecuteCorrectCommand));
             }
@@ -727,7 +725,7 @@ namespace DALDATIX.Core.PL.ViewModels
                 return _replaceCommand
                     ?? (_replaceCommand = new RelayCommand(() =>
                     {
-                        SwitchDocumentType(DirectoryValueEnums.FM1MessageKind.Replace);
+                        SwitchDocumentType(DirectoryValueEnums.FM1MessageKind.Modification);
                         this.CanExecuteReplaceCommand = false;
                     }, () => this.CanExecuteReplaceCommand));
             }
@@ -897,7 +895,7 @@ namespace DALDATIX.Core.PL.ViewModels
 
         void ISLCErrorListener.SetError(DocumentFieldValue fieldValue, string error, string errorKz)
         {
-            _fieldPropertyMap.SetError((ViewModelAdaptor.ViewModelValue)fieldValue, _language == Language.kz ? errorKz : error);
+            _fieldPropertyMap.SetError((ViewModelAdaptor.ViewModelValue)fieldValue, _language == Language.Kazakh ? errorKz : error);
         }
 
         #endregion
@@ -1057,7 +1055,7 @@ namespace DALDATIX.Core.PL.ViewModels
         /// that field. Excluding IsChanged stops the flag from triggering itself. propertyName[0]
         /// assumes a non-empty name.
         /// </summary>
-        protected override void RaisePropertyChanged<T>(string propertyName, T oldValue = default (T), T newValue = default (T), bool broadcast = false)
+        public override void RaisePropertyChanged<T>(string propertyName, T oldValue = default (T), T newValue = default (T), bool broadcast = false)
         {
             if (_inited)
             {

@@ -14,7 +14,7 @@ namespace DALDATIX.Core.PL.ViewModels {
     /// Each field code gets exactly one value per participant, indexed by that participant's
     /// position in the list.
     /// </summary>
-    internal class FM1FieldPropertyMap {
+    internal partial class FM1FieldPropertyMap {
         /// <summary>
         /// Вычисляет значения полей формы автовыделения 1 ('статичные поля')
         /// </summary>
@@ -30,12 +30,12 @@ namespace DALDATIX.Core.PL.ViewModels {
             // TypeCode 1 participants get their RealAddress in fields 18 to 19. Every other type
             // gets null there. For TypeCode 1, RealAddress must be non-null, or these lambdas
             // throw NullReferenceException.
-            DocumentField field = fields.First(f => f.Code == "18_KIND_FM");
+            DocumentField field = fields.First(f => f.ID == "18_KIND_FM");
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => p.TypeCode == 1 ? new ViewModelAdaptor.ViewModelValue(field, p.RealAddress.AreaCode, i++) : new ViewModelAdaptor.ViewModelValue(field, (string)null, i++)
             )));
 
-            field = fields.First(f => f.Code == "14_KOD_CH");
+            field = fields.First(f => f.ID == "14_KOD_CH");
             // Every block must reset the counter to 0, so the index again equals the participant's
             // position. Without the reset, indexes would run on from the previous field.
             i = 0;
@@ -43,31 +43,31 @@ namespace DALDATIX.Core.PL.ViewModels {
                 (p) => p.TypeCode == 1 ? new ViewModelAdaptor.ViewModelValue(field, p.RealAddress.DistrictCode, i++) : new ViewModelAdaptor.ViewModelValue(field, (string)null, i++)
             )));
 
-            field = fields.First(f => f.Code == "15_KOD_NP");
+            field = fields.First(f => f.ID == "15_KOD_NP");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => p.TypeCode == 1 ? new ViewModelAdaptor.ViewModelValue(field, p.RealAddress.CityCode, i++) : new ViewModelAdaptor.ViewModelValue(field, (string)null, i++)
             )));
 
-            field = fields.First(f => f.Code == "16_PI_STR");
+            field = fields.First(f => f.ID == "16_PI_STR");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode==1?p.RealAddress.Street:null, i++)
             )));
 
-            field = fields.First(f => f.Code == "17_PI_HSE");
+            field = fields.First(f => f.ID == "17_PI_HSE");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 1 ? p.RealAddress.House : null, i++)
             )));
 
-            field = fields.First(f => f.Code == "18_PI_OFF");
+            field = fields.First(f => f.ID == "18_PI_OFF");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 1 ? p.RealAddress.Office : null, i++)
             )));
 
-            field = fields.First(f => f.Code == "19_PI_INDEX");
+            field = fields.First(f => f.ID == "19_PI_INDEX");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 1 ? p.RealAddress.Postcode : null, i++)
@@ -75,25 +75,25 @@ namespace DALDATIX.Core.PL.ViewModels {
 
             // Fields 20 to 44 are filled only for TypeCode 2. For those participants, ChiefName,
             // Document, Address and RealAddress must all be non-null.
-            field = fields.First(f => f.Code == "20_PI_LASTNAME");
+            field = fields.First(f => f.ID == "20_PI_LASTNAME");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 2 ? p.ChiefName.LastName : null, i++)
             )));
 
-            field = fields.First(f => f.Code == "21_PI_NAME");
+            field = fields.First(f => f.ID == "21_PI_NAME");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 2 ? p.ChiefName.FirstName : null, i++)
             )));
 
-            field = fields.First(f => f.Code == "22_PI_SNAME");
+            field = fields.First(f => f.ID == "22_PI_SNAME");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 2 ? p.ChiefName.MiddleName : null, i++)
             )));
 
-            field = fields.First(f => f.Code == "23_PI_HZTYPE");
+            field = fields.First(f => f.ID == "23_PI_HZTYPE");
             i = 0;
             // The document type uses 0 rather than null for participants that are not TypeCode 2.
             // This value takes a non-nullable overload, so non-persons get 0 in this field instead
@@ -102,38 +102,38 @@ namespace DALDATIX.Core.PL.ViewModels {
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 2 ? p.Document.DocumentNameID : 0, i++)
             )));
 
-            field = fields.First(f => f.Code == "24_PI_HZSER");
+            field = fields.First(f => f.ID == "24_PI_HZSER");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 2 ? p.Document.Number : null, i++)
             )));
 
-            field = fields.First(f => f.Code == "25_PI_HZSERIAL");
+            field = fields.First(f => f.ID == "25_PI_HZSERIAL");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 2 ? p.Document.Series : null, i++)
             )));
 
-            field = fields.First(f => f.Code == "26_PI_HZVYDAN");
+            field = fields.First(f => f.ID == "26_PI_HZVYDAN");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 2 ? p.Document.IssuedBy : null, i++)
             )));
 
-            field = fields.First(f => f.Code == "27_PI_DATEVAL");
+            field = fields.First(f => f.ID == "27_PI_DATEVAL");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 2 ? p.Document.Date : null, i++)
             )));
 
-            field = fields.First(f => f.Code == "28_PI_DATEBIRTH");
+            field = fields.First(f => f.ID == "28_PI_DATEBIRTH");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 2 ? p.Birthday : null, i++)
             )));
 
 
-            field = fields.First(f => f.Code == "29_PI_BIRTHPLACE");
+            field = fields.First(f => f.ID == "29_PI_BIRTHPLACE");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 2 ? p.BirthPlace: null, i++)
@@ -141,43 +141,43 @@ namespace DALDATIX.Core.PL.ViewModels {
 
             // TypeCode 2 participants take fields 30 to 36 from Address. Fields 38 to 44 repeat
             // the same parts taken from RealAddress.
-            field = fields.First(f => f.Code == "30_PI_KIND_FL");
+            field = fields.First(f => f.ID == "30_PI_KIND_FL");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => p.TypeCode == 2 ? new ViewModelAdaptor.ViewModelValue(field, p.Address.AreaCode, i++) : new ViewModelAdaptor.ViewModelValue(field, (string)null, i++)
             )));
 
-            field = fields.First(f => f.Code == "31_PI_KODCHIEFV");
+            field = fields.First(f => f.ID == "31_PI_KODCHIEFV");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => p.TypeCode == 2 ? new ViewModelAdaptor.ViewModelValue(field, p.Address.DistrictCode, i++) : new ViewModelAdaptor.ViewModelValue(field, (string)null, i++)
             )));
 
-            field = fields.First(f => f.Code == "32_PI_KODNP");
+            field = fields.First(f => f.ID == "32_PI_KODNP");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => p.TypeCode == 2 ? new ViewModelAdaptor.ViewModelValue(field, p.Address.CityCode, i++) : new ViewModelAdaptor.ViewModelValue(field, (string)null, i++)
             )));
 
-            field = fields.First(f => f.Code == "33_PI_ST");
+            field = fields.First(f => f.ID == "33_PI_ST");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 2 ? p.Address.Street : null, i++)
             )));
 
-            field = fields.First(f => f.Code == "34_PI_HSE");
+            field = fields.First(f => f.ID == "34_PI_HSE");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 2 ? p.Address.House : null, i++)
             )));
 
-            field = fields.First(f => f.Code == "35_PI_OFF");
+            field = fields.First(f => f.ID == "35_PI_OFF");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 2 ? p.Address.Office : null, i++)
             )));
 
-            field = fields.First(f => f.Code == "36_PI_INDEX");
+            field = fields.First(f => f.ID == "36_PI_INDEX");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 2 ? p.Address.Postcode : null, i++)
@@ -185,50 +185,50 @@ namespace DALDATIX.Core.PL.ViewModels {
 
             // RealAddressCountryCode belongs to the participant itself, not to RealAddress. This
             // field can therefore be filled even when RealAddress is null, unlike fields 38 to 44.
-            field = fields.First(f => f.Code == "37_PI_RE_KIND_FL");
+            field = fields.First(f => f.ID == "37_PI_RE_KIND_FL");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => p.TypeCode == 2 ? new ViewModelAdaptor.ViewModelValue(field, p.RealAddressCountryCode, i++) : new ViewModelAdaptor.ViewModelValue(field, (string)null, i++)
             )));
 
 
-            field = fields.First(f => f.Code == "38_PI_RE_KIND_FL");
+            field = fields.First(f => f.ID == "38_PI_RE_KIND_FL");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => p.TypeCode == 2 ? new ViewModelAdaptor.ViewModelValue(field, p.RealAddress.AreaCode, i++) : new ViewModelAdaptor.ViewModelValue(field, (string)null, i++)
             )));
 
-            field = fields.First(f => f.Code == "39_PI_RE_KODCH");
+            field = fields.First(f => f.ID == "39_PI_RE_KODCH");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => p.TypeCode == 2 ? new ViewModelAdaptor.ViewModelValue(field, p.RealAddress.DistrictCode, i++) : new ViewModelAdaptor.ViewModelValue(field, (string)null, i++)
             )));
 
-            field = fields.First(f => f.Code == "40_PI_RE_KODNP");
+            field = fields.First(f => f.ID == "40_PI_RE_KODNP");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => p.TypeCode == 2 ? new ViewModelAdaptor.ViewModelValue(field, p.RealAddress.CityCode, i++) : new ViewModelAdaptor.ViewModelValue(field, (string)null, i++)
             )));
 
-            field = fields.First(f => f.Code == "41_PI_RE_ST");
+            field = fields.First(f => f.ID == "41_PI_RE_ST");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 2 ? p.RealAddress.Street : null, i++)
             )));
 
-            field = fields.First(f => f.Code == "42_PI_RE_HSE");
+            field = fields.First(f => f.ID == "42_PI_RE_HSE");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 2 ? p.RealAddress.House : null, i++)
             )));
 
-            field = fields.First(f => f.Code == "43_PI_RE_OFF");
+            field = fields.First(f => f.ID == "43_PI_RE_OFF");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 2 ? p.RealAddress.Office : null, i++)
             )));
 
-            field = fields.First(f => f.Code == "44_PI_RE_INDEX");
+            field = fields.First(f => f.ID == "44_PI_RE_INDEX");
             i = 0;
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => new ViewModelAdaptor.ViewModelValue(field, p.TypeCode == 2 ? p.RealAddress.Postcode : null, i++)

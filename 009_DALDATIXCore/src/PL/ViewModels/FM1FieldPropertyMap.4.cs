@@ -1,7 +1,7 @@
 using System;
 using DALDATIX.Core.BL.SLC;
 using DALDATIX.Core.PL.Models;
-using DALDATIX.Core.PL.ViewModels.SLC.ViewModelAdaptor;
+using static DALDATIX.Core.PL.ViewModels.SLC.ViewModelAdaptor;
 
 namespace DALDATIX.Core.PL.ViewModels
 {

@@ -142,7 +142,7 @@ namespace DALDATIX.Core.PL.ViewModels
         {
             // The collection name and index are passed along with the shared cache. If Fm1Revision
             // is replaced later, references that already exist keep the old cache.
-            return new FM1ReferenceModel("FM1References", index, _valuesCache);
+            return new FM1ReferenceModel("FM1References", index, _valuesCache, null, null, null, null, null, false);
         }
 
         /// <summary>
@@ -198,7 +198,7 @@ namespace DALDATIX.Core.PL.ViewModels
                 // A non-zero code is looked up with the flag set; a return to 0 is looked up with
                 // it cleared.
                 if (Set(() => DocumentTypeCode, ref _documentTypeCode, value))
-                    DocumentType = _valuesCache.GetDirectoryValue(DirectoryDataCode.cls_DocumentType, value, value != 0);
+                    DocumentType = _valuesCache.GetDirectoryValue(DirectoryDataCode.DocumentType, value, value != 0);
             }
         }
         private long _documentTypeCode;
@@ -224,7 +224,7 @@ namespace DALDATIX.Core.PL.ViewModels
                 // Follows the same rule as DocumentTypeCode: the name is resolved only on change,
                 // and the flag is cleared for 0.
                 if (Set(() => OperationStatusCode, ref _operationStatusCode, value))
-                    OperationStatus = _valuesCache.GetDirectoryValue(DirectoryDataCode.cls_TransactionStatus, value, value != 0);
+                    OperationStatus = _valuesCache.GetDirectoryValue(DirectoryDataCode.OperationStatus, value, value != 0);
             }
         }
         private long _operationStatusCode;
@@ -260,7 +260,7 @@ namespace DALDATIX.Core.PL.ViewModels
                 // Follows the same rule as DocumentTypeCode: the name is resolved only on change,
                 // and the flag is cleared for 0.
                 if (Set(() => ReasonCode, ref _reasonCode, value))
-                    Reason = _valuesCache.GetDirectoryValue(DirectoryDataCode.cls_UnusualTransSign, value, value != 0);
+                    Reason = _valuesCache.GetDirectoryValue(DirectoryDataCode.SubmissionReason, value, value != 0);
             }
         }
         private long _reasonCode;
@@ -286,7 +286,7 @@ namespace DALDATIX.Core.PL.ViewModels
                 // Follows the same rule as DocumentTypeCode: the name is resolved only on change,
                 // and the flag is cleared for 0.
                 if (Set(() => CounterMeasureCode, ref _counterMeasureCode, value))
-                    CounterMeasure = _valuesCache.GetDirectoryValue(DirectoryDataCode.cls_BlockingMeasure, value, value != 0);
+                    CounterMeasure = _valuesCache.GetDirectoryValue(DirectoryDataCode.CounterMeasure, value, value != 0);
             }
         }
         private long _counterMeasureCode;
@@ -307,7 +307,7 @@ namespace DALDATIX.Core.PL.ViewModels
                 // Follows the same rule as DocumentTypeCode. SuspicionCriteria is an
                 // auto-property, so its change is not announced the way the other names are.
                 if (Set(() => SuspicionCriteriaCode, ref _suspicionCriteriaCode, value))
-                    SuspicionCriteria = _valuesCache.GetDirectoryValue(DirectoryDataCode.cls_SusspiciousTransSign, value, value != 0);
+                    SuspicionCriteria = _valuesCache.GetDirectoryValue(DirectoryDataCode.SuspicionCriteria, value, value != 0);
             }
         }
         private long _suspicionCriteriaCode;
@@ -343,7 +343,7 @@ namespace DALDATIX.Core.PL.ViewModels
                 // Follows the same rule as DocumentTypeCode: the name is resolved only on change,
                 // and the flag is cleared for 0.
                 if (Set(() => OrganizationOPFCode, ref _organizationOPFCode, value))
-                    OrganizationOPF = _valuesCache.GetDirectoryValue(DirectoryDataCode.cls_OPF, value, value != 0);
+                    OrganizationOPF = _valuesCache.GetDirectoryValue(DirectoryDataCode.OpfCode, value, value != 0);
             }
         }
         private long _organizationOPFCode;
@@ -449,7 +449,7 @@ namespace DALDATIX.Core.PL.ViewModels
                 // Follows the same rule as DocumentTypeCode: the name is resolved only on change,
                 // and the flag is cleared for 0.
                 if (Set(() => OperationCode, ref _operationCode, value))
-                    Operation = _valuesCache.GetDirectoryValue(DirectoryDataCode.cls_TransactionType, value, value != 0);
+                    Operation = _valuesCache.GetDirectoryValue(DirectoryDataCode.TransactionType, value, value != 0);
             }
         }
         private long _operationCode;
@@ -475,7 +475,7 @@ namespace DALDATIX.Core.PL.ViewModels
                 // Follows the same rule as DocumentTypeCode: the name is resolved only on change,
                 // and the flag is cleared for 0.
                 if (Set(() => PropertyCode, ref _propertyCode, value))
-                    Property = _valuesCache.GetDirectoryValue(DirectoryDataCode.cls_TransactionProperty, value, value != 0);
+                    Property = _valuesCache.GetDirectoryValue(DirectoryDataCode.PropertyType, value, value != 0);
             }
         }
         private long _propertyCode;
@@ -515,7 +515,7 @@ namespace DALDATIX.Core.PL.ViewModels
                 // non-zero. An explicit 0 is looked up with the flag set, while null is looked up
                 // with the flag cleared.
                 if (Set("EKNPCode", ref _EKNPCode, code))
-                    EKNP = _valuesCache.GetDirectoryValue(DirectoryDataCode.cls_eknp_1_4_13, code, value.HasValue);
+                    EKNP = _valuesCache.GetDirectoryValue(DirectoryDataCode.OperationCodeType, code, value.HasValue);
             }
         }
         private long _EKNPCode;
@@ -561,7 +561,7 @@ namespace DALDATIX.Core.PL.ViewModels
                 // Follows the same rule as DocumentTypeCode: the name is resolved only on change,
                 // and the flag is cleared for 0.
                 if (Set(() => CurrencyCode, ref _currencyCode, value))
-                    Currency = _valuesCache.GetDirectoryValue(DirectoryDataCode.cls_Currency, value, value != 0L);
+                    Currency = _valuesCache.GetDirectoryValue(DirectoryDataCode.CurrencyCode, value, value != 0L);
             }
         }
         private long _currencyCode;
@@ -605,7 +605,7 @@ namespace DALDATIX.Core.PL.ViewModels
             set
             {
                 if (Set(() => OperationReasonCode, ref _operationReasonCode, value))
-                    OperationReason = _valuesCache.GetDirectoryValue(DirectoryDataCode.cls_TransactionReason, value, true);
+                    OperationReason = _valuesCache.GetDirectoryValue(DirectoryDataCode.OperationReason, value, true);
             }
         }
         private long _operationReasonCode;
@@ -651,7 +651,7 @@ namespace DALDATIX.Core.PL.ViewModels
                 // The three suspicion codes share one directory. Each one writes only its own
                 // name.
                 if (Set(() => Suspicious1Code, ref _suspicious1Code, value))
-                    Suspicious1 = _valuesCache.GetDirectoryValue(DirectoryDataCode.cls_Suspicious, value, value != 0);
+                    Suspicious1 = _valuesCache.GetDirectoryValue(DirectoryDataCode.SuspicionCode, value, value != 0);
             }
         }
         private long _suspicious1Code;
@@ -675,7 +675,7 @@ namespace DALDATIX.Core.PL.ViewModels
             set
             {
                 if (Set(() => Suspicious2Code, ref _suspicious2Code, value))
-                    Suspicious2 = _valuesCache.GetDirectoryValue(DirectoryDataCode.cls_Suspicious, value, value != 0);
+                    Suspicious2 = _valuesCache.GetDirectoryValue(DirectoryDataCode.SuspicionCode, value, value != 0);
             }
         }
         private long _suspicious2Code;
@@ -699,7 +699,7 @@ namespace DALDATIX.Core.PL.ViewModels
             set
             {
                 if (Set(() => Suspicious3Code, ref _suspicious3Code, value))
-                    Suspicious3 = _valuesCache.GetDirectoryValue(DirectoryDataCode.cls_Suspicious, value, value != 0);
+                    Suspicious3 = _valuesCache.GetDirectoryValue(DirectoryDataCode.SuspicionCode, value, value != 0);
             }
         }
         private long _suspicious3Code;
@@ -742,7 +742,7 @@ namespace DALDATIX.Core.PL.ViewModels
         /// <param name="index">Индекс в коллекции.</param>
         protected virtual FM1ParticipantModel CreateParticipant(int index)
         {
-            return new FM1ParticipantModel("Participants", index, _valuesCache);
+            return new FM1ParticipantModel("Participants", index, _valuesCache, null, null, null, null, null, false);
         }
 
         /// <summary>

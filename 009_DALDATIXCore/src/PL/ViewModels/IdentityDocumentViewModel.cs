@@ -37,7 +37,7 @@ namespace DALDATIX.Core.PL.ViewModels
                     // 0 means no document type: the name is cleared instead of looked up.
                     if (value != 0) 
                     { 
-                        this.DocumentName = _dirValues.GetDirectoryValue(DirectoryDataCode.IdentityDocumentCard , value); 
+                        this.DocumentName = _dirValues.GetDirectoryValue(DirectoryDataCode.IdentityDocument , value); 
                     }
                     else { this.DocumentName = ""; }
                 }

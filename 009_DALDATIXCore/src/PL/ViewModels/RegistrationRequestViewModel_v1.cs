@@ -7,7 +7,6 @@ using System.Windows.Media;
 using System.Xml.Linq;
 using System.Xml.XPath;
 using GalaSoft.MvvmLight.Command;
-using DALDATIX.Core.BL.SF;
 using DALDATIX.Core.Common;
 using DALDATIX.Core.Common.BL.Models;
 using DALDATIX.Core.Common.DAL;
@@ -313,7 +312,7 @@ namespace DALDATIX.Core.PL.ViewModels
                         }
                         if (string.IsNullOrEmpty(documentName))
                             documentName = string.Format("{0} - {1} {2}", analyticCode, DALDATIX.Core.PL.Utils.LocExtension.ResolveLocalizedValue<CoreServiceLocator>("DirectoryValue.NotFound", null), identityDocumentDirectoryCode);
-                        _registrationRequest.Document = new IdentityDocument(analyticCode, documentName);
+                        _registrationRequest.Document = new IdentityDocument(analyticCode, documentName, null, null, null, null);
                     }
                 }
             }

@@ -35,7 +35,7 @@ namespace DALDATIX.Core.PL.ViewModels
             this.District = this.GetValue("District");
             this.City = this.GetValue("City");
             // Analytic code 0 is stored because here only the resolved name is kept.
-            _registrationRequest.Document = new IdentityDocument(0, this.GetValue("DocumentIdentity"));
+            _registrationRequest.Document = new IdentityDocument(0, this.GetValue("DocumentIdentity"), null, null, null, null);
         }
         
         /// <summary>

@@ -1,6 +1,6 @@
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Ioc;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using CommonServiceLocator.NinjectAdapter;
 
 namespace DALDATIX.Core.PL.ViewModels

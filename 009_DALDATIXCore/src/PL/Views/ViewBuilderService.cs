@@ -10,7 +10,6 @@ using System.Windows.Markup;
 using System.Windows.Threading;
 using DALDATIX.Core.Common;
 using DALDATIX.Core.DAL;
-using DALDATIX.Core.DAL.DomainServices;
 using DALDATIX.Core.PL.Utils;
 using DALDATIX.Core.PL.ViewModels;
 using log4net;

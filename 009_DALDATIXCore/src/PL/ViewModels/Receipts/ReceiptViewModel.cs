@@ -1,4 +1,5 @@
 using System;
+using Receipt = DALDATIX.Core.Common.BL.Models.Receipt;
 using System.Linq;
 using System.Reflection;
 using System.Windows;
@@ -170,14 +171,14 @@ namespace DALDATIX.Core.PL.ViewModels.Receipts
 			{
 				// Both FM1 types share one view model, which works out deliver or reject again
 				// from the XML error code.
-				case ReceiptType.FM1Deliver:
+				case ReceiptType.FM1Delivery:
 				case ReceiptType.FM1Reject:
 					return new FM1ReceiptViewModel(receipt, receiptEventHandler, CoreServiceLocator.Instance.Get<EnvironmentService>(), CoreServiceLocator.Instance.Get<IFM1MessagesService>(),
 													CoreServiceLocator.Instance.Get<IMembershipService>());
-				case ReceiptType.AdditionalInfoRequest:
+				case ReceiptType.AdditionalInfoRequestReceipt:
 					return new AdditionalInfoRequestReceiptViewModel((FM1AdditionalInfoReceipt) receipt, receiptEventHandler,
 					                                                 CoreServiceLocator.Instance.Get<EnvironmentService>(), CoreServiceLocator.Instance.Get<IMembershipService>());
-				case ReceiptType.AdditionalInfoResponse:
+				case ReceiptType.AdditionalInfoResponseReceipt:
 					return new AdditionalInfoResponseReceiptViewModel(receipt, receiptEventHandler, CoreServiceLocator.Instance.Get<EnvironmentService>(),
 					                                                  CoreServiceLocator.Instance.Get<IMembershipService>());
 				case ReceiptType.RegistrationRequestDelivery:
@@ -185,7 +186,7 @@ namespace DALDATIX.Core.PL.ViewModels.Receipts
 					                                                CoreServiceLocator.Instance.Get<IMembershipService>());
 				case ReceiptType.RegistrationRequestReject:
 					return new RegistrationRequestRejectViewModel(receipt, receiptEventHandler, CoreServiceLocator.Instance.Get<EnvironmentService>(), CoreServiceLocator.Instance.Get<IMembershipService>());
-				case ReceiptType.RegistrationResponseAccept:
+				case ReceiptType.RegistrationRequestAccept:
 					return new RegistrationRequestAcceptViewModel(receipt, receiptEventHandler, CoreServiceLocator.Instance.Get<EnvironmentService>(), CoreServiceLocator.Instance.Get<IMembershipService>());
 				default:
 					throw new ArgumentOutOfRangeException();
@@ -236,7 +237,7 @@ namespace DALDATIX.Core.PL.ViewModels.Receipts
 		}
 
 		#region Overrides of ReceiptViewModel
-		public override ReceiptType ReceiptType { get { return ReceiptType.AdditionalInfoRequest; } }
+		public override ReceiptType ReceiptType { get { return ReceiptType.AdditionalInfoRequestReceipt; } }
 
 		public override string PrintDescription { get { return "ReceiptControl.AdditionalInfoRequestReceipt.PrintDescription".ResolveLocalizedValue<ReceiptViewModel>(); } }
 		#endregion
@@ -431,7 +432,7 @@ namespace DALDATIX.Core.PL.ViewModels.Receipts
 		}
 
 		#region Overrides of ReceiptViewModel
-		public override ReceiptType ReceiptType { get { return ReceiptType.AdditionalInfoResponse; } }
+		public override ReceiptType ReceiptType { get { return ReceiptType.AdditionalInfoResponseReceipt; } }
 
 		public override string PrintDescription { get { return "ReceiptControl.AdditionalInfoResponseReceipt.PrintDescription".ResolveLocalizedValue<ReceiptViewModel>(); } }
 		#endregion
@@ -536,13 +537,13 @@ namespace DALDATIX.Core.PL.ViewModels.Receipts
 		/// means delivered, anything else means rejected. It is only meaningful after LoadReceipt
 		/// has set ErrorCode.
 		/// </summary>
-		public override ReceiptType ReceiptType { get { return ErrorCode == 0 ? ReceiptType.FM1Deliver : ReceiptType.FM1Reject; } }
+		public override ReceiptType ReceiptType { get { return ErrorCode == 0 ? ReceiptType.FM1Delivery : ReceiptType.FM1Reject; } }
 
 		public override string PrintDescription
 		{
 			get
 			{
-				if(ReceiptType == ReceiptType.FM1Deliver)
+				if(ReceiptType == ReceiptType.FM1Delivery)
 					return "ReceiptControl.FM1Delivery.PrintDescription".ResolveLocalizedValue<ReceiptViewModel>();
 				return "ReceiptControl.FM1Reject.PrintDescription".ResolveLocalizedValue<ReceiptViewModel>();
 			}
@@ -614,7 +615,7 @@ namespace DALDATIX.Core.PL.ViewModels.Receipts
 		}
 
 		#region Overrides of ReceiptViewModel
-		public override ReceiptType ReceiptType { get { return ReceiptType.RegistrationResponseAccept; } }
+		public override ReceiptType ReceiptType { get { return ReceiptType.RegistrationRequestAccept; } }
 		public override string PrintDescription { get { return "ReceiptControl.RegistrationRequestAccept.PrintDescription".ResolveLocalizedValue<ReceiptViewModel>(); } }
 		#endregion
 

@@ -68,7 +68,7 @@ namespace DALDATIX.Core.PL.ViewModels.Receipts
             {
                 // Kazakh text is used only when the UI language is Kazakh and a Kazakh text
                 // exists; otherwise it falls back to ErrorText.
-                if (language == Language.Kz && !string.IsNullOrEmpty(ErrorTextKz))
+                if (language == Language.Kazakh && !string.IsNullOrEmpty(ErrorTextKz))
                     return ErrorTextKz;
                 return ErrorText;
             }

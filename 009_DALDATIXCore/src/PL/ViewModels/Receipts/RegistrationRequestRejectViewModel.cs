@@ -93,7 +93,7 @@ namespace DALDATIX.Core.PL.ViewModels.Receipts
             {
                 // Kazakh text is preferred only under the Kazakh UI language and only when it is
                 // non-empty.
-                if (language == Language.Kz && !string.IsNullOrEmpty(ErrorTextKz))
+                if (language == Language.Kazakh && !string.IsNullOrEmpty(ErrorTextKz))
                     return ErrorTextKz;
                 return ErrorText;
             }

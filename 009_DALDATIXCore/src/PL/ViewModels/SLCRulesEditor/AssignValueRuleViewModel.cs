@@ -4,7 +4,6 @@ using DALDATIX.Core.BL.SLC;
 using DALDATIX.Core.Common;
 using DALDATIX.Core.DAL;
 using DALDATIX.Core.PL.Utils;
-using DALDATIX.Core.PL.Utils.Validation.Behaviors;
 using DALDATIX.Core.PL.Views;
 using DALDATIX.Core.PL.Views.SLCRulesEditor;
 using DALDATIX.Core.Properties;
@@ -39,14 +38,14 @@ namespace DALDATIX.Core.PL.ViewModels.SLCRulesEditor
 				.Select(x => new ComboBoxHelpers<DocumentField>.Item
 				{
 					Value = x,
-					Text = language == Language.Kaz ? x.NameKz : x.Name
+					Text = language == Language.Kazakh ? x.NameKz : x.Name
 				})
 				.ToList();
 		}
 
 		public System.Collections.Generic.List<ComboBoxHelpers<DocumentField>.Item> FieldsForSampleSelect { get; private set; }
 
-		[System.ComponentModel.DataAnnotations.Required(ErrorMessageResourceName = "SLCRulesEditor_DerivedValueRuleViewModel_Sample_RequiredValidator", ErrorMessageResourceType = typeof(Resources))]
+		[System.ComponentModel.DataAnnotations.Required(ErrorMessageResourceName = "SLCRulesEditor_DerivedValueRuleViewModel_Sample_RequiredValidator", ErrorMessageResourceType = typeof(Properties.Resources))]
 		public DocumentField Sample
 		{
 			get { return _sample; }
@@ -62,8 +61,8 @@ namespace DALDATIX.Core.PL.ViewModels.SLCRulesEditor
 		/// The expression must compile, must not be empty and is limited to 1000 characters.
 		/// </summary>
 		[System.ComponentModel.DataAnnotations.CustomValidation(typeof(CommonValidators), "ExpressionCompiled")]
-		[System.ComponentModel.DataAnnotations.Required(ErrorMessageResourceName = "SLCRulesEditor_RuleViewModel_Predicate_RequiredValidator", ErrorMessageResourceType = typeof(Resources))]
-		[System.ComponentModel.DataAnnotations.StringLength(1000, ErrorMessageResourceName = "SLCRulesEditor_RuleViewModel_Predicate_StringLengthValidator", ErrorMessageResourceType = typeof(Resources))]
+		[System.ComponentModel.DataAnnotations.Required(ErrorMessageResourceName = "SLCRulesEditor_RuleViewModel_Predicate_RequiredValidator", ErrorMessageResourceType = typeof(Properties.Resources))]
+		[System.ComponentModel.DataAnnotations.StringLength(1000, ErrorMessageResourceName = "SLCRulesEditor_RuleViewModel_Predicate_StringLengthValidator", ErrorMessageResourceType = typeof(Properties.Resources))]
 		public string Predicate
 		{
 			get { return _predicate; }
@@ -77,8 +76,8 @@ namespace DALDATIX.Core.PL.ViewModels.SLCRulesEditor
 		/// The Russian and Kazakh error templates carry the same rules: required and at most 200
 		/// characters each.
 		/// </summary>
-		[System.ComponentModel.DataAnnotations.Required(ErrorMessageResourceName = "SLCRulesEditor_RuleViewModel_ErrorTemplate_RequiredValidator", ErrorMessageResourceType = typeof(Resources))]
-		[System.ComponentModel.DataAnnotations.StringLength(200, ErrorMessageResourceName = "SLCRulesEditor_RuleViewModel_ErrorTemplate_StringLengthValidator", ErrorMessageResourceType = typeof(Resources))]
+		[System.ComponentModel.DataAnnotations.Required(ErrorMessageResourceName = "SLCRulesEditor_RuleViewModel_ErrorTemplate_RequiredValidator", ErrorMessageResourceType = typeof(Properties.Resources))]
+		[System.ComponentModel.DataAnnotations.StringLength(200, ErrorMessageResourceName = "SLCRulesEditor_RuleViewModel_ErrorTemplate_StringLengthValidator", ErrorMessageResourceType = typeof(Properties.Resources))]
 		public string ErrorTemplate
 		{
 			get { return _errorTemplate; }
@@ -88,8 +87,8 @@ namespace DALDATIX.Core.PL.ViewModels.SLCRulesEditor
 			}
 		}
 
-		[System.ComponentModel.DataAnnotations.Required(ErrorMessageResourceName = "SLCRulesEditor_RuleViewModel_ErrorTemplate_RequiredValidator", ErrorMessageResourceType = typeof(Resources))]
-		[System.ComponentModel.DataAnnotations.StringLength(200, ErrorMessageResourceName = "SLCRulesEditor_RuleViewModel_ErrorTemplate_StringLengthValidator", ErrorMessageResourceType = typeof(Resources))]
+		[System.ComponentModel.DataAnnotations.Required(ErrorMessageResourceName = "SLCRulesEditor_RuleViewModel_ErrorTemplate_RequiredValidator", ErrorMessageResourceType = typeof(Properties.Resources))]
+		[System.ComponentModel.DataAnnotations.StringLength(200, ErrorMessageResourceName = "SLCRulesEditor_RuleViewModel_ErrorTemplate_StringLengthValidator", ErrorMessageResourceType = typeof(Properties.Resources))]
 		public string ErrorTemplateKz
 		{
 			get { return _errorTemplateKz; }

@@ -84,7 +84,7 @@ namespace DALDATIX.Core.PL.ViewModels.SLCRulesEditor
             }
 
             this.FieldsForParentSelect =
-                filteredFields.Select(x => new ComboBoxHelpers<DocumentField>.Item { Value = x, Text = language == Language.KZ ? x.NameKz : x.Name }).
+                filteredFields.Select(x => new ComboBoxHelpers<DocumentField>.Item { Value = x, Text = language == Language.Kazakh ? x.NameKz : x.Name }).
                     ToList();
             // The empty entry always goes first so that a parent can be cleared; it is why the
             // list is never shorter than one.

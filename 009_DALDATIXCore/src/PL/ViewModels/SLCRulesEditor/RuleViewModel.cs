@@ -67,7 +67,7 @@ namespace DALDATIX.Core.PL.ViewModels.SLCRulesEditor
 			set { Set(() => IsApplicableForARMSFM, ref _isApplicableForARMSFM, value); }
 		}
 
-		[StringLength(100, ErrorMessageResourceName = "SLCRulesEditor_RuleViewModel_Description_StringLength",ErrorMessageResourceType = typeof(Resources))]
+		[StringLength(100, ErrorMessageResourceName = "SLCRulesEditor_RuleViewModel_Description_StringLength",ErrorMessageResourceType = typeof(Properties.Resources))]
 		public string Description
 		{
 			get { return _description; }
