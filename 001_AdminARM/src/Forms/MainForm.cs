@@ -6,7 +6,7 @@ namespace AdminARM.Forms
     using System.Windows.Forms;
 
     using AdminARM.Properties;
-    using BaloonWindow;
+    using BalloonWindow;
     using ConfigurationHandler;
     using FormsLibrary;
     using FormsLibrary.FormsData;
@@ -113,6 +113,24 @@ namespace AdminARM.Forms
         public void SetPermissions(ModuleRole role, string moduleName)
         {
         }
+        #endregion
+
+        #region IMainForm status strip
+
+        /// <summary>
+        /// Строка состояния этой формы не содержит надписи, показывать нечего
+        /// </summary>
+        public void ChangeStatusLabelVisibility(bool status)
+        {
+        }
+
+        /// <summary>
+        /// Строка состояния этой формы не содержит индикатора выполнения, показывать нечего
+        /// </summary>
+        public void ChangeStatusProgressBarVisibility(bool visibility)
+        {
+        }
+
         #endregion
 
         #region IMainForm

@@ -12,7 +12,6 @@ using FormsLibrary.Interfaces;
 using log4net;
 using Ninject;
 using DALDATIX.Common;
-using DALDATIX.Common.Core;
 using DALDATIX.Common.Interfaces;
 using DALDATIX.Common.Logics;
 using DALDATIX.Core.BL;
@@ -33,6 +32,7 @@ using DALDATIX.DataManager.Common.Exceptions.Enums;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
 using DALDATIX.DataManager.Common.Objects;
 using DALDATIX.DataManager.DataObjects;
+using Founder = DALDATIX.DataManager.DataObjects.Founder;
 using DALDATIX.Messager.Common;
 using DALDATIX.Messager.Common.Enums;
 using DALDATIX.Messager.Common.Events;
@@ -40,6 +40,7 @@ using DALDATIX.ProxyTransport;
 using DALDATIX.ProxyTransport.Events;
 using DALDATIX.ProxyTransport.Exceptions;
 using DALDATIX.ProxyTransport.Helper;
+using TransportMessage = DALDATIX.ProxyTransport.Helper.TransportMessage;
 using DALDATIX.ProxyTransport.Interfaces;
 using DALDATIX.ProxyTransport.Configuration;
 using DALDATIX.Messager.Server;
@@ -47,6 +48,7 @@ using DALDATIX.Updater;
 using DALDATIX.Messager.Server.Events;
 using DALDATIX.FormManager;
 using DALDATIX.FormManager.Exceptions;
+using DALDATIX.FormWorkerInterfaces.Enums;
 using DALDATIX.FormWorkerInterfaces.Helper;
 using DALDATIX.FormWorkerInterfaces.Helper.UpdateHelper;
 using DALDATIX.FormWorkerInterfaces.Interfaces;
@@ -530,13 +532,13 @@ namespace AdminARM.Logics {
 
         private bool CheckDictionaries(RegistrationRequest request) {
             var directoryService = ServiceLocator.Instance.Get<IDirectoryService>();
-            var dictSfmCode = directoryService.GetLatestDirectory(DirectoryDataCode.SfmCodes);
-            var dictOked = directoryService.GetLatestDirectory(DirectoryDataCode.Oked);
+            var dictSfmCode = directoryService.GetLatestDirectory(DirectoryDataCode.SfmCode);
+            var dictOked = directoryService.GetLatestDirectory(DirectoryDataCode.OKED);
             var dictArea = directoryService.GetLatestDirectory(DirectoryDataCode.Area);
             var dictDist = directoryService.GetLatestDirectory(DirectoryDataCode.District);
             var dictCity = directoryService.GetLatestDirectory(DirectoryDataCode.City);
-            var dictOpf = directoryService.GetLatestDirectory(DirectoryDataCode.Opf);
-            var dictDocType = directoryService.GetLatestDirectory(DirectoryDataCode.DocType);
+            var dictOpf = directoryService.GetLatestDirectory(DirectoryDataCode.OpfCode);
+            var dictDocType = directoryService.GetLatestDirectory(DirectoryDataCode.DocumentType);
 
             // Every analytic type recorded in the request must match the latest directory of the
             // same kind. A single mismatch blocks saving the registration request and shows the
@@ -733,25 +735,25 @@ namespace AdminARM.Logics {
             try {
                 var users = Builder.OracleUserManager.GetAll();
                 args.OracleUsers = users;
-                args.Result = RegisterUserFormGetORAUsersResult.SuccessfulOperation;
+                args.Result = RegisterUserFormGetORAUsersResult.Ok;
             }
             catch (AuthorizationException) {
-                args.Result = RegisterUserFormGetORAUsersResult.AuthorizationFailed;
+                args.Result = RegisterUserFormGetORAUsersResult.DBConnectError;
             }
             catch (DataManagerException Ex) {
                 // Application XML errors are resolved to an error object for the form; other data
                 // errors are reported as plain failures.
                 if (Ex.ExceptionType == ExceptionType.ApplicationXmlError) {
                     var error = Builder.ErrorManager.GetError(Ex.ErrorCode);
-                    args.Result = RegisterUserFormGetORAUsersResult.ErrorFromXml;
+                    args.Result = RegisterUserFormGetORAUsersResult.DBLogicError;
                     args.Error = error;
                 }
                 else {
-                    args.Result = RegisterUserFormGetORAUsersResult.Failed;
+                    args.Result = RegisterUserFormGetORAUsersResult.DBError;
                 }
             }
             catch (Exception) {
-                args.Result = RegisterUserFormGetORAUsersResult.UncknownException;
+                args.Result = RegisterUserFormGetORAUsersResult.Error;
             }
         }
 
@@ -761,23 +763,23 @@ namespace AdminARM.Logics {
         private void userForm_GetDirectories(object sender, RegisterUserFormGetDirectoriesEventArgs args) {
             try {
                 args.Directories = Builder.StaticDirectoryManager.GetWithEmpty(args.DirectoryType);
-                args.Result = RegisterUserFormFillCompleteResult.SuccessfulOperation;
+                args.Result = RegisterUserFormFillCompleteResult.Ok;
             }
             catch (AuthorizationException) {
-                args.Result = RegisterUserFormFillCompleteResult.AuthorizationFailed;
+                args.Result = RegisterUserFormFillCompleteResult.DBConnectError;
             }
             catch (DataManagerException ex) {
                 if (ex.ExceptionType == ExceptionType.ApplicationXmlError) {
                     var error = Builder.ErrorManager.GetError(ex.ErrorCode);
-                    args.Result = RegisterUserFormFillCompleteResult.ErrorFromXml;
+                    args.Result = RegisterUserFormFillCompleteResult.DBLogicError;
                     args.Error = error;
                 }
                 else {
-                    args.Result = RegisterUserFormFillCompleteResult.Failed;
+                    args.Result = RegisterUserFormFillCompleteResult.DBError;
                 }
             }
             catch (Exception) {
-                args.Result = RegisterUserFormFillCompleteResult.UncknownException;
+                args.Result = RegisterUserFormFillCompleteResult.Error;
             }
         }
 
@@ -795,25 +797,25 @@ namespace AdminARM.Logics {
                     Builder.UserManager.Update(args.User);
                     CheckResponsibleRole(args.User);
                 }
-                args.Result = RegisterUserFormFillCompleteResult.SuccessfulOperation;
+                args.Result = RegisterUserFormFillCompleteResult.Ok;
                 //обновляем список пользователей, если таковая форма открыта
                 UpdateUsersFormData();
             }
             catch (AuthorizationException) {
-                args.Result = RegisterUserFormFillCompleteResult.AuthorizationFailed;
+                args.Result = RegisterUserFormFillCompleteResult.DBConnectError;
             }
             catch (DataManagerException ex) {
                 if (ex.ExceptionType == ExceptionType.ApplicationXmlError) {
                     var error = Builder.ErrorManager.GetError(ex.ErrorCode);
-                    args.Result = RegisterUserFormFillCompleteResult.ErrorFromXml;
+                    args.Result = RegisterUserFormFillCompleteResult.DBLogicError;
                     args.Error = error;
                 }
                 else {
-                    args.Result = RegisterUserFormFillCompleteResult.Failed;
+                    args.Result = RegisterUserFormFillCompleteResult.DBError;
                 }
             }
             catch (Exception) {
-                args.Result = RegisterUserFormFillCompleteResult.UncknownException;
+                args.Result = RegisterUserFormFillCompleteResult.Error;
             }
         }
 
@@ -1753,7 +1755,7 @@ namespace AdminARM.Logics {
                         MessageInformation.ShowError(ex);
                     }
                     break;
-                case ResultClick.Delete:
+                case ResultClick.Dell:
                     try {
                         // Null refreshes the whole founder list after a delete, while an edit
                         // passes the founder that changed.
@@ -1857,7 +1859,7 @@ namespace AdminARM.Logics {
         /// <param name="args">Атрибуты события</param>
         private void guideList_ShowGuideListForm(object sender, GuideListFormEventArgs args) {
             switch (args.ResultClick) {
-                case ResultClick.Unlock:
+                case ResultClick.UnBlock:
                     if (args.DirectoryItems is IStaticDirectoryElementItem) {
                         try {
                             // Element items change the status of one entry by ID, while
@@ -1916,7 +1918,7 @@ namespace AdminARM.Logics {
 
         private void guidePitaList_ShowGuidePitaListForm(object sender, GuidePitaListFormEventArgs args) {
             switch (args.ResultClick) {
-                case ResultClick.Unlock:
+                case ResultClick.UnBlock:
                     // Person and organisation entries use separate status calls, and both refresh
                     // the same list forms.
                     if (args.DirectoryItems is IPitaPerDirectoryItem) {
