@@ -65,7 +65,7 @@ namespace DALDATIX.ProxyTransport.CryptoServices
                         //если нужно действительность сертификата по CRL
                         if (_x509CertificateControl.UseCrlService && _x509CertificateControl.GetCrlStatus(sertificate) == CrlStatus.ResourceUnavailable)
                         {
-                            return SignatureValidateStatus.CertificateCRLnotFound;
+                            return SignatureValidateStatus.CrlRevoked;
                         }
 
                         //Провека по OCSP в определенных случаях
