@@ -540,6 +540,36 @@ namespace DALDATIX.Core.DAL
 				    select t;
 		}
 
+		/// <summary>
+		/// Latest version of each local directory that has no child directory and is no other
+		/// directory's child, i.e. the flat directories.
+		/// </summary>
+		private IQueryable<Directory> GetLatestDirectoriesBeingNotChildsAndNotParents(DirectoryContext ctx, bool isKazakhLanguage)
+		{
+			var childTypes = from t in ctx.ANALYTICTYPES
+					 where t.CHILDTYPE != null
+					 select t.CHILDTYPE.Value;
+			return from g in (from t in ctx.ANALYTICTYPES
+					 where t.CHILDTYPE == null && !childTypes.Contains(t.ANALYTICTYPE)
+					 group t by t.DATACODE)
+				    select (from c in ctx.ANALYTICTYPES
+					 where c.DATACODE == g.Key
+					 orderby c.ANALYTICTYPE descending
+					 select new Directory
+					 {
+						 AnalyticType = (long)c.ANALYTICTYPE,
+						 ChildType = (long?)c.CHILDTYPE,
+						 DataCode = (long)c.DATACODE,
+						 IsLocal = c.IS_LOCAL != 0,
+						 Name = isKazakhLanguage ? c.NAME_KZ : c.NAME,
+						 ShortName = isKazakhLanguage ? c.SHORTNAME_KZ : c.SHORTNAME,
+						 StartDate = c.START_DATE
+					 }).FirstOrDefault() into t
+				    where t.IsLocal == true
+				    orderby t.Name
+				    select t;
+		}
+
 		public List<Directory> GetLatestDirectories()
 		{
 			bool isKazakhLanguage = LocalizationService.Instance.IsKazakhLanguage(envService.Language);

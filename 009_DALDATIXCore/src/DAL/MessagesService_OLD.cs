@@ -65,9 +65,9 @@ namespace DALDATIX.Core.DAL
             if (typeof (T).Equals(typeof (FM2Message)))
                 return MessageType.FM2;
             if (typeof (T).Equals(typeof (OperationsRequestMessage)))
-                return MessageType.ComponentControlRequest;
+                return MessageType.OperationsRequest;
             if (typeof (T).Equals(typeof (OperationsResponseMessage)))
-                return MessageType.ComponentControlResponse;
+                return MessageType.OperationsResponse;
 
             return MessageType.NONE;
         }
@@ -152,10 +152,10 @@ namespace DALDATIX.Core.DAL
                                                                                   case MessageType.FM2:
                                                                                       query = queriesProvider.GetQuery("GetFM2MessagesList");
                                                                                       break;
-                                                                                  case MessageType.ComponentControlRequest:
+                                                                                  case MessageType.OperationsRequest:
                                                                                       query = queriesProvider.GetQuery("GetClientOperationsRequestsList");
                                                                                       break;
-                                                                                  case MessageType.ComponentControlResponse:
+                                                                                  case MessageType.OperationsResponse:
                                                                                       query = queriesProvider.GetQuery("GetClientOperationsResponseList");
                                                                                       break;
                                                                                   default:
@@ -310,10 +310,10 @@ namespace DALDATIX.Core.DAL
                                                                                   case MessageType.FM2:
                                                                                       query = queriesProvider.GetQuery("GetFM2MessagesCount");
                                                                                       break;
-                                                                                  case MessageType.ComponentControlRequest:
+                                                                                  case MessageType.OperationsRequest:
                                                                                       query = queriesProvider.GetQuery("GetClientOperationsRequestsCount");
                                                                                       break;
-                                                                                  case MessageType.ComponentControlResponse:
+                                                                                  case MessageType.OperationsResponse:
                                                                                       query = queriesProvider.GetQuery("GetClientOperationsResponseCount");
                                                                                       break;
                                                                                   default:
@@ -368,8 +368,8 @@ namespace DALDATIX.Core.DAL
             Dictionary<decimal, long> counts = null;
             decimal[] types = {
                 (decimal)MessageType.FM2,
-                (decimal)MessageType.ComponentControlRequest, 
-                (decimal)MessageType.ComponentControlResponse
+                (decimal)MessageType.OperationsRequest, 
+                (decimal)MessageType.OperationsResponse
             };
             DBServiceUtility.DBInvoke<FM2MessagesContext>(ConnectionContext.SyncObj, ServiceLocator
                 , ctx =>
@@ -435,7 +435,7 @@ namespace DALDATIX.Core.DAL
             where TEnum: struct
         {
             // The enum value maps to a pair where Item1 is the stage and Item2 is the status.
-            var t = value.ToStageStatus();
+            var t = MessageWorkflowValueUtils.ToStageStatus(value);
             SetMessageWorkflowValue(messOfmID, t.Item1, t.Item2);
         }
 

@@ -25,6 +25,7 @@ namespace DALDATIX.Core.BL.Models
 		public string Status { get; set; }                 
 		public long WorkStage { get; set; }
 		public long WorkStatus { get; set; }
+		public string WorkStageDescr { get; set; }
 		public XDocument Document { get; set; }
 		public string DocumentVersion { get; set; }
 		public string DocumentID { get; set; }

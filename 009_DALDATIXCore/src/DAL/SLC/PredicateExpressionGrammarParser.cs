@@ -133,7 +133,7 @@ namespace DALDATIX.Core.DAL.SLC
                 State = 5;
                 Match(U_OP);
                 State = 6;
-                _localctx.expr2 = lExpr(9);
+                _localctx.expr2 = lExpr(10);
                 expr2_ = _localctx.expr2.result;
                 _localctx.result =  new LogicalExpressionFunction((doc, context) =>
                 {
@@ -386,12 +386,12 @@ namespace DALDATIX.Core.DAL.SLC
                     _localctx.lexpr3 = _prevctx;
                     PushNewRecursionContext(_localctx, _startState, RULE_lExpr);
                     State = 41;
-                    if (!(Precpred(_ctx, 8)))
-                      throw new FailedPredicateException(this, "Precpred(_ctx, 8)");
+                    if (!(Precpred(_ctx, 9)))
+                      throw new FailedPredicateException(this, "Precpred(_ctx, 9)");
                     State = 42;
                     Match(AND);
                     State = 43;
-                    _localctx.rexpr3 = lExpr(9);
+                    _localctx.rexpr3 = lExpr(10);
                     
                     lexpr3_ = _localctx.lexpr3.result; rexpr3_ = _localctx.rexpr3.result;
                     _localctx.result =  new LogicalExpressionFunction((doc, context) =>
@@ -411,12 +411,12 @@ namespace DALDATIX.Core.DAL.SLC
                     _localctx.lexpr13 = _prevctx;
                     PushNewRecursionContext(_localctx, _startState, RULE_lExpr);
                     State = 46;
-                    if (!(Precpred(_ctx, 7)))
-                      throw new FailedPredicateException(this, "Precpred(_ctx, 7)");
+                    if (!(Precpred(_ctx, 8)))
+                      throw new FailedPredicateException(this, "Precpred(_ctx, 8)");
                     State = 47;
                     Match(OR);
                     State = 48;
-                    _localctx.rexpr13 = lExpr(8);
+                    _localctx.rexpr13 = lExpr(9);
                     
                     lexpr13_ = _localctx.lexpr13.result; rexpr13_ = _localctx.rexpr13.result;
                     _localctx.result =  new LogicalExpressionFunction((doc, context) =>
@@ -545,8 +545,8 @@ namespace DALDATIX.Core.DAL.SLC
     private bool lExpr_sempred(LExprContext _localctx, int predIndex)
     {
       switch (predIndex) {
-      case 0: return Precpred(_ctx, 8);
-      case 1: return Precpred(_ctx, 7);
+      case 0: return Precpred(_ctx, 9);
+      case 1: return Precpred(_ctx, 8);
       }
       return true;
     }
@@ -559,7 +559,30 @@ namespace DALDATIX.Core.DAL.SLC
       "lExpr", "parse"
     };
 
-    public static readonly string _serializedATN = "";
+    public static readonly string _serializedATN =
+      "\x3\xAF6F\x8320\x479D\xB75C\x4880\x1605\x191C\xAB37\x3\xE?\x4\x2\t\x2"+
+		"\x4\x3\t\x3\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2"+
+		"\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3"+
+		"\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2"+
+		"\x3\x2\x3\x2\x5\x2*\n\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3\x2\x3"+
+		"\x2\x3\x2\x3\x2\a\x2\x36\n\x2\f\x2\xE\x2\x39\v\x2\x3\x3\x3\x3\x3\x3\x3"+
+		"\x3\x3\x3\x2\x2\x3\x2\x4\x2\x2\x4\x2\x2\x2\x45\x2)\x3\x2\x2\x2\x4:\x3"+
+		"\x2\x2\x2\x6\a\b\x2\x1\x2\a\b\a\v\x2\x2\b\t\x5\x2\x2\f\t\n\b\x2\x1\x2"+
+		"\n*\x3\x2\x2\x2\v\f\a\x4\x2\x2\f\r\x5\x2\x2\x2\r\xE\a\x5\x2\x2\xE\xF\b"+
+		"\x2\x1\x2\xF*\x3\x2\x2\x2\x10\x11\a\xE\x2\x2\x11\x12\a\f\x2\x2\x12\x13"+
+		"\a\x6\x2\x2\x13*\b\x2\x1\x2\x14\x15\a\xE\x2\x2\x15\x16\a\r\x2\x2\x16\x17"+
+		"\a\x6\x2\x2\x17*\b\x2\x1\x2\x18\x19\a\xE\x2\x2\x19\x1A\a\f\x2\x2\x1A\x1B"+
+		"\a\n\x2\x2\x1B*\b\x2\x1\x2\x1C\x1D\a\xE\x2\x2\x1D\x1E\a\f\x2\x2\x1E\x1F"+
+		"\a\x4\x2\x2\x1F \x5\x2\x2\x2 !\a\x5\x2\x2!\"\b\x2\x1\x2\"*\x3\x2\x2\x2"+
+		"#$\a\xE\x2\x2$%\a\f\x2\x2%&\a\t\x2\x2&*\b\x2\x1\x2\'(\a\t\x2\x2(*\b\x2"+
+		"\x1\x2)\x6\x3\x2\x2\x2)\v\x3\x2\x2\x2)\x10\x3\x2\x2\x2)\x14\x3\x2\x2\x2"+
+		")\x18\x3\x2\x2\x2)\x1C\x3\x2\x2\x2)#\x3\x2\x2\x2)\'\x3\x2\x2\x2*\x37\x3"+
+		"\x2\x2\x2+,\f\v\x2\x2,-\a\b\x2\x2-.\x5\x2\x2\f./\b\x2\x1\x2/\x36\x3\x2"+
+		"\x2\x2\x30\x31\f\n\x2\x2\x31\x32\a\a\x2\x2\x32\x33\x5\x2\x2\v\x33\x34"+
+		"\b\x2\x1\x2\x34\x36\x3\x2\x2\x2\x35+\x3\x2\x2\x2\x35\x30\x3\x2\x2\x2\x36"+
+		"\x39\x3\x2\x2\x2\x37\x35\x3\x2\x2\x2\x37\x38\x3\x2\x2\x2\x38\x3\x3\x2"+
+		"\x2\x2\x39\x37\x3\x2\x2\x2:;\x5\x2\x2\x2;<\a\x2\x2\x3<=\b\x3\x1\x2=\x5"+
+		"\x3\x2\x2\x2\x5)\x35\x37";
     public static readonly ATN _ATN =
       new ATNDeserializer().Deserialize(_serializedATN.ToCharArray());
   }

@@ -28,6 +28,7 @@ namespace DALDATIX.Core.Common.BL.Models
         ParticipantRole = 1013,
         ClientSFM = 1020,
         ParticipantKind = 1006,
+        ParticipantType = 1007,
         Country = 1019,
         ClientSFMType = 10, //до перерегистрации
         ForeignPublicPerson = 1014,
@@ -35,6 +36,8 @@ namespace DALDATIX.Core.Common.BL.Models
         MoneyTransferService = 1070,
         OKED = 1021,
         IdentityDocument = 100,
-        GARRONODepartment = 2100
+        GARRONODepartment = 2100,
+        PositionTypes = 31003, //Тип должности (заявка на регистрацию)
+        EmployeeTypes = 31005 //Тип сотрудника (заявка на регистрацию)
     }
 }

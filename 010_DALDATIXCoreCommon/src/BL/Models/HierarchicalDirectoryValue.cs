@@ -8,5 +8,11 @@ namespace DALDATIX.Core.Common.BL.Models
         public long? ParentCode { get; set; }
 
         public bool HasChildren { get; set; }
+
+        /// <summary>Порядковый номер значения в справочнике</summary>
+        public decimal? IndexOfValue { get; set; }
+
+        /// <summary>Значение перенесено со страницы ПИС</summary>
+        public bool IsCopyFromPisPage { get; set; }
     }
 }

@@ -6,6 +6,7 @@ namespace DALDATIX.Core.PL.ViewModels.SLCRulesEditor
     using System.Linq.Expressions;
 
     using DALDATIX.Core.BL.SLC;
+    using DataType = DALDATIX.Core.BL.SLC.DataType;
     using DALDATIX.Core.Common;
     using DALDATIX.Core.DAL;
     using DALDATIX.Core.PL.Utils;
