@@ -36,7 +36,30 @@ namespace DALDATIX.FormWorkerInterfaces.Enums
         SendToGarrono,
         Registration,
         RegistrationAccept,
-        RegistrationReject
+        RegistrationReject,
+        Apply,
+        Close,
+        Error,
+        ErrorStatus,
+        GuideKatoList,
+        GuideList,
+        Next,
+        Ok,
+        Others,
+        PushDistUpdate,
+        RunScript,
+        Save,
+        SaveAndSend,
+        SaveAs,
+        SaveWithNew,
+        SaveWithoutNew,
+        Savecurrent,
+        SearchActionList,
+        SendComplete,
+        SfmDetail,
+        StageFirst,
+        TrainingDistUpdate,
+        built
     }
     /// <summary>
     /// RegistrationForm is set explicitly to 11. Members added before it must not shift its value.
@@ -53,7 +76,13 @@ namespace DALDATIX.FormWorkerInterfaces.Enums
         UpdateInfoForm,
         TicketForm,
         SfmUpdateForm,
-        RegistrationForm = 11
+        RegistrationForm = 11,
+        AdminAddDocuments,
+        Create,
+        FM1,
+        FM1UponRequestAnswer,
+        FM1UponRequestCorrection,
+        Information
 
     }
 }
