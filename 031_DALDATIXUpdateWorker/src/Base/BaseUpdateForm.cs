@@ -10,7 +10,6 @@ using DALDATIX.DataManager.Common.Interfaces.Objects;
 using DALDATIX.FormWorkerInterfaces.Enums;
 using DALDATIX.FormWorkerInterfaces.Helper;
 using DALDATIX.FormWorkerInterfaces.Interfaces;
-using DALDATIX.FormWorkerInterfaces.Managers;
 using DALDATIX.ResourceHandler;
 using DALDATIX.UpdateWorker.Helper;
 using DALDATIX.FormWorkerInterfaces.Helper.XmlHelper;

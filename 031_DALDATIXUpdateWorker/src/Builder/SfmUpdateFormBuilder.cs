@@ -3,7 +3,6 @@ using DALDATIX.FormWorkerInterfaces.FormBuilder;
 using DALDATIX.FormWorkerInterfaces.Interfaces;
 using DALDATIX.UpdateWorker.Base;
 using DALDATIX.UpdateWorker.Delegates;
-using DALDATIX.FormWorkerInterfaces.Managers;
 
 namespace DALDATIX.UpdateWorker.Builder
 {

@@ -2,7 +2,6 @@ using DALDATIX.DataManager.Common.Enums;
 using DALDATIX.FormWorkerInterfaces.FormBuilder;
 using DALDATIX.FormWorkerInterfaces.Interfaces;
 using DALDATIX.UpdateWorker.Base;
-using DALDATIX.FormWorkerInterfaces.Managers;
 
 namespace DALDATIX.UpdateWorker.Builder
 {
