@@ -1298,7 +1298,7 @@ namespace AdminARM.Logics {
             var form = new OrganisationFounderListForm {MdiParent = (Form) MainForm};
             form.OrganisationFounderListFormShow += OrganisationFounderListForm_Show;
             form.OrganisationFounderListGet = () =>
-                Builder.FounderManager.GetFounderList();
+                Builder.FounderManager.GetFounderList(null);
             form.GuideDirectoryItemsGet = type => {
                 List<IStaticDirectoryItem> items = null;
                 try {
