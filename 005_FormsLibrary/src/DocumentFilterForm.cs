@@ -42,8 +42,9 @@ namespace FormsLibrary
 
         public DocumentFilterForm(ClientType clientType)
         {
-            comboBoxStatus = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Value", ValueMember = "Key", DataSource = Statuses };
-            comboBoxReason = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Name", ValueMember = "ID" };
+            comboBoxStatus = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Value" };
+            comboBoxStatus.Items.AddRange(Statuses.Cast<object>().ToArray());
+            comboBoxReason = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Name" };
             receiveDateBegin = DatePicker();
             receiveDateEnd = DatePicker();
             sendDateBegin = DatePicker();
@@ -83,22 +84,25 @@ namespace FormsLibrary
         {
             if (DirectoryItemsGetter != null)
             {
-                comboBoxReason.DataSource = DirectoryItemsGetter(StaticDirectoryType.SubmissionsBasisesV2);
+                comboBoxReason.Items.AddRange((DirectoryItemsGetter(StaticDirectoryType.SubmissionsBasisesV2) ?? new List<IStaticDirectoryItem>()).Cast<object>().ToArray());
             }
             if (FilterOptions == null) return;
-            comboBoxStatus.SelectedValue = FilterOptions.Status;
+            comboBoxStatus.SelectedItem = Statuses.FirstOrDefault(x => x.Key == FilterOptions.Status);
             receiveDateBegin.Value = FilterOptions.ReceiveDateBegin;
             receiveDateEnd.Value = FilterOptions.ReceiveDateEnd;
             sendDateBegin.Value = FilterOptions.SendDateBegin;
             sendDateEnd.Value = FilterOptions.SendDateEnd;
             textBoxNumberBegin.Text = Convert.ToString(FilterOptions.NumberBegin);
             textBoxNumberEnd.Text = Convert.ToString(FilterOptions.NumberEnd);
-            if (FilterOptions.Reason != null) comboBoxReason.SelectedValue = FilterOptions.Reason;
+            comboBoxReason.SelectedItem = comboBoxReason.Items.Cast<IStaticDirectoryItem>().FirstOrDefault(x => x.ID == FilterOptions.Reason);
         }
 
         private void Apply()
         {
-            FilterOptions.Status = (DocumentStatus) comboBoxStatus.SelectedValue;
+            if (comboBoxStatus.SelectedItem != null)
+            {
+                FilterOptions.Status = ((KeyValuePair<DocumentStatus, string>) comboBoxStatus.SelectedItem).Key;
+            }
             FilterOptions.ReceiveDateBegin = receiveDateBegin.Value;
             FilterOptions.ReceiveDateEnd = receiveDateEnd.Value;
             FilterOptions.SendDateBegin = sendDateBegin.Value;

@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DALDATIX.DataManager.Common.Enums;
+using DALDATIX.DataManager.Common.Interfaces.Objects;
+using FormsLibrary;
+using FormsLibrary.Helper;
+using Xunit;
+
+namespace Forms.Tests
+{
+    public class FormsTests
+    {
+        /// <summary>A user object as the data manager hands it to the forms.</summary>
+        private static T NewDataObject<T>(string name)
+        {
+            return (T) Activator.CreateInstance(typeof(DALDATIX.DataManager.Authorization).Assembly.GetType("DALDATIX.DataManager.DataObjects." + name), true);
+        }
+
+        /// <summary>A click on a button of a form that is not on screen.</summary>
+        private static void Click(Button button)
+        {
+            typeof(Button).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        private class RegisterForm : UserRegisterForm
+        {
+            public RegisterForm(IUser user) : base(user) { }
+
+            public void Fill(string login)
+            {
+                TextBoxLastName.Text = "Иванов";
+                TextBoxFirstName.Text = "Иван";
+                TextBoxPosition.Text = "Инспектор";
+                TextBoxPhone.Text = "123456";
+                TextBoxLogin.Text = login;
+                TextBoxPassword.Text = TextBoxPasswordConfirm.Text = "secret";
+            }
+
+            public void ClearIssueDate() => FormsTests.Click(buttonClearDocumentIssueDate);
+            public TextBox DocumentNumber => TextBoxDocumentNumber;
+        }
+
+        private class EditForm : UserEditForm
+        {
+            public EditForm(IUser user) : base(user) { }
+            public void Fill() { TextBoxLastName.Text = "Петров"; TextBoxFirstName.Text = "Пётр"; TextBoxPosition.Text = "Инспектор"; TextBoxPhone.Text = "1"; TextBoxLogin.Text = ""; }
+        }
+
+        private static RegisterUserFormFillCompleteEventArgs Submit(UserRegisterForm form)
+        {
+            RegisterUserFormFillCompleteEventArgs result = null;
+            form.FillComplete += (s, e) => { result = e; e.Result = RegisterUserFormFillCompleteResult.Ok; };
+            Click(form.buttonOK);
+            return result;
+        }
+
+        [Fact]
+        public void RegisterFormHandsEnteredUserToSave()
+        {
+            var form = new RegisterForm(NewDataObject<IUser>("User"));
+            form.Fill("ivanov");
+            var args = Submit(form);
+            Assert.Equal(RegisterUserFormFillCompleteOperationType.Save, args.OperationType);
+            Assert.Equal("Иванов", args.User.LastName);
+            Assert.Equal("ivanov", args.User.Login);
+            Assert.Equal("secret", args.User.Password);
+        }
+
+        [Fact]
+        public void EditFormSavesWithoutLogin()
+        {
+            var form = new EditForm(NewDataObject<IUser>("User"));
+            form.Fill();
+            var args = Submit(form);
+            Assert.Equal(RegisterUserFormFillCompleteOperationType.Update, args.OperationType);
+            Assert.Equal("Петров", args.User.LastName);
+        }
+
+        [Fact]
+        public void ClearedIssueDateIsSavedAsEmpty()
+        {
+            var form = new RegisterForm(NewDataObject<IUser>("User"));
+            form.Fill("ivanov");
+            form.ClearIssueDate();
+            Assert.Null(Submit(form).User.DocumentIssueDate);
+        }
+
+        [Fact]
+        public void DocumentNumberKeepsOnlyDigits()
+        {
+            var form = new RegisterForm(NewDataObject<IUser>("User"));
+            form.DocumentNumber.Text = "123";
+            form.DocumentNumber.Text = "123a";
+            Assert.Equal("123", form.DocumentNumber.Text);
+        }
+
+        [Fact]
+        public void SqlRunnerHandsScriptToRun()
+        {
+            var form = new SqlRunnerForm { Script = "begin null; end;" };
+            string script = null;
+            form.SqlRun += (s, e) => script = e.Scipt;
+            Click(form.Controls.OfType<Button>().Single(b => b.Name == "SqlRunBtn"));
+            Assert.Equal("begin null; end;", script);
+        }
+
+        [Fact]
+        public void RolesFormReturnsAssignedRolesAsGivenAndNewOnes()
+        {
+            var active = NewDataObject<IRole>("Role");
+            active.ID = 1;
+            var sameInAll = NewDataObject<IRole>("Role");
+            sameInAll.ID = 1;
+            var other = NewDataObject<IRole>("Role");
+            other.ID = 4;
+            var form = new RolesManagementForm();
+            form.SetFormData(new List<IRole> { active }, new List<IRole> { sameInAll, other });
+            var list = form.Controls.OfType<CheckedListBox>().Single();
+            list.SetItemChecked(1, true);
+            var roles = form.GetFormData();
+            Assert.Same(active, roles[0]);
+            Assert.Same(other, roles[1]);
+        }
+
+        [Fact]
+        public void PasswordIsAcceptedOnlyWhenConfirmed()
+        {
+            var form = new UserSetPasswordForm();
+            var boxes = form.Controls.OfType<TextBox>().ToList();
+            var ok = form.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.OK);
+            boxes[0].Text = "secret";
+            boxes[1].Text = "secreT";
+            Assert.False(ok.Enabled);
+            boxes[1].Text = "secret";
+            Assert.True(ok.Enabled);
+            Assert.Equal("secret", form.GetFormData());
+        }
+
+        [Fact]
+        public void FilterWritesConditionsAndLeavesBadNumberOpen()
+        {
+            var options = NewDataObject<IFilterOptions>("FilterOptions");
+            options.Status = DocumentStatus.Accepted;
+            var form = new DocumentFilterForm(ClientType.SFM) { FilterOptions = options };
+            form.Fill();
+            var numbers = form.Controls.OfType<TextBox>().ToList();
+            numbers[0].Text = "15";
+            numbers[1].Text = "abc";
+            IFilterOptions applied = null;
+            form.FilterAplayed += (s, e) => applied = e.FilterOptions;
+            Click(form.Controls.OfType<Button>().First());
+            Assert.Same(options, applied);
+            Assert.Equal(DocumentStatus.Accepted, applied.Status);
+            Assert.Equal(15m, applied.NumberBegin);
+            Assert.Null(applied.NumberEnd);
+        }
+    }
+}
