@@ -32,6 +32,14 @@ namespace DALDATIX.Core.SFMAdminARM.BL
 		}
 
 		/// <summary>
+		/// Like the FM1 creator, this creator does not produce file names.
+		/// </summary>
+		public string GetFileName()
+		{
+			throw new NotSupportedException();
+		}
+
+		/// <summary>
 		/// Returns the directory item's ExtraCode for analytic code ac in directory at, or an empty
 		/// string when ac is zero or negative, the directory is missing or the item is not found.
 		/// Lookup failures are logged, not thrown, so the request is still built with an empty
@@ -79,7 +87,7 @@ namespace DALDATIX.Core.SFMAdminARM.BL
 													new XElement("RNN", request.TaxCode),
 													new XElement("IINBIN", request.MainCode),
 													new XElement("BIK", request.Bik),
-													new XElement("OKED", request.OkedCode != null ? ExtraCode(DirectoryDataCode.VED_DEYAT,request.OkedCode.Value, request.OkedAt) : null, new XAttribute("AT", request.OkedAt)),
+													new XElement("OKED", request.OkedCode != null ? ExtraCode(DirectoryDataCode.OKED,request.OkedCode.Value, request.OkedAt) : null, new XAttribute("AT", request.OkedAt)),
 													new XElement("RegisterDate", request.RegisterDate != null? request.RegisterDate.Value.ToString("dd.MM.yyyy") : string.Empty),
 													new XElement("RegisterNumber", request.RegisterNumber),
 													new XElement("RegisterAgency", request.RegisterAgency),

@@ -15,8 +15,8 @@ namespace DALDATIX.Core.SFMAdminARM.BL
 			var type = message.Type;
 			switch (type)
 			{
-				case MessageType.Src:
-					// A message of type Src must be a RegistrationRequest, or this cast throws
+				case MessageType.RegistrationRequest:
+					// A message of type RegistrationRequest must be a RegistrationRequest, or this cast throws
 					// InvalidCastException.
 					return new RegistrationRequestMessageCreator((RegistrationRequest)message, directoryService);
 				default:

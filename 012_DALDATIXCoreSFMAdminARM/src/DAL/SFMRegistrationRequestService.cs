@@ -1,4 +1,5 @@
 using System;
+using VerificationResult = DALDATIX.Core.Common.BL.Models.VerificationResult;
 using DALDATIX.Core.SFMAdminARM.DAL.EF;
 using DALDATIX.Core.DAL;
 using DALDATIX.Core.Common.DAL;
@@ -167,7 +168,7 @@ namespace DALDATIX.Core.SFMAdminARM.DAL
 		}
 		public MessageVersion GetLatestVersion()
 		{
-			var versions = ruleService.GetMessageVersions(new MessageType[] { MessageType.SfmRegistration });
+			var versions = ruleService.GetMessageVersions(new MessageType[] { MessageType.RegistrationRequest });
 			// A version qualifies once its start date has passed and while its end date is null,
 			// still in the future, or DateTime.MinValue, which is treated as open-ended. Among
 			// those the highest Version wins, so with versions 1 and 2 both active, 2 is chosen.
