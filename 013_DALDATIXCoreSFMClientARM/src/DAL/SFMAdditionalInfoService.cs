@@ -1,4 +1,6 @@
 using System;
+using Message = DALDATIX.Core.Common.BL.Models.Message;
+using VerificationResult = DALDATIX.Core.Common.BL.Models.VerificationResult;
 using System.Linq;
 using System.Data.Objects;
 using System.Linq.Expressions;

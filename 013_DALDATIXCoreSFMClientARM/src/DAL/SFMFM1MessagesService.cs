@@ -11,8 +11,6 @@ using DALDATIX.Core.Common;
 using DALDATIX.Core.Common.BL.Models;
 using DALDATIX.Core.BL.Models;
 using DALDATIX.Core.DAL;
-using DALDATIX.Core.Logging;
-using DALDATIX.Core.SFMClientARM.DAL.EF.EGov;
 using DALDATIX.Core.SFMClientARM.DAL.EF.FM1;
 using DALDATIX.Core.PL.Utils;
 using DALDATIX.Core.PL.ViewModels;

@@ -1,4 +1,5 @@
 using System;
+using Receipt = DALDATIX.Core.Common.BL.Models.Receipt;
 using System.Data.Objects;
 using System.Linq;
 using log4net;
