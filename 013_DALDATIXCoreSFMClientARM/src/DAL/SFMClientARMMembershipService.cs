@@ -26,7 +26,7 @@ namespace DALDATIX.Core.SFMClientARM.DAL
 
             // The role rules apply only inside this module; elsewhere anything the base denies
             // stays denied.
-            if (currentModule == Module.SFMClientARM)
+            if (currentModule == Module.SFM)
             {
                 if (permission == CorePermission.FM1_Save)
                 {

@@ -8,6 +8,10 @@ namespace DALDATIX.Core.BL.Models
 	{
 		GARRONO = 1,
 		SFM,
-		RV
+		RV,
+		/// <summary>АРМ администратора (справочники)</summary>
+		StaticDirectories,
+		/// <summary>Имя, под которым АРМ СФМ (ClientARM) задаёт модуль СФМ</summary>
+		MODULE_SFMARM = SFM
 	}
 }

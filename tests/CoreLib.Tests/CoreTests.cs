@@ -1,0 +1,147 @@
+using System.Collections.Generic;
+using System.Linq;
+using DALDATIX.Core;
+using DALDATIX.Core.BL.Models;
+using DALDATIX.Core.BL.SLC;
+using DALDATIX.Core.Common.BL.Models;
+using DALDATIX.Core.Common.DAL;
+using DALDATIX.Core.DAL;
+using DALDATIX.Core.DAL.SLC;
+using DALDATIX.DataManager.Common.Enums;
+using DALDATIX.Core.SFMAdminARM;
+using Ninject;
+using Xunit;
+using Value = DALDATIX.Core.PL.ViewModels.SLC.ViewModelAdaptor.ViewModelValue;
+
+namespace CoreLib.Tests
+{
+    /// <summary>
+    /// The kernel as the programs build it, with the bindings their BaseLogic adds.
+    /// </summary>
+    public class KernelFixture
+    {
+        public readonly IKernel Kernel = new StandardKernel(new CoreServiceLocator(), new SFMAdminARMServiceLocator());
+
+        public KernelFixture()
+        {
+            Kernel.Bind<EnvironmentService>().ToMethod(x => new EnvironmentService(null, default(ModuleRole), null, "Russian", "SFM.AdminARM", Module.SFM)).InSingletonScope();
+            Kernel.Bind<DBConnectionContext>().ToMethod(x => new DBConnectionContext("Data Source=127.0.0.1", new object())).InSingletonScope();
+        }
+    }
+
+    /// <summary>A document of single-valued fields, read by the rules through IDocumentSLCAdaptor.</summary>
+    internal class Doc : IDocumentSLCAdaptor, ISLCErrorListener
+    {
+        public readonly Dictionary<string, DocumentField> Fields = new Dictionary<string, DocumentField>();
+        public readonly Dictionary<string, string> Values = new Dictionary<string, string>();
+        public readonly List<string> Errors = new List<string>();
+
+        public Doc(params (string id, DataType type, string value)[] fields)
+        {
+            foreach (var f in fields)
+            {
+                Fields[f.id] = new DocumentField { ID = f.id, Name = f.id, DataType = f.type };
+                Values[f.id] = f.value;
+            }
+        }
+
+        public DocumentField GetField(string id) => Fields.TryGetValue(id, out var f) ? f : null;
+        public List<DocumentFieldValue> GetFieldValue(DocumentField field) => new List<DocumentFieldValue> { new Value(field, Values[field.ID]) };
+        public bool CheckDirectoryValue(DocumentFieldValue value) => value.Value == "1";
+        public bool CheckChildDirectoryValue(DocumentFieldValue value, DocumentField parentField) => true;
+        public DocumentFieldValue GetContextValue(DocumentFieldValue context, DocumentField field) => GetFieldValue(field)[0];
+        public void SetError(DocumentFieldValue fieldValue, string error, string errorKz = null) => Errors.Add(error);
+    }
+
+    public class CoreTests : IClassFixture<KernelFixture>
+    {
+        private readonly KernelFixture _fixture;
+
+        public CoreTests(KernelFixture fixture)
+        {
+            _fixture = fixture;
+        }
+
+        private static T Rule<T>(T rule, Doc doc, string field) where T : Rule
+        {
+            rule.IsEnabled = true;
+            rule.IsApplicableForARMSFM = true;
+            rule.DocumentField = doc.Fields[field];
+            return rule;
+        }
+
+        [Fact]
+        public void CoreServiceLocatorResolvesDirectoryServiceAsSingleton()
+        {
+            var service = _fixture.Kernel.Get<IDirectoryService>();
+
+            Assert.IsType<DirectoryService>(service);
+            Assert.Same(service, _fixture.Kernel.Get<IDirectoryService>());
+        }
+
+        [Theory]
+        [InlineData("5", "", true)]
+        [InlineData("6", "", false)]
+        [InlineData("6", "x", true)]
+        public void PredicateAndBindsTighterThanOr(string a, string b, bool expected)
+        {
+            var doc = new Doc(("A", DataType.NUMBER, a), ("B", DataType.TEXT, b));
+
+            var predicate = RuleService.CompilePredicateExpression("A = 5 AND B = EMPTY OR !(B = EMPTY)", doc);
+
+            Assert.Equal(expected, predicate(doc, new Value(doc.Fields["A"], a)));
+        }
+
+        [Fact]
+        public void PredicateWithUnknownFieldDoesNotCompile()
+        {
+            var doc = new Doc(("A", DataType.NUMBER, "1"));
+
+            Assert.Throws<PredicateExpressionCompileException>(() => RuleService.CompilePredicateExpression("C > 1", doc));
+        }
+
+        [Fact]
+        public void RequirementRuleReportsEmptyRequiredField()
+        {
+            var doc = new Doc(("A", DataType.TEXT, ""), ("B", DataType.NUMBER, "2"));
+            var rule = Rule(new RequirementRule { MakesSensePredicate = "true", IsRequiredPredicate = "B >= 2", ErrorTemplate = "{DocumentField.Name} пусто", ErrorTemplateKz = "-" }, doc, "A");
+
+            rule.Verify(doc, doc);
+
+            Assert.Equal(new[] { "A пусто" }, doc.Errors);
+        }
+
+        [Fact]
+        public void NumericValueRuleReportsValueAboveSample()
+        {
+            var doc = new Doc(("A", DataType.NUMBER, "12,5"));
+            var rule = Rule(new NumericValueRule { Predicate = "true", Operator = ComparisonOperator.LE, Sample = 10, ErrorTemplate = "больше {Sample}", ErrorTemplateKz = "-" }, doc, "A");
+
+            rule.Verify(doc, doc);
+
+            Assert.Equal(new[] { "больше 10" }, doc.Errors);
+        }
+
+        [Fact]
+        public void CompareValueRuleComparesWithSampleField()
+        {
+            var doc = new Doc(("A", DataType.NUMBER, "3"), ("B", DataType.NUMBER, "2"));
+            var rule = Rule(new CompareValueRule { Predicate = "true", Operator = ComparisonOperator.LT, Sample = doc.Fields["B"], ErrorTemplate = "не меньше {Sample}", ErrorTemplateKz = "-" }, doc, "A");
+
+            rule.Verify(doc, doc);
+
+            Assert.Equal(new[] { "не меньше 2" }, doc.Errors);
+        }
+
+        [Fact]
+        public void DirectoryValueRuleReportsValueMissingFromDirectory()
+        {
+            var doc = new Doc(("A", DataType.DIRECTORY, "7"));
+            var rule = Rule(new DirectoryValueRule { DirectoryValueErrorTemplate = "нет в справочнике", DirectoryValueErrorTemplateKz = "-" }, doc, "A");
+
+            rule.Verify(doc, doc);
+
+            Assert.Equal(new[] { "нет в справочнике" }, doc.Errors);
+        }
+    }
+}
