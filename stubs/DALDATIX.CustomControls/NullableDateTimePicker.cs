@@ -3,6 +3,7 @@
 namespace DALDATIX.CustomControls
 {
     using System;
+    using System.Globalization;
     using System.Windows.Forms;
 
     public class NullableDateTimePicker : DateTimePicker
@@ -52,6 +53,19 @@ namespace DALDATIX.CustomControls
                 _format = value;
                 if (!_isNull)
                     base.Format = value;
+            }
+        }
+
+        /// <summary>A date given as text is read in the current culture's formats.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                if (string.IsNullOrEmpty(value))
+                    base.Text = value;
+                else
+                    Value = DateTime.Parse(value, CultureInfo.CurrentCulture);
             }
         }
 
