@@ -1,0 +1,11 @@
+using System;
+
+namespace DALDATIX.DataManager.Common.Aggregates.DocumentTemplateAggregate
+{
+    /// <summary>
+    /// Событие списка шаблонов документов
+    /// </summary>
+    public class DocumentTemplateEventArgs : EventArgs
+    {
+    }
+}
