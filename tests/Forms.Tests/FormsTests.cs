@@ -156,5 +156,21 @@ namespace Forms.Tests
             Assert.Equal(15m, applied.NumberBegin);
             Assert.Null(applied.NumberEnd);
         }
+
+        [Fact]
+        public void PassportIsRegisteredOnlyAfterItSaves()
+        {
+            var form = new PassportDataForm(null);
+            form.LoadPassportDataToForm(NewDataObject<IPassport>("Passport"));
+            var saveResult = -1;
+            var registered = 0;
+            form.SavePassportRequest += (s, e) => { Assert.False(e.IsMessage); e.Result = saveResult; };
+            form.PassportDataFormRegistration += (s, e) => registered++;
+            var register = form.Controls.OfType<Button>().Single(b => b.Text == "Зарегистрировать");
+            Click(register);
+            saveResult = 0;
+            Click(register);
+            Assert.Equal(1, registered);
+        }
     }
 }
