@@ -15,6 +15,7 @@ namespace FormsLibrary.Helper
 		VerifySignature = 7,
 		Delete = 8,
 		SendTicket = 9,
-        CounterReport = 10
+        CounterReport = 10,
+        Cancel = 11
 	};
 }
