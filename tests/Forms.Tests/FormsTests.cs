@@ -172,5 +172,29 @@ namespace Forms.Tests
             Click(register);
             Assert.Equal(1, registered);
         }
+
+        private class ShortUser : IShortUser
+        {
+            public long ID { get; set; }
+            public string Login { get; set; }
+            public string LastName { get; set; }
+            public string FirstName { get; set; }
+            public string MiddleName { get; set; }
+            public bool IsEnabled { get; set; }
+            public bool IsDismissed { get; set; }
+            public int Roles { get; set; }
+        }
+
+        [Fact]
+        public void UsersListShowsOnlyHoldersOfChosenRole()
+        {
+            var form = new UsersForm(new List<IRole> { NewDataObject<IRole>("Role") });
+            var users = new List<IShortUser> { new ShortUser { Login = "a", Roles = 1 | 4 }, new ShortUser { Login = "b", Roles = 2 } };
+            var list = form.Controls.OfType<ObjectListViewComponent.ObjectListView>().Single();
+            form.UpdateUsers(users, 4);
+            Assert.Equal(new[] { "a" }, list.Objects.Cast<IShortUser>().Select(u => u.Login));
+            form.UpdateUsers(users, 0);
+            Assert.Equal(2, list.Objects.Cast<IShortUser>().Count());
+        }
     }
 }
