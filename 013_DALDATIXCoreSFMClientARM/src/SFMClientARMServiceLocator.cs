@@ -33,7 +33,7 @@ namespace DALDATIX.Core.SFMClientARM
 
       // Registers this assembly's resources so localized strings resolve under the current
       // assembly's key.
-      LocalizationService.Instance.RegisterManager(LocalizationService.GetKeyForCurrentAssembly(), Resources.ResourceManager);
+      LocalizationService.Instance.RegisterManager(LocalizationService.GetKeyForCurrentAssembly(), Properties.Resources.ResourceManager);
 
       Instance = this;
     }

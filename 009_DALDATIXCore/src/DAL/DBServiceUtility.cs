@@ -25,7 +25,7 @@ namespace DALDATIX.Core.DAL
         /// Runs func under the lock on syncObj, so calls sharing the same object never overlap; any
         /// failure undoes the context's changes, is logged, and is rethrown.
         /// </summary>
-        public static void DBInvoke<T>(object syncObj, IServiceLocator serviceLocator, Action<T> func) where T : ObjectContext
+        public static void DBInvoke<T>(this object syncObj, IServiceLocator serviceLocator, Action<T> func) where T : ObjectContext
         {
             lock (syncObj)
             {

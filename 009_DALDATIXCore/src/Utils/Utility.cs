@@ -21,6 +21,32 @@ namespace DALDATIX.Core.Utils
     public static class Utility
     {
         [SuppressMessage("Microsoft.Design", "CA1062:Проверьте правильность аргументов для общедоступных методов", MessageId = "0")]
+        /// <summary>
+        /// The string converted to T in the invariant culture, or defaultValue when it is empty
+        /// or does not convert.
+        /// </summary>
+        public static T ConvertStringToAnother<T>(string value, T defaultValue)
+        {
+            if (string.IsNullOrEmpty(value))
+                return defaultValue;
+            try
+            {
+                return (T)System.Convert.ChangeType(value, typeof(T), CultureInfo.InvariantCulture);
+            }
+            catch (Exception)
+            {
+                return defaultValue;
+            }
+        }
+
+        /// <summary>
+        /// The number in the given format ("D6" gives 6 digits with leading zeros), or null.
+        /// </summary>
+        public static string ConvertToString(decimal? value, string format)
+        {
+            return value == null ? null : ((long)value.Value).ToString(format, CultureInfo.InvariantCulture);
+        }
+
         public static bool IsNullOrEmpty(this string str)
         {
             return string.IsNullOrEmpty(str);

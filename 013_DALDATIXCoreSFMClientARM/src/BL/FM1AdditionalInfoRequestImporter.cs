@@ -38,7 +38,7 @@ namespace DALDATIX.Core.SFMClientARM.BL
             if (!fileName.StartsWith("DocInfo."))
                 return null;
 
-            return MessageType.FM1_ADD_INFO_REQ;
+            return MessageType.AdditionalInfoRequest;
         }
 
         protected override bool ValidateTransportMessage(TransportMessage transportMessage)
@@ -81,7 +81,7 @@ namespace DALDATIX.Core.SFMClientARM.BL
             {
                 // If there is no message to ack, just return an ack to transport message that has the id
                 if (id == null || !id.Guid.HasValue ||
-                    (transportMessage.TransportType == TransportType.LOCAL && transportMessage.Data == null))
+                    (transportMessage.TransportType == TransportType.FileSystem && transportMessage.Data == null))
                     return null;
 
                 return new FM1Receipt(id.OriginalGuid, transportMessage.Sender, result);

@@ -79,10 +79,10 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 					new XElement("ParticipantsView", Get(() => Code(x.KindCode))),  // вид участника
 					new XElement("ParticipantsType", Get(() => Code(x.TypeCode))),  // тип участника
 					new XElement("IsClientSubject", Get(() => Code(x.ClientSFMCode))),  // клиент ли
-					new XElement("Residence", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, x.CitizenCode))),  // гражданство участника (резидент, нерезидент)
+					new XElement("Residence", Get(() => ExtraCode(DirectoryDataCode.Country, x.CitizenCode))),  // гражданство участника (резидент, нерезидент)
 					new XElement("CorrespondentBank", GetCorrespondentBankSection(x.Bank)),
 					new XElement("ForeignPerson", Get(() => Code(x.ForeignPersonCode))),  // иностранное должностное лицо или лицо начальствующего состава
-					new XElement("OKED", Get(() => ExtraCode(DirectoryDataCode.SFM_EkanalarCode, x.OKEDCode))),
+					new XElement("OKED", Get(() => ExtraCode(DirectoryDataCode.OKED, x.OKEDCode))),
 					new XElement("IndividualIssue", Get(() => x.IdentificationNumber)),  // ИИН
 					new XElement("PhoneNumber", Get(() => x.Phone)),
 					new XElement("Email", Get(() => x.Email)),
@@ -100,11 +100,11 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 				new XElement("ParticipantsView", Get(() => Code(x.KindCode))),  // вид участника
 				new XElement("ParticipantsType", Get(() => Code(x.TypeCode))),  // тип участника
 				new XElement("IsClientSubject", Get(() => Code(x.ClientSFMCode))),  // клиент ли
-				new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, x.CitizenCode))),  // гражданство участника (резидент, нерезидент)
+				new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.Country, x.CitizenCode))),  // гражданство участника (резидент, нерезидент)
 				new XElement("CorrespondentBank", GetCorrespondentBankSection(x.Bank)),
 				new XElement("RNN", Get(() => x.RNN)),
 				new XElement("ForeignPerson", Get(() => Code(x.ForeignPersonCode))),  // иностранное должностное лицо или лицо начальствующего состава
-				new XElement("OKED", Get(() => ExtraCode(DirectoryDataCode.SFM_EkanalarCode, x.OKEDCode))),
+				new XElement("OKED", Get(() => ExtraCode(DirectoryDataCode.OKED, x.OKEDCode))),
 				new XElement("IndividualIssue", Get(() => x.IdentificationNumber)),  // ИИН
 				new XElement("PhoneNumber", Get(() => x.Phone)),
 				new XElement("Email", Get(() => x.Email)),
@@ -133,22 +133,22 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 		}
 		
 		/// <summary>
-		/// Chooses the additional-information block by person type. Unclear returns null, which
+		/// Chooses the additional-information block by person type. Unknown returns null, which
 		/// LLINQ to XML drops, so AdditionalPersonInfo holds nothing more for that participant. Any
 		/// value not listed throws ArgumentOutOfRangeException.
 		/// </summary>
 		private XElement GetAdditionalInformationSectionByPersonType(ClientSFMType personType, FM1ParticipantModel x) {
 			switch(personType) {
-				case ClientSFMType.Unclear:
+				case ClientSFMType.Unknown:
 					return null;
 					
-				case ClientSFMType.UL:
+				case ClientSFMType.Company:
 					return GetAdditionalInformationSectionUr(x);
 					
-				case ClientSFMType.AC:
+				case ClientSFMType.Person:
 					return GetAdditionalInformationSectionAc(x);
 					
-				case ClientSFMType.IP:
+				case ClientSFMType.Businessman:
 					return GetAdditionalInformationSectionIp(x);
 					
 				default:
@@ -167,7 +167,7 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 			if(vm.VersionId > 4L) {
 				return new XElement("AdditionalInformationUr",
 					new XElement("URAddress",
-						new XElement("Country", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, p.AddressCountryCode))),  // страна регистрации
+						new XElement("Country", Get(() => ExtraCode(DirectoryDataCode.Country, p.AddressCountryCode))),  // страна регистрации
 						new XElement("Area", new XAttribute("Code", Get(() => Code(p.Address.AreaCode))), Get(() => p.Address.Area)),
 						new XElement("District", new XAttribute("Code", Get(() => Code(p.Address.DistrictCode))), Get(() => p.Address.District)),
 						new XElement("Town", new XAttribute("Code", Get(() => Code(p.Address.CityCode))), Get(() => p.Address.City)),
@@ -177,7 +177,7 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 						new XElement("PostalCode", Get(() => p.Address.Postcode))
 					),
 					new XElement("ACAddress",
-						new XElement("Country", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, p.RealAddressCountryCode))),  // страна фактического местонахождения
+						new XElement("Country", Get(() => ExtraCode(DirectoryDataCode.Country, p.RealAddressCountryCode))),  // страна фактического местонахождения
 						new XElement("Area", new XAttribute("Code", Get(() => Code(p.RealAddress.AreaCode))), Get(() => p.RealAddress.Area)),
 						new XElement("District", new XAttribute("Code", Get(() => Code(p.RealAddress.DistrictCode))), Get(() => p.RealAddress.District)),
 						new XElement("Town", new XAttribute("Code", Get(() => Code(p.RealAddress.CityCode))), Get(() => p.RealAddress.City)),
@@ -199,7 +199,7 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 			// the extra MemberCommunityCityCode level inside Country.
 			return new XElement("AdditionalInformationUr",
 				new XElement("URAddress",
-					new XElement("Country", new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, p.AddressCountryCode)))),  // страна регистрации
+					new XElement("Country", new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.Country, p.AddressCountryCode)))),  // страна регистрации
 					new XElement("Area", new XAttribute("Code", Get(() => Code(p.Address.AreaCode))), Get(() => p.Address.Area)),
 					new XElement("District", new XAttribute("Code", Get(() => Code(p.Address.DistrictCode))), Get(() => p.Address.District)),
 					new XElement("Town", new XAttribute("Code", Get(() => Code(p.Address.CityCode))), Get(() => p.Address.City)),
@@ -209,7 +209,7 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 					new XElement("PostalCode", Get(() => p.Address.Postcode))
 				),
 				new XElement("ACAddress",
-					new XElement("Country", new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, p.RealAddressCountryCode)))),  // страна фактического местонахождения
+					new XElement("Country", new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.Country, p.RealAddressCountryCode)))),  // страна фактического местонахождения
 					new XElement("Area", new XAttribute("Code", Get(() => Code(p.RealAddress.AreaCode))), Get(() => p.RealAddress.Area)),
 					new XElement("District", new XAttribute("Code", Get(() => Code(p.RealAddress.DistrictCode))), Get(() => p.RealAddress.District)),
 					new XElement("Town", new XAttribute("Code", Get(() => Code(p.RealAddress.CityCode))), Get(() => p.RealAddress.City)),
@@ -239,7 +239,7 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 			if(vm.VersionId > 4L) {
 				return new XElement("AdditionalInformationAc",
 					new XElement("URAddress",
-						new XElement("Country", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, p.AddressCountryCode))),  // страна регистрации
+						new XElement("Country", Get(() => ExtraCode(DirectoryDataCode.Country, p.AddressCountryCode))),  // страна регистрации
 						new XElement("Area", new XAttribute("Code", Get(() => Code(p.Address.AreaCode))), Get(() => p.Address.Area)),
 						new XElement("District", new XAttribute("Code", Get(() => Code(p.Address.DistrictCode))), Get(() => p.Address.District)),
 						new XElement("Town", new XAttribute("Code", Get(() => Code(p.Address.CityCode))), Get(() => p.Address.City)),
@@ -249,7 +249,7 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 						new XElement("PostalCode", Get(() => p.Address.Postcode))
 					),
 					new XElement("ACAddress",
-						new XElement("Country", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, p.RealAddressCountryCode))),  // страна фактического местонахождения
+						new XElement("Country", Get(() => ExtraCode(DirectoryDataCode.Country, p.RealAddressCountryCode))),  // страна фактического местонахождения
 						new XElement("Area", new XAttribute("Code", Get(() => Code(p.RealAddress.AreaCode))), Get(() => p.RealAddress.Area)),
 						new XElement("District", new XAttribute("Code", Get(() => Code(p.RealAddress.DistrictCode))), Get(() => p.RealAddress.District)),
 						new XElement("Town", new XAttribute("Code", Get(() => Code(p.RealAddress.CityCode))), Get(() => p.RealAddress.City)),
@@ -276,7 +276,7 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 			// birth elements use the older element names.
 			return new XElement("AdditionalInformationAc",
 				new XElement("URAddress",
-					new XElement("Country", new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, p.AddressCountryCode)))),  // страна регистрации
+					new XElement("Country", new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.Country, p.AddressCountryCode)))),  // страна регистрации
 					new XElement("Area", new XAttribute("Code", Get(() => Code(p.Address.AreaCode))), Get(() => p.Address.Area)),
 					new XElement("District", new XAttribute("Code", Get(() => Code(p.Address.DistrictCode))), Get(() => p.Address.District)),
 					new XElement("Town", new XAttribute("Code", Get(() => Code(p.Address.CityCode))), Get(() => p.Address.City)),
@@ -286,7 +286,7 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 					new XElement("PostalCode", Get(() => p.Address.Postcode))
 				),
 				new XElement("ACAddress",
-					new XElement("Country", new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, p.RealAddressCountryCode)))),  // страна фактического местонахождения
+					new XElement("Country", new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.Country, p.RealAddressCountryCode)))),  // страна фактического местонахождения
 					new XElement("Area", new XAttribute("Code", Get(() => Code(p.RealAddress.AreaCode))), Get(() => p.RealAddress.Area)),
 					new XElement("District", new XAttribute("Code", Get(() => Code(p.RealAddress.DistrictCode))), Get(() => p.RealAddress.District)),
 					new XElement("Town", new XAttribute("Code", Get(() => Code(p.RealAddress.CityCode))), Get(() => p.RealAddress.City)),
@@ -320,7 +320,7 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 			if(vm.VersionId > 4L) {
 				return new XElement("AdditionalInformationIp",
 					new XElement("URAddress",
-						new XElement("Country", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, p.AddressCountryCode))),  // страна регистрации
+						new XElement("Country", Get(() => ExtraCode(DirectoryDataCode.Country, p.AddressCountryCode))),  // страна регистрации
 						new XElement("Area", new XAttribute("Code", Get(() => Code(p.Address.AreaCode))), Get(() => p.Address.Area)),
 						new XElement("District", new XAttribute("Code", Get(() => Code(p.Address.DistrictCode))), Get(() => p.Address.District)),
 						new XElement("Town", new XAttribute("Code", Get(() => Code(p.Address.CityCode))), Get(() => p.Address.City)),
@@ -330,7 +330,7 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 						new XElement("PostalCode", Get(() => p.Address.Postcode))
 					),
 					new XElement("ACAddress",
-						new XElement("Country", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, p.RealAddressCountryCode))),  // страна фактического местонахождения
+						new XElement("Country", Get(() => ExtraCode(DirectoryDataCode.Country, p.RealAddressCountryCode))),  // страна фактического местонахождения
 						new XElement("Area", new XAttribute("Code", Get(() => Code(p.RealAddress.AreaCode))), Get(() => p.RealAddress.Area)),
 						new XElement("District", new XAttribute("Code", Get(() => Code(p.RealAddress.DistrictCode))), Get(() => p.RealAddress.District)),
 						new XElement("Town", new XAttribute("Code", Get(() => Code(p.RealAddress.CityCode))), Get(() => p.RealAddress.City)),
@@ -357,7 +357,7 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 			// ParticipantOPF through Get instead of an error.
 			return new XElement("AdditionalInformationIp",
 				new XElement("URAddress",
-					new XElement("Country", new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, p.AddressCountryCode)))),  // страна регистрации
+					new XElement("Country", new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.Country, p.AddressCountryCode)))),  // страна регистрации
 					new XElement("Area", new XAttribute("Code", Get(() => Code(p.Address.AreaCode))), Get(() => p.Address.Area)),
 					new XElement("District", new XAttribute("Code", Get(() => Code(p.Address.DistrictCode))), Get(() => p.Address.District)),
 					new XElement("Town", new XAttribute("Code", Get(() => Code(p.Address.CityCode))), Get(() => p.Address.City)),
@@ -367,7 +367,7 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 					new XElement("PostalCode", Get(() => p.Address.Postcode))
 				),
 				new XElement("ACAddress",
-					new XElement("Country", new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, p.RealAddressCountryCode)))),  // страна фактического местонахождения
+					new XElement("Country", new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.Country, p.RealAddressCountryCode)))),  // страна фактического местонахождения
 					new XElement("Area", new XAttribute("Code", Get(() => Code(p.RealAddress.AreaCode))), Get(() => p.RealAddress.Area)),
 					new XElement("District", new XAttribute("Code", Get(() => Code(p.RealAddress.DistrictCode))), Get(() => p.RealAddress.District)),
 					new XElement("Town", new XAttribute("Code", Get(() => Code(p.RealAddress.CityCode))), Get(() => p.RealAddress.City)),
@@ -415,7 +415,7 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 					new XElement("FirstName", Get(() => x.Name.FirstName)),  // имя учредителя-ФЛ
 					new XElement("SecondName", Get(() => x.Name.LastName)),  // фамилия учредителя-ФЛ
 					new XElement("MiddleName", Get(() => x.Name.MiddleName)),  // отчество учредителя-ФЛ
-					new XElement("Residence", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, x.ResidenceCountryCode))) // кем является учредитель относительно Казахстана: резидент, нерезидент
+					new XElement("Residence", Get(() => ExtraCode(DirectoryDataCode.Country, x.ResidenceCountryCode))) // кем является учредитель относительно Казахстана: резидент, нерезидент
 					)).ToArray();
 			}
 			return founders.Select(x => new XElement("Founder",
@@ -425,7 +425,7 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 				new XElement("FirstName", Get(() => x.Name.FirstName)),  // имя учредителя-ФЛ
 				new XElement("SecondName", Get(() => x.Name.LastName)),  // фамилия учредителя-ФЛ
 				new XElement("MiddleName", Get(() => x.Name.MiddleName)),  // отчество учредителя-ФЛ
-				new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, x.ResidenceCountryCode))) // кем является учредитель относительно Казахстана: резидент, нерезидент
+				new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.Country, x.ResidenceCountryCode))) // кем является учредитель относительно Казахстана: резидент, нерезидент
 				)).ToArray();
 		}
 		
@@ -450,7 +450,7 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 							new XElement("Name", Get(() => bank.BankName)),
 							new XElement("Code", Get(() => bank.BankCode)),
 							new XElement("BankCity", Get(() => bank.BankCity)),
-							new XElement("BankCountry", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, bank.BankCountryCode))),
+							new XElement("BankCountry", Get(() => ExtraCode(DirectoryDataCode.Country, bank.BankCountryCode))),
 							new XElement("CorrespondentsInformations", GetCorrespondentsInformationsSection(bank.CorrespondentBanks))
 						};
 
@@ -476,7 +476,7 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 						new XElement("Name", Get(() => bank.BankName)),
 						new XElement("Code", Get(() => bank.BankCode)),
 						new XElement("BankCity", Get(() => bank.BankCity)),
-						new XElement("BankAddress", new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, bank.BankCountryCode)))),  // страна банка
+						new XElement("BankAddress", new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.Country, bank.BankCountryCode)))),  // страна банка
 						new XElement("CorrespondentsInformations", GetCorrespondentsInformationsSection(bank.CorrespondentBanks))
 					};
 			// In the older layout BankOffshoreAddr is written whenever IsOffshore has a value,
@@ -500,14 +500,14 @@ namespace DALDATIX.Core.SFMClientARM.BL {
 						new XElement("AccountNumber", Get(() => x.BankAccount)),
 						new XElement("BankName", Get(() => x.BankName)),
 						new XElement("BankCode", Get(() => x.BankCode)),
-						new XElement("BankCountry", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, x.BankCountryCode)))  // страна банка
+						new XElement("BankCountry", Get(() => ExtraCode(DirectoryDataCode.Country, x.BankCountryCode)))  // страна банка
 					)).ToArray();
 			}
 			return correspondentBanks.Select(x => new XElement("CorrespondentInformation",
 						new XElement("AccountNumber", Get(() => x.BankAccount)),
 						new XElement("BankName", Get(() => x.BankName)),
 						new XElement("BankCode", Get(() => x.BankCode)),
-						new XElement("BankAddress", new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.SFM_NotResidentCitizenship, x.BankCountryCode))))  // страна банка
+						new XElement("BankAddress", new XElement("MemberCommunityCityCode", Get(() => ExtraCode(DirectoryDataCode.Country, x.BankCountryCode))))  // страна банка
 					)).ToArray();
 		}
 

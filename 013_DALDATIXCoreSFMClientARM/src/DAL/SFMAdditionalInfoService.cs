@@ -99,7 +99,7 @@ namespace DALDATIX.Core.SFMClientARM.DAL
                 var parentId = parentIdQuery.SingleOrDefault();
                 if(parentId == 0)
                 {
-                    throw new ErrorCodeException(ErrorCode.DocumentVersionNotExist, fileName);
+                    throw new ErrorCodeException(ErrorCode.ParentMessageOfRequestNotFound, fileName);
                 }
 
                 mess = ctx.MESS_VELVAZO.CreateObject();

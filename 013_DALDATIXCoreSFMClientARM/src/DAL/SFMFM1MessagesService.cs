@@ -9,6 +9,7 @@ using System.Data.Objects;
 using DALDATIX.Core.Common.DAL;
 using DALDATIX.Core.Common;
 using DALDATIX.Core.Common.BL.Models;
+using DALDATIX.Core.Common.BL.Interfaces;
 using DALDATIX.Core.BL.Models;
 using DALDATIX.Core.DAL;
 using DALDATIX.Core.SFMClientARM.DAL.EF.FM1;
@@ -91,11 +92,7 @@ namespace DALDATIX.Core.SFMClientARM.DAL
 
                 msg.ID = (long)velvazo.MESS_VELVAZO_ID;
                 
-                msg.Status = new MessageStatus()
-                {
-                    Stage = (long)velvazo.STAGE.GetValueOrDefault(0),
-                    Status = (long)velvazo.STATUS.GetValueOrDefault(0)
-                };
+                msg.Status = new MessageStatus((long)velvazo.STAGE.GetValueOrDefault(0), (long)velvazo.STATUS.GetValueOrDefault(0));
 
                 MESS_VELVAZO_ANNOUNCE_INFO info = velvazo.MESS_VELVAZO_ANNOUNCE_INFO;
                 MESS_VELVAZO_ANNOUNCE_CONT annCont = velvazo.MESS_VELVAZO_ANNOUNCE_CONT;
@@ -110,7 +107,7 @@ namespace DALDATIX.Core.SFMClientARM.DAL
                 msg.OperationStatusCode = (long)info.MESS_OPER_STATUS.GetValueOrDefault(0);
                 msg.ReasonCode = (long)info.MESS_REASON_CODE.GetValueOrDefault(0);
 
-                msg.PrimaryReceiveTime = info.MESS_DATE_CREATE;
+                msg.PrimaryReceiveTime = velvazo.RECEIVE_DATE;
 
                 msg.FM1Number = (long)info.MESS_NUMBER.GetValueOrDefault(0);
                 msg.FM1Date = info.MESS_DATE;
@@ -135,21 +132,11 @@ namespace DALDATIX.Core.SFMClientARM.DAL
                 msg.OrganizationCode = (long)annSubj.VELVAZO_CODE.GetValueOrDefault(0);
                 msg.OrganizationName = annSubj.VELVAZO_NAME;
                 msg.IINBIN = annSubj.VELVAZO_MAINCODE;
-                msg.RegistrationNumber = annSubj.VELVAZO_MAINCODE_FIN;
+                msg.RNN = annSubj.VELVAZO_TAXCODE;
 
-                msg.Location = new Models.OwningSubjectLocation()
-                {
-                    Area = annSubj.VELVAZO_SEAT_AREA,
-                    District = annSubj.VELVAZO_SEAT_REGION,
-                    City = annSubj.VELVAZO_SEAT_SITY,
-                    Street = annSubj.VELVAZO_SEAT_STREET,
-                    House = annSubj.VELVAZO_SEAT_HOUSE,
-                    Office = annSubj.VELVAZO_SEAT_OFFICE,
-                    Postcode = annSubj.VELVAZO_SEAT_POSTCODE,
-                    AreaCode = (long)annSubj.VELVAZO_SEAT_AREA_CODE.GetValueOrDefault(0),
-                    DistrictCode = (long)annSubj.VELVAZO_SEAT_REGION_CODE.GetValueOrDefault(0),
-                    CityCode = (long)annSubj.VELVAZO_SEAT_SITY_CODE.GetValueOrDefault(0)
-                };
+                SetAddress(msg.Location, annSubj.VELVAZO_SEAT_AREA, annSubj.VELVAZO_SEAT_REGION, annSubj.VELVAZO_SEAT_SITY,
+                    annSubj.VELVAZO_SEAT_STREET, annSubj.VELVAZO_SEAT_HOUSE, annSubj.VELVAZO_SEAT_OFFICE, annSubj.VELVAZO_SEAT_POSTCODE,
+                    annSubj.VELVAZO_SEAT_AREA_CODE, annSubj.VELVAZO_SEAT_REGION_CODE, annSubj.VELVAZO_SEAT_SITY_CODE);
                 
                 // The head's name is set only when a first name is stored; otherwise HeadName
                 // keeps its previous value.
@@ -196,124 +183,75 @@ namespace DALDATIX.Core.SFMClientARM.DAL
                 msg.PropertyCode = (long)annOper.OPER_MERCH_TYPES.GetValueOrDefault(0);
                 msg.PropertyRegNumber = annOper.OPER_MERCH_REGINFO;
                 
-                ObservableCollection<FM1ParticipantModel> participants = new ObservableCollection<FM1ParticipantModel>();
-
                 foreach (MESS_VELVAZO_ANNOUNCE_MEMB x in velvazo.MESS_VELVAZO_ANNOUNCE_MEMB)
                 {
-                    FM1ParticipantModel p = new FM1ParticipantModel()
+                    // The view model makes each participant with its own directories and
+                    // collections; the stored values are copied into it.
+                    FM1ParticipantModel p = msg.AddParticipant();
+                    p.KindCode = (long)x.MEMBER_KIND.GetValueOrDefault(0);
+                    p.RoleCode = (long)x.MEMBER_ROLE.GetValueOrDefault(0);
+                    p.CitizenCode = (long)x.MEMBER_RESIDENCE_COUNTRYCODE.GetValueOrDefault(0);
+                    p.TypeCode = (long)x.MEMBER_TYPE.GetValueOrDefault(0);
+                    p.ForeignPersonCode = (long)x.MEMBER_FOREIGN.GetValueOrDefault(0);
+                    p.Bank.BankCode = x.MEMBER_BANK_CODE;
+                    p.Bank.BankName = x.MEMBER_BANK_NAME;
+                    p.Bank.BankAccount = x.MEMBER_BANK_ACCOUNT;
+                    p.Bank.BankCity = x.MEMBER_BANK_CITY;
+                    p.Bank.BankOffshoreCode = (long)x.MEMBER_BANK_OFFSHORE_ADDR.GetValueOrDefault(0);
+                    p.Bank.MoneyTransferServiceCode = (long)x.MONEY_TRANS_SYS.GetValueOrDefault(0);
+                    p.OKEDCode = Utility.ConvertStringToAnother<long>(x.MEMBER_OKED ?? "", -1);
+                    p.IdentificationNumber = x.MEMBER_MAINCODE;
+                    p.Phone = x.MEMBER_PHONE;
+                    p.Email = x.MEMBER_EMAIL;
+                    p.AddressCountryCode = (long)x.MEMBER_REG_COUNRYCODE.GetValueOrDefault(0);
+                    SetAddress(p.Address, x.MEMBER_REG_AREA, x.MEMBER_REG_REGION, x.MEMBER_REG_SITY, x.MEMBER_REG_STREET, x.MEMBER_REG_HOUSE,
+                        x.MEMBER_REG_OFFICE, Utility.ConvertToString(x.MEMBER_REG_POSTCODE, "D6"), x.MEMBER_REG_AREA_CODE, x.MEMBER_REG_REGION_CODE, x.MEMBER_REG_SITY_CODE);
+                    p.RealAddressCountryCode = (long)x.MEMBER_SEAT_COUNRYCODE.GetValueOrDefault(0);
+                    SetAddress(p.RealAddress, x.MEMBER_SEAT_AREA, x.MEMBER_SEAT_REGION, x.MEMBER_SEAT_SITY, x.MEMBER_SEAT_STREET, x.MEMBER_SEAT_HOUSE,
+                        x.MEMBER_SEAT_OFFICE, Utility.ConvertToString(x.MEMBER_SEAT_POSTCODE, "D6"), x.MEMBER_SEAT_AREA_CODE, x.MEMBER_SEAT_REGION_CODE, x.MEMBER_SEAT_SITY_CODE);
+                    p.AdditionalInfo = x.MEMBER_COMMENTS;
+                    p.Document.DocumentNameID = (long)x.MEMBER_AC_DOC_TYPECODE;
+                    p.Document.Number = x.MEMBER_AC_DOC_NUMBER;
+                    p.Document.Series = x.MEMBER_AC_DOC_SERIES;
+                    p.Document.IssuedBy = x.MEMBER_AC_DOC_WHOM;
+                    p.Document.Date = x.MEMBER_AC_DOC_DATE;
+                    p.Birthday = x.MEMBER_AC_BIRTH_DATE;
+                    p.BirthPlace = x.MEMBER_AC_BIRTH_PLACE;
+                    p.ClientSFMCode = (long)x.MEMBER_ISCLIENT.GetValueOrDefault(0);
+                    p.Company.Name = x.MEMBER_UR_NAME;
+                    p.Company.OrganizationOPFCode = (long)x.MEMBER_UR_OPF_CODE.GetValueOrDefault(0);
+                    p.Company.IsNotDetermined = x.MEMBER_ISNOTNAMED == 1;
+                    p.ChiefNameIsNotDetermined = x.MEMBER_ISNOTNAMED == 1;
+                    // A chief name with all three parts null is left empty, so an empty name is
+                    // treated the same as no name.
+                    if (x.MEMBER_UR_FISTHEAD_SECONDNAME != null || x.MEMBER_UR_FISTHEAD_FIRSTNAME != null || x.MEMBER_UR_FISTHEAD_MIDDLENAME != null)
                     {
-                        KindCode = (long)x.MEMBER_KIND.GetValueOrDefault(0),
-                        RoleCode = (long)x.MEMBER_ROLE.GetValueOrDefault(0),
-                        CitizenCode = (long)x.MEMBER_RESIDENCE_COUNTRYCODE.GetValueOrDefault(0),
-                        TypeCode = (long)x.MEMBER_TYPE.GetValueOrDefault(0),
-                        ForeignPersonCode = (long)x.MEMBER_FOREIGN.GetValueOrDefault(0),
-                        Bank = new FM1BankModel() 
-                               {
-                                   BankCode = x.MEMBER_BANK_CODE,
-                                   BankName = x.MEMBER_BANK_NAME,
-                                   BankAccount = x.MEMBER_BANK_ACCOUNT,
-                                   BankCity = x.MEMBER_BANK_CITY,
-                                   BankOffshoreCode = (long)x.MEMBER_BANK_OFFSHORE_ADDR.GetValueOrDefault(0),
-                                   MoneyTransferServiceCode = (long)x.MONEY_TRANS_SYS.GetValueOrDefault(0)
-                               },
-                        OKEDCode = Utility.ConvertStringToAnother<long>(x.MEMBER_OKED ?? "", -1),
-                        IdentificationNumber = x.MEMBER_MAINCODE,
-                        Phone = x.MEMBER_PHONE,
-                        Email = x.MEMBER_EMAIL,
-                        AddressCountryCode = (long)x.MEMBER_REG_COUNRYCODE.GetValueOrDefault(0),
-                        Address = new Models.OwningSubjectAddress()
-                                  {
-                                      Area = x.MEMBER_REG_AREA,
-                                      District = x.MEMBER_REG_REGION,
-                                      City = x.MEMBER_REG_SITY,
-                                      Street = x.MEMBER_REG_STREET,
-                                      House = x.MEMBER_REG_HOUSE,
-                                      Office = x.MEMBER_REG_OFFICE,
-                                      Postcode = Utility.ConvertToString(x.MEMBER_REG_POSTCODE, "D6"),
-                                      AreaCode = (long)x.MEMBER_REG_AREA_CODE.GetValueOrDefault(0),
-                                      DistrictCode = (long)x.MEMBER_REG_REGION_CODE.GetValueOrDefault(0),
-                                      CityCode = (long)x.MEMBER_REG_SITY_CODE.GetValueOrDefault(0)
-                                  },
-                        RealAddressCountryCode = (long)x.MEMBER_SEAT_COUNRYCODE.GetValueOrDefault(0),
-                        RealAddress = new Models.OwningSubjectAddress()
-                                  {
-                                      Area = x.MEMBER_SEAT_AREA,
-                                      District = x.MEMBER_SEAT_REGION,
-                                      City = x.MEMBER_SEAT_SITY,
-                                      Street = x.MEMBER_SEAT_STREET,
-                                      House = x.MEMBER_SEAT_HOUSE,
-                                      Office = x.MEMBER_SEAT_OFFICE,
-                                      Postcode = Utility.ConvertToString(x.MEMBER_SEAT_POSTCODE, "D6"),
-                                      AreaCode = (long)x.MEMBER_SEAT_AREA_CODE.GetValueOrDefault(0),
-                                      DistrictCode = (long)x.MEMBER_SEAT_REGION_CODE.GetValueOrDefault(0),
-                                      CityCode = (long)x.MEMBER_SEAT_SITY_CODE.GetValueOrDefault(0)
-                                  },
-                        AdditionalInfo = x.MEMBER_COMMENTS,
-                        Document = new IdentityDocument()
-                                  {
-                                      DocumentNameID = (long)x.MEMBER_AC_DOC_TYPECODE,
-                                      Number = x.MEMBER_AC_DOC_NUMBER,
-                                      Series = x.MEMBER_AC_DOC_SERIES,
-                                      IssuedBy = x.MEMBER_AC_DOC_WHOM,
-                                      Date = x.MEMBER_AC_DOC_DATE
-                                  },
-                        Birthday = x.MEMBER_AC_BIRTH_DATE,
-                        BirthPlace = x.MEMBER_AC_BIRTH_PLACE,
-                        ClientSFMCode = (long)x.MEMBER_ISCLIENT.GetValueOrDefault(0),
-                        SFMClientCode = (long)x.MEMBER_MEMBERCODE.GetValueOrDefault(0),
-                        Company = new CompanyModel()
-                                  {
-                                      Name = x.MEMBER_UR_NAME,
-                                      OrganizationOPFCode = (long)x.MEMBER_UR_OPF_CODE.GetValueOrDefault(0),
-                                      IsNotDetermined = x.MEMBER_ISNOTNAMED == 1
-                                  },
-                        ChiefName = new FIO()
-                                  {
-                                      LastName = x.MEMBER_UR_FISTHEAD_SECONDNAME,
-                                      FirstName = x.MEMBER_UR_FISTHEAD_FIRSTNAME,
-                                      MiddleName = x.MEMBER_UR_FISTHEAD_MIDDLENAME
-                                  },
-                        ChiefNameIsNotDetermined = x.MEMBER_ISNOTNAMED == 1,
-                    };
-
-                    p.CompanyName = x.MEMBER_UR_NAME;
-                    // A chief name with all three parts null is turned into null, so an empty name
-                    // is treated the same as no name.
-                    p.ChiefName = (p.ChiefName.LastName == null && p.ChiefName.FirstName == null && p.ChiefName.MiddleName == null) ? null : p.ChiefName;
+                        p.ChiefName.LastName = x.MEMBER_UR_FISTHEAD_SECONDNAME;
+                        p.ChiefName.FirstName = x.MEMBER_UR_FISTHEAD_FIRSTNAME;
+                        p.ChiefName.MiddleName = x.MEMBER_UR_FISTHEAD_MIDDLENAME;
+                    }
 
                     foreach (MESS_VELVAZO_ANNOUNCE_ACCOUNTS account in x.MESS_VELVAZO_ANNOUNCE_ACCOUNTS)
                     {
-                        p.Bank.AddCorrespondentBank(
-                            account.BANKNAME,
-                            account.BANKCODE,
-                            account.ACCOUNTNUMBER,
-                            Utility.ConvertStringToAnother<long>(account.BANKADDRESS, -1)
-                            );
+                        var bank = p.Bank.AddCorrespondentBank();
+                        bank.BankName = account.BANKNAME;
+                        bank.BankCode = account.BANKCODE;
+                        bank.BankAccount = account.ACCOUNTNUMBER;
+                        bank.BankCountryCode = Utility.ConvertStringToAnother<long>(account.BANKADDRESS, -1);
                     }
 
                     foreach (MESS_VELVAZO_ANNOUNCE_FOUND f in x.MESS_VELVAZO_ANNOUNCE_FOUND)
                     {
-                        p.Founders.Add(new FM1FounderModel()
-                        {
-                            FounderTypeCode = (long)f.FOUNDER_TYPE.GetValueOrDefault(0),
-                            CompanyName = f.FOUNDER_UR_NAME,
-                            ResidenceCountryCode = (long)f.FOUNDER_UR_RESIDENCE_C_CODE.GetValueOrDefault(0),
-                            Name = new FIO()
-                                     {
-                                         LastName = f.FOUNDER_AC_SECONDNAME,
-                                         FirstName = f.FOUNDER_AC_FIRSTNAME,
-                                         MiddleName = f.FOUNDER_AC_MIDDLENAME
-                                     },
-                            CompanyOPFCode = (long)f.FOUNDER_UR_OPF_CODE.GetValueOrDefault(0)
-                        });
+                        var founder = p.AddFounder();
+                        founder.FounderTypeCode = (long)f.FOUNDER_TYPE.GetValueOrDefault(0);
+                        founder.CompanyName = f.FOUNDER_UR_NAME;
+                        founder.ResidenceCountryCode = (long)f.FOUNDER_UR_RESIDENCE_C_CODE.GetValueOrDefault(0);
+                        founder.Name.LastName = f.FOUNDER_AC_SECONDNAME;
+                        founder.Name.FirstName = f.FOUNDER_AC_FIRSTNAME;
+                        founder.Name.MiddleName = f.FOUNDER_AC_MIDDLENAME;
+                        founder.CompanyOPFCode = (long)f.FOUNDER_UR_OPF_CODE.GetValueOrDefault(0);
                     }
-
-                    p.EndInit();
-
-                    participants.Add(p);
                 }
-
-                msg.Participants = participants;
 
             }));
 
@@ -834,5 +772,23 @@ namespace DALDATIX.Core.SFMClientARM.DAL
         {
             throw new NotSupportedException();
         }    
+    
+        /// <summary>
+        /// Copies a stored address into an address of the view model; missing codes become 0.
+        /// </summary>
+        private static void SetAddress(IAddress address, string area, string district, string city, string street, string house,
+            string office, string postcode, decimal? areaCode, decimal? districtCode, decimal? cityCode)
+        {
+            address.Area = area;
+            address.District = district;
+            address.City = city;
+            address.Street = street;
+            address.House = house;
+            address.Office = office;
+            address.Postcode = postcode;
+            address.AreaCode = (long)areaCode.GetValueOrDefault(0);
+            address.DistrictCode = (long)districtCode.GetValueOrDefault(0);
+            address.CityCode = (long)cityCode.GetValueOrDefault(0);
+        }
     }
 }

@@ -48,7 +48,7 @@ namespace DALDATIX.Core.SFMClientARM.DAL
         {
             // Only acceptance and rejection notices are stored by this service; any other receipt
             // type throws NotSupportedException.
-            if (receipt.ReceiptType == ReceiptType.MessageAccepted || receipt.ReceiptType == ReceiptType.MessageRejected)
+            if (receipt.ReceiptType == ReceiptType.FM1Delivery || receipt.ReceiptType == ReceiptType.FM1Reject)
             {
                 long id;
                 try
@@ -57,11 +57,11 @@ namespace DALDATIX.Core.SFMClientARM.DAL
                 }
                 catch (Exception ex)
                 {
-                    if (receipt.ReceiptType == ReceiptType.MessageAccepted)
+                    if (receipt.ReceiptType == ReceiptType.FM1Delivery)
                     {
                         LogError(ex, "Ошибка при сохранении извещения о принятии сообщения (ReceiptID: {0}, MessageID:{1})", receipt.ID, receipt.MessageID);
                     }
-                    else if (receipt.ReceiptType == ReceiptType.MessageRejected)
+                    else if (receipt.ReceiptType == ReceiptType.FM1Reject)
                     {
                         LogError(ex, "Ошибка при сохранении извещения о непринятии сообщения (ReceiptID: {0}, MessageID:{1})", receipt.ID, receipt.MessageID);
                     }
@@ -285,7 +285,7 @@ namespace DALDATIX.Core.SFMClientARM.DAL
             try
             {
                 // The result is not used; only the call itself takes place here.
-                _directoryService.GetDirectoryUnionValues(DirectoryDataCode.RalmevanAutoninocode);
+                _directoryService.GetDirectoryUnionValues(DirectoryDataCode.SfmCode);
 
                 var versionGuid = default(string);
 
@@ -340,6 +340,28 @@ namespace DALDATIX.Core.SFMClientARM.DAL
             }
         }
 
+        /// <summary>
+        /// Fills a clarification receipt from the clarification message it answers (parentID) and
+        /// from the FM1 message that clarification belongs to.
+        /// </summary>
+        private void FillAdditionalInfo(FM1MessagesContext ctx, FM1AdditionalInfoReceipt receipt, decimal parentID)
+        {
+            var clarification = ctx.MESS_VELVAZO.Single(m => m.MESS_VELVAZO_ID == parentID);
+            receipt.RequestTimeStamp = clarification.RECEIVE_DATE;
+            if (clarification.MESS_PARENTID == null)
+                return;
+
+            var fm1 = ctx.MESS_VELVAZO.Include("MESS_VELVAZO_ANNOUNCE_INFO").Include("MESS_VELVAZO_ANNOUNCE_SUBJ")
+                .Single(m => m.MESS_VELVAZO_ID == clarification.MESS_PARENTID.Value);
+            if (fm1.MESS_VELVAZO_ANNOUNCE_INFO != null)
+            {
+                receipt.FM1Number = (long?)fm1.MESS_VELVAZO_ANNOUNCE_INFO.MESS_NUMBER;
+                receipt.FM1Date = fm1.MESS_VELVAZO_ANNOUNCE_INFO.MESS_DATE;
+            }
+            if (fm1.MESS_VELVAZO_ANNOUNCE_SUBJ != null)
+                receipt.SfmName = fm1.MESS_VELVAZO_ANNOUNCE_SUBJ.VELVAZO_NAME;
+        }
+
         public Receipt GetReceipt(long receiptID)
         {
             // Ids of zero or below are never looked up and give null, the same as a missing row.
@@ -383,7 +405,7 @@ namespace DALDATIX.Core.SFMClientARM.DAL
                     // is shown as a clarification receipt instead.
                     if (result.MESS_PARENTID != null)
                     {
-                        if (messType == ReceiptType.MessageAccepted || messType == ReceiptType.MessageRejected)
+                        if (messType == ReceiptType.FM1Delivery || messType == ReceiptType.FM1Reject)
                         {
                             MessageType messageType = (MessageType)(ctx.MESS_VELVAZO.Where(mo => mo.MESS_VELVAZO_ID == result.MESS_PARENTID)
                                 .Select(mo => (int)mo.MESS_TYPE)
@@ -394,20 +416,20 @@ namespace DALDATIX.Core.SFMClientARM.DAL
                             switch (messageType)
                             {
                                 //Если пришел ответ на запрос об уточнении, то формировать ответ об успешном уточнении
-                                case MessageType.ClarificationSuccess:
-                                    messType = ReceiptType.ClarificationSuccess;
+                                case MessageType.AdditionalInfoResponse:
+                                    messType = ReceiptType.AdditionalInfoResponseReceipt;
                                     addInfoReceipt = new FM1AdditionalInfoReceipt(messType, false, result.RECEIVE_DATE);
                                     break;
                                 //Если получили отказ от уточнения, то формировать квитанцию об
                                 //отказе от уточнения
-                                case MessageType.ClarificationFailure:
-                                    messType = ReceiptType.ClarificationFailure;
+                                case MessageType.AdditionalInfoRequest:
+                                    messType = ReceiptType.AdditionalInfoRequestReceipt;
                                     break;
                             }
 
                             if (addInfoReceipt != null)
                             {
-                                _connectionContext.SyncObj.DBInvoke<FM1MessagesContext>(_serviceLocator, addCtx => FillAdditionalInfo(addCtx, addInfoReceipt));
+                                _connectionContext.SyncObj.DBInvoke<FM1MessagesContext>(_serviceLocator, addCtx => FillAdditionalInfo(addCtx, addInfoReceipt, result.MESS_PARENTID.Value));
 
                                 receipt = addInfoReceipt;
                             }

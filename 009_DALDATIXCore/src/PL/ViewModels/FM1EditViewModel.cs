@@ -130,6 +130,11 @@ namespace DALDATIX.Core.PL.ViewModels
 
         public new DirectoryValues Codes { get; private set; }
 
+        /// <summary>
+        /// Время первого получения сообщения.
+        /// </summary>
+        public DateTime? PrimaryReceiveTime { get; set; }
+
         public ObservableDictionary<string, Visibility> Required { get; private set; }
         public ObservableDictionary<string, Visibility> Visible { get; private set; }
         public ObservableDictionary<string, int> MaxLength { get; private set; }

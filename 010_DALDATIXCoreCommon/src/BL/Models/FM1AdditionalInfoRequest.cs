@@ -29,5 +29,17 @@ namespace DALDATIX.Core.Common.BL.Models
         public string Department { get; set; }
 
         public XDocument Xml { get; set; }
+
+        public decimal FM1AdditionalInfoRequestId { get; set; }
+
+        public string Sender { get; set; }
+
+        public string Receiver { get; set; }
+
+        public decimal AppealParentID { get; set; }
+
+        public string AttachmentData { get; set; }
+
+        public string AttachmentSign { get; set; }
     }
 }

@@ -25,5 +25,17 @@ namespace DALDATIX.Core.Common.BL.Models
         public string Responsible { get; set; }
 
         public XDocument Xml { get; set; }
+
+        public decimal FM1AdditionalInfoRequestId { get; set; }
+
+        public string Sender { get; set; }
+
+        public string Receiver { get; set; }
+
+        public string AttachmentData { get; set; }
+
+        public string AttachmentSign { get; set; }
+
+        public FM1Status RequestStatus { get; set; }
     }
 }
