@@ -9,6 +9,7 @@ using DALDATIX.Core.DAL;
 using DALDATIX.Core.DAL.SLC;
 using DALDATIX.DataManager.Common.Enums;
 using DALDATIX.Core.SFMAdminARM;
+using DALDATIX.Core.SFMAdminARM.BL;
 using Ninject;
 using Xunit;
 using Value = DALDATIX.Core.PL.ViewModels.SLC.ViewModelAdaptor.ViewModelValue;
@@ -142,6 +143,24 @@ namespace CoreLib.Tests
             rule.Verify(doc, doc);
 
             Assert.Equal(new[] { "нет в справочнике" }, doc.Errors);
+        }
+
+        [Fact]
+        public void RegistrationRequestMessageCreatorWritesNaturalPersonRequest()
+        {
+            var request = new RegistrationRequest
+            {
+                SfmType = 3, SfmName = "ИП Иванов", FullName = new FIO("Иван", "Иванов"), Document = new IdentityDocument(),
+                Address = new Address("Область", "Район", "Город", "Улица", "1", "2", "010000"),
+                Responsibles = new List<Responsible>(), Founders = new List<Founder>(), DocumentIdentifier = "D1"
+            };
+
+            var root = new RegistrationRequestMessageCreator(request, null).Create().Root;
+
+            Assert.Equal("", root.Element("OrganisationData").Element("SystemId").Value);
+            Assert.Equal("true", root.Descendants("AdditionalAcData").Single().Attribute("IsAc").Value);
+            Assert.Equal("Иванов", root.Descendants("SecondName").Single().Value);
+            Assert.Equal("D1", root.Element("DocumentUniqueIdentifier").Value);
         }
     }
 }
