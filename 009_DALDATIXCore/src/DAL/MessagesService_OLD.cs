@@ -1,4 +1,5 @@
 using System;
+using Receipt = DALDATIX.Core.BL.Models.Receipt;
 using System.Collections.Generic;
 using System.Linq;
 using System.Transactions;
@@ -12,14 +13,10 @@ using DALDATIX.Core.BL.MessageWorkflow;
 using DALDATIX.DataManager.Common.Exceptions.Enums;
 using System.Data.Objects.SqlClient;
 using System.Data.SqlTypes;
-using DALDATIX.Core.Entity;
 using Oracle.DataAccess.Client;
 using Oracle.DataAccess.Types;
 using System.Data;
-using DALDATIX.Core.Utility;
-using DALDATIX.Core.Utility.Extensions;
 using DALDATIX.DataManager.Common.Exceptions;
-using DALDATIX.FormWorkerInterfaces;
 
 
 namespace DALDATIX.Core.DAL
@@ -68,9 +65,9 @@ namespace DALDATIX.Core.DAL
             if (typeof (T).Equals(typeof (FM2Message)))
                 return MessageType.FM2;
             if (typeof (T).Equals(typeof (OperationsRequestMessage)))
-                return MessageType.ComponentControlRequest;
+                return MessageType.OperationsRequest;
             if (typeof (T).Equals(typeof (OperationsResponseMessage)))
-                return MessageType.ComponentControlResponse;
+                return MessageType.OperationsResponse;
 
             return MessageType.NONE;
         }
@@ -155,10 +152,10 @@ namespace DALDATIX.Core.DAL
                                                                                   case MessageType.FM2:
                                                                                       query = queriesProvider.GetQuery("GetFM2MessagesList");
                                                                                       break;
-                                                                                  case MessageType.ComponentControlRequest:
+                                                                                  case MessageType.OperationsRequest:
                                                                                       query = queriesProvider.GetQuery("GetClientOperationsRequestsList");
                                                                                       break;
-                                                                                  case MessageType.ComponentControlResponse:
+                                                                                  case MessageType.OperationsResponse:
                                                                                       query = queriesProvider.GetQuery("GetClientOperationsResponseList");
                                                                                       break;
                                                                                   default:
@@ -313,10 +310,10 @@ namespace DALDATIX.Core.DAL
                                                                                   case MessageType.FM2:
                                                                                       query = queriesProvider.GetQuery("GetFM2MessagesCount");
                                                                                       break;
-                                                                                  case MessageType.ComponentControlRequest:
+                                                                                  case MessageType.OperationsRequest:
                                                                                       query = queriesProvider.GetQuery("GetClientOperationsRequestsCount");
                                                                                       break;
-                                                                                  case MessageType.ComponentControlResponse:
+                                                                                  case MessageType.OperationsResponse:
                                                                                       query = queriesProvider.GetQuery("GetClientOperationsResponseCount");
                                                                                       break;
                                                                                   default:
@@ -371,8 +368,8 @@ namespace DALDATIX.Core.DAL
             Dictionary<decimal, long> counts = null;
             decimal[] types = {
                 (decimal)MessageType.FM2,
-                (decimal)MessageType.ComponentControlRequest, 
-                (decimal)MessageType.ComponentControlResponse
+                (decimal)MessageType.OperationsRequest, 
+                (decimal)MessageType.OperationsResponse
             };
             DBServiceUtility.DBInvoke<FM2MessagesContext>(ConnectionContext.SyncObj, ServiceLocator
                 , ctx =>
@@ -438,7 +435,7 @@ namespace DALDATIX.Core.DAL
             where TEnum: struct
         {
             // The enum value maps to a pair where Item1 is the stage and Item2 is the status.
-            var t = value.ToStageStatus();
+            var t = MessageWorkflowValueUtils.ToStageStatus(value);
             SetMessageWorkflowValue(messOfmID, t.Item1, t.Item2);
         }
 

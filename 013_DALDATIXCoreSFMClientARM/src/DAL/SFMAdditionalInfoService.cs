@@ -1,4 +1,6 @@
 using System;
+using Message = DALDATIX.Core.Common.BL.Models.Message;
+using VerificationResult = DALDATIX.Core.Common.BL.Models.VerificationResult;
 using System.Linq;
 using System.Data.Objects;
 using System.Linq.Expressions;
@@ -97,7 +99,7 @@ namespace DALDATIX.Core.SFMClientARM.DAL
                 var parentId = parentIdQuery.SingleOrDefault();
                 if(parentId == 0)
                 {
-                    throw new ErrorCodeException(ErrorCode.DocumentVersionNotExist, fileName);
+                    throw new ErrorCodeException(ErrorCode.ParentMessageOfRequestNotFound, fileName);
                 }
 
                 mess = ctx.MESS_VELVAZO.CreateObject();
