@@ -1,4 +1,6 @@
 using System;
+using ANALYTICTYPES = DALDATIX.Core.DAL.EF.Directory.ANALYTICTYPES;
+using ANALYTICCODES = DALDATIX.Core.DAL.EF.Directory.ANALYTICCODES;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
@@ -138,7 +140,7 @@ namespace DALDATIX.Core.DAL
 							Name = isKazakhLanguage ? c.NAME_KZ : c.NAME,
 							ShortName = isKazakhLanguage ? c.SHORTNAME_KZ : c.SHORTNAME,
 							IndexOfValue = c.VALUE_INDEX,
-							ParentCode = c.OWNER == null ? (long?) null : (long) c.OWNER,
+							ParentCode = c.PARENTCODE == null ? (long?) null : (long) c.PARENTCODE,
 							IsCopyFromPisPage = c.COPY_FROM_PIS_PAGE == 1
 						}
 				).ToList();
@@ -157,7 +159,7 @@ namespace DALDATIX.Core.DAL
 			{
 				values = (
 						from c in ctx.ANALYTICCODES
-						where c.OWNER == (decimal)value.AnalyticCode
+						where c.PARENTCODE == (decimal)value.AnalyticCode
 						orderby c.VALUE_INDEX
 						select new HierarchicalDirectoryValue
 						{
@@ -168,7 +170,7 @@ namespace DALDATIX.Core.DAL
 							Name = isKazakhLanguage ? c.NAME_KZ : c.NAME,
 							ShortName = isKazakhLanguage ? c.SHORTNAME_KZ : c.SHORTNAME,
 							IndexOfValue = c.VALUE_INDEX,
-							ParentCode = c.OWNER == null ? (long?)null : (long)c.OWNER,
+							ParentCode = c.PARENTCODE == null ? (long?)null : (long)c.PARENTCODE,
 							IsCopyFromPisPage = c.COPY_FROM_PIS_PAGE == 1
 						}
 				).ToList();
@@ -210,7 +212,7 @@ namespace DALDATIX.Core.DAL
 							(Decimal)directory.DataCode, ParameterDirection.Input);
 
 						var isKzParam = new OracleParameter("isKz", OracleDbType.Decimal,
-							useLanguage == DALDATIX.Core.Common.Language.KZ ? 1 : 0, ParameterDirection.Input);
+							useLanguage == DALDATIX.Core.Common.Language.Kazakh ? 1 : 0, ParameterDirection.Input);
 
 						OracleParameter searchParam, searchCodeParam;
 						if (byCode)
@@ -461,7 +463,7 @@ namespace DALDATIX.Core.DAL
 			var now = timeService.GetCurrentDateTime();
 			bool isKazakhLanguage = LocalizationService.Instance.IsKazakhLanguage(envService.Language);
 
-			if (messageType == MessageType.PIS)
+			if (messageType == MessageType.FM1)
 			{
 				DBServiceUtility.DBInvoke<DirectoryContext>(connectionContext.SyncObj, serviceLocator, ctx =>
 				{
@@ -538,6 +540,36 @@ namespace DALDATIX.Core.DAL
 				    select t;
 		}
 
+		/// <summary>
+		/// Latest version of each local directory that has no child directory and is no other
+		/// directory's child, i.e. the flat directories.
+		/// </summary>
+		private IQueryable<Directory> GetLatestDirectoriesBeingNotChildsAndNotParents(DirectoryContext ctx, bool isKazakhLanguage)
+		{
+			var childTypes = from t in ctx.ANALYTICTYPES
+					 where t.CHILDTYPE != null
+					 select t.CHILDTYPE.Value;
+			return from g in (from t in ctx.ANALYTICTYPES
+					 where t.CHILDTYPE == null && !childTypes.Contains(t.ANALYTICTYPE)
+					 group t by t.DATACODE)
+				    select (from c in ctx.ANALYTICTYPES
+					 where c.DATACODE == g.Key
+					 orderby c.ANALYTICTYPE descending
+					 select new Directory
+					 {
+						 AnalyticType = (long)c.ANALYTICTYPE,
+						 ChildType = (long?)c.CHILDTYPE,
+						 DataCode = (long)c.DATACODE,
+						 IsLocal = c.IS_LOCAL != 0,
+						 Name = isKazakhLanguage ? c.NAME_KZ : c.NAME,
+						 ShortName = isKazakhLanguage ? c.SHORTNAME_KZ : c.SHORTNAME,
+						 StartDate = c.START_DATE
+					 }).FirstOrDefault() into t
+				    where t.IsLocal == true
+				    orderby t.Name
+				    select t;
+		}
+
 		public List<Directory> GetLatestDirectories()
 		{
 			bool isKazakhLanguage = LocalizationService.Instance.IsKazakhLanguage(envService.Language);
@@ -581,7 +613,7 @@ namespace DALDATIX.Core.DAL
 				result =
 					(
 					from c in ctx.ANALYTICCODES
-					join e in ctx.ANALYTICCODES_EXPORT
+					join e in ctx.ANALYTICTYPES_EXPORT
 					on c.DATACODE equals e.DATACODE
 					where e.EXPORTABLE_ARMSFM == 1
 					select c
