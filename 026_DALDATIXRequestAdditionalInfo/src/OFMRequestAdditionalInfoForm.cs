@@ -7,16 +7,13 @@ using DALDATIX.Core.BL;
 using DALDATIX.Core.BL.SLC;
 using DALDATIX.Core.Common.BL;
 using DALDATIX.Core.Common.BL.Models;
-using DALDATIX.Core.BL.xsd;
-using DALDATIX.Core.CP;
 using DALDATIX.FormWorkerInterfaces;
 using DALDATIX.FormWorkerInterfaces.Enums;
 using DALDATIX.FormWorkerInterfaces.Exceptions;
 using DALDATIX.FormWorkerInterfaces.Interfaces;
-using DALDATIX.FormWorkerInterfaces.Structs;
 using DALDATIX.DataManager.Common;
 using DALDATIX.DataManager.Common.Enums;
-using MessageType = DALDATIX.DataManager.Common.Enums.MessageType;
+using MessageType = DALDATIX.Core.Common.BL.Models.MessageType;
 using DALDATIX.DataManager.Common.Interfaces;
 using DALDATIX.RequestAdditionalInfo.Base;
 using DALDATIX.ResourceHandler;
@@ -260,7 +257,7 @@ namespace DALDATIX.RequestAdditionalInfo
             var validator = ServiceLocator.Get<FM1AdditionalInfoRequestValidator>();
             var lv = ServiceLocator.Get<XmlLogicalValidator>();
             XDocument xDoc = XDocument.Parse(xmlDoc.InnerXml);
-            VerificationResult verificationResult = validator.Validate(xDoc, MessageType.RequestAdditionalDocumentInfo, "", 0).VerificationResult;
+            VerificationResult verificationResult = validator.Validate(xDoc, MessageType.AdditionalInfoRequest, "", 0).VerificationResult;
             // Error code -355 is accepted like 0. The logical validator runs only when the first
             // validator passes.
             if (verificationResult == null || verificationResult.ErrorCode == 0 || verificationResult.ErrorCode == -355)

@@ -1,13 +1,10 @@
 using System;
 using System.Xml.XPath;
 using System.Windows.Forms;
-using DALDATIX.Core.BL.xsd;
-using DALDATIX.Core.CP;
 using DALDATIX.FormWorkerInterfaces;
 using DALDATIX.FormWorkerInterfaces.Enums;
 using DALDATIX.FormWorkerInterfaces.Exceptions;
 using DALDATIX.FormWorkerInterfaces.Interfaces;
-using DALDATIX.FormWorkerInterfaces.Structs;
 using DALDATIX.DataManager.Common;
 using DALDATIX.DataManager.Common.Enums;
 using DALDATIX.DataManager.Common.Interfaces;
