@@ -14,9 +14,7 @@ using DALDATIX.Core.PL.Models;
 using DALDATIX.Core.PL.Views;
 using DALDATIX.Core.PL.ViewModels.SLC;
 using DALDATIX.Core.PL.Utils;
-using DALDATIX.Core.DAL.SLC.FM1;
 using DALDATIX.Core.Common.BL.Models;
-using DALDATIX.Core.Common.BL.Utils;
 using DALDATIX.Core.Common;
 using DALDATIX.Core.Common.DAL;
 using GalaSoft.MvvmLight.Command;
@@ -131,6 +129,11 @@ namespace DALDATIX.Core.PL.ViewModels
         }
 
         public new DirectoryValues Codes { get; private set; }
+
+        /// <summary>
+        /// Время первого получения сообщения.
+        /// </summary>
+        public DateTime? PrimaryReceiveTime { get; set; }
 
         public ObservableDictionary<string, Visibility> Required { get; private set; }
         public ObservableDictionary<string, Visibility> Visible { get; private set; }
@@ -667,7 +670,7 @@ namespace DALDATIX.Core.PL.ViewModels
                 this.CloseCommand.Execute(null);
 
                 var form = _viewBuilderService.GetFM1EditForm(vm);
-                DALDATIX.Core.PL.Views.FMChildForm.AddToWindowItemsMenu(form);
+                DALDATIX.Common.Logics.MdiWorkLogic.AddToWindowItemsMenu(form);
                 form.Show();
             }
             else
@@ -702,7 +705,7 @@ namespace DALDATIX.Core.PL.ViewModels
                 return _correctCommand
                     ?? (_correctCommand = new RelayCommand(() =>
                     {
-                        SwitchDocumentType(DirectoryValueEnums.FM1MessageKind.Correction);
+                        SwitchDocumentType(DirectoryValueEnums.FM1MessageKind.Adjustment);
                         this.CanExecuteCorrectCommand = false;
                     }, () => this.CanExecuteCorrectCommand));
             }
@@ -727,7 +730,7 @@ namespace DALDATIX.Core.PL.ViewModels
                 return _replaceCommand
                     ?? (_replaceCommand = new RelayCommand(() =>
                     {
-                        SwitchDocumentType(DirectoryValueEnums.FM1MessageKind.Replace);
+                        SwitchDocumentType(DirectoryValueEnums.FM1MessageKind.Modification);
                         this.CanExecuteReplaceCommand = false;
                     }, () => this.CanExecuteReplaceCommand));
             }
@@ -897,7 +900,7 @@ namespace DALDATIX.Core.PL.ViewModels
 
         void ISLCErrorListener.SetError(DocumentFieldValue fieldValue, string error, string errorKz)
         {
-            _fieldPropertyMap.SetError((ViewModelAdaptor.ViewModelValue)fieldValue, _language == Language.kz ? errorKz : error);
+            _fieldPropertyMap.SetError((ViewModelAdaptor.ViewModelValue)fieldValue, _language == Language.Kazakh ? errorKz : error);
         }
 
         #endregion
@@ -1057,7 +1060,7 @@ namespace DALDATIX.Core.PL.ViewModels
         /// that field. Excluding IsChanged stops the flag from triggering itself. propertyName[0]
         /// assumes a non-empty name.
         /// </summary>
-        protected override void RaisePropertyChanged<T>(string propertyName, T oldValue = default (T), T newValue = default (T), bool broadcast = false)
+        public override void RaisePropertyChanged<T>(string propertyName, T oldValue = default (T), T newValue = default (T), bool broadcast = false)
         {
             if (_inited)
             {
