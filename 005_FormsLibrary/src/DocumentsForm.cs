@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using DALDATIX.DataManager.DataObjects;
 using FormsLibrary.Helper;
 using FormsLibrary.Interfaces;
 using ObjectListViewComponent;

@@ -6,7 +6,7 @@ namespace DALDATIX.DataManager.DataObjects
     /// Справочник
     /// </summary>
     [System.Diagnostics.DebuggerDisplay("[{ID}]{Name} (StatusActive={StatusActive}, IsDefault={IsDefault}, RelationCode={RelationCode})")]
-    internal class StaticDirectoryItem : IStaticDirectoryItem
+    public class StaticDirectoryItem : IStaticDirectoryItem
     {
         #region Private Fields
 

@@ -38,6 +38,7 @@ namespace DALDATIX.Core.Common.BL.Models
         IdentityDocument = 100,
         GARRONODepartment = 2100,
         PositionTypes = 31003, //Тип должности (заявка на регистрацию)
-        EmployeeTypes = 31005 //Тип сотрудника (заявка на регистрацию)
+        EmployeeTypes = 31005, //Тип сотрудника (заявка на регистрацию)
+        ConcursReportsState = 1072 //Состояние отчетов (список документов)
     }
 }
