@@ -10,6 +10,10 @@ using AdminARM.Logics;
 using ConfigurationHandler;
 using DALDATIX.Common.Forms;
 using DALDATIX.Common.Interfaces;
+using DALDATIX.Messager.Client;
+using DALDATIX.Messager.Common.Configuration;
+using DALDATIX.Messager.Common.Exceptions;
+using FormsLibrary;
 using Ninject;
 using Xunit;
 
@@ -40,8 +44,11 @@ namespace Admin.Tests
             public IMainForm Main { get { return MainForm; } }
         }
 
-        [Fact]
-        public void StartLogsInAndOpensMainFormWithUserName()
+        /// <summary>
+        /// Runs the program's start with its settings filled in; the modal login form is filled in and
+        /// confirmed by a timer on the same thread.
+        /// </summary>
+        private static TestLogic Start(out int messagerPort)
         {
             var config = CustomSettings.Default;
             config.OracleServer = Server;
@@ -51,11 +58,11 @@ namespace Admin.Tests
             config.FastiServer = "127.0.0.1";
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
-            config.MessagerConnectionPort = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
+            messagerPort = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
+            config.MessagerConnectionPort = messagerPort.ToString();
             config.Save(true);
 
-            // The login form is modal: a timer on the same thread fills it in and presses OK.
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
@@ -66,19 +73,59 @@ namespace Admin.Tests
                 ((Button)login.Controls.Find("buttonOk", true)[0]).PerformClick();
             };
             timer.Start();
+            var logic = new TestLogic();
+            var started = logic.Run();
+            timer.Stop();
+            Assert.True(started);
+            return logic;
+        }
 
-            using (var kernel = new StandardKernel(new DALDATIX.Core.CoreServiceLocator(), new DALDATIX.Core.SFMAdminARM.SFMAdminARMServiceLocator()))
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
+
+        // MdiWorkLogic takes one main form per process, so the start and the messenger run in one test.
+        [Fact]
+        public void StartOpensMainFormAndMessengerListsConnectedWorkplace()
+        {
+            using (var kernel = NewKernel())
             {
-                new ServiceLocator(kernel);
-                var logic = new TestLogic();
-                var started = logic.Run();
-                timer.Stop();
-
-                Assert.True(started);
-                var main = Assert.IsType<MainForm>(logic.Main);
+                int port;
+                var main = Assert.IsType<MainForm>(Start(out port).Main);
                 Assert.EndsWith(" - Администратор Администратор", main.Text.TrimEnd());
+
+                Field<ToolStripMenuItem>(main, "toolStripMenuItemMessageSender").PerformClick();
+                var list = main.MdiChildren.OfType<MessagerAdminForm>().Single().Controls.OfType<ListView>().Single();
+
+                // The messenger listens on the address the program takes for this machine.
+                var ip = Dns.GetHostEntry(Dns.GetHostName()).AddressList[0];
+                var client = new MessagerClient(new ConnectionParameters("Рабочее место 1", ip, port));
+                // The admin updates its form on the UI thread while the client connects, so the client connects from another thread.
+                new System.Threading.Thread(() =>
+                {
+                    // The messenger starts listening on its own thread and may not be up yet.
+                    for (var i = 0; i < 50 && !client.Connected; i++)
+                        try { client.Connect(); } catch (CommunicateException) { System.Threading.Thread.Sleep(200); }
+                }) { IsBackground = true }.Start();
+                var until = DateTime.Now.AddSeconds(10);
+                while (list.Items.Count == 0 && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
+
+                Assert.Equal("Рабочее место 1", list.Items.Cast<ListViewItem>().Single().Text);
+                client.Close();
                 main.Close();
             }
+        }
+
+        private static StandardKernel NewKernel()
+        {
+            var kernel = new StandardKernel(new DALDATIX.Core.CoreServiceLocator(), new DALDATIX.Core.SFMAdminARM.SFMAdminARMServiceLocator());
+            new ServiceLocator(kernel);
+            return kernel;
         }
 
         [Fact]
@@ -109,8 +156,8 @@ namespace Admin.Tests
                 form.LanguageChanged += (s, e) => raised.Add("language " + CustomSettings.Default.Language);
 
                 foreach (var name in new[] { "toolStripMenuItemUsersWork", "toolStripMenuItemDocumentsWork", "toolStripMenuItemOptionsSettings", "toolStripMenuItemUpdatesGet", "версияToolStripMenuItem" })
-                    ((ToolStripMenuItem)typeof(MainForm).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).PerformClick();
-                ((ToolStripComboBox)typeof(MainForm).GetField("UILanguageCombobox", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).SelectedIndex = 1;
+                    Field<ToolStripMenuItem>(form, name).PerformClick();
+                Field<ToolStripComboBox>(form, "UILanguageCombobox").SelectedIndex = 1;
 
                 Assert.Equal(new[] { "users", "documents", "settings", "update", "version", "language Kazakh" }, raised);
             }
