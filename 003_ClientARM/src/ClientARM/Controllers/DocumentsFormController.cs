@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using ClientARM.Helpers;
 using ClientARM.Logics;
 using ConfigurationHandler;
 using ConfigurationHandler.Interfaces;
@@ -14,9 +13,6 @@ using FormsLibrary.Interfaces;
 using Ninject;
 using DALDATIX.Common;
 using DALDATIX.Common.Cashe;
-using DALDATIX.Common.ConfigurationHandler;
-using DALDATIX.Common.Constants;
-using DALDATIX.Common.Helpers;
 using DALDATIX.Common.Interfaces;
 using DALDATIX.Common.Logics;
 using DALDATIX.Core;
@@ -39,9 +35,6 @@ using DALDATIX.DataManager.Common.Interfaces.Forms;
 using DALDATIX.DataManager.Common.Interfaces.Managers;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
 using DALDATIX.FileWorker;
-using DALDATIX.FileWorker.Enums;
-using DALDATIX.FileWorker.Interfaces;
-using DALDATIX.FileWorker.Models;
 using DALDATIX.FormManager;
 using DALDATIX.FormWorkerInterfaces.Enums;
 using DALDATIX.FormWorkerInterfaces.Interfaces;
@@ -50,7 +43,6 @@ using DALDATIX.Messager.Common;
 using DALDATIX.ProxyTransport;
 using DALDATIX.RegistryHelper;
 using DALDATIX.ResourceHandler;
-using DALDATIX.Common.Extension;
 using IDocument = DALDATIX.DataManager.Common.Interfaces.Objects.IDocument;
 using IDirectoryService = DALDATIX.Core.Common.DAL.IDirectoryService;
 
@@ -463,7 +455,7 @@ namespace ClientARM.Controllers
             IDocumentInfo currentDocument = _builder.DocumentManager.LoadDocumentInfo(args.Child.ChildId);
             switch (currentDocument.MessageType)
             {
-                case (int)SFMMessageType.FM1AdditionalInfoRequest:
+                case (int)MessageType.RequestAdditionalDocumentInfo:
                     var sfmAdditionalInfoService = ServiceLocator.Instance.Get<SFMAdditionalInfoService>();
                     FM1AdditionalInfoRequest fm1AdditionalInfoRequest = null;
                     try
@@ -482,7 +474,7 @@ namespace ClientARM.Controllers
                     MdiWorkLogic.AddToWindowItemsMenu(doc);
                     doc.Show();
                     break;
-                case (int)SFMMessageType.FM1AdditionalInfoResponse:
+                case (int)MessageType.UponRequestAdditionalDocumentInfo:
                     var sfmAdditionalInfoResponceService = ServiceLocator.Instance.Get<SFMAdditionalInfoService>();
                     FM1AdditionalInfoResponse fm1AdditionalInfoResponse = null;
                     try
@@ -521,7 +513,7 @@ namespace ClientARM.Controllers
         /// </summary>
         private void ShowPrintForm(IDocumentInfo documentInfo)
         {
-            if (documentInfo.MessageType == (int)SFMMessageType.FM1Message && documentInfo.MessageType != null)
+            if (documentInfo.MessageType == (int)MessageType.Document && documentInfo.MessageType != null)
             {
                 if (documentInfo == null)
                 {

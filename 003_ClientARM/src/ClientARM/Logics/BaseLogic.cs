@@ -6,7 +6,6 @@ using DALDATIX.Messager.Common.Events;
 using DALDATIX.Updater.Events;
 using DALDATIX.RegistryHelper;
 using DALDATIX.Messager.Common;
-using DALDATIX.Common.Core;
 using ClientARM.Controllers;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
 using FormsLibrary.Interfaces;

@@ -18,6 +18,8 @@ using DALDATIX.DataManager.Common;
 using DALDATIX.DataManager.Common.Enums;
 using MessageType = DALDATIX.DataManager.Common.Enums.MessageType;
 using SignatureValidateStatus = DALDATIX.DataManager.Common.Enums.SignatureValidateStatus;
+using TransportMessage = DALDATIX.ProxyTransport.Helper.TransportMessage;
+using TransportType = DALDATIX.ProxyTransport.Enums.TransportType;
 using DALDATIX.DataManager.Common.Exceptions;
 using DALDATIX.DataManager.Common.Exceptions.Enums;
 using DALDATIX.DataManager.Common.Interfaces.Builders;
@@ -129,15 +131,15 @@ namespace ClientARM.Logics
                     // With transport "1" the receiver comes from the current user, so an empty
                     // NameFasti also blocks export.
                     Receiver = _currentUser.NameFasti;
-                    WorkTransportType = TransportType.SharovarkaFasti;
+                    WorkTransportType = TransportType.Fasti;
                     break;
                 case "2":
                     Receiver = "C=KZ;O=IXVELOR;CN=FASTI2-TEST.ALVERENTEST02";
-                    WorkTransportType = TransportType.BindingIISS2Test;
+                    WorkTransportType = TransportType.Vista;
                     break;
                 case "5":
                     Receiver = "GARRONO";
-                    WorkTransportType = TransportType.SelfHostedStorage;
+                    WorkTransportType = TransportType.FileSystem;
                     break;
             }
             return _transport;

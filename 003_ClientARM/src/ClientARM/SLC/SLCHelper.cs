@@ -49,15 +49,15 @@ namespace ClientARM.SLC
                     return ValidateFM1();
                 }
 
-                if(doc.Header.MessageType == (int)MessageType.AdditionalInfoRequestDoc)
+                if(doc.Header.MessageType == (int)MessageType.AdditionalInfoRequest)
                 {
                     return ValidateAdditionalInfoRequest();
                 }
-                if(doc.Header.MessageType == (int)MessageType.AdditionalInfoResponseDoc)
+                if(doc.Header.MessageType == (int)MessageType.AdditionalInfoResponse)
                 {
                     return ValidateAdditionalInfoResponse();
                 }
-                if (doc.Header.MessageType == (int)MessageType.UpdateInformation)
+                if (doc.Header.MessageType == (int)MessageType.RegistrationRequest)
                 {
                     return ValidateRegistrationRequest();
                 }
@@ -110,7 +110,7 @@ namespace ClientARM.SLC
         }
 
         /// <summary>
-        /// The UpdateInformation type goes through the registration request structure validator.
+        /// The RegistrationRequest type goes through the registration request structure validator.
         /// </summary>
         private bool ValidateRegistrationRequest()
         {
@@ -118,7 +118,7 @@ namespace ClientARM.SLC
             var structureValidator = ServiceLocator.Instance.Get<RegistrationRequestXmlStructureValidator>();
             var xmlLogicalValidator = ServiceLocator.Instance.Get<DALDATIX.Core.BL.SLC.XmlLogicalValidator>();
 
-            return Validate(structureValidator, xmlLogicalValidator, MessageType.UpdateInformation);
+            return Validate(structureValidator, xmlLogicalValidator, MessageType.RegistrationRequest);
         }
 
         private bool ValidateAdditionalInfoResponse()
@@ -127,7 +127,7 @@ namespace ClientARM.SLC
             var structureValidator = ServiceLocator.Instance.Get<FM1AdditionalInfoResponseValidator>();
             var xmlLogicalValidator = ServiceLocator.Instance.Get<DALDATIX.Core.BL.SLC.XmlLogicalValidator>();
 
-            return Validate(structureValidator, xmlLogicalValidator, MessageType.AdditionalInfoResponseDoc);
+            return Validate(structureValidator, xmlLogicalValidator, MessageType.AdditionalInfoResponse);
         }
 
         private bool ValidateAdditionalInfoRequest()
@@ -136,7 +136,7 @@ namespace ClientARM.SLC
             var structureValidator = ServiceLocator.Instance.Get<FM1AdditionalInfoRequestValidator>();
             var xmlLogicalValidator = ServiceLocator.Instance.Get<DALDATIX.Core.BL.SLC.XmlLogicalValidator>();
 
-            return Validate(structureValidator, xmlLogicalValidator, MessageType.AdditionalInfoRequestDoc);
+            return Validate(structureValidator, xmlLogicalValidator, MessageType.AdditionalInfoRequest);
         }
 
         private bool ValidateFM1()

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ClientARM.Logics;
-using DALDATIX.Common.EnumObjectStatus;
 using DALDATIX.Common.Interfaces;
 using DALDATIX.Core.Utils;
 using DALDATIX.DataManager.Common.Exceptions;
