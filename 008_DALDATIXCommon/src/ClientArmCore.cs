@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Threading;
 using ConfigurationHandler.Events;
+using ConfigurationHandler.Helper;
 using DALDATIX.Common.Cashe;
 using DALDATIX.Common.Logics;
 using DALDATIX.Messager.Client;
@@ -13,7 +14,8 @@ namespace DALDATIX.Common
 {
 	/// <summary>
 	/// Startup base for the client workstation. It connects to the messaging server of the
-	/// administrator workstation and keeps the document cache and the transport log.
+	/// administrator workstation at MessagerIpAddress:MessagerConnectionPort and keeps
+	/// reconnecting while the module runs.
 	/// </summary>
 	public abstract class ClientArmCore : Core
 	{
@@ -30,31 +32,26 @@ namespace DALDATIX.Common
 				IPAddress ip;
 				Int32 port;
 
-				// Address and port of the messaging server from the settings; null while they are not set.
+				// Null when the server address or port cannot be parsed; Connect then throws
+				// NotSetConnectionParametersException and the runner tries again later.
 				if (IPAddress.TryParse(Config.MessagerIpAddress, out ip) && Int32.TryParse(Config.MessagerConnectionPort, out port))
 				{
 					return new ConnectionParameters(CurrentOrganisationName, ip, port);
 				}
-				else
-				{
-					return null;
-				}
+				return null;
 			}
 		}
 
 		/// <summary>
-		/// Соединение с сервером установлено.
+		/// Обработчик события - соединение с сервером установлено.
 		/// </summary>
 		protected abstract void ConnectionEstablished(EventArgs e);
 
 		/// <summary>
-		/// Соединение с сервером потеряно.
+		/// Обработчик события - соединение с сервером потеряно.
 		/// </summary>
 		protected abstract void ConnectionClosed(EventArgs e);
 
-		/// <summary>
-		/// Инициализация работы с мессагером.
-		/// </summary>
 		protected override bool InitializeMesager()
 		{
 			MessagerClient = new MessagerClient(MessagerConnectionParameters);
@@ -62,7 +59,6 @@ namespace DALDATIX.Common
 			MessagerClient.ConnectionClosed += (sender, e) => ConnectionClosed(e);
 			MessagerClient.MessageReceived += (sender, e) => MessageReceived(e);
 
-			// The worker connects, and reconnects after the connection is lost, until the client is closed.
 			MessagerWorker = new Thread(MessagerRunner);
 			MessagerWorker.IsBackground = true;
 			MessagerWorker.Start();
@@ -70,21 +66,18 @@ namespace DALDATIX.Common
 		}
 
 		/// <summary>
-		/// Функция для работы бэкграунд воркера.
+		/// Функция для работы бэкграунд воркера: подключается к серверу, пока клиент не закрыт.
 		/// </summary>
 		protected override void MessagerRunner()
 		{
-			MessagerClient client = MessagerClient;
-			do
+			var client = MessagerClient;
+			while (client != null && !client.IsDisposed)
 			{
 				try
 				{
-					lock (Locker)
+					if (!client.Connected)
 					{
-						if (!client.IsDisposed && !client.Connected)
-						{
-							client.Connect();
-						}
+						client.Connect();
 					}
 				}
 				catch (CommunicateException)
@@ -93,18 +86,11 @@ namespace DALDATIX.Common
 				catch (NotSetConnectionParametersException)
 				{
 				}
-				catch (MessageCastException)
-				{
-				}
 
 				Thread.Sleep(1000);
 			}
-			while (!client.IsDisposed);
 		}
 
-		/// <summary>
-		/// Закрытие соединения с сервером мессагера.
-		/// </summary>
 		protected override void CloseMessager()
 		{
 			if (MessagerClient != null && !MessagerClient.IsDisposed)
@@ -113,9 +99,6 @@ namespace DALDATIX.Common
 			}
 		}
 
-		/// <summary>
-		/// Перезапускает мессагер
-		/// </summary>
 		protected override void RestartMessager()
 		{
 			CloseMessager();
@@ -126,16 +109,18 @@ namespace DALDATIX.Common
 		{
 			base.BeforeExit();
 			CloseMessager();
+			MessagerClient = null;
 		}
 
 		/// <summary>
-		/// Перед сохранением конфигурации: смена адреса или порта сервера перезапускает мессагер.
+		/// A changed server address or port reconnects the messenger.
 		/// </summary>
 		protected override void Default_SettingsSaving(object sender, CustomSettingsSavingEventArgs args)
 		{
 			base.Default_SettingsSaving(sender, args);
 
-			if (args.ChangesProperties.Find(p => p.Name == "MessagerConnectionPort" || p.Name == "MessagerIpAddress") != null)
+			CustomProperty mesagerProp = args.ChangesProperties.Find(p => p.Name == "MessagerConnectionPort" || p.Name == "MessagerIpAddress");
+			if (mesagerProp != null)
 			{
 				RestartMessager();
 			}

@@ -11,228 +11,159 @@ using DALDATIX.Messager.Common.Exceptions;
 namespace DALDATIX.Messager.Client
 {
     /// <summary>
-    /// Клиент мессагера: подключается к MessagerServer по TCP, представляется сообщением
-    /// ConnectionRequest и дальше обменивается с сервером сообщениями MessageBinarySerializer.
+    /// Client side of MessagerServer: Connect sends a ConnectionRequest with the module name of the
+    /// parameters, then every message the server sends raises MessageReceived until either side
+    /// closes the connection. Connect can be called again after the connection is lost.
     /// </summary>
-    public sealed class MessagerClient : IDisposable
+    public class MessagerClient : IDisposable
     {
         private readonly object _syncRoot = new object();
         private readonly ConnectionParameters _serverParameters;
         private TcpClient _tcpClient;
-        private NetworkStream _networkStream;
         private bool _isDisposed;
 
-        public event MessageReceivedEventHandler MessageReceived;
         public event EventHandler ConnectionEstablished;
         public event EventHandler ConnectionClosed;
+        public event MessageReceivedEventHandler MessageReceived;
 
         public MessagerClient(ConnectionParameters serverParameters)
         {
             _serverParameters = serverParameters;
         }
 
-        public ClientInfo ClientInfo { get; private set; }
-
         public bool Connected
         {
-            get
-            {
-                lock (_syncRoot)
-                {
-                    return _networkStream != null;
-                }
-            }
+            get { lock (_syncRoot) { return _tcpClient != null; } }
         }
 
         public bool IsDisposed
         {
-            get
-            {
-                lock (_syncRoot)
-                {
-                    return _isDisposed;
-                }
-            }
+            get { lock (_syncRoot) { return _isDisposed; } }
         }
 
-        /// <summary>
-        /// Подключается к серверу. Сервер отвечает на ConnectionRequest тем же сообщением, а при отказе - DisconnectionRequest.
-        /// </summary>
         public void Connect()
         {
-            if (_serverParameters == null || _serverParameters.IPAddress == null)
+            if (_serverParameters == null)
             {
                 throw new NotSetConnectionParametersException();
             }
-
-            lock (_syncRoot)
+            var tcpClient = new TcpClient();
+            try
             {
-                if (_isDisposed || _networkStream != null)
+                tcpClient.Connect(_serverParameters.IPAddress, _serverParameters.Port);
+                NetworkStream stream = tcpClient.GetStream();
+                var address = ((IPEndPoint)tcpClient.Client.LocalEndPoint).Address;
+                Write(stream, new Message(new ClientInfo(_serverParameters.ModuleName, address), MessagerType.ConnectionRequest, null));
+                // The server answers with the request itself, or with DisconnectionRequest when it
+                // refuses the client.
+                if (MessageBinarySerializer.Deserialize(stream).MessagerType != MessagerType.ConnectionRequest)
                 {
-                    return;
-                }
-
-                var tcpClient = new TcpClient(_serverParameters.IPAddress.AddressFamily);
-                try
-                {
-                    tcpClient.Connect(_serverParameters.IPAddress, _serverParameters.Port);
-                    NetworkStream stream = tcpClient.GetStream();
-
-                    // The address is parsed from text: the IPAddress singletons (Loopback, Any) are not serialisable on every runtime.
-                    IPAddress localAddress = IPAddress.Parse(((IPEndPoint)tcpClient.Client.LocalEndPoint).Address.ToString());
-                    var request = new Message(new ClientInfo(_serverParameters.ModuleName, localAddress), MessagerType.ConnectionRequest, null);
-                    byte[] bytes = MessageBinarySerializer.Serialize(request);
-                    stream.Write(bytes, 0, bytes.Length);
-                    stream.Flush();
-
-                    Message answer = MessageBinarySerializer.Deserialize(stream);
-                    if (answer.MessagerType != MessagerType.ConnectionRequest)
-                    {
-                        throw new CommunicateException(answer.MessagerType.ToString());
-                    }
-
-                    ClientInfo = answer.Client;
-                    _tcpClient = tcpClient;
-                    _networkStream = stream;
-                }
-                catch (SocketException ex)
-                {
-                    tcpClient.Close();
-                    throw new CommunicateException(ex.Message, ex);
-                }
-                catch (Exception)
-                {
-                    tcpClient.Close();
-                    throw;
+                    throw new CommunicateException(MessagerType.DisconnectionRequest.ToString());
                 }
             }
-
-            var listener = new Thread(Listen) { IsBackground = true };
-            listener.Start(_networkStream);
-
+            catch (Exception ex)
+            {
+                tcpClient.Close();
+                throw ex as CommunicateException ?? new CommunicateException(ex.Message, ex);
+            }
+            lock (_syncRoot)
+            {
+                _tcpClient = tcpClient;
+            }
+            new Thread(HandleServer) { IsBackground = true }.Start(tcpClient);
             Raise(ConnectionEstablished);
         }
 
         /// <summary>
-        /// Отправляет сообщение серверу. Без соединения сообщение не отправляется.
+        /// Like MessagerServer.SendMessageTo, a message that cannot be sent is dropped.
         /// </summary>
         public void SendMessageToServer(Message message)
         {
-            byte[] bytes = MessageBinarySerializer.Serialize(message);
-            lock (_syncRoot)
+            try
             {
-                if (_networkStream == null)
+                lock (_syncRoot)
                 {
-                    return;
+                    if (_tcpClient != null)
+                    {
+                        Write(_tcpClient.GetStream(), message);
+                    }
                 }
-
-                try
-                {
-                    _networkStream.Write(bytes, 0, bytes.Length);
-                    _networkStream.Flush();
-                }
-                catch (Exception ex)
-                {
-                    throw new CommunicateException(ex.Message, ex);
-                }
+            }
+            catch (Exception)
+            {
+                // ignored
             }
         }
 
-        /// <summary>
-        /// Сообщает серверу об отключении и закрывает соединение.
-        /// </summary>
         public void Close()
         {
-            lock (_syncRoot)
-            {
-                if (_networkStream != null)
-                {
-                    try
-                    {
-                        byte[] bytes = MessageBinarySerializer.Serialize(new Message(ClientInfo, MessagerType.DisconnectionRequest, null));
-                        _networkStream.Write(bytes, 0, bytes.Length);
-                        _networkStream.Flush();
-                    }
-                    catch (Exception)
-                    {
-                        // ignored
-                    }
-                }
-
-                _isDisposed = true;
-            }
-
-            Disconnect();
+            Dispose();
         }
 
         public void Dispose()
         {
-            Close();
+            lock (_syncRoot)
+            {
+                _isDisposed = true;
+            }
+            SendMessageToServer(new Message(new ClientInfo(), MessagerType.DisconnectionRequest, null));
+            Disconnect(null);
         }
 
-        private void Listen(object arg)
+        private void HandleServer(object arg)
         {
-            var stream = (NetworkStream)arg;
+            var tcpClient = (TcpClient)arg;
             while (true)
             {
                 Message message;
                 try
                 {
-                    message = MessageBinarySerializer.Deserialize(stream);
+                    message = MessageBinarySerializer.Deserialize(tcpClient.GetStream());
                 }
                 catch (Exception)
                 {
-                    // The stream is closed or broken: a message that cannot be read ends the connection.
+                    // A closed or broken stream ends the connection.
                     break;
                 }
-
                 if (message.MessagerType == MessagerType.DisconnectionRequest)
                 {
                     break;
                 }
-
-                MessageReceivedEventHandler handler = MessageReceived;
-                if (handler != null)
-                {
-                    handler(this, new MessageReceivedEventArgs(message));
-                }
+                var handler = MessageReceived;
+                if (handler != null) handler(this, new MessageReceivedEventArgs(message));
             }
-
-            lock (_syncRoot)
+            if (Disconnect(tcpClient))
             {
-                if (_networkStream != stream)
-                {
-                    return;
-                }
+                Raise(ConnectionClosed);
             }
-
-            Disconnect();
         }
 
-        private void Disconnect()
+        private bool Disconnect(TcpClient expected)
         {
+            TcpClient tcpClient;
             lock (_syncRoot)
             {
-                if (_tcpClient == null)
+                tcpClient = _tcpClient;
+                if (tcpClient == null || (expected != null && tcpClient != expected))
                 {
-                    return;
+                    return false;
                 }
-
-                _tcpClient.Close();
                 _tcpClient = null;
-                _networkStream = null;
             }
-
-            Raise(ConnectionClosed);
+            tcpClient.Close();
+            return true;
         }
 
-        private void Raise(EventHandler target)
+        private static void Write(NetworkStream stream, Message message)
         {
-            EventHandler handler = target;
-            if (handler != null)
-            {
-                handler(this, EventArgs.Empty);
-            }
+            byte[] bytes = MessageBinarySerializer.Serialize(message);
+            stream.Write(bytes, 0, bytes.Length);
+            stream.Flush();
+        }
+
+        private void Raise(EventHandler handler)
+        {
+            if (handler != null) handler(this, EventArgs.Empty);
         }
     }
 }
