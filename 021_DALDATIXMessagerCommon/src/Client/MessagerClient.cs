@@ -20,6 +20,7 @@ namespace DALDATIX.Messager.Client
         private readonly object _syncRoot = new object();
         private readonly ConnectionParameters _serverParameters;
         private TcpClient _tcpClient;
+        private ClientInfo _clientInfo;
         private bool _isDisposed;
 
         public event EventHandler ConnectionEstablished;
@@ -53,7 +54,8 @@ namespace DALDATIX.Messager.Client
                 tcpClient.Connect(_serverParameters.IPAddress, _serverParameters.Port);
                 NetworkStream stream = tcpClient.GetStream();
                 var address = ((IPEndPoint)tcpClient.Client.LocalEndPoint).Address;
-                Write(stream, new Message(new ClientInfo(_serverParameters.ModuleName, address), MessagerType.ConnectionRequest, null));
+                _clientInfo = new ClientInfo(_serverParameters.ModuleName, address);
+                Write(stream, new Message(_clientInfo, MessagerType.ConnectionRequest, null));
                 // The server answers with the request itself, or with DisconnectionRequest when it
                 // refuses the client.
                 if (MessageBinarySerializer.Deserialize(stream).MessagerType != MessagerType.ConnectionRequest)
@@ -106,7 +108,8 @@ namespace DALDATIX.Messager.Client
             {
                 _isDisposed = true;
             }
-            SendMessageToServer(new Message(new ClientInfo(), MessagerType.DisconnectionRequest, null));
+            // ClientInfo() holds IPAddress.Loopback, which Mono's BinaryFormatter cannot serialise; the connection's own info is sent.
+            SendMessageToServer(new Message(_clientInfo, MessagerType.DisconnectionRequest, null));
             Disconnect(null);
         }
 
