@@ -19,7 +19,6 @@ using DALDATIX.Core;
 using DALDATIX.Core.Common.BL.Models;
 using DALDATIX.Core.Common.DAL;
 using DALDATIX.Core.DAL;
-using DALDATIX.Core.DAL.Ninject;
 using DALDATIX.Core.PL;
 using DALDATIX.Core.PL.ViewModels;
 using DALDATIX.Core.PL.ViewModels.Receipts;

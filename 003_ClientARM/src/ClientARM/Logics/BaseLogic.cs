@@ -7,6 +7,7 @@ using DALDATIX.Updater.Events;
 using DALDATIX.RegistryHelper;
 using DALDATIX.Messager.Common;
 using ClientARM.Controllers;
+using ClientARM.Managers.CommandManagers;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
 using FormsLibrary.Interfaces;
 using Ninject;
@@ -23,7 +24,6 @@ using FormsLibrary;
 using Ninject.Parameters;
 using DALDATIX.Core.DAL;
 using DALDATIX.Core.PL.Views;
-using DALDATIX.Core.SFM.BL.Services;
 using DALDATIX.DataManager.Common.Interfaces.Managers;
 using DALDATIX.DataManager.Common.Exceptions;
 using System.Windows.Forms;
@@ -92,6 +92,15 @@ namespace ClientARM.Logics
             mf.ShowTransportLogs += new EventHandler(FormShowTransportLogs);
 
             return mf;
+        }
+
+        /// <summary>
+        /// Логика динамических форм и её команды; создаётся после транспорта, команды отправки используют TransportLogic.
+        /// </summary>
+        protected override void InitializeUnknownObjects()
+        {
+            DynamicFormLogic = new DynamicFormLogic(Core.Config, Builder, CurrentUser, Role, new DynamicCommandManager(MessageInformation), DocumentCache);
+            DynamicFormLogic.RegisterCommands(TransportLogic);
         }
 
         protected override void InitializeTransport()
