@@ -7,90 +7,53 @@ using FormsLibrary.Helper;
 namespace FormsLibrary
 {
     /// <summary>
-    /// Всплывающее важное сообщение. Сообщение мессагера требует подтверждения, и при закрытии
-    /// окна отправитель узнаёт, подтверждено ли оно.
+    /// Всплывающее важное сообщение. Сообщение администратора закрывается кнопкой «Прочитано»,
+    /// и отправителю уходит, прочитано ли оно.
     /// </summary>
     public class CriticalMessageForm : BalloonWindow.BalloonForm
     {
         private readonly Message _message;
         private bool _confirmed;
-        private Label lblCaption;
-        private Label lblClose;
-        private TextBox txtMessage;
-        private Button btnConfirm;
 
-        public event CriticalMessageFormClosedEventHandler CriticalMessageClosed;
-
-        public CriticalMessageForm(Message message) : this(Convert.ToString(message.MessageContent), true)
+        public CriticalMessageForm(Message message)
+            : this(message.MessageContent as string, true)
         {
             _message = message;
         }
 
-        public CriticalMessageForm(string text, bool isConfirmRequired)
+        /// <param name="text">Текст сообщения.</param>
+        /// <param name="needConfirmation">Показывать ли кнопку «Прочитано».</param>
+        public CriticalMessageForm(string text, bool needConfirmation)
         {
-            InitializeComponent();
-            txtMessage.Text = text;
-            btnConfirm.Visible = isConfirmRequired;
+            var labelTitle = new Label { Text = "Важное сообщение", Left = 8, Top = 6, AutoSize = true, ForeColor = Color.DarkRed, Font = new Font(Font, FontStyle.Bold) };
+            var labelClose = new Label { Text = "x", Left = 282, Top = 4, AutoSize = true, Cursor = Cursors.Hand };
+            var textMessage = new TextBox { Text = text, Left = 8, Top = 28, Width = 284, Height = needConfirmation ? 90 : 120, Multiline = true, ReadOnly = true, BorderStyle = BorderStyle.None, BackColor = Color.MistyRose, ScrollBars = ScrollBars.Vertical };
+            labelClose.Click += (s, e) => FadeClose();
+            Controls.AddRange(new Control[] { labelTitle, labelClose, textMessage });
+            if (needConfirmation)
+            {
+                var buttonConfirm = new Button { Text = "Прочитано", Left = 192, Top = 122, Width = 100 };
+                buttonConfirm.Click += (s, e) => { _confirmed = true; FadeClose(); };
+                Controls.Add(buttonConfirm);
+            }
+            BackColor = Color.MistyRose;
+            FormBorderStyle = FormBorderStyle.None;
+            ClientSize = new Size(300, 155);
+            Opacity = 0.9;
         }
+
+        /// <summary>
+        /// Окно сообщения администратора закрыто.
+        /// </summary>
+        public event CriticalMessageFormClosedEventHandler CriticalMessageClosed;
 
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             base.OnFormClosed(e);
-
-            var handler = CriticalMessageClosed;
-            if (handler != null && _message != null)
+            if (_message != null && CriticalMessageClosed != null)
             {
-                handler(this, new CriticalMessageFormClosedEventArgs(_message, _confirmed));
+                CriticalMessageClosed(this, new CriticalMessageFormClosedEventArgs(_message, _confirmed));
             }
-        }
-
-        private void BtnConfirmClick(object sender, EventArgs e)
-        {
-            _confirmed = true;
-            Close();
-        }
-
-        private void LblCloseClick(object sender, EventArgs e)
-        {
-            Close();
-        }
-
-        private void InitializeComponent()
-        {
-            this.lblCaption = new Label();
-            this.lblClose = new Label();
-            this.txtMessage = new TextBox();
-            this.btnConfirm = new Button();
-            this.SuspendLayout();
-            this.lblCaption.Location = new Point(8, 6);
-            this.lblCaption.Size = new Size(240, 16);
-            this.lblCaption.Font = new Font(this.Font, FontStyle.Bold);
-            this.lblCaption.ForeColor = Color.DarkRed;
-            this.lblCaption.Text = "Важное сообщение";
-            this.lblClose.Location = new Point(256, 4);
-            this.lblClose.Size = new Size(20, 18);
-            this.lblClose.Text = "X";
-            this.lblClose.Click += new EventHandler(this.LblCloseClick);
-            this.txtMessage.BackColor = Color.MistyRose;
-            this.txtMessage.BorderStyle = BorderStyle.None;
-            this.txtMessage.Location = new Point(8, 28);
-            this.txtMessage.Multiline = true;
-            this.txtMessage.ReadOnly = true;
-            this.txtMessage.Size = new Size(268, 92);
-            this.btnConfirm.Location = new Point(176, 124);
-            this.btnConfirm.Size = new Size(100, 22);
-            this.btnConfirm.Text = "Ознакомлен";
-            this.btnConfirm.Click += new EventHandler(this.BtnConfirmClick);
-            this.BackColor = Color.MistyRose;
-            this.ClientSize = new Size(284, 152);
-            this.Controls.Add(this.btnConfirm);
-            this.Controls.Add(this.txtMessage);
-            this.Controls.Add(this.lblClose);
-            this.Controls.Add(this.lblCaption);
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = "CriticalMessageForm";
-            this.ResumeLayout(false);
-            this.PerformLayout();
         }
     }
 }

@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
+using DALDATIX.CustomControls;
 using DALDATIX.DataManager.Common.Enums;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
 using FormsLibrary.Helper;
@@ -10,29 +11,64 @@ using FormsLibrary.Interfaces;
 namespace FormsLibrary
 {
     /// <summary>
-    /// Фильтр списка документов. Значения берутся из FilterOptions при Fill и записываются в них
-    /// при применении фильтра.
+    /// Фильтр списка документов: статус, даты получения и отправки, номера, основание.
+    /// «Применить» записывает условия в FilterOptions и передаёт их обработчику FilterAplayed.
     /// </summary>
     public class DocumentFilterForm : Form, IDocumentFilterForm
     {
-        private readonly ClientType _clientType;
-        private readonly TableLayoutPanel _table = new TableLayoutPanel();
-        private readonly DateTimePicker _receiveBegin = NewDate();
-        private readonly DateTimePicker _receiveEnd = NewDate();
-        private readonly DateTimePicker _sendBegin = NewDate();
-        private readonly DateTimePicker _sendEnd = NewDate();
-        private readonly TextBox _numberBegin = new TextBox();
-        private readonly TextBox _numberEnd = new TextBox();
-        private readonly TextBox _operationNumber = new TextBox();
-        private readonly TextBox _sfmName = new TextBox();
-        private readonly ComboBox _reason = NewCombo();
-        private readonly ComboBox _suspicionCriteria = NewCombo();
-        private readonly ComboBox _operationStatus = NewCombo();
+        private static readonly KeyValuePair<DocumentStatus, string>[] Statuses =
+        {
+            new KeyValuePair<DocumentStatus, string>(DocumentStatus.Any, "Все"),
+            new KeyValuePair<DocumentStatus, string>(DocumentStatus.TransferPrepare, "Подготовка к отправке"),
+            new KeyValuePair<DocumentStatus, string>(DocumentStatus.Transfering, "Отправляется"),
+            new KeyValuePair<DocumentStatus, string>(DocumentStatus.Accepted, "Принят"),
+            new KeyValuePair<DocumentStatus, string>(DocumentStatus.Rejected, "Отклонён"),
+            new KeyValuePair<DocumentStatus, string>(DocumentStatus.Excluded, "Исключён"),
+            new KeyValuePair<DocumentStatus, string>(DocumentStatus.PendingAdditionalInfo, "Ожидает дополнительных сведений"),
+            new KeyValuePair<DocumentStatus, string>(DocumentStatus.ProcessedAdditionalInfo, "Дополнительные сведения обработаны"),
+            new KeyValuePair<DocumentStatus, string>(DocumentStatus.ResponsesAdditionalInfo, "Ответы на запросы"),
+            new KeyValuePair<DocumentStatus, string>(DocumentStatus.EmergingRequests, "Поступившие запросы")
+        };
+
+        private readonly ComboBox comboBoxStatus;
+        private readonly ComboBox comboBoxReason;
+        private readonly NullableDateTimePicker receiveDateBegin;
+        private readonly NullableDateTimePicker receiveDateEnd;
+        private readonly NullableDateTimePicker sendDateBegin;
+        private readonly NullableDateTimePicker sendDateEnd;
+        private readonly TextBox textBoxNumberBegin;
+        private readonly TextBox textBoxNumberEnd;
+        private int _top = 10;
 
         public DocumentFilterForm(ClientType clientType)
         {
-            _clientType = clientType;
-            InitializeComponent();
+            comboBoxStatus = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Value" };
+            comboBoxStatus.Items.AddRange(Statuses.Cast<object>().ToArray());
+            comboBoxReason = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Name" };
+            receiveDateBegin = DatePicker();
+            receiveDateEnd = DatePicker();
+            sendDateBegin = DatePicker();
+            sendDateEnd = DatePicker();
+            textBoxNumberBegin = new TextBox();
+            textBoxNumberEnd = new TextBox();
+            AddRow("Статус:", comboBoxStatus);
+            AddRow("Получен с:", receiveDateBegin, receiveDateEnd);
+            AddRow("Отправлен с:", sendDateBegin, sendDateEnd);
+            AddRow("Номер с:", textBoxNumberBegin, textBoxNumberEnd);
+            AddRow("Основание:", comboBoxReason);
+            var buttonApply = new Button { Text = "Применить", Left = 160, Top = _top + 5, Width = 90 };
+            var buttonClear = new Button { Text = "Очистить", Left = 256, Top = _top + 5, Width = 90 };
+            var buttonCancel = new Button { Text = "Отмена", Left = 352, Top = _top + 5, Width = 90, DialogResult = DialogResult.Cancel };
+            buttonApply.Click += (s, e) => Apply();
+            buttonClear.Click += (s, e) => Clear();
+            Controls.AddRange(new Control[] { buttonApply, buttonClear, buttonCancel });
+            CancelButton = buttonCancel;
+            Text = "Фильтр документов";
+            ClientSize = new System.Drawing.Size(455, _top + 40);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterParent;
+            MaximizeBox = false;
+            MinimizeBox = false;
         }
 
         public IFilterOptions FilterOptions { get; set; }
@@ -41,125 +77,75 @@ namespace FormsLibrary
 
         public event DocumentFilterFormEventHandler FilterAplayed;
 
+        /// <summary>
+        /// Заполняет поля из FilterOptions и список оснований через DirectoryItemsGetter.
+        /// </summary>
         public void Fill()
         {
-            FillCombo(_reason, StaticDirectoryType.SubmissionsBasisesV2, FilterOptions.Reason);
-            FillCombo(_suspicionCriteria, StaticDirectoryType.SuspicionsCriteriansV2, FilterOptions.SuspicionCriteria);
-            FillCombo(_operationStatus, StaticDirectoryType.OperationStatusesV2, FilterOptions.OperationStatus);
-            SetDate(_receiveBegin, FilterOptions.ReceiveDateBegin);
-            SetDate(_receiveEnd, FilterOptions.ReceiveDateEnd);
-            SetDate(_sendBegin, FilterOptions.SendDateBegin);
-            SetDate(_sendEnd, FilterOptions.SendDateEnd);
-            _numberBegin.Text = Convert.ToString(FilterOptions.NumberBegin);
-            _numberEnd.Text = Convert.ToString(FilterOptions.NumberEnd);
-            _operationNumber.Text = FilterOptions.OperationNumber;
-            _sfmName.Text = FilterOptions.SfmName;
-        }
-
-        private void BtnApplyClick(object sender, EventArgs e)
-        {
-            FilterOptions.ReceiveDateBegin = GetDate(_receiveBegin);
-            FilterOptions.ReceiveDateEnd = GetDate(_receiveEnd);
-            FilterOptions.SendDateBegin = GetDate(_sendBegin);
-            FilterOptions.SendDateEnd = GetDate(_sendEnd);
-            FilterOptions.NumberBegin = GetNumber(_numberBegin);
-            FilterOptions.NumberEnd = GetNumber(_numberEnd);
-            FilterOptions.OperationNumber = _operationNumber.Text;
-            FilterOptions.SfmName = _sfmName.Text;
-            FilterOptions.Reason = (int?)_reason.SelectedValue;
-            FilterOptions.SuspicionCriteria = (int?)_suspicionCriteria.SelectedValue;
-            FilterOptions.OperationStatus = (int?)_operationStatus.SelectedValue;
-
-            var handler = FilterAplayed;
-            if (handler != null)
+            if (DirectoryItemsGetter != null)
             {
-                handler(this, new DocumentFilterFormEventArgs(Owner as IDocumentsForm, FilterOptions));
+                comboBoxReason.Items.AddRange((DirectoryItemsGetter(StaticDirectoryType.SubmissionsBasisesV2) ?? new List<IStaticDirectoryItem>()).Cast<object>().ToArray());
             }
+            if (FilterOptions == null) return;
+            comboBoxStatus.SelectedItem = Statuses.FirstOrDefault(x => x.Key == FilterOptions.Status);
+            receiveDateBegin.Value = FilterOptions.ReceiveDateBegin;
+            receiveDateEnd.Value = FilterOptions.ReceiveDateEnd;
+            sendDateBegin.Value = FilterOptions.SendDateBegin;
+            sendDateEnd.Value = FilterOptions.SendDateEnd;
+            textBoxNumberBegin.Text = Convert.ToString(FilterOptions.NumberBegin);
+            textBoxNumberEnd.Text = Convert.ToString(FilterOptions.NumberEnd);
+            comboBoxReason.SelectedItem = comboBoxReason.Items.Cast<IStaticDirectoryItem>().FirstOrDefault(x => x.ID == FilterOptions.Reason);
         }
 
-        private void FillCombo(ComboBox combo, StaticDirectoryType type, int? value)
+        private void Apply()
         {
-            List<IStaticDirectoryItem> items = DirectoryItemsGetter(type);
-            combo.DataSource = items;
-            combo.SelectedValue = (object)value ?? DBNull.Value;
-            if (value == null && items.Count > 0)
+            if (comboBoxStatus.SelectedItem != null)
             {
-                combo.SelectedIndex = 0;
+                FilterOptions.Status = ((KeyValuePair<DocumentStatus, string>) comboBoxStatus.SelectedItem).Key;
             }
+            FilterOptions.ReceiveDateBegin = receiveDateBegin.Value;
+            FilterOptions.ReceiveDateEnd = receiveDateEnd.Value;
+            FilterOptions.SendDateBegin = sendDateBegin.Value;
+            FilterOptions.SendDateEnd = sendDateEnd.Value;
+            FilterOptions.NumberBegin = ToNumber(textBoxNumberBegin.Text);
+            FilterOptions.NumberEnd = ToNumber(textBoxNumberEnd.Text);
+            FilterOptions.Reason = (comboBoxReason.SelectedItem as IStaticDirectoryItem)?.ID;
+            FilterAplayed?.Invoke(this, new DocumentFilterFormEventArgs(Owner as IDocumentsForm, FilterOptions));
         }
 
-        private static DateTimePicker NewDate()
+        private void Clear()
         {
-            return new DateTimePicker { ShowCheckBox = true, Checked = false, Format = DateTimePickerFormat.Short, Width = 140 };
+            foreach (var picker in new[] { receiveDateBegin, receiveDateEnd, sendDateBegin, sendDateEnd }) picker.Value = null;
+            textBoxNumberBegin.Text = textBoxNumberEnd.Text = string.Empty;
+            comboBoxReason.SelectedIndex = comboBoxReason.Items.Count > 0 ? 0 : -1;
         }
 
-        private static ComboBox NewCombo()
+        /// <summary>
+        /// Пустой или нечисловой номер не ограничивает выборку.
+        /// </summary>
+        private static decimal? ToNumber(string text)
         {
-            return new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Name", ValueMember = "ID", Width = 300 };
+            decimal value;
+            return decimal.TryParse(text, out value) ? value : (decimal?) null;
         }
 
-        private static void SetDate(DateTimePicker picker, DateTime? value)
+        private static NullableDateTimePicker DatePicker()
         {
-            picker.Checked = value.HasValue;
-            if (value.HasValue)
+            return new NullableDateTimePicker { Format = DateTimePickerFormat.Short, NullValue = " ", Value = null };
+        }
+
+        private void AddRow(string caption, params Control[] fields)
+        {
+            Controls.Add(new Label { Text = caption, Left = 10, Top = _top + 3, AutoSize = true });
+            var width = 290 / fields.Length - (fields.Length - 1) * 5;
+            for (var i = 0; i < fields.Length; i++)
             {
-                picker.Value = value.Value;
+                fields[i].Left = 150 + i * (width + 10);
+                fields[i].Top = _top;
+                fields[i].Width = width;
+                Controls.Add(fields[i]);
             }
-        }
-
-        private static DateTime? GetDate(DateTimePicker picker)
-        {
-            return picker.Checked ? picker.Value.Date : (DateTime?)null;
-        }
-
-        private static decimal? GetNumber(TextBox box)
-        {
-            decimal number;
-            return decimal.TryParse(box.Text, out number) ? number : (decimal?)null;
-        }
-
-        private void AddRow(string text, Control first, Control second = null)
-        {
-            _table.Controls.Add(new Label { Text = text, AutoSize = true, Anchor = AnchorStyles.Left });
-            _table.Controls.Add(first);
-            _table.Controls.Add(second ?? new Label());
-        }
-
-        private void InitializeComponent()
-        {
-            var btnApply = new Button { Text = "Применить", Width = 90 };
-            var btnCancel = new Button { Text = "Отмена", Width = 90, DialogResult = DialogResult.Cancel };
-            var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 34 };
-            btnApply.Click += new EventHandler(this.BtnApplyClick);
-            buttons.Controls.Add(btnCancel);
-            buttons.Controls.Add(btnApply);
-            this.SuspendLayout();
-            _table.ColumnCount = 3;
-            _table.Dock = DockStyle.Fill;
-            _table.Padding = new Padding(8);
-            AddRow("Дата получения с / по", _receiveBegin, _receiveEnd);
-            AddRow("Дата отправки с / по", _sendBegin, _sendEnd);
-            AddRow("Номер с / по", _numberBegin, _numberEnd);
-            AddRow("Номер операции", _operationNumber);
-            AddRow("Основание", _reason);
-            AddRow("Признак подозрительности", _suspicionCriteria);
-            AddRow("Состояние операции", _operationStatus);
-            if (_clientType == ClientType.OFM)
-            {
-                AddRow("Наименование СФМ", _sfmName);
-            }
-            this.AcceptButton = btnApply;
-            this.CancelButton = btnCancel;
-            this.ClientSize = new Size(640, 300);
-            this.Controls.Add(_table);
-            this.Controls.Add(buttons);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "DocumentFilterForm";
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "Фильтр документов";
-            this.ResumeLayout(false);
+            _top += 28;
         }
     }
 }

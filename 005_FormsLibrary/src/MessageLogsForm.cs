@@ -6,49 +6,39 @@ using ObjectListViewComponent;
 namespace FormsLibrary
 {
     /// <summary>
-    /// Журнал действий с сообщением.
+    /// Журнал работы пользователей с сообщением.
     /// </summary>
     public class MessageLogsForm : Form
     {
-        private ObjectListView LogsView;
+        private readonly ObjectListView listLogs;
 
         public MessageLogsForm()
         {
-            InitializeComponent();
+            listLogs = new ObjectListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, GridLines = true };
+            AddColumn("ChangeDate", "Дата", 130);
+            AddColumn("StatusValue", "Статус", 150);
+            AddColumn("Login", "Логин", 90);
+            AddColumn("LastName", "Фамилия", 110);
+            AddColumn("FirstName", "Имя", 100);
+            AddColumn("JobStatus", "Должность", 110);
+            AddColumn("Phone", "Телефон", 90);
+            AddColumn("UserHost", "Компьютер", 100);
+            AddColumn("UserIp", "IP-адрес", 90);
+            Controls.Add(listLogs);
+            Text = "Журнал работы с сообщением";
+            ClientSize = new System.Drawing.Size(760, 350);
         }
 
-        public void Fill(ICollection<IMessageLog> logs)
+        public void Fill(List<IMessageLog> messageLogs)
         {
-            LogsView.SetObjects(logs);
+            listLogs.SetObjects(messageLogs);
         }
 
-        private static OLVColumn Column(string aspectName, string text, int width)
+        private void AddColumn(string aspectName, string text, int width)
         {
-            return new OLVColumn { AspectName = aspectName, Text = text, Width = width };
-        }
-
-        private void InitializeComponent()
-        {
-            this.LogsView = new ObjectListView();
-            this.SuspendLayout();
-            this.LogsView.AllColumns.AddRange(new[] {
-                Column("ChangeDate", "Дата", 130),
-                Column("StatusValue", "Статус", 200),
-                Column("Login", "Логин", 90),
-                Column("LastName", "Фамилия", 110),
-                Column("FirstName", "Имя", 100),
-                Column("UserHost", "Компьютер", 110),
-                Column("UserIp", "IP-адрес", 100)});
-            this.LogsView.Columns.AddRange(this.LogsView.AllColumns.ToArray());
-            this.LogsView.Dock = DockStyle.Fill;
-            this.LogsView.FullRowSelect = true;
-            this.LogsView.GridLines = true;
-            this.LogsView.View = View.Details;
-            this.ClientSize = new System.Drawing.Size(860, 400);
-            this.Controls.Add(this.LogsView);
-            this.Name = "MessageLogsForm";
-            this.Text = "Журнал сообщения";
-            this.ResumeLayout(false);
+            var column = new OLVColumn { AspectName = aspectName, Text = text, Width = width };
+            listLogs.AllColumns.Add(column);
+            listLogs.Columns.Add(column);
         }
     }
 }

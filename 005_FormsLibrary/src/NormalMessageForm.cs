@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Message = DALDATIX.Messager.Common.Message;
@@ -6,55 +5,22 @@ using Message = DALDATIX.Messager.Common.Message;
 namespace FormsLibrary
 {
     /// <summary>
-    /// Всплывающее сообщение администратора, полученное через мессагер.
+    /// Всплывающее сообщение администратора; закрывается само через полминуты.
     /// </summary>
     public class NormalMessageForm : BalloonWindow.BalloonForm
     {
-        private Label lblCaption;
-        private Label lblClose;
-        private TextBox txtMessage;
-
         public NormalMessageForm(Message message)
         {
-            InitializeComponent();
-            txtMessage.Text = Convert.ToString(message.MessageContent);
-        }
-
-        private void LblCloseClick(object sender, EventArgs e)
-        {
-            FadeClose();
-        }
-
-        private void InitializeComponent()
-        {
-            this.lblCaption = new Label();
-            this.lblClose = new Label();
-            this.txtMessage = new TextBox();
-            this.SuspendLayout();
-            this.lblCaption.Location = new Point(8, 6);
-            this.lblCaption.Size = new Size(240, 16);
-            this.lblCaption.Font = new Font(this.Font, FontStyle.Bold);
-            this.lblCaption.Text = "Сообщение администратора";
-            this.lblClose.Location = new Point(256, 4);
-            this.lblClose.Size = new Size(20, 18);
-            this.lblClose.Text = "X";
-            this.lblClose.Click += new EventHandler(this.LblCloseClick);
-            this.txtMessage.BackColor = Color.LightCyan;
-            this.txtMessage.BorderStyle = BorderStyle.None;
-            this.txtMessage.Location = new Point(8, 28);
-            this.txtMessage.Multiline = true;
-            this.txtMessage.ReadOnly = true;
-            this.txtMessage.Size = new Size(268, 112);
-            this.BackColor = Color.LightCyan;
-            this.ClientSize = new Size(284, 148);
-            this.Controls.Add(this.txtMessage);
-            this.Controls.Add(this.lblClose);
-            this.Controls.Add(this.lblCaption);
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = "NormalMessageForm";
-            this.Opacity = 0.85;
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            var labelTitle = new Label { Text = "Сообщение", Left = 8, Top = 6, AutoSize = true };
+            var labelClose = new Label { Text = "x", Left = 282, Top = 4, AutoSize = true, Cursor = Cursors.Hand };
+            var textMessage = new TextBox { Text = message.MessageContent as string, Left = 8, Top = 28, Width = 284, Height = 90, Multiline = true, ReadOnly = true, BorderStyle = BorderStyle.None, BackColor = Color.LightCyan };
+            labelClose.Click += (s, e) => FadeClose();
+            Controls.AddRange(new Control[] { labelTitle, labelClose, textMessage });
+            BackColor = Color.LightCyan;
+            FormBorderStyle = FormBorderStyle.None;
+            ClientSize = new Size(300, 125);
+            Opacity = 0.85;
+            StayMills = 30000;
         }
     }
 }

@@ -9,58 +9,42 @@ using ObjectListViewComponent;
 namespace FormsLibrary
 {
     /// <summary>
-    /// Список отчётов; просмотр выбранного отчёта запрашивается событием.
+    /// Список отчётов; открытие отчёта передаётся обработчику ShowReportViewFormRequest.
     /// </summary>
     public class ReportsListForm : Form, IReportsListForm
     {
-        private ObjectListView ReportsView;
-        private Button btnView;
-
-        public event ShowReportViewFormRequestEventHandler ShowReportViewFormRequest;
+        private readonly ObjectListView listReports;
 
         public ReportsListForm()
         {
-            InitializeComponent();
+            listReports = new ObjectListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, GridLines = true, MultiSelect = false };
+            var column = new OLVColumn { AspectName = "Name", Text = "Отчёт", Width = 400, FillsFreeSpace = true };
+            listReports.AllColumns.Add(column);
+            listReports.Columns.Add(column);
+            listReports.DoubleClick += (s, e) => ShowReport();
+            var toolStrip = new ToolStrip();
+            toolStrip.Items.Add(new ToolStripButton("Просмотр", Properties.Resources.View, (s, e) => ShowReport()));
+            toolStrip.Items.Add(new ToolStripButton("Закрыть", Properties.Resources.Exit, (s, e) => Close()));
+            Controls.Add(listReports);
+            Controls.Add(toolStrip);
+            Text = "Отчёты";
+            ClientSize = new System.Drawing.Size(450, 350);
         }
+
+        public event ShowReportViewFormRequestEventHandler ShowReportViewFormRequest;
 
         public void FillReportsList(List<IReport> reports)
         {
-            ReportsView.SetObjects(reports);
+            listReports.SetObjects(reports);
         }
 
-        /// <summary>
-        /// Report is null when nothing is selected; the caller tells the user so.
-        /// </summary>
-        private void InvokeShowReportViewFormRequest(object sender, EventArgs e)
+        private void ShowReport()
         {
-            var handler = ShowReportViewFormRequest;
-            if (handler != null)
+            var report = listReports.SelectedObject as IReport;
+            if (report != null)
             {
-                handler(this, new ShowReportViewFormRequestEventArgs(ReportsView.SelectedObject as IReport));
+                ShowReportViewFormRequest?.Invoke(this, new ShowReportViewFormRequestEventArgs(report));
             }
-        }
-
-        private void InitializeComponent()
-        {
-            this.ReportsView = new ObjectListView();
-            this.btnView = new Button();
-            this.SuspendLayout();
-            this.ReportsView.AllColumns.Add(new OLVColumn { AspectName = "Name", Text = "Отчёт", Width = 460 });
-            this.ReportsView.Columns.AddRange(this.ReportsView.AllColumns.ToArray());
-            this.ReportsView.Dock = DockStyle.Fill;
-            this.ReportsView.FullRowSelect = true;
-            this.ReportsView.MultiSelect = false;
-            this.ReportsView.View = View.Details;
-            this.ReportsView.DoubleClick += new EventHandler(this.InvokeShowReportViewFormRequest);
-            this.btnView.Dock = DockStyle.Bottom;
-            this.btnView.Text = "Просмотр";
-            this.btnView.Click += new EventHandler(this.InvokeShowReportViewFormRequest);
-            this.ClientSize = new System.Drawing.Size(480, 360);
-            this.Controls.Add(this.ReportsView);
-            this.Controls.Add(this.btnView);
-            this.Name = "ReportsListForm";
-            this.Text = "Отчёты";
-            this.ResumeLayout(false);
         }
     }
 }

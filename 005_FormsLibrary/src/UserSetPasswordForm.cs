@@ -1,87 +1,49 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
-using DALDATIX.ResourceHandler;
 
 namespace FormsLibrary
 {
     /// <summary>
-    /// Смена пароля текущего пользователя: пароль вводится дважды.
+    /// Ввод нового пароля с подтверждением; ОК доступна, когда оба поля заполнены и совпадают.
     /// </summary>
     public class UserSetPasswordForm : Form
     {
-        private Label lblPassword;
-        private Label lblConfirm;
-        private TextBox txtPassword;
-        private TextBox txtConfirm;
-        private Button btnOk;
-        private Button btnCancel;
+        private readonly TextBox textBoxPassword;
+        private readonly TextBox textBoxPasswordConfirm;
+        private readonly Button buttonOK;
 
         public UserSetPasswordForm()
         {
-            InitializeComponent();
+            var labelPassword = new Label { Text = "Новый пароль:", Left = 10, Top = 15, AutoSize = true };
+            var labelConfirm = new Label { Text = "Подтверждение:", Left = 10, Top = 45, AutoSize = true };
+            textBoxPassword = new TextBox { Left = 130, Top = 12, Width = 200, UseSystemPasswordChar = true };
+            textBoxPasswordConfirm = new TextBox { Left = 130, Top = 42, Width = 200, UseSystemPasswordChar = true };
+            buttonOK = new Button { Text = "ОК", Left = 174, Top = 80, DialogResult = DialogResult.OK, Enabled = false };
+            var buttonCancel = new Button { Text = "Отмена", Left = 255, Top = 80, DialogResult = DialogResult.Cancel };
+            textBoxPassword.TextChanged += PasswordChanged;
+            textBoxPasswordConfirm.TextChanged += PasswordChanged;
+            Text = "Смена пароля";
+            ClientSize = new System.Drawing.Size(345, 115);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            StartPosition = FormStartPosition.CenterParent;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            AcceptButton = buttonOK;
+            CancelButton = buttonCancel;
+            Controls.AddRange(new Control[] { labelPassword, textBoxPassword, labelConfirm, textBoxPasswordConfirm, buttonOK, buttonCancel });
+        }
+
+        private void PasswordChanged(object sender, EventArgs e)
+        {
+            buttonOK.Enabled = textBoxPassword.Text.Length > 0 && textBoxPassword.Text == textBoxPasswordConfirm.Text;
         }
 
         /// <summary>
-        /// Новый пароль
+        /// Введённый пароль.
         /// </summary>
         public string GetFormData()
         {
-            return txtPassword.Text;
-        }
-
-        private void BtnOkClick(object sender, EventArgs e)
-        {
-            if (String.IsNullOrEmpty(txtPassword.Text) || txtPassword.Text != txtConfirm.Text)
-            {
-                MessageBox.Show("Пароли пусты или не совпадают", SimpleResourceManager.Current.GetString("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
-            }
-
-            DialogResult = DialogResult.OK;
-        }
-
-        private void InitializeComponent()
-        {
-            this.lblPassword = new Label();
-            this.lblConfirm = new Label();
-            this.txtPassword = new TextBox();
-            this.txtConfirm = new TextBox();
-            this.btnOk = new Button();
-            this.btnCancel = new Button();
-            this.SuspendLayout();
-            this.lblPassword.Location = new Point(12, 15);
-            this.lblPassword.Size = new Size(120, 16);
-            this.lblPassword.Text = "Новый пароль";
-            this.txtPassword.Location = new Point(140, 12);
-            this.txtPassword.Size = new Size(170, 20);
-            this.txtPassword.UseSystemPasswordChar = true;
-            this.lblConfirm.Location = new Point(12, 43);
-            this.lblConfirm.Size = new Size(120, 16);
-            this.lblConfirm.Text = "Повторите пароль";
-            this.txtConfirm.Location = new Point(140, 40);
-            this.txtConfirm.Size = new Size(170, 20);
-            this.txtConfirm.UseSystemPasswordChar = true;
-            this.btnOk.Location = new Point(154, 74);
-            this.btnOk.Size = new Size(75, 23);
-            this.btnOk.Text = "ОК";
-            this.btnOk.Click += new EventHandler(this.BtnOkClick);
-            this.btnCancel.DialogResult = DialogResult.Cancel;
-            this.btnCancel.Location = new Point(235, 74);
-            this.btnCancel.Size = new Size(75, 23);
-            this.btnCancel.Text = "Отмена";
-            this.AcceptButton = this.btnOk;
-            this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(322, 108);
-            this.Controls.AddRange(new Control[] { this.lblPassword, this.txtPassword, this.lblConfirm, this.txtConfirm, this.btnOk, this.btnCancel });
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "UserSetPasswordForm";
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "Смена пароля";
-            this.ResumeLayout(false);
-            this.PerformLayout();
+            return textBoxPassword.Text;
         }
     }
 }
