@@ -179,7 +179,7 @@ namespace ClientARM.Controllers
             // display.
             frm.SetPermissions(_role, _builder.ModuleName);
 
-            frm.MdiParent = MdiWorkLogic.MainForm;
+            frm.MdiParent = (Form)MdiWorkLogic.MainForm;
             MdiWorkLogic.AddToWindowItemsMenu((Form)frm);
             frm.Show();
         }
@@ -265,14 +265,14 @@ namespace ClientARM.Controllers
         }
 
         /// <summary>
-        /// Dispatches a toolbar or menu operation on the selected document. Failed loads jump to
-        /// Cancel, which does nothing, so no form opens.
+        /// Dispatches a toolbar or menu operation on the selected document. Failed loads end the
+        /// operation, so no form opens.
         /// </summary>
         private void FrmSelectedDocumentValue(object sender, DocumentsFormSelectedDocumentValueArgs args)
         {
             switch (args.Operation)
             {
-                case DocumentsFormOperation.Create:
+                case DocumentsFormOperation.Add:
                     // Create and Edit are refused once the MDI window limit is exceeded.
                     if (IsAccessOpenNewWindow())
                     {
@@ -290,12 +290,12 @@ namespace ClientARM.Controllers
                         catch (AuthorizationException authorizationException)
                         {
                             _messageInformation.ShowAuthorizationException(authorizationException);
-                            goto case DocumentsFormOperation.Cancel;
+                            break;
                         }
                         catch (DataManagerException dataManagerException)
                         {        
                             _messageInformation.ShowError(dataManagerException);
-                            goto case DocumentsFormOperation.Cancel;
+                            break;
                         }
                         _dynamicFormLogic.Run(document);
                     }
@@ -303,12 +303,10 @@ namespace ClientARM.Controllers
                 case DocumentsFormOperation.Print:
                     ShowPrintForm(args.SelectedDocument);
                     break;
-                case DocumentsFormOperation.ExportDocument:
+                case DocumentsFormOperation.Send:
                     _transportLogic.ExportDocuments(args.SelectedDocument);
                     break;
-                case DocumentsFormOperation.Cancel:
-                    break;
-                case DocumentsFormOperation.ViewLog:
+                case DocumentsFormOperation.ShowLog:
                     ICollection<IMessageLog> messageLogs;
 
                     try
@@ -318,22 +316,22 @@ namespace ClientARM.Controllers
                     catch (AuthorizationException authorizationException)
                     {
                         _messageInformation.ShowAuthorizationException(authorizationException);
-                        goto case DocumentsFormOperation.Cancel;
+                        break;
                     }
                     catch (DataManagerException dataManagerException)
                     {
                         _messageInformation.ShowError(dataManagerException);
-                        goto case DocumentsFormOperation.Cancel;
+                        break;
                     }
 
                     var messageLogsForm = new MessageLogsForm();
-                    messageLogsForm.MdiParent = MdiWorkLogic.MainForm;
+                    messageLogsForm.MdiParent = (Form)MdiWorkLogic.MainForm;
                     MdiWorkLogic.AddToWindowItemsMenu(messageLogsForm);
-                    messageLogsForm.Fill(messageLogs);
+                    messageLogsForm.Fill(new List<IMessageLog>(messageLogs));
                     messageLogsForm.Show();
                     break;
-                // Delete is not limited by the window count. It always ends as Cancel, whether or
-                // not the delete succeeded.
+                // Delete is not limited by the window count. It always ends there, whether or not
+                // the delete succeeded.
                 case DocumentsFormOperation.Delete:
                     try
                     {
@@ -347,7 +345,7 @@ namespace ClientARM.Controllers
                     {
                         _messageInformation.ShowError(dataManagerException);
                     }
-                    goto case DocumentsFormOperation.Cancel;
+                    break;
                 default:
                     break;
             }
@@ -443,7 +441,7 @@ namespace ClientARM.Controllers
                 {
                     var receiptViewModel = ReceiptViewModel.GetViewModel(receipt, null);
                     var form = viewBuilderService.GetReceiptForm(receiptViewModel);
-                    form.MdiParent = MdiWorkLogic.MainForm;
+                    form.MdiParent = (Form)MdiWorkLogic.MainForm;
                     MdiWorkLogic.AddToWindowItemsMenu(form);
                     form.Show();
                     return;
@@ -469,7 +467,7 @@ namespace ClientARM.Controllers
                     }
                     var fm1AdditionalInfoRequestViewModel = new FM1AdditionalInfoRequestViewModel(fm1AdditionalInfoRequest);
                     var doc = viewBuilderService.GetForm<FM1AdditionalInfoRequestControl>(fm1AdditionalInfoRequestViewModel);
-                    doc.MdiParent = MdiWorkLogic.MainForm;
+                    doc.MdiParent = (Form)MdiWorkLogic.MainForm;
                     MdiWorkLogic.AddToWindowItemsMenu(doc);
                     doc.Show();
                     break;
@@ -488,7 +486,7 @@ namespace ClientARM.Controllers
                     }
                     var fm1AdditionalInfoResponseViewModel = new FM1AdditionalInfoResponseViewModel(fm1AdditionalInfoResponse);
                     var answerDoc = viewBuilderService.GetForm<FM1AdditionalInfoResponseControl>(fm1AdditionalInfoResponseViewModel);
-                    answerDoc.MdiParent = MdiWorkLogic.MainForm;
+                    answerDoc.MdiParent = (Form)MdiWorkLogic.MainForm;
                     MdiWorkLogic.AddToWindowItemsMenu(answerDoc);
                     answerDoc.Show();
                     break;

@@ -32,7 +32,7 @@ namespace ClientARM.Controllers
         {
             var viewBuilderService = ServiceLocator.Instance.Get<ViewBuilderService>();
             var form = viewBuilderService.GetDirectoriesForm(true);
-            form.MdiParent = MdiWorkLogic.MainForm;
+            form.MdiParent = (System.Windows.Forms.Form)MdiWorkLogic.MainForm;
             form.Show();
         }
 
@@ -43,7 +43,7 @@ namespace ClientARM.Controllers
         {
             var viewBuilderService = ServiceLocator.Instance.Get<ViewBuilderService>();
             var form = viewBuilderService.GetDirectoriesForm(true);
-            form.MdiParent = MdiWorkLogic.MainForm;
+            form.MdiParent = (System.Windows.Forms.Form)MdiWorkLogic.MainForm;
             form.Show();
         }
     }

@@ -48,7 +48,7 @@ namespace ClientARM.Controllers
 
             // The false flag is passed as the form's only constructor option.
             var documentPrintForm = new DocumentPrintForm(false);
-            documentPrintForm.MdiParent = MdiWorkLogic.MainForm;
+            documentPrintForm.MdiParent = (System.Windows.Forms.Form)MdiWorkLogic.MainForm;
             MdiWorkLogic.AddToWindowItemsMenu(documentPrintForm);
             documentPrintForm.Content = document.HtmlContent;
             documentPrintForm.Show();

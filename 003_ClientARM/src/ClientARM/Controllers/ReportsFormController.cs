@@ -37,9 +37,9 @@ namespace ClientARM.Controllers
 		{
 			IReportsListForm form = new ReportsListForm
 			                        	{
-			                        		MdiParent = MdiWorkLogic.MainForm
+			                        		MdiParent = (System.Windows.Forms.Form)MdiWorkLogic.MainForm
 			                        	};
-			MdiWorkLogic.AddToWindowItemsMenu(form);
+			MdiWorkLogic.AddToWindowItemsMenu((System.Windows.Forms.Form)form);
 			// Subscribed before the list is filled, so every row the form shows can raise a view
 			// request.
 			form.ShowReportViewFormRequest += ReportsListFormShowReportViewFormRequest;
@@ -86,7 +86,7 @@ namespace ClientARM.Controllers
 
 				DocumentPrintForm form = new DocumentPrintForm(false)
 				                          	{
-				                          		MdiParent = MdiWorkLogic.MainForm,
+				                          		MdiParent = (System.Windows.Forms.Form)MdiWorkLogic.MainForm,
 				                          		Content = args.Report.Content
 				                          	};
 				MdiWorkLogic.AddToWindowItemsMenu(form);

@@ -369,7 +369,7 @@ namespace ClientARM.Logics
             // routed through FormFormFillComplete.
             form.SetPermissions(this.role, this.builder.ModuleName);
             form.FormFillComplete += this.FormFormFillComplete;
-            form.MdiParent = MdiWorkLogic.MainForm;
+            form.MdiParent = (System.Windows.Forms.Form)MdiWorkLogic.MainForm;
 
             // The cast assumes every ISDFOForm produced by the loader is a Windows Forms Form.
             // Otherwise the cast throws here.
@@ -468,7 +468,7 @@ namespace ClientARM.Logics
 
             form.SetPermissions(this.role, this.builder.ModuleName);
             form.FormFillComplete += this.FormFormFillComplete;
-            form.MdiParent = MdiWorkLogic.MainForm;
+            form.MdiParent = (System.Windows.Forms.Form)MdiWorkLogic.MainForm;
 
             MdiWorkLogic.AddToWindowItemsMenu((System.Windows.Forms.Form)form);
 

@@ -20,6 +20,7 @@ using MessageType = DALDATIX.DataManager.Common.Enums.MessageType;
 using SignatureValidateStatus = DALDATIX.DataManager.Common.Enums.SignatureValidateStatus;
 using TransportMessage = DALDATIX.ProxyTransport.Helper.TransportMessage;
 using TransportType = DALDATIX.ProxyTransport.Enums.TransportType;
+using Directory = System.IO.Directory;
 using DALDATIX.DataManager.Common.Exceptions;
 using DALDATIX.DataManager.Common.Exceptions.Enums;
 using DALDATIX.DataManager.Common.Interfaces.Builders;
@@ -106,7 +107,7 @@ namespace ClientARM.Logics
         /// </summary>
         public IProxyTransport Initialize()
         {
-            _transport = _transportInitializer.LoadModuleProxyTransport(ModuleNecessaryMessageTypes);
+            _transport = _transportInitializer.LoadModuleProxyTransport(ModuleNecessaryMessageTypes, false);
             _transport.DocumentIsSent += Transport_DocumentSended;
             _transport.DocumentsNotFound += Transport_DocumentsNotFound;
             _transport.ReceiveMessage += Transport_ReceiveMessage;
@@ -810,8 +811,8 @@ namespace ClientARM.Logics
                         try
                         {
                             var faiImporter = ServiceLocator.Instance.Get<FM1AdditionalInfoRequestImporter>();
-                            faiImporter.Import(args.Message.FileName, args.Message.MessageBytes, args.Message.TransportType,
-                                    (SignatureValidateStatus)args.Message.IsEdsValid);
+                            faiImporter.Import(args.Message.FileName, args.Message.MessageBytes, (DALDATIX.Core.Common.BL.Models.TransportType)args.Message.TransportType,
+                                    (DALDATIX.Core.Common.BL.Models.SignatureValidateStatus)args.Message.IsEdsValid);
                         }
                         catch (AuthorizationException ex)
                         {
@@ -844,7 +845,7 @@ namespace ClientARM.Logics
                         try
                         {
                             //Сохраняем наконец всё это дело в базу
-                            document = _builder.DocumentManager.Save(errorDocument, args.Message.IsEdsValid, false, -1);
+                            document = _builder.DocumentManager.Save(errorDocument, args.Message.IsEdsValid, false, -1, null);
 
                             try
                             {
@@ -941,7 +942,7 @@ namespace ClientARM.Logics
                             {
                                 // The document is saved again with a Failure signature status
                                 // before the acknowledgement is sent.
-                                _builder.DocumentManager.Save(document, SignatureValidateStatus.Failure, false, -1);
+                                _builder.DocumentManager.Save(document, SignatureValidateStatus.Failure, false, -1, null);
 
                                 // The ticket goes back to whoever sent the incoming message.
                                 document.Header.Receiver = args.Message.Sender;

@@ -168,9 +168,9 @@ namespace ClientARM.SLC
                     return true;
                 }
 
-                // The Kazakh text is shown only for Language.kk, and all other languages get the
+                // The Kazakh text is shown only for Language.Kazakh, and all other languages get the
                 // default text. The log always records the default text.
-                var error = lang == Language.kk
+                var error = lang == Language.Kazakh
                     ? logicalValidationResult.ErrorKz
                     : logicalValidationResult.Error;
 
@@ -183,7 +183,7 @@ namespace ClientARM.SLC
             /*
              *Выведение и логирование результата СТРУКТУРНОГО ЛОГИЧЕСКОГО КОНТРОЛЯ полученного ответа. 
              */
-            var errDescription = lang == Language.kk
+            var errDescription = lang == Language.Kazakh
                 ? structureValidatorResult.VerificationResult.ErrorKz
                 : structureValidatorResult.VerificationResult.Error;
 

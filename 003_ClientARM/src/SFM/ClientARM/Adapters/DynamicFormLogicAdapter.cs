@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ClientARM.Logics;
+using DALDATIX.Common.EnumObjectStatus;
 using DALDATIX.Common.Interfaces;
 using DALDATIX.Core.Utils;
 using DALDATIX.DataManager.Common.Exceptions;
@@ -123,7 +124,7 @@ namespace SFM.ClientARM.Adapters
 
         internal void SaveMessageToErrorFolder(byte[] document, string filename, string errorMessage, DALDATIX.Core.Common.BL.Models.TransportType transportType)
         {
-            _transportLogic.SaveMessageToErrorFolder(document, filename, errorMessage, transportType);
+            _transportLogic.SaveMessageToErrorFolder(document, filename, errorMessage, (DALDATIX.ProxyTransport.Enums.TransportType)transportType);
         }
 
         /// <summary>
