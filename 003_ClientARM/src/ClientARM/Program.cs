@@ -28,7 +28,15 @@ namespace ClientARM
             _logic.BaseLogicComplete += LogicBaseLogicComplete;
             _logic.BaseLogicRestart += LogicBaseLogicRestart;
             // The theme is set before any window is created so that WPF content picks it up.
-            SetTheme("Royale", "NormalColor");
+            try
+            {
+                SetTheme("Royale", "NormalColor");
+            }
+            catch (System.IO.FileNotFoundException ex)
+            {
+                // Without PresentationFramework (WPF) there is no WPF content to theme; the WinForms part still runs.
+                Logger.Instance.Error("Тема WPF не установлена", ex);
+            }
         }
 
         [STAThread]
