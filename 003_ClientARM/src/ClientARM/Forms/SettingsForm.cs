@@ -107,8 +107,8 @@ namespace ClientARM.Forms
 
         private static TabPage NewTab(string text)
         {
-            var tab = new TabPage(text);
-            tab.Controls.Add(new TableLayoutPanel { ColumnCount = 2, Dock = DockStyle.Fill, AutoScroll = true, Padding = new Padding(6) });
+            var tab = new TabPage(text) { AutoScroll = true };
+            tab.Controls.Add(new TableLayoutPanel { ColumnCount = 2, Dock = DockStyle.Top, AutoSize = true, Padding = new Padding(6) });
             return tab;
         }
 
