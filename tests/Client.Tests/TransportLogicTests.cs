@@ -22,6 +22,7 @@ namespace Client.Tests
             Directory.CreateDirectory(Path.Combine(root, "in"));
             File.WriteAllText(Path.Combine(root, "in", "doc.xml"), "<doc/>");
             CustomSettings.Initialize("DALDATIX", "SFM.ClientARM.Tests");
+            Assert.True(CustomSettings.Default.IsInitialize);
             CustomSettings.Default.ErrorMessagesPath = Path.Combine(root, "err");
             CustomSettings.Default.PathImportDocuments = Path.Combine(root, "in");
             var builder = new Authorization("RU", "SFM.ClientARM").Authorize(Server, "admin", "admin");
@@ -35,6 +36,7 @@ namespace Client.Tests
             Assert.Equal(3, File.ReadAllBytes(Path.Combine(folder, "doc.xml")).Length);
             Assert.Contains("Ошибка", File.ReadAllText(Path.Combine(folder, "description.txt")));
             Assert.Equal("FileSystem", new IniFile(Path.Combine(folder, "transport.ini")).ReadValue("Transport", "TransportType"));
+            Directory.Delete(root, true);
         }
     }
 }
