@@ -16,6 +16,14 @@ namespace DALDATIX.Core.Common.BL.Models
         RegistrationRequestAccept = 14, //Квитанция-уведомление о регистрации
 
         FM2Receipt = 21, //Квитанция-уведомление о получении уведомляющего сообщения о подозрительной операции
-        ClientOperationsResponseReceipt = 25 //Квитанция о приеме КФМ ответа по операциям 
+        ClientOperationsResponseReceipt = 25, //Квитанция о приеме КФМ ответа по операциям 
+
+        TicketControl = 41,
+        TicketOzERA = 42,
+        TicketOzERAAnswer = 43,
+        TicketOzERAError = 44,
+        CounterReportError = 45,
+        CounterReportRequestError = 46,
+        CounterReportAnswerError = 47
     }
 }

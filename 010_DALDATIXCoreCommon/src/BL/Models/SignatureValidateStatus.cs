@@ -23,6 +23,7 @@ namespace DALDATIX.Core.Common.BL.Models
 		CertificateCRLRevoked = 3,
 		CertificateOCSPRevoked = 4,
 		CertificateOCSPUnknown = 5,
-		CertificateUnknown = 6
+		CertificateUnknown = 6,
+		Unknown = 7
 	}
 }
