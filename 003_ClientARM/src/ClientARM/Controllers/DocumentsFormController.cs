@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using ClientARM.Helpers;
 using ClientARM.Logics;
 using ConfigurationHandler;
 using ConfigurationHandler.Interfaces;
@@ -14,16 +13,12 @@ using FormsLibrary.Interfaces;
 using Ninject;
 using DALDATIX.Common;
 using DALDATIX.Common.Cashe;
-using DALDATIX.Common.ConfigurationHandler;
-using DALDATIX.Common.Constants;
-using DALDATIX.Common.Helpers;
 using DALDATIX.Common.Interfaces;
 using DALDATIX.Common.Logics;
 using DALDATIX.Core;
 using DALDATIX.Core.Common.BL.Models;
 using DALDATIX.Core.Common.DAL;
 using DALDATIX.Core.DAL;
-using DALDATIX.Core.DAL.Ninject;
 using DALDATIX.Core.PL;
 using DALDATIX.Core.PL.ViewModels;
 using DALDATIX.Core.PL.ViewModels.Receipts;
@@ -39,9 +34,6 @@ using DALDATIX.DataManager.Common.Interfaces.Forms;
 using DALDATIX.DataManager.Common.Interfaces.Managers;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
 using DALDATIX.FileWorker;
-using DALDATIX.FileWorker.Enums;
-using DALDATIX.FileWorker.Interfaces;
-using DALDATIX.FileWorker.Models;
 using DALDATIX.FormManager;
 using DALDATIX.FormWorkerInterfaces.Enums;
 using DALDATIX.FormWorkerInterfaces.Interfaces;
@@ -50,7 +42,6 @@ using DALDATIX.Messager.Common;
 using DALDATIX.ProxyTransport;
 using DALDATIX.RegistryHelper;
 using DALDATIX.ResourceHandler;
-using DALDATIX.Common.Extension;
 using IDocument = DALDATIX.DataManager.Common.Interfaces.Objects.IDocument;
 using IDirectoryService = DALDATIX.Core.Common.DAL.IDirectoryService;
 
@@ -188,7 +179,7 @@ namespace ClientARM.Controllers
             // display.
             frm.SetPermissions(_role, _builder.ModuleName);
 
-            frm.MdiParent = MdiWorkLogic.MainForm;
+            frm.MdiParent = (Form)MdiWorkLogic.MainForm;
             MdiWorkLogic.AddToWindowItemsMenu((Form)frm);
             frm.Show();
         }
@@ -274,14 +265,14 @@ namespace ClientARM.Controllers
         }
 
         /// <summary>
-        /// Dispatches a toolbar or menu operation on the selected document. Failed loads jump to
-        /// Cancel, which does nothing, so no form opens.
+        /// Dispatches a toolbar or menu operation on the selected document. Failed loads end the
+        /// operation, so no form opens.
         /// </summary>
         private void FrmSelectedDocumentValue(object sender, DocumentsFormSelectedDocumentValueArgs args)
         {
             switch (args.Operation)
             {
-                case DocumentsFormOperation.Create:
+                case DocumentsFormOperation.Add:
                     // Create and Edit are refused once the MDI window limit is exceeded.
                     if (IsAccessOpenNewWindow())
                     {
@@ -299,12 +290,12 @@ namespace ClientARM.Controllers
                         catch (AuthorizationException authorizationException)
                         {
                             _messageInformation.ShowAuthorizationException(authorizationException);
-                            goto case DocumentsFormOperation.Cancel;
+                            break;
                         }
                         catch (DataManagerException dataManagerException)
                         {        
                             _messageInformation.ShowError(dataManagerException);
-                            goto case DocumentsFormOperation.Cancel;
+                            break;
                         }
                         _dynamicFormLogic.Run(document);
                     }
@@ -312,12 +303,10 @@ namespace ClientARM.Controllers
                 case DocumentsFormOperation.Print:
                     ShowPrintForm(args.SelectedDocument);
                     break;
-                case DocumentsFormOperation.ExportDocument:
+                case DocumentsFormOperation.Send:
                     _transportLogic.ExportDocuments(args.SelectedDocument);
                     break;
-                case DocumentsFormOperation.Cancel:
-                    break;
-                case DocumentsFormOperation.ViewLog:
+                case DocumentsFormOperation.ShowLog:
                     ICollection<IMessageLog> messageLogs;
 
                     try
@@ -327,22 +316,22 @@ namespace ClientARM.Controllers
                     catch (AuthorizationException authorizationException)
                     {
                         _messageInformation.ShowAuthorizationException(authorizationException);
-                        goto case DocumentsFormOperation.Cancel;
+                        break;
                     }
                     catch (DataManagerException dataManagerException)
                     {
                         _messageInformation.ShowError(dataManagerException);
-                        goto case DocumentsFormOperation.Cancel;
+                        break;
                     }
 
                     var messageLogsForm = new MessageLogsForm();
-                    messageLogsForm.MdiParent = MdiWorkLogic.MainForm;
+                    messageLogsForm.MdiParent = (Form)MdiWorkLogic.MainForm;
                     MdiWorkLogic.AddToWindowItemsMenu(messageLogsForm);
-                    messageLogsForm.Fill(messageLogs);
+                    messageLogsForm.Fill(new List<IMessageLog>(messageLogs));
                     messageLogsForm.Show();
                     break;
-                // Delete is not limited by the window count. It always ends as Cancel, whether or
-                // not the delete succeeded.
+                // Delete is not limited by the window count. It always ends there, whether or not
+                // the delete succeeded.
                 case DocumentsFormOperation.Delete:
                     try
                     {
@@ -356,7 +345,7 @@ namespace ClientARM.Controllers
                     {
                         _messageInformation.ShowError(dataManagerException);
                     }
-                    goto case DocumentsFormOperation.Cancel;
+                    break;
                 default:
                     break;
             }
@@ -452,7 +441,7 @@ namespace ClientARM.Controllers
                 {
                     var receiptViewModel = ReceiptViewModel.GetViewModel(receipt, null);
                     var form = viewBuilderService.GetReceiptForm(receiptViewModel);
-                    form.MdiParent = MdiWorkLogic.MainForm;
+                    form.MdiParent = (Form)MdiWorkLogic.MainForm;
                     MdiWorkLogic.AddToWindowItemsMenu(form);
                     form.Show();
                     return;
@@ -463,7 +452,7 @@ namespace ClientARM.Controllers
             IDocumentInfo currentDocument = _builder.DocumentManager.LoadDocumentInfo(args.Child.ChildId);
             switch (currentDocument.MessageType)
             {
-                case (int)SFMMessageType.FM1AdditionalInfoRequest:
+                case (int)MessageType.RequestAdditionalDocumentInfo:
                     var sfmAdditionalInfoService = ServiceLocator.Instance.Get<SFMAdditionalInfoService>();
                     FM1AdditionalInfoRequest fm1AdditionalInfoRequest = null;
                     try
@@ -478,11 +467,11 @@ namespace ClientARM.Controllers
                     }
                     var fm1AdditionalInfoRequestViewModel = new FM1AdditionalInfoRequestViewModel(fm1AdditionalInfoRequest);
                     var doc = viewBuilderService.GetForm<FM1AdditionalInfoRequestControl>(fm1AdditionalInfoRequestViewModel);
-                    doc.MdiParent = MdiWorkLogic.MainForm;
+                    doc.MdiParent = (Form)MdiWorkLogic.MainForm;
                     MdiWorkLogic.AddToWindowItemsMenu(doc);
                     doc.Show();
                     break;
-                case (int)SFMMessageType.FM1AdditionalInfoResponse:
+                case (int)MessageType.UponRequestAdditionalDocumentInfo:
                     var sfmAdditionalInfoResponceService = ServiceLocator.Instance.Get<SFMAdditionalInfoService>();
                     FM1AdditionalInfoResponse fm1AdditionalInfoResponse = null;
                     try
@@ -497,7 +486,7 @@ namespace ClientARM.Controllers
                     }
                     var fm1AdditionalInfoResponseViewModel = new FM1AdditionalInfoResponseViewModel(fm1AdditionalInfoResponse);
                     var answerDoc = viewBuilderService.GetForm<FM1AdditionalInfoResponseControl>(fm1AdditionalInfoResponseViewModel);
-                    answerDoc.MdiParent = MdiWorkLogic.MainForm;
+                    answerDoc.MdiParent = (Form)MdiWorkLogic.MainForm;
                     MdiWorkLogic.AddToWindowItemsMenu(answerDoc);
                     answerDoc.Show();
                     break;
@@ -521,7 +510,7 @@ namespace ClientARM.Controllers
         /// </summary>
         private void ShowPrintForm(IDocumentInfo documentInfo)
         {
-            if (documentInfo.MessageType == (int)SFMMessageType.FM1Message && documentInfo.MessageType != null)
+            if (documentInfo.MessageType == (int)MessageType.Document && documentInfo.MessageType != null)
             {
                 if (documentInfo == null)
                 {

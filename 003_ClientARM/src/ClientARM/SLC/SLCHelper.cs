@@ -49,15 +49,15 @@ namespace ClientARM.SLC
                     return ValidateFM1();
                 }
 
-                if(doc.Header.MessageType == (int)MessageType.AdditionalInfoRequestDoc)
+                if(doc.Header.MessageType == (int)MessageType.AdditionalInfoRequest)
                 {
                     return ValidateAdditionalInfoRequest();
                 }
-                if(doc.Header.MessageType == (int)MessageType.AdditionalInfoResponseDoc)
+                if(doc.Header.MessageType == (int)MessageType.AdditionalInfoResponse)
                 {
                     return ValidateAdditionalInfoResponse();
                 }
-                if (doc.Header.MessageType == (int)MessageType.UpdateInformation)
+                if (doc.Header.MessageType == (int)MessageType.RegistrationRequest)
                 {
                     return ValidateRegistrationRequest();
                 }
@@ -110,7 +110,7 @@ namespace ClientARM.SLC
         }
 
         /// <summary>
-        /// The UpdateInformation type goes through the registration request structure validator.
+        /// The RegistrationRequest type goes through the registration request structure validator.
         /// </summary>
         private bool ValidateRegistrationRequest()
         {
@@ -118,7 +118,7 @@ namespace ClientARM.SLC
             var structureValidator = ServiceLocator.Instance.Get<RegistrationRequestXmlStructureValidator>();
             var xmlLogicalValidator = ServiceLocator.Instance.Get<DALDATIX.Core.BL.SLC.XmlLogicalValidator>();
 
-            return Validate(structureValidator, xmlLogicalValidator, MessageType.UpdateInformation);
+            return Validate(structureValidator, xmlLogicalValidator, MessageType.RegistrationRequest);
         }
 
         private bool ValidateAdditionalInfoResponse()
@@ -127,7 +127,7 @@ namespace ClientARM.SLC
             var structureValidator = ServiceLocator.Instance.Get<FM1AdditionalInfoResponseValidator>();
             var xmlLogicalValidator = ServiceLocator.Instance.Get<DALDATIX.Core.BL.SLC.XmlLogicalValidator>();
 
-            return Validate(structureValidator, xmlLogicalValidator, MessageType.AdditionalInfoResponseDoc);
+            return Validate(structureValidator, xmlLogicalValidator, MessageType.AdditionalInfoResponse);
         }
 
         private bool ValidateAdditionalInfoRequest()
@@ -136,7 +136,7 @@ namespace ClientARM.SLC
             var structureValidator = ServiceLocator.Instance.Get<FM1AdditionalInfoRequestValidator>();
             var xmlLogicalValidator = ServiceLocator.Instance.Get<DALDATIX.Core.BL.SLC.XmlLogicalValidator>();
 
-            return Validate(structureValidator, xmlLogicalValidator, MessageType.AdditionalInfoRequestDoc);
+            return Validate(structureValidator, xmlLogicalValidator, MessageType.AdditionalInfoRequest);
         }
 
         private bool ValidateFM1()
@@ -168,9 +168,9 @@ namespace ClientARM.SLC
                     return true;
                 }
 
-                // The Kazakh text is shown only for Language.kk, and all other languages get the
+                // The Kazakh text is shown only for Language.Kazakh, and all other languages get the
                 // default text. The log always records the default text.
-                var error = lang == Language.kk
+                var error = lang == Language.Kazakh
                     ? logicalValidationResult.ErrorKz
                     : logicalValidationResult.Error;
 
@@ -183,7 +183,7 @@ namespace ClientARM.SLC
             /*
              *Выведение и логирование результата СТРУКТУРНОГО ЛОГИЧЕСКОГО КОНТРОЛЯ полученного ответа. 
              */
-            var errDescription = lang == Language.kk
+            var errDescription = lang == Language.Kazakh
                 ? structureValidatorResult.VerificationResult.ErrorKz
                 : structureValidatorResult.VerificationResult.Error;
 

@@ -124,7 +124,7 @@ namespace SFM.ClientARM.Adapters
 
         internal void SaveMessageToErrorFolder(byte[] document, string filename, string errorMessage, DALDATIX.Core.Common.BL.Models.TransportType transportType)
         {
-            _transportLogic.SaveMessageToErrorFolder(document, filename, errorMessage, transportType);
+            _transportLogic.SaveMessageToErrorFolder(document, filename, errorMessage, (DALDATIX.ProxyTransport.Enums.TransportType)transportType);
         }
 
         /// <summary>
