@@ -38,13 +38,13 @@ namespace DALDATIX.RequestAdditionalInfo
             NewDocument.Body = _originalDocument.Body;
             NewDocument.Header.ExternalID = _originalDocument.Header.ExternalID;
 
-            InvokeFormFillComplete(NewDocument, Clicked.Next);
+            InvokeFormFillComplete(NewDocument, Clicked.PrepareAnswer);
         }
 
         private void EditAnswerBtn_Click(object sender, EventArgs e)
         {
             _isNew = false;
-            InvokeFormFillComplete(SelectlDocument, Clicked.Next);
+            InvokeFormFillComplete(SelectlDocument, Clicked.PrepareAnswer);
         }
 
         private void SFMRequestAdditionalInfoForm_HelpRequested(object sender, HelpEventArgs hlpevent)

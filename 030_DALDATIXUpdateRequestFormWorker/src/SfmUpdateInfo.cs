@@ -25,14 +25,14 @@ namespace DALDATIX.UpdateRequestFormWorker
 
         #region Methods
         /// <summary>
-        /// Always saves before sending: a new unsaved request gets Ok so the host creates it,
+        /// Always saves before sending: a new unsaved request gets AddDocument so the host creates it,
         /// otherwise Save.
         /// </summary>
         private void SendBtn_Click(object sender, EventArgs e)
         {
             if (SetData())
             {
-                var args = new FormFillCompleteEventHandlerArgs(FormWorkerInterfaces.Enums.Clicked.Ok, Document);
+                var args = new FormFillCompleteEventHandlerArgs(FormWorkerInterfaces.Enums.Clicked.AddDocument, Document);
                 //новая заявка еще не сохранялась - направляем сохраняться
                 if (_isNew && Document.Header.ID == 0)
                     this.InvokeFormFillComplete(args);
@@ -43,15 +43,15 @@ namespace DALDATIX.UpdateRequestFormWorker
                 }
 
                 // The send event follows only when the host has assigned a header ID and not set
-                // the result to Error during the save event.
+                // the result to ErrorStatus during the save event.
                 if (Document.Header.ID != 0)
-                    if (args.Result != FormWorkerInterfaces.Enums.Clicked.Error)
-                        this.InvokeFormFillComplete(new FormFillCompleteEventHandlerArgs(FormWorkerInterfaces.Enums.Clicked.SendComplete, Document));
+                    if (args.Result != FormWorkerInterfaces.Enums.Clicked.ErrorStatus)
+                        this.InvokeFormFillComplete(new FormFillCompleteEventHandlerArgs(FormWorkerInterfaces.Enums.Clicked.Send, Document));
             }
         }
 
         /// <summary>
-        /// Saves without sending; Ok for a request never stored, Save when it already has an ID.
+        /// Saves without sending; AddDocument for a request never stored, Save when it already has an ID.
         /// </summary>
         private  void SaveBtn_Click(object sender, EventArgs e)
         {
@@ -59,7 +59,7 @@ namespace DALDATIX.UpdateRequestFormWorker
             {
                 //новая заявка еще не сохранялась - направляем сохраняться.только сохранение
                 if (_isNew && Document.Header.ID == 0)
-                    this.InvokeFormFillComplete(new FormFillCompleteEventHandlerArgs(FormWorkerInterfaces.Enums.Clicked.Ok, Document));
+                    this.InvokeFormFillComplete(new FormFillCompleteEventHandlerArgs(FormWorkerInterfaces.Enums.Clicked.AddDocument, Document));
                 else
                 {
                     this.InvokeFormFillComplete(new FormFillCompleteEventHandlerArgs(FormWorkerInterfaces.Enums.Clicked.Save, Document));

@@ -539,7 +539,7 @@ namespace DALDATIX.UpdateWorker
             {
                 InvokeFormFillComplete(new FormFillCompleteEventHandlerArgs(Clicked.Save, Document));
             }
-            InvokeFormFillComplete(new FormFillCompleteEventHandlerArgs(Clicked.PushDistUpdate, Document));
+            InvokeFormFillComplete(new FormFillCompleteEventHandlerArgs(Clicked.Update, Document));
         }
 
         private void LoadFromXml_Click(object sender, EventArgs e)
@@ -594,7 +594,7 @@ namespace DALDATIX.UpdateWorker
             {
                 InvokeFormFillComplete(new FormFillCompleteEventHandlerArgs(Clicked.Save, Document));
             }
-            InvokeFormFillComplete(new FormFillCompleteEventHandlerArgs(Clicked.TrainingDistUpdate, Document));
+            InvokeFormFillComplete(new FormFillCompleteEventHandlerArgs(Clicked.TrainingUpdate, Document));
         }
 
         private void OfmUpdateFormV2_HelpRequested(object sender, HelpEventArgs hlpevent)

@@ -144,13 +144,13 @@ namespace DALDATIX.UponRequestAdditionalInfo
         {
             FilleuponRequestdocument();
 
-            // A new or unsaved document is saved with SaveAs. After that the form treats it as
-            // existing, so the next Save goes through Savecurrent.
+            // A new or unsaved document is saved with AddDocument. After that the form treats it as
+            // existing, so the next Save goes through SaveDocument.
             if (!_isNew && _uponRequestdocument.Header.ID != 0)
-                InvokeFormFillComplete(Clicked.Savecurrent, _uponRequestdocument);
+                InvokeFormFillComplete(Clicked.SaveDocument, _uponRequestdocument);
             else
             {
-                InvokeFormFillComplete(Clicked.SaveAs, _uponRequestdocument);
+                InvokeFormFillComplete(Clicked.AddDocument, _uponRequestdocument);
                 _isNew = false;
             }
         }
@@ -297,7 +297,7 @@ namespace DALDATIX.UponRequestAdditionalInfo
             if (_isNew && _uponRequestdocument.Header.ID == 0)
             {
                 FilleuponRequestdocument();
-                InvokeFormFillComplete(Clicked.built, _uponRequestdocument);
+                InvokeFormFillComplete(Clicked.AddDocument, _uponRequestdocument);
                 return;
             }
 
@@ -308,9 +308,9 @@ namespace DALDATIX.UponRequestAdditionalInfo
                 {
                     FilleuponRequestdocument();
                     if (!_isNew && _uponRequestdocument.Header.ID != 0)
-                        InvokeFormFillComplete(Clicked.Savecurrent, _uponRequestdocument);
+                        InvokeFormFillComplete(Clicked.SaveDocument, _uponRequestdocument);
                     else
-                        InvokeFormFillComplete(Clicked.built, _uponRequestdocument);
+                        InvokeFormFillComplete(Clicked.AddDocument, _uponRequestdocument);
                 }
             }
         }

@@ -65,7 +65,7 @@ namespace Workers.Tests
 
                 Click(form, "PrepareAnswerBtn_Click");
 
-                Assert.Equal(new[] { Clicked.Next }, results.ToArray());
+                Assert.Equal(new[] { Clicked.PrepareAnswer }, results.ToArray());
                 Assert.Equal(0, answer.Header.ID);
                 Assert.Equal("REQ-1", answer.Header.ExternalID);
                 Assert.Same(request.Body, answer.Body);

@@ -22,7 +22,7 @@ namespace Workers.Tests
 
                 Click(form, "SaveBtn_Click");
 
-                Assert.Equal(new[] { Clicked.Ok }, results.ToArray());
+                Assert.Equal(new[] { Clicked.AddDocument }, results.ToArray());
                 Assert.Equal("2.4.1", Text(doc, "RequestedVersion"));
             }
         }
@@ -39,7 +39,7 @@ namespace Workers.Tests
 
                 Click(form, "SendBtn_Click");
 
-                Assert.Equal(new[] { Clicked.Save, Clicked.SendComplete }, results.ToArray());
+                Assert.Equal(new[] { Clicked.Save, Clicked.Send }, results.ToArray());
                 Assert.Equal("2.4.1", Text(doc, "RequestedVersion"));
             }
         }

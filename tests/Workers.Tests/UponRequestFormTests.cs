@@ -22,7 +22,7 @@ namespace Workers.Tests
 
                 Click(form, "Savebtn_Click");
 
-                Assert.Equal(new[] { Clicked.SaveAs }, results.ToArray());
+                Assert.Equal(new[] { Clicked.AddDocument }, results.ToArray());
                 Assert.Equal("REQ-1", Text(answer, "OriginalDocumentGuid"));
                 Assert.Equal("Сведения приложены", Text(answer, "Comment"));
             }
@@ -42,7 +42,7 @@ namespace Workers.Tests
 
                 Click(form, "Savebtn_Click");
 
-                Assert.Equal(new[] { Clicked.Savecurrent }, results.ToArray());
+                Assert.Equal(new[] { Clicked.SaveDocument }, results.ToArray());
                 Assert.Equal("a.pdf", answer.Body.SelectSingleNode("/Root/Attachments/Attachment/FileName").InnerText);
             }
         }

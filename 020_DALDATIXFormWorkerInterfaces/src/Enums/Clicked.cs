@@ -39,27 +39,19 @@ namespace DALDATIX.FormWorkerInterfaces.Enums
         RegistrationReject,
         Apply,
         Close,
-        Error,
         ErrorStatus,
         GuideKatoList,
         GuideList,
-        Next,
         Ok,
         Others,
-        PushDistUpdate,
         RunScript,
         Save,
         SaveAndSend,
-        SaveAs,
         SaveWithNew,
         SaveWithoutNew,
-        Savecurrent,
         SearchActionList,
-        SendComplete,
         SfmDetail,
-        StageFirst,
-        TrainingDistUpdate,
-        built
+        StageFirst
     }
     /// <summary>
     /// RegistrationForm is set explicitly to 11. Members added before it must not shift its value.

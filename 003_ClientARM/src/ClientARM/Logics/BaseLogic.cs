@@ -69,7 +69,7 @@ namespace ClientARM.Logics
 
         private void InitServiceLocator()
         {
-            ServiceLocator.Instance.Bind<EnvironmentService>().ToMethod(x => new EnvironmentService(CurrentUser, Role, Core.Config, Core.Config.Language, ModuleName, Module.MODULE_SFMARM)).InSingletonScope();
+            ServiceLocator.Instance.Bind<EnvironmentService>().ToMethod(x => new EnvironmentService(CurrentUser, Role, Core.Config, Core.Config.Language, ModuleName, Module.SFM)).InSingletonScope();
             ServiceLocator.Instance.Bind<DBConnectionContext>().ToMethod(x => new DBConnectionContext(Builder.ConfigurationManager.Connection.ConnectionString, DALDATIX.DataManager.Authorization.SyncRoot)).InSingletonScope();
             ServiceLocator.Instance.Bind<DynamicFormLogicAdapter>().ToMethod(x => new DynamicFormLogicAdapter(DynamicFormLogic, Builder, MessageInformation)).InSingletonScope();
             ServiceLocator.Instance.Bind<IFM1EditViewModelEventHandler>().To<FM1EditViewModelEventHandler>().InSingletonScope();

@@ -10,8 +10,6 @@ namespace DALDATIX.Core.BL.Models
 		SFM,
 		RV,
 		/// <summary>АРМ администратора (справочники)</summary>
-		StaticDirectories,
-		/// <summary>Имя, под которым АРМ СФМ (ClientARM) задаёт модуль СФМ</summary>
-		MODULE_SFMARM = SFM
+		StaticDirectories
 	}
 }
