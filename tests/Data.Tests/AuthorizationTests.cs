@@ -24,11 +24,11 @@ namespace Data.Tests
         }
 
         [Fact]
-        public void WrongPasswordIsUnknownLogin()
+        public void WrongPasswordIsLoginFaild()
         {
             var e = Assert.Throws<OracleServerNotFoundException>(() => new Authorization("RU", "SFM.AdminARM").Authorize(Server, "admin", "wrong"));
 
-            Assert.Equal(OracleServerNotFoundType.UnknownLogin, e.ErrorType);
+            Assert.Equal(OracleServerNotFoundType.LoginFaild, e.ErrorType);
         }
 
         [Fact]

@@ -48,7 +48,7 @@ namespace DALDATIX.BadMessages.Services
             return new TransportMessage
                 {
                     FileName = CreateNewNameBadMessageTicket(badMessageTicket.OriginalMessageId.ToString()),
-                    IsEdsValid = SignatureValidateStatus.Failure,
+                    IsEdsValid = SignatureValidateStatus.EdsIncorrect,
                     Message = GenericXmlSerializerUtils.Serialize(badMessageTicket),
                     MessageType = MessageType.BadMessage,
                     Receiver = badMessageTicket.Receiver,

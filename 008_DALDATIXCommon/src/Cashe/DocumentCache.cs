@@ -356,7 +356,7 @@ namespace DALDATIX.Common.Cashe
         /// <summary>
         /// This builds the list for every configured status in one pass, not only the requested
         /// one, and adds a counter for each newly built status. Statuses already present are kept
-        /// as they are. It returns an empty list for None, when nothing is loaded, or when no
+        /// as they are. It returns an empty list for Unknown, when nothing is loaded, or when no
         /// setting maps to the status. It raises CountersChanged even when nothing new was built.
         /// </summary>
         IEnumerable<IDocumentInfo> GetCachedDocuments(DocumentStatus status)

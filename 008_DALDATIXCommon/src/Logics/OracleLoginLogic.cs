@@ -92,10 +92,10 @@ namespace DALDATIX.Common.Logics
                         case OracleServerNotFoundType.BadConnection:
                             messageText = GetMessage("BDBadConnection");
                             break;
-                        case OracleServerNotFoundType.UnknownLogin: 
+                        case OracleServerNotFoundType.LoginFaild: 
                             messageText = GetMessage("Login.Failed");
                             break;
-                        case OracleServerNotFoundType.Message:
+                        case OracleServerNotFoundType.Unknown:
                             // The exact ORA-1005 text is reported as an ordinary failed login, not
                             // as a server fault. Any other server text is shown verbatim with a
                             // note to contact the administrator.
@@ -192,10 +192,10 @@ namespace DALDATIX.Common.Logics
                         case OracleServerNotFoundType.BadConnection:
                             messageText = GetMessage("BDBadConnection");
                             break;
-                        case OracleServerNotFoundType.UnknownLogin:
+                        case OracleServerNotFoundType.LoginFaild:
                             messageText = GetMessage("Login.Failed");
                             break;
-                        case OracleServerNotFoundType.Message:
+                        case OracleServerNotFoundType.Unknown:
                             if (!String.IsNullOrEmpty(ex.Message))
                                 if (ex.Message.Equals("ORA-1005: null password given; logon denied"))
                                     messageText = GetMessage("Login.Failed");

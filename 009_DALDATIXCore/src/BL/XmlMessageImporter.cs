@@ -221,7 +221,7 @@ namespace DALDATIX.Core.BL
 			catch (Exception ex)
 			{
 				// Keeps an error code already found by a validation step rather than replacing it
-				// with UnknownError.
+				// with UnknownSystemError.
 				result = result ?? GetErrorResult(ErrorCode.UnknownSystemError);
 				_errorHandlerService.SaveMessageToErrorFolder(messageData, fileName, String.Format("{0}\n\n{1}", result.Error, ex), transport);
 				// Without a parsed transport message there is nothing to build a receipt from, so

@@ -56,7 +56,7 @@ namespace DALDATIX.Core.DAL
 
             message.Status = new BLM.MessageStatus(result.Stage, result.Status);
 
-            // First throws if the source code has no entry in the MessageSource directory, so
+            // First throws if the source code has no entry in the SourceType directory, so
             // every stored code must exist there.
             if (result.SourceCode != null)
             {

@@ -235,7 +235,7 @@ namespace DALDATIX.Core.Utils
                 else if (typeof(T) == typeof(bool?) || typeof(T) == typeof(bool))
                 {
                     // Lowercasing means "TRUE" and "True" are both accepted; anything other than
-                    // true or false throws FormatException, which becomes ErrorRegXMLParsing.
+                    // true or false throws FormatException, which becomes XMLParseError.
                     return (T)(object)bool.Parse(value.ToLower());
                 }
                 else if (typeof (T) == typeof (Guid?))
@@ -255,7 +255,7 @@ namespace DALDATIX.Core.Utils
 			catch (FormatException ex)
             {
 
-				// Only format errors are wrapped as ErrorRegXMLParsing; other failures such as
+				// Only format errors are wrapped as XMLParseError; other failures such as
 				// overflow or invalid cast pass through unchanged.
 				throw new ErrorCodeException(ErrorCode.XMLParseError, ex);
 			}

@@ -119,11 +119,11 @@ namespace DALDATIX.DataManager.DBManager
                         throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.BadConnection);
                     // 1017 is the Oracle invalid username/password error.
                     case 1017:
-                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.UnknownLogin);
+                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.LoginFaild);
                     // Codes not listed above keep the Oracle message and are reported as an
                     // unknown error.
                     default:
-                        throw new OracleServerNotFoundException(e.Message, e, ExceptionType.Oracle, OracleServerNotFoundType.Message);
+                        throw new OracleServerNotFoundException(e.Message, e, ExceptionType.Oracle, OracleServerNotFoundType.Unknown);
                 }
             }
 

@@ -8,7 +8,7 @@ namespace DALDATIX.DataManager.DataObjects
     internal class DocumentTypeInfo : IDocumentTypeInfo
     {
         /// <summary>
-        /// Only the name and status are required. The message type defaults to UNDEFINED, and both
+        /// Only the name and status are required. The message type defaults to Empty, and both
         /// IDs start as null.
         /// </summary>
         public DocumentTypeInfo(string oName, DocumentStatus status, MessageType messageType = MessageType.Empty)

@@ -15,8 +15,6 @@ namespace DALDATIX.DataManager.Common.Enums
         TimeOutOcorupted = 4,
         BadConnection = 5,
         LoginFaild = 6,
-        Unknown = 7,
-        UnknownLogin = 8,
-        Message = 9
+        Unknown = 7
     }
 }

@@ -15,9 +15,6 @@ namespace DALDATIX.DataManager.Common.Enums
         OcspUnknown = 5,
         CertificateCRLnotFound = 6,
         CertificateOnHold = 7,
-        CertificateRevoked = 8,
-        Failure = 9,
-        Unknown = 10,
         //ValidTimeExpired = 2 - Дата подписания документа не входит во временной интервал сертификата;
         //CrlRevoked = 3 - Сертификат, с которым подписан документ, присутствует в CRL (Отозванные сертификаты);
         //OcspRevoked = 4 - Сертификат, с которым подписан документ, присутствует в OCSP (Отозванные сертификаты);

@@ -340,7 +340,7 @@ namespace DALDATIX.ProxyTransport.Base
                 XmlDocument doc = null;
 
                 {
-                    var verifyStatus = SignatureValidateStatus.Unknown;
+                    var verifyStatus = SignatureValidateStatus.NoValidate;
 
                     if (xmlDoc != null)
                     {

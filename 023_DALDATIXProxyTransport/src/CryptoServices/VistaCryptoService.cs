@@ -78,7 +78,7 @@ namespace DALDATIX.ProxyTransport.CryptoServices
                                     return SignatureValidateStatus.CertificateOnHold;
 
                                 case OcspStatus.CertificateRevoked:
-                                    return SignatureValidateStatus.CertificateRevoked;
+                                    return SignatureValidateStatus.OcspRevoked;
                             }
                         }
                     }

@@ -96,7 +96,7 @@ namespace DALDATIX.ProxyTransport.Helper
         /// <returns>Определен ли тип сообщения.</returns>
         public static bool IsTypeContains(string messagetype, out MessageType type)
         {
-            // The out value is set to NotDefined first so it has a defined value when false is
+            // The out value is set to Empty first so it has a defined value when false is
             // returned.
             type = MessageType.Empty;
 

@@ -627,7 +627,7 @@ namespace ClientARM.Logics
             }
 
             // The type stored in the header picks the file prefix. An unrecognised type keeps its
-            // numeric value, and a missing type becomes Unknown.
+            // numeric value, and a missing type becomes Empty.
             switch ((MessageType?)document.Header.MessageType)
             {
                 case MessageType.Document:
@@ -940,9 +940,9 @@ namespace ClientARM.Logics
                             //отправляем тикет в любом случае
                             try
                             {
-                                // The document is saved again with a Failure signature status
+                                // The document is saved again with an EdsIncorrect signature status
                                 // before the acknowledgement is sent.
-                                _builder.DocumentManager.Save(document, SignatureValidateStatus.Failure, false, -1, null);
+                                _builder.DocumentManager.Save(document, SignatureValidateStatus.EdsIncorrect, false, -1, null);
 
                                 // The ticket goes back to whoever sent the incoming message.
                                 document.Header.Receiver = args.Message.Sender;

@@ -9,10 +9,6 @@ namespace DALDATIX.Core.PL.Utils
 	/// </summary>
 	public class ObservableDictionary<TKey, TValue> : Dictionary<TKey, TValue>, INotifyPropertyChanged, INotifyCollectionChanged
 	{
-		public ObservableDictionary()
-		{
-		}
-
 		public ObservableDictionary(IDictionary<TKey, TValue> dictionary) : base(dictionary)
 		{
 		}
@@ -29,26 +25,6 @@ namespace DALDATIX.Core.PL.Utils
 				base[key] = value;
 				OnChanged();
 			}
-		}
-
-		public new void Add(TKey key, TValue value)
-		{
-			base.Add(key, value);
-			OnChanged();
-		}
-
-		public new bool Remove(TKey key)
-		{
-			var removed = base.Remove(key);
-			if (removed)
-				OnChanged();
-			return removed;
-		}
-
-		public new void Clear()
-		{
-			base.Clear();
-			OnChanged();
 		}
 
 		private void OnChanged()

@@ -48,7 +48,7 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper.ParticipantInfo
         public FmParticipantV3()
         {
             CorrespondentsInformations = new List<CorrespondentsInformation>();
-            AdditionalParticipantInfo = new AdditionalParticipantInfoV3();
+            AdditionalParticipantInfo = new AdditionalParticipantInfo();
             Founders = new List<FmFounderV3>();
         }
 
@@ -388,7 +388,7 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper.ParticipantInfo
 
         public List<FmFounderV3> Founders { get; set; }
 
-        public AdditionalParticipantInfoV3 AdditionalParticipantInfo { get; set; }
+        public AdditionalParticipantInfo AdditionalParticipantInfo { get; set; }
 
         #region IXMLSerialize methods
 
@@ -674,7 +674,7 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper.ParticipantInfo
             {
                 if (AdditionalParticipantInfo == null)
                 {
-                    AdditionalParticipantInfo = new AdditionalParticipantInfoV3();
+                    AdditionalParticipantInfo = new AdditionalParticipantInfo();
                 }
                 // An empty AdditionalPersonInfo element has no content to read, so the child
                 // reader is skipped; the default object built in the constructor stays in place.

@@ -482,7 +482,7 @@ namespace DALDATIX.Core.PL.ViewModels.Receipts
 			LoadReceipt(receipt);
 			// This check must run after LoadReceipt, because ReceiptType depends on ErrorCode read
 			// from the XML; before loading, ErrorCode is 0 and the type would always read as
-			// FM1Deliver.
+			// FM1Delivery.
 			if (ReceiptType == ReceiptType.FM1Reject)
 				FormHeigth = 500;
 		}
