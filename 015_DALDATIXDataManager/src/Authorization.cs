@@ -46,7 +46,7 @@ namespace DALDATIX.DataManager
         {
             if (!OracleHelper.IsInstalled())
             {
-                throw new OracleServerNotFoundException("Oracle Client not installed", ExceptionType.DataManagerOracle, OracleServerNotFoundType.ClientOracleNotInstalled);
+                throw new OracleServerNotFoundException("Oracle Client not installed", ExceptionType.DataException, OracleServerNotFoundType.ClientOracleNotInstalled);
             }
 
             _dbConfigurationManager.Server = server;

@@ -741,7 +741,7 @@ namespace AdminARM.Logics {
             catch (DataManagerException Ex) {
                 // Application XML errors are resolved to an error object for the form; other data
                 // errors are reported as plain failures.
-                if (Ex.ExceptionType == ExceptionType.ApplicationXmlError) {
+                if (Ex.ExceptionType == ExceptionType.DataLogicException) {
                     var error = Builder.ErrorManager.GetError(Ex.ErrorCode);
                     args.Result = RegisterUserFormGetORAUsersResult.DBLogicError;
                     args.Error = error;
@@ -767,7 +767,7 @@ namespace AdminARM.Logics {
                 args.Result = RegisterUserFormFillCompleteResult.DBConnectError;
             }
             catch (DataManagerException ex) {
-                if (ex.ExceptionType == ExceptionType.ApplicationXmlError) {
+                if (ex.ExceptionType == ExceptionType.DataLogicException) {
                     var error = Builder.ErrorManager.GetError(ex.ErrorCode);
                     args.Result = RegisterUserFormFillCompleteResult.DBLogicError;
                     args.Error = error;
@@ -803,7 +803,7 @@ namespace AdminARM.Logics {
                 args.Result = RegisterUserFormFillCompleteResult.DBConnectError;
             }
             catch (DataManagerException ex) {
-                if (ex.ExceptionType == ExceptionType.ApplicationXmlError) {
+                if (ex.ExceptionType == ExceptionType.DataLogicException) {
                     var error = Builder.ErrorManager.GetError(ex.ErrorCode);
                     args.Result = RegisterUserFormFillCompleteResult.DBLogicError;
                     args.Error = error;

@@ -90,7 +90,7 @@ namespace DALDATIX.Common.Helper
         {
             switch (ex.ExceptionType)
             {
-                case ExceptionType.Database:
+                case ExceptionType.DataLogicException:
                     {
                         try
                         {
@@ -137,8 +137,8 @@ namespace DALDATIX.Common.Helper
                         }
                         break;
                     }
-                case ExceptionType.DataAccess:
-                case ExceptionType.Unknown:
+                case ExceptionType.DataException:
+                case ExceptionType.Exception:
                     // Falls back to the inner exception's message when the outer one is empty, so
                     // an empty message with no inner exception throws here. Other exception types
                     // show nothing.
@@ -160,7 +160,7 @@ namespace DALDATIX.Common.Helper
 
                 switch (dataEx.ExceptionType)
                 {
-                    case ExceptionType.Database:
+                    case ExceptionType.DataLogicException:
                         {
                             try
                             {
@@ -203,8 +203,8 @@ namespace DALDATIX.Common.Helper
                             }
                             break;
                         }
-                    case ExceptionType.DataAccess:
-                    case ExceptionType.Unknown:
+                    case ExceptionType.DataException:
+                    case ExceptionType.Exception:
                         errorMessage = string.IsNullOrEmpty(ex.Message) ? ex.InnerException.Message : ex.Message;
                         break;
                     default:

@@ -58,13 +58,13 @@ namespace DALDATIX.Core.DAL
                                 // Сеть отключена
                                 // Вариант 3: Нет соединения с сетью
 
-                                throw new DataManagerException(lowlevelEx, ExceptionType.ServerNotAvalible, lowlevelEx.Number);
+                                throw new DataManagerException(lowlevelEx, ExceptionType.DataException, lowlevelEx.Number);
                         }
                     }
 
                     // Any other entity error, or one without an Oracle cause, is reported as a
                     // logic error.
-                    throw new DataManagerException(ex, ExceptionType.LogicalError);
+                    throw new DataManagerException(ex, ExceptionType.DataLogicException);
                 }
                 catch (OracleException ex)
                 {
@@ -72,7 +72,7 @@ namespace DALDATIX.Core.DAL
                     log.Error("Ошибка при обращении к базе данных", ex);
                     // An Oracle error raised directly, not wrapped by the Entity Framework, is
                     // always treated as the server being unreachable.
-                    throw new DataManagerException(ex, ExceptionType.ServerNotAvalible, ex.Number);
+                    throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                 }
                 catch (DataManagerException ex)
                 {
@@ -92,7 +92,7 @@ namespace DALDATIX.Core.DAL
                 {
                     context.UndoChanges();
                     log.Error("Ошибка при обращении к базе данных", ex);
-                    throw new DataManagerException(ex, ExceptionType.LogicalError);
+                    throw new DataManagerException(ex, ExceptionType.DataLogicException);
                 }
             }
         }

@@ -411,13 +411,13 @@ namespace DALDATIX.Core.DAL
                 , ctx =>
                                  {
                                      // SingleOrDefault throws if more than one row shares this ID;
-                                     // a missing row is reported separately as NotFound.
+                                     // a missing row is reported separately as ExceptionType.DataLogicException.
                                      var message =
                                          ctx.MESS_OFM.Where(m => m.MESS_OFM_ID == (decimal)messOfmID).SingleOrDefault();
                                      if (message == null)
                                          throw new DataManagerException(
                                              string.Format(
-                                                 LocalizationService.Instance.GetString("MessageService.MessageNotFound")), ExceptionType.NotFound);
+                                                 LocalizationService.Instance.GetString("MessageService.MessageNotFound")), ExceptionType.DataLogicException);
                                      // Stage and status are written together in one SaveChanges,
                                      // so the pair is never stored half-updated.
                                      message.STAGE = (decimal)stage;

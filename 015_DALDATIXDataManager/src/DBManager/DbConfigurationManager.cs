@@ -101,29 +101,29 @@ namespace DALDATIX.DataManager.DBManager
             {
                 // ArgumentException, as from a malformed connection string, is reported as a
                 // missing data source.
-                throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.ServerNotRegistered);
+                throw new OracleServerNotFoundException(e, ExceptionType.DataException, OracleServerNotFoundType.ServerNotRegistered);
             }
             catch (OracleException e)
             {
                 switch (e.Number)
                 {
                     case 12154:
-                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.ServerNotRegistered);
+                        throw new OracleServerNotFoundException(e, ExceptionType.DataException, OracleServerNotFoundType.ServerNotRegistered);
                     case 12541:
-                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.PortClosed);
+                        throw new OracleServerNotFoundException(e, ExceptionType.DataException, OracleServerNotFoundType.PortClosed);
                     case 12545:
-                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.HostNotFound);
+                        throw new OracleServerNotFoundException(e, ExceptionType.DataException, OracleServerNotFoundType.HostNotFound);
                     case 12170:
-                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.TimeOutOcorupted);
+                        throw new OracleServerNotFoundException(e, ExceptionType.DataException, OracleServerNotFoundType.TimeOutOcorupted);
                     case 12532:
-                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.BadConnection);
+                        throw new OracleServerNotFoundException(e, ExceptionType.DataException, OracleServerNotFoundType.BadConnection);
                     // 1017 is the Oracle invalid username/password error.
                     case 1017:
-                        throw new OracleServerNotFoundException(e, ExceptionType.Oracle, OracleServerNotFoundType.UnknownLogin);
+                        throw new OracleServerNotFoundException(e, ExceptionType.DataException, OracleServerNotFoundType.UnknownLogin);
                     // Codes not listed above keep the Oracle message and are reported as an
                     // unknown error.
                     default:
-                        throw new OracleServerNotFoundException(e.Message, e, ExceptionType.Oracle, OracleServerNotFoundType.Message);
+                        throw new OracleServerNotFoundException(e.Message, e, ExceptionType.DataException, OracleServerNotFoundType.Message);
                 }
             }
 
@@ -180,16 +180,16 @@ namespace DALDATIX.DataManager.DBManager
                 }
                 catch (OracleException e)
                 {
-                    throw new DataManagerException(e, ExceptionType.Oracle, e.Number);
+                    throw new DataManagerException(e, ExceptionType.DataException, e.Number);
                 }
                 catch (Exception ex)
                 {
-                    throw new DataManagerException(ex, ExceptionType.DataManagerOracle);
+                    throw new DataManagerException(ex, ExceptionType.DataException);
                 }
 
                 // The result is checked only after a successful call; 0 means success.
                 if (Convert.ToInt32(resultParam.Value) != 0)
-                    throw new DataManagerException(null, ExceptionType.WrongSQLReturnedValue, Convert.ToInt32(resultParam.Value));
+                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParam.Value));
             }
 
         }

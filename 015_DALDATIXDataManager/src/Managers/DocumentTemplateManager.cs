@@ -66,7 +66,7 @@ namespace DALDATIX.DataManager.Managers
                      using (OracleDataReader reader = command.ExecuteReader(System.Data.CommandBehavior.CloseConnection| System.Data.CommandBehavior.SequentialAccess))
                      {
                         if (Convert.ToInt32(result2.Value) != 0)
-                           throw new DataManagerException(null, ExceptionType.Custom,
+                           throw new DataManagerException(null, ExceptionType.DataLogicException,
                               Convert.ToInt32(result2.Value));
                         while(reader.Read())
                         {
@@ -97,11 +97,11 @@ namespace DALDATIX.DataManager.Managers
                   }
                   catch (OracleException ex)
                   {
-                     throw new DataManagerException(ex, ExceptionType.Database, ex.Number);
+                     throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                   }
                   catch (Exception ex)
                   {
-                     throw new DataManagerException(ex, ExceptionType.Unknown);
+                     throw new DataManagerException(ex, ExceptionType.Exception);
                   }
                }
             }
@@ -178,11 +178,11 @@ namespace DALDATIX.DataManager.Managers
                   }
                   catch (OracleException ex)
                   {
-                     throw new DataManagerException(ex, ExceptionType.Database, ex.Number);
+                     throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                   }
                   catch (Exception ex)
                   {
-                     throw new DataManagerException(ex, ExceptionType.Unknown);
+                     throw new DataManagerException(ex, ExceptionType.Exception);
                   }
                }
             }

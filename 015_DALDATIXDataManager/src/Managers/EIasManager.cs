@@ -65,17 +65,17 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleException, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknowException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
 
                         // The return code is checked outside the try, so a nonzero code comes out
-                        // as an unwrapped DBMessageException. It is raised only after
+                        // as an unwrapped ExceptionType.DataLogicException. It is raised only after
                         // ExecuteNonQuery has already run.
-                        if (Convert.ToInt32(result.Value) != 0) throw new DataManagerException(null, ExceptionType.DBMessageException, Convert.ToInt32(result.Value));
+                        if (Convert.ToInt32(result.Value) != 0) throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                     }
                 }
             }

@@ -83,11 +83,11 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exOra)
                         {
-                            throw new DataManagerException(exOra, ExceptionType.Database, exOra.Number);
+                            throw new DataManagerException(exOra, ExceptionType.DataException, exOra.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknownError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
 
                         return error;

@@ -95,17 +95,17 @@ namespace DALDATIX.DataManager.Managers
                             {
                                 // Oracle errors keep their native error number as the error code
                                 // so callers can react to specific ORA codes.
-                                throw new DataManagerException(ex, ExceptionType.OracleError, ex.Number);
+                                throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                             }
                             catch (Exception ex)
                             {
-                                throw new DataManagerException(ex, ExceptionType.UnhandledError);
+                                throw new DataManagerException(ex, ExceptionType.Exception);
                             }
 
                             // Zero means success. Any other value returned by the procedure
-                            // becomes a DbError that carries that value as its code.
+                            // becomes a ExceptionType.DataLogicException that carries that value as its code.
                             if (Convert.ToInt32(paramResult.Value) != 0)
-                                throw new DataManagerException(null, ExceptionType.DbError,
+                                throw new DataManagerException(null, ExceptionType.DataLogicException,
                                                                Convert.ToInt32(paramResult.Value));
                         }
                     }
@@ -156,7 +156,7 @@ namespace DALDATIX.DataManager.Managers
                                 // code can be read here, before any row is fetched. A nonzero code
                                 // stops the method before any rows are read.
                                 if (Convert.ToInt32(paramResult.Value) != 0)
-                                    throw new DataManagerException(null, ExceptionType.DbError,
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException,
                                                                    Convert.ToInt32(paramResult.Value));
 
                                 if (reader.HasRows)
@@ -178,7 +178,7 @@ namespace DALDATIX.DataManager.Managers
                                         var inavtive = false;
                                         archive.ID = MyConvert.ToInt(reader, idOrdinal, ref inavtive);
                                         // A NULL CREATION_DATE makes .Value throw; the general
-                                        // catch below turns that into an UnhandledError.
+                                        // catch below turns that into an ExceptionType.Exception.
                                         archive.CreationDate = MyConvert.ToDateTime(reader, creationDateOrdinal).Value;
                                         var userId = MyConvert.ToInt64(reader, userIdOrdinal, ref inavtive);
                                         // A NULL user ID is stored as 0.
@@ -192,7 +192,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleError, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -200,7 +200,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnhandledError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -254,21 +254,21 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleError, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnhandledError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
 
                         // The result code is checked before the CLOB is read, so a failed
                         // procedure never reaches the cast below.
                         if (Convert.ToInt32(paramResult.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DbError,
+                            throw new DataManagerException(null, ExceptionType.DataLogicException,
                                                            Convert.ToInt32(paramResult.Value));
 
                         // A failure while casting or reading the CLOB, for example when no CLOB
-                        // object was returned, is reported as an UnhandledError.
+                        // object was returned, is reported as an ExceptionType.Exception.
                         try
                         {
                             var result = string.Empty;
@@ -277,7 +277,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnhandledError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -359,7 +359,7 @@ namespace DALDATIX.DataManager.Managers
                                 // has already run the block. A nonzero code rejects the whole call
                                 // before any row is read.
                                 if (Convert.ToInt32(paramResult.Value) != 0)
-                                    throw new DataManagerException(null, ExceptionType.DbError,
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException,
                                                                    Convert.ToInt32(paramResult.Value));
 
                                 if (reader.HasRows)
@@ -508,7 +508,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleError, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -516,7 +516,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnhandledError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -574,10 +574,10 @@ namespace DALDATIX.DataManager.Managers
                             command.Connection = conn;
                             using (var reader = command.ExecuteReader())
                             {
-                                // A nonzero procedure result becomes a DbError before any row is
+                                // A nonzero procedure result becomes a ExceptionType.DataLogicException before any row is
                                 // read.
                                 if (Convert.ToInt32(paramResult.Value) != 0)
-                                    throw new DataManagerException(null, ExceptionType.DbError,
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException,
                                                                    Convert.ToInt32(paramResult.Value));
 
                                 if (reader.HasRows)
@@ -702,7 +702,7 @@ namespace DALDATIX.DataManager.Managers
                                         result = msg;
                                         // Unlike GetFilter, a flagged row throws. The
                                         // OverflowException carries the message id as its text and
-                                        // is wrapped below as an UnhandledError.
+                                        // is wrapped below as an ExceptionType.Exception.
                                         if (inavtive)
                                             throw new OverflowException(MyConvert.ToIntAsString(reader, messageIdOrdinal));
                                     }
@@ -714,7 +714,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleError, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -722,7 +722,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnhandledError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }

@@ -135,17 +135,17 @@ namespace DALDATIX.DataManager.Managers
                                 // The package reports its own errors through the return value,
                                 // which is readable once ExecuteReader has run. Any nonzero value
                                 // stops the read before rows are used and is passed on as the
-                                // OdacCustom error code.
+                                // ExceptionType.DataLogicException error code.
                                 if (Convert.ToInt32(retVal.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.OdacCustom, Convert.ToInt32(retVal.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(retVal.Value));
                                 }
 
                                 while (reader.Read())
                                 {
                                     IOrganizationShotInfo garronoInfo = new OrganizationShotInfo();
                                     // CFMID is converted without a DBNull check, so a null id
-                                    // fails the read and surfaces as UnknownError.
+                                    // fails the read and surfaces as ExceptionType.Exception.
                                     garronoInfo.ID = Convert.ToInt64(reader["CFMID"]);
                                     garronoInfo.IIN = reader["maincode"].ToString();
                                     // Nullable columns are copied only when present. A null leaves
@@ -170,7 +170,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.SqlServerError, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -178,7 +178,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknownError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
 
@@ -258,7 +258,7 @@ namespace DALDATIX.DataManager.Managers
                                 // error never yields a partly filled object.
                                 if (Convert.ToInt32(retVal.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.OdacCustom, 
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, 
                                                                     Convert.ToInt32(retVal.Value));
                                 }
 
@@ -327,7 +327,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.SqlServerError, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -335,7 +335,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknownError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
 
@@ -404,7 +404,7 @@ namespace DALDATIX.DataManager.Managers
                             {
                                 if (Convert.ToInt32(retVal.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.OdacCustom,
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException,
                                                                     Convert.ToInt32(retVal.Value));
                                 }
 
@@ -429,7 +429,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.SqlServerError, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -437,7 +437,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknownError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
 
@@ -519,7 +519,7 @@ namespace DALDATIX.DataManager.Managers
                                 {
                                     if (Convert.ToInt32(retVal.Value) != 0)
                                     {
-                                        throw new DataManagerException(null, ExceptionType.OdacCustom,
+                                        throw new DataManagerException(null, ExceptionType.DataLogicException,
                                                                         Convert.ToInt32(retVal.Value));
                                     }
 
@@ -544,7 +544,7 @@ namespace DALDATIX.DataManager.Managers
                             }
                             catch (OracleException ex)
                             {
-                                throw new DataManagerException(ex, ExceptionType.SqlServerError, ex.Number);
+                                throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                             }
                             catch (DataManagerException ex)
                             {
@@ -552,7 +552,7 @@ namespace DALDATIX.DataManager.Managers
                             }
                             catch (Exception ex)
                             {
-                                throw new DataManagerException(ex, ExceptionType.UnknownError);
+                                throw new DataManagerException(ex, ExceptionType.Exception);
                             }
                         }
 
@@ -612,7 +612,7 @@ namespace DALDATIX.DataManager.Managers
                             {
                                 if (Convert.ToInt32(retVal.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.OdacCustom,
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException,
                                                                     Convert.ToInt32(retVal.Value));
                                 }
 
@@ -636,7 +636,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.SqlServerError, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -644,7 +644,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknownError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
 

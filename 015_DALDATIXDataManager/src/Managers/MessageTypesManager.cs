@@ -52,7 +52,7 @@ namespace DALDATIX.DataManager.Managers
                         command.CommandText = "begin :result := PKG_HDBK.GetMessagesTypes(:pResCursor); end;";
 
                         // The function's return code is bound as an output parameter; any value
-                        // other than 0 is turned into a DBMessageException carrying that code.
+                        // other than 0 is turned into a ExceptionType.DataLogicException carrying that code.
                         var result1 = new OracleParameter("result", OracleDbType.Int32)
                         {
                             Direction = System.Data.ParameterDirection.Output,
@@ -77,7 +77,7 @@ namespace DALDATIX.DataManager.Managers
                             {
                                 // The return code is checked before any row is read, so a failed
                                 // call never yields a partial list.
-                                if (Convert.ToInt32(result1.Value) != 0) throw new DataManagerException(null, ExceptionType.DBMessageException, Convert.ToInt32(result1.Value));
+                                if (Convert.ToInt32(result1.Value) != 0) throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result1.Value));
                                 while (reader.Read())
                                 {
                                     var messageType = new MessageTypeItem
@@ -100,11 +100,11 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleException, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknowException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -160,7 +160,7 @@ namespace DALDATIX.DataManager.Managers
                         {
                             using (OracleDataReader reader = command.ExecuteReader())
                             {
-                                if (Convert.ToInt32(result1.Value) != 0) throw new DataManagerException(null, ExceptionType.DBMessageException, Convert.ToInt32(result1.Value));
+                                if (Convert.ToInt32(result1.Value) != 0) throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result1.Value));
                                 while (reader.Read())
                                 {
                                     var messageStage = new MessageStageItem
@@ -187,11 +187,11 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleException, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknowException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }

@@ -82,7 +82,7 @@ namespace DALDATIX.DataManager.Managers
                                     // error rather than a driver error. The error code is the
                                     // package's return value.
                                     throw new DataManagerException
-                                        (null, ExceptionType.OracleDBResult, Convert.ToInt32 (result.Value));
+                                        (null, ExceptionType.DataLogicException, Convert.ToInt32 (result.Value));
                                 }
                                 while (reader.Read ())
                                 {
@@ -100,7 +100,7 @@ namespace DALDATIX.DataManager.Managers
                         catch (OracleException ex)
                         {
                             throw new DataManagerException
-                                (ex, ExceptionType.OracleDB, ex.Number);
+                                (ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -110,7 +110,7 @@ namespace DALDATIX.DataManager.Managers
                         catch (Exception ex)
                         {
                             throw new DataManagerException
-                                (ex, ExceptionType.DataManagerException);
+                                (ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -194,7 +194,7 @@ namespace DALDATIX.DataManager.Managers
                                 if (Convert.ToInt32 (result.Value) != 0)
                                 {
                                     // Исключение по ошибке БД
-                                    throw new DataManagerException (null, ExceptionType.OracleDBResult, Convert.ToInt32 (result.Value));
+                                    throw new DataManagerException (null, ExceptionType.DataLogicException, Convert.ToInt32 (result.Value));
                                 }
 
                                 // Проверка на наличие данных
@@ -284,7 +284,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException (ex, ExceptionType.OracleDB, ex.Number);
+                            throw new DataManagerException (ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -292,7 +292,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException (ex, ExceptionType.DataManagerException);
+                            throw new DataManagerException (ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -385,7 +385,7 @@ namespace DALDATIX.DataManager.Managers
                                 if (Convert.ToInt32(result.Value) != 0)
                                 {
                                     // Исключение по ошибке БД
-                                    throw new DataManagerException(null, ExceptionType.OracleDBResult, Convert.ToInt32(result.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                                 }
 
                                 // Проверка на наличие данных
@@ -471,7 +471,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleDB, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -479,7 +479,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.DataManagerException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -551,7 +551,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleDB, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -559,7 +559,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.DataManagerException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -621,7 +621,7 @@ namespace DALDATIX.DataManager.Managers
                             command.ExecuteNonQuery();
                             if (Convert.ToInt32(result.Value) != 0)
                             {
-                                throw new DataManagerException(null, ExceptionType.OracleDBResult
+                                throw new DataManagerException(null, ExceptionType.DataLogicException
                                                               , Convert.ToInt32(result.Value));
                             }
                             var resLoad = (OracleClob)pDocResult.Value;
@@ -643,7 +643,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleDB, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -651,7 +651,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.DataManagerException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -720,7 +720,7 @@ namespace DALDATIX.DataManager.Managers
                             command.ExecuteNonQuery();
                             if (Convert.ToInt32(result.Value) != 0)
                             {
-                                throw new DataManagerException(null, ExceptionType.OracleDBResult
+                                throw new DataManagerException(null, ExceptionType.DataLogicException
                                                               , Convert.ToInt32(result.Value));
                             }
                             var resLoad = (OracleClob)pDocResult.Value;
@@ -740,7 +740,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleDB, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -748,7 +748,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.DataManagerException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -810,7 +810,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleDB, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -818,7 +818,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.DataManagerException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -909,7 +909,7 @@ namespace DALDATIX.DataManager.Managers
                                 {
                                     // Исключение по ошибке БД
                                     throw new DataManagerException
-                                        (null, ExceptionType.OracleDBResult, Convert.ToInt32(result.Value));
+                                        (null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                                 }
 
                                 if (reader.HasRows)
@@ -1008,7 +1008,7 @@ namespace DALDATIX.DataManager.Managers
                         catch (OracleException ex)
                         {
                             throw new DataManagerException(ex
-                                                          , ExceptionType.OracleDB, ex.Number);
+                                                          , ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -1018,7 +1018,7 @@ namespace DALDATIX.DataManager.Managers
                         catch (Exception ex)
                         {
                             throw new DataManagerException(ex
-                                                    , ExceptionType.DataManagerException);
+                                                    , ExceptionType.Exception);
                         }
                     }
                 }
@@ -1074,7 +1074,7 @@ namespace DALDATIX.DataManager.Managers
                         {
                             if (Convert.ToInt32(result.Value) != 0)
                             {
-                                throw new DataManagerException(null, ExceptionType.OracleDBResult
+                                throw new DataManagerException(null, ExceptionType.DataLogicException
                                                               , Convert.ToInt32(result.Value));
                             }
 
@@ -1128,7 +1128,7 @@ namespace DALDATIX.DataManager.Managers
                     catch (OracleException ex)
                     {
                         throw new DataManagerException(ex
-                                                      , ExceptionType.OracleDB, ex.Number);
+                                                      , ExceptionType.DataException, ex.Number);
                     }
                     catch (DataManagerException ex)
                     {
@@ -1138,7 +1138,7 @@ namespace DALDATIX.DataManager.Managers
                     catch (Exception ex)
                     {
                         throw new DataManagerException(ex
-                                                , ExceptionType.DataManagerException);
+                                                , ExceptionType.Exception);
                     }
                 }
             }
@@ -1197,7 +1197,7 @@ namespace DALDATIX.DataManager.Managers
                         {
                             if (Convert.ToInt32(result.Value) != 0)
                             {
-                                throw new DataManagerException(null, ExceptionType.OracleDBResult
+                                throw new DataManagerException(null, ExceptionType.DataLogicException
                                                               , Convert.ToInt32(result.Value));
                             }
 
@@ -1255,7 +1255,7 @@ namespace DALDATIX.DataManager.Managers
                     catch (OracleException ex)
                     {
                         throw new DataManagerException(ex
-                                                      , ExceptionType.OracleDB, ex.Number);
+                                                      , ExceptionType.DataException, ex.Number);
                     }
                     catch (DataManagerException ex)
                     {
@@ -1265,7 +1265,7 @@ namespace DALDATIX.DataManager.Managers
                     catch (Exception ex)
                     {
                         throw new DataManagerException(ex
-                                                , ExceptionType.DataManagerException);
+                                                , ExceptionType.Exception);
                     }
 
                 }
@@ -1346,7 +1346,7 @@ namespace DALDATIX.DataManager.Managers
                             {
                                 if (Convert.ToInt32(result.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.OracleDBResult
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException
                                         , Convert.ToInt32(result.Value));
                                 }
 
@@ -1373,7 +1373,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleDB, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -1381,7 +1381,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.DataManagerException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
 
                         #endregion
@@ -1470,7 +1470,7 @@ namespace DALDATIX.DataManager.Managers
                             {
                                 if (Convert.ToInt32(result.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.OracleDBResult
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException
                                         , Convert.ToInt32(result.Value));
                                 }
 
@@ -1570,7 +1570,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleDB, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -1578,7 +1578,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.DataManagerException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
 
                         #endregion
@@ -1652,7 +1652,7 @@ namespace DALDATIX.DataManager.Managers
                                 {
                                     // исключение по ошибке БД
                                     throw new DataManagerException
-                                        (null, ExceptionType.OracleDBResult, Convert.ToInt32 (result.Value));
+                                        (null, ExceptionType.DataLogicException, Convert.ToInt32 (result.Value));
                                 }
 
                                 // проверка, что что-то было выбрано из БД
@@ -1750,7 +1750,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException (ex, ExceptionType.OracleDB, ex.Number);
+                            throw new DataManagerException (ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -1758,7 +1758,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException (ex, ExceptionType.DataManagerException);
+                            throw new DataManagerException (ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -1853,7 +1853,7 @@ namespace DALDATIX.DataManager.Managers
                                 {
                                     // исключение по ошибке БД
                                     throw new DataManagerException
-                                        (null, ExceptionType.OracleDBResult, Convert.ToInt32 (result.Value));
+                                        (null, ExceptionType.DataLogicException, Convert.ToInt32 (result.Value));
                                 }
 
                                 // проверка, что что-то было выбрано из БД
@@ -1959,7 +1959,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException (ex, ExceptionType.OracleDB, ex.Number);
+                            throw new DataManagerException (ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -1967,7 +1967,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException (ex, ExceptionType.DataManagerException);
+                            throw new DataManagerException (ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -2029,18 +2029,18 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleDB, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.DataManagerException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
 
                         // Checked after the try, so a non-zero package result is thrown directly
-                        // as OracleDBResult without re-wrapping.
+                        // as ExceptionType.DataLogicException without re-wrapping.
                         if (Convert.ToInt32(result.Value) != 0)
                         {
-                            throw new DataManagerException(null, ExceptionType.OracleDBResult
+                            throw new DataManagerException(null, ExceptionType.DataLogicException
                                                             , Convert.ToInt32(result.Value));
                         }
 
@@ -2054,7 +2054,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.DataManagerException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -2147,16 +2147,16 @@ namespace DALDATIX.DataManager.Managers
                             }
                             catch (OracleException ex)
                             {
-                                throw new DataManagerException(ex, ExceptionType.OracleDB, ex.Number);
+                                throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                             }
                             catch (Exception ex)
                             {
-                                throw new DataManagerException(ex, ExceptionType.DataManagerException);
+                                throw new DataManagerException(ex, ExceptionType.Exception);
                             }
 
                             if (Convert.ToInt32(result.Value) != 0)
                             {
-                                throw new DataManagerException(null, ExceptionType.OracleDBResult
+                                throw new DataManagerException(null, ExceptionType.DataLogicException
                                                               , Convert.ToInt32(result.Value));
                             }
                         }
@@ -2227,16 +2227,16 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleDB, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.DataManagerException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
 
                         if (Convert.ToInt32(result.Value) != 0)
                         {
-                            throw new DataManagerException(null, ExceptionType.OracleDBResult
+                            throw new DataManagerException(null, ExceptionType.DataLogicException
                                                             , Convert.ToInt32(result.Value));
                         }
 
@@ -2247,7 +2247,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.DataManagerException, 0);
+                            throw new DataManagerException(ex, ExceptionType.Exception, 0);
                         }
                     }
                 }
@@ -2261,7 +2261,7 @@ namespace DALDATIX.DataManager.Managers
                 }
                 catch (Exception ex)
                 {
-                    throw new DataManagerException(ex, ExceptionType.DataManagerException, 0);
+                    throw new DataManagerException(ex, ExceptionType.Exception, 0);
                 }
             }
         }
@@ -2363,7 +2363,7 @@ namespace DALDATIX.DataManager.Managers
                                 // rolls back every attachment already inserted in this call.
                                 if (Convert.ToInt32(result.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.OracleDBResult
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException
                                         , Convert.ToInt32(result.Value));
                                 }
                             }
@@ -2397,12 +2397,12 @@ namespace DALDATIX.DataManager.Managers
                 catch (OracleException ex)
                 {
                     Rollback(transaction);
-                    throw new DataManagerException(ex, ExceptionType.OracleDB, ex.Number);
+                    throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                 }
                 catch (Exception ex)
                 {
                     Rollback(transaction);
-                    throw new DataManagerException(ex, ExceptionType.DataManagerException);
+                    throw new DataManagerException(ex, ExceptionType.Exception);
                 }
             }
         }
@@ -2461,7 +2461,7 @@ namespace DALDATIX.DataManager.Managers
                             command.ExecuteNonQuery();
                             if (Convert.ToInt32(result.Value) != 0)
                             {
-                                throw new DataManagerException(null, ExceptionType.OracleDBResult
+                                throw new DataManagerException(null, ExceptionType.DataLogicException
                                                               , Convert.ToInt32(result.Value));
                             }
                             var resLoad = (OracleClob)pDocResult.Value;
@@ -2481,7 +2481,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleDB, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -2489,7 +2489,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.DataManagerException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -2569,7 +2569,7 @@ namespace DALDATIX.DataManager.Managers
                             command.ExecuteNonQuery();
                             if (Convert.ToInt32(result.Value) != 0)
                             {
-                                throw new DataManagerException(null, ExceptionType.OracleDBResult
+                                throw new DataManagerException(null, ExceptionType.DataLogicException
                                                               , Convert.ToInt32(result.Value));
                             }
                             var resLoad = (OracleClob)pDocResult.Value;
@@ -2589,7 +2589,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleDB, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -2597,7 +2597,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.DataManagerException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -2675,7 +2675,7 @@ namespace DALDATIX.DataManager.Managers
                             command.ExecuteNonQuery();
                             if (Convert.ToInt32(result.Value) != 0)
                             {
-                                throw new DataManagerException(null, ExceptionType.OracleDBResult
+                                throw new DataManagerException(null, ExceptionType.DataLogicException
                                                               , Convert.ToInt32(result.Value));
                             }
                             var resLoad = (OracleClob)pDocResult.Value;
@@ -2695,7 +2695,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleDB, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -2703,7 +2703,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.DataManagerException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -2786,10 +2786,10 @@ namespace DALDATIX.DataManager.Managers
 
             command.ExecuteNonQuery();
 
-            // A non-zero result raises an OracleDBResult error carrying the package code.
+            // A non-zero result raises an ExceptionType.DataLogicException error carrying the package code.
             if (Convert.ToInt32(result.Value) != 0)
             {
-                throw new DataManagerException(null, ExceptionType.OracleDBResult
+                throw new DataManagerException(null, ExceptionType.DataLogicException
                     , Convert.ToInt32(result.Value));
             }
         }
@@ -2871,7 +2871,7 @@ namespace DALDATIX.DataManager.Managers
                         catch (OracleException ex)
                         {
                             throw new DataManagerException
-                                (ex, ExceptionType.OracleDB, ex.Number);
+                                (ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -2881,7 +2881,7 @@ namespace DALDATIX.DataManager.Managers
                         catch (Exception ex)
                         {
                             throw new DataManagerException
-                                (ex, ExceptionType.DataManagerException);
+                                (ex, ExceptionType.Exception);
                         }
                     }
                 }

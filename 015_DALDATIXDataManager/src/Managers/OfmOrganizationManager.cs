@@ -128,7 +128,7 @@ namespace DALDATIX.DataManager.Managers
                                 // never consumed.
                                 if (Convert.ToInt32(result.Value) != 0) 
                                 {
-                                    throw new DataManagerException(null, ExceptionType.OperationException, Convert.ToInt32(result.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                                 }
                                 // Only the first row is used. If the cursor is empty, contactInfo
                                 // stays null, and the caller gets null rather than an exception.
@@ -158,7 +158,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleException, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (DataManagerException dataManagerException)
                         {
@@ -166,7 +166,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Other);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                     }
                 }
@@ -295,23 +295,23 @@ namespace DALDATIX.DataManager.Managers
                             command.Connection = connection;
                             // The return code is checked outside the try block. Its
                             // DataManagerException therefore leaves the method directly, with
-                            // ExceptionType.OperationException and the procedure's code, and the
+                            // ExceptionType.DataLogicException and the procedure's code, and the
                             // catch clauses above do not touch it.
                             command.ExecuteNonQuery();
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleException, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Other);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                         // Zero means success. Any other value is the procedure's own error code,
                         // and it is passed on unchanged as ErrorCode.
                         if (Convert.ToInt32(result.Value) != 0) // operation failed
                         {
-                            throw new DataManagerException(null, ExceptionType.OperationException, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                         }
                         // This runs only when the return code is 0. After a failed save,
                         // organizationInfo.ID keeps its previous value.
@@ -428,17 +428,17 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleException, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Other);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                         // The return code is checked only after a call that did not throw. A
-                        // non-zero code is raised as OperationException carrying that code.
+                        // non-zero code is raised as ExceptionType.DataLogicException carrying that code.
                         if (Convert.ToInt32(result.Value) != 0) // operation failed
                         {
-                            throw new DataManagerException(null, ExceptionType.OperationException, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                         }
                     }
                 }
@@ -494,7 +494,7 @@ namespace DALDATIX.DataManager.Managers
                                 // code throws before any row is collected.
                                 if (Convert.ToInt32(result.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.OperationException, Convert.ToInt32(result.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                                 }
                                 // Each cursor row becomes one OrganizationShotInfo. When there are
                                 // no rows, the method returns an empty list, never null.
@@ -504,7 +504,7 @@ namespace DALDATIX.DataManager.Managers
 
                                     // CFMID is converted without a DBNull check, so it must not be
                                     // NULL. Convert.ToInt64 throws on DBNull, and that error
-                                    // surfaces as a DataManagerException of type Other.
+                                    // surfaces as a DataManagerException of type Exception.
                                     organizationInfo.ID = Convert.ToInt64(reader["CFMID"]);
                                     // The maincode column is stored in IIN and taxcode in RNN.
                                     // These names differ from the ones Load uses (MainCode,
@@ -540,7 +540,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleException, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (DataManagerException dataManagerException)
                         {
@@ -548,7 +548,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Other);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                     }
                 }
@@ -597,7 +597,7 @@ namespace DALDATIX.DataManager.Managers
                                 // call never yields a partly filled object.
                                 if (Convert.ToInt32(result.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.OperationException, Convert.ToInt32(result.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                                 }
                                 // At most one row is used. If the cursor is empty, the method
                                 // returns null.
@@ -680,7 +680,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleException, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (DataManagerException dataManagerException)
                         {
@@ -688,7 +688,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Other);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                     }
                 }
@@ -748,7 +748,7 @@ namespace DALDATIX.DataManager.Managers
                                 // rows, the method returns an empty list.
                                 if (Convert.ToInt32(result.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.OperationException, Convert.ToInt32(result.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                                 }
                                 while (reader.Read())
                                 {
@@ -772,7 +772,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleException, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (DataManagerException dataManagerException)
                         {
@@ -780,7 +780,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Other);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                     }
                 }
@@ -832,17 +832,17 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleException, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Other);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                         // The return code is checked after the call completes, as in the other
                         // update methods.
                         if (Convert.ToInt32(result.Value) != 0) // операция не успешна
                         {
-                            throw new DataManagerException(null, ExceptionType.OperationException, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                         }
                     }
                 }
@@ -896,17 +896,17 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleException, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Other);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
-                        // A non-zero code from BlockVELVAZO is raised as OperationException with that
+                        // A non-zero code from BlockVELVAZO is raised as ExceptionType.DataLogicException with that
                         // code.
                         if (Convert.ToInt32(result.Value) != 0) // операция не успешна
                         {
-                            throw new DataManagerException(null, ExceptionType.OperationException, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                         }
                     }
                 }
@@ -955,17 +955,17 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleException, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Other);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                         // The return code is checked after a completed call, and a non-zero value
                         // is passed on as the error code.
                         if (Convert.ToInt32(result.Value) != 0) // операция не успешна
                         {
-                            throw new DataManagerException(null, ExceptionType.OperationException, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                         }
                     }
                 }
@@ -1069,17 +1069,17 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleException, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Other);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                         // Zero means the contact was added. Any other value is thrown as the
                         // procedure's error code.
                         if (Convert.ToInt32(result.Value) != 0) // operation failed
                         {
-                            throw new DataManagerException(null, ExceptionType.OperationException, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                         }
                     }
                 }
@@ -1185,17 +1185,17 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleException, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Other);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
-                        // A non-zero return code is raised as OperationException carrying that
+                        // A non-zero return code is raised as ExceptionType.DataLogicException carrying that
                         // code.
                         if (Convert.ToInt32(result.Value) != 0) // operation failed
                         {
-                            throw new DataManagerException(null, ExceptionType.OperationException, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                         }
                     }
                 }
@@ -1245,7 +1245,7 @@ namespace DALDATIX.DataManager.Managers
                                 // no rows, the method returns an empty list.
                                 if (Convert.ToInt32(result.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.OperationException, Convert.ToInt32(result.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                                 }
                                 while (reader.Read())
                                 {
@@ -1265,7 +1265,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleException, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (DataManagerException dataManagerException)
                         {
@@ -1273,7 +1273,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Other);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                     }
                 }
@@ -1338,17 +1338,17 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleException, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Other);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                         // A non-zero return code means the procedure rejected the change. It is
-                        // passed on as OperationException with that code.
+                        // passed on as ExceptionType.DataLogicException with that code.
                         if (Convert.ToInt32(result.Value) != 0) // операция не успешна
                         {
-                            throw new DataManagerException(null, ExceptionType.OperationException, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                         }
                     }
                 }

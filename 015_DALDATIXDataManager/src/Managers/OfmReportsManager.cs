@@ -91,14 +91,14 @@ namespace DALDATIX.DataManager.Managers
                                 // returned.
                                 if (Convert.ToInt32(resultOutParam.Value) != 0)
                                 {
-                                    throw new Common.Exceptions.DataManagerException(null, ExceptionType.ProcedureError,
+                                    throw new Common.Exceptions.DataManagerException(null, ExceptionType.DataLogicException,
                                                         Convert.ToInt32(resultOutParam.Value));
                                 }
 
                                 while (cursor.Read())
                                 {
                                     // Column names must match the cursor's select list exactly; a
-                                    // missing column throws and surfaces as UnMeasuredError.
+                                    // missing column throws and surfaces as ExceptionType.Exception.
                                     var reportData = new OfmReport
                                     {
                                         Id = Convert.ToInt64(cursor["REPORTNUMBER"]),
@@ -113,17 +113,17 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new Common.Exceptions.DataManagerException(ex, ExceptionType.OracleError, Convert.ToInt32(ex.Number));
+                            throw new Common.Exceptions.DataManagerException(ex, ExceptionType.DataException, Convert.ToInt32(ex.Number));
                         }
                         catch (DataManagerException ex)
                         {
-                            // Re-wrapped with the same type and code, so a ProcedureError raised
+                            // Re-wrapped with the same type and code, so a ExceptionType.DataLogicException raised
                             // above keeps its code instead of falling into the generic branch.
                             throw new Common.Exceptions.DataManagerException(ex, ex.ExceptionType, ex.ErrorCode);
                         }
                         catch (Exception ex)
                         {
-                            throw new Common.Exceptions.DataManagerException(ex, ExceptionType.UnMeasuredError);
+                            throw new Common.Exceptions.DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -246,7 +246,7 @@ namespace DALDATIX.DataManager.Managers
                             // touched and Content keeps its previous value.
                             if (Convert.ToInt32(resultOutParam.Value) != 0)
                             {
-                                throw new Common.Exceptions.DataManagerException(null, ExceptionType.ProcedureError,
+                                throw new Common.Exceptions.DataManagerException(null, ExceptionType.DataLogicException,
                                                     Convert.ToInt32(resultOutParam.Value));
                             }
 
@@ -256,7 +256,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new Common.Exceptions.DataManagerException(ex, ExceptionType.OracleError, Convert.ToInt32(ex.Number));
+                            throw new Common.Exceptions.DataManagerException(ex, ExceptionType.DataException, Convert.ToInt32(ex.Number));
                         }
                         catch (DataManagerException ex)
                         {
@@ -264,7 +264,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new Common.Exceptions.DataManagerException(ex, ExceptionType.UnMeasuredError);
+                            throw new Common.Exceptions.DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }

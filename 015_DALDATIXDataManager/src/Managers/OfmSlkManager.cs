@@ -20,8 +20,8 @@ namespace DALDATIX.DataManager.Managers
     /// <summary>
     /// Manages checks on message fields through the package named by PackageName. Each method opens
     /// its own connection, calls one package function and wraps failures: open errors as
-    /// AuthorizationException, Oracle errors as OracleError with the Oracle error number, anything
-    /// else as UnknownError.
+    /// AuthorizationException, Oracle errors as ExceptionType.DataException with the Oracle error number, anything
+    /// else as ExceptionType.Exception.
     /// </summary>
     class OfmSlkManager : IOfmSlkManager
     {
@@ -103,17 +103,17 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleError, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknownError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
 
                         // The result code is checked only after ExecuteNonQuery returns; any
                         // non-zero value means the package rejected the save, and its code is
-                        // passed on as the error code of a DataSchemeError.
-                        if (Convert.ToInt32(resultParam.Value) != 0) throw new DataManagerException(null, ExceptionType.DataSchemeError, Convert.ToInt32(resultParam.Value));
+                        // passed on as the error code of a ExceptionType.DataLogicException.
+                        if (Convert.ToInt32(resultParam.Value) != 0) throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParam.Value));
                     }
                 }
             }
@@ -167,14 +167,14 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleError, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknownError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
 
-                        if (Convert.ToInt32(resultParam.Value) != 0) throw new DataManagerException(null, ExceptionType.DataSchemeError, Convert.ToInt32(resultParam.Value));
+                        if (Convert.ToInt32(resultParam.Value) != 0) throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParam.Value));
                     }
                 }
             }
@@ -221,10 +221,10 @@ namespace DALDATIX.DataManager.Managers
                             {
                                 // The package reports failure through the integer result, not an
                                 // exception, so it is checked before any rows are read; a non-zero
-                                // code becomes a DataSchemeError carrying that code. The throw
+                                // code becomes a ExceptionType.DataLogicException carrying that code. The throw
                                 // happens inside the try and is caught by the DataManagerException
                                 // handler below, which rewraps it with the same type and code.
-                                if (Convert.ToInt32(resultParam.Value) != 0) throw new DataManagerException(null, ExceptionType.DataSchemeError, Convert.ToInt32(resultParam.Value));
+                                if (Convert.ToInt32(resultParam.Value) != 0) throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParam.Value));
                                 while (reader.Read())
                                 {
                                     ISlkShort slk = new SlkShort();
@@ -240,18 +240,18 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleError, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (DataManagerException ex)
                         {
                             // Rewrapping keeps the type and code of the inner exception, so
-                            // callers see DataSchemeError codes unchanged. Without this handler
-                            // the general Exception handler would turn them into UnknownError.
+                            // callers see ExceptionType.DataLogicException codes unchanged. Without this handler
+                            // the general Exception handler would turn them into ExceptionType.Exception.
                             throw new DataManagerException(ex, ex.ExceptionType, ex.ErrorCode);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknownError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -292,7 +292,7 @@ namespace DALDATIX.DataManager.Managers
                             command.Connection = con;
                             using (OracleDataReader reader = command.ExecuteReader())
                             {
-                                if (Convert.ToInt32(resultParam.Value) != 0) throw new DataManagerException(null, ExceptionType.DataSchemeError, Convert.ToInt32(resultParam.Value));
+                                if (Convert.ToInt32(resultParam.Value) != 0) throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParam.Value));
                                 if (reader.Read())
                                 {
                                     returnObj = new Slk();
@@ -315,7 +315,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleError, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -323,7 +323,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknownError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -363,16 +363,16 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleError, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknownError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
 
-                        // A non-zero code from changeStatus is raised as a DataSchemeError with
+                        // A non-zero code from changeStatus is raised as a ExceptionType.DataLogicException with
                         // that code.
-                        if (Convert.ToInt32(resultParam.Value) != 0) throw new DataManagerException(null, ExceptionType.DataSchemeError, Convert.ToInt32(resultParam.Value));
+                        if (Convert.ToInt32(resultParam.Value) != 0) throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParam.Value));
                     }
                 }
             }
@@ -411,7 +411,7 @@ namespace DALDATIX.DataManager.Managers
                             command.Connection = con;
                             using (OracleDataReader reader = command.ExecuteReader())
                             {
-                                if (Convert.ToInt32(resultParam.Value) != 0) throw new DataManagerException(null, ExceptionType.DataSchemeError, Convert.ToInt32(resultParam.Value));
+                                if (Convert.ToInt32(resultParam.Value) != 0) throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParam.Value));
                                 while (reader.Read())
                                 {
                                     ISlkXPathExpression slk = new SlkXPathExpression();
@@ -423,7 +423,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleError, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -431,7 +431,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknownError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -472,7 +472,7 @@ namespace DALDATIX.DataManager.Managers
                             command.Connection = con;
                             using (OracleDataReader reader = command.ExecuteReader())
                             {
-                                if (Convert.ToInt32(resultParam.Value) != 0) throw new DataManagerException(null, ExceptionType.DataSchemeError, Convert.ToInt32(resultParam.Value));
+                                if (Convert.ToInt32(resultParam.Value) != 0) throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParam.Value));
                                 while (reader.Read())
                                 {
                                     ISlkXPathExpression slk = new SlkXPathExpression();
@@ -485,7 +485,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleError, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -493,7 +493,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknownError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -529,7 +529,7 @@ namespace DALDATIX.DataManager.Managers
                             command.Connection = con;
                             using (OracleDataReader reader = command.ExecuteReader())
                             {
-                                if (Convert.ToInt32(resultParam.Value) != 0) throw new DataManagerException(null, ExceptionType.DataSchemeError, Convert.ToInt32(resultParam.Value));
+                                if (Convert.ToInt32(resultParam.Value) != 0) throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParam.Value));
                                 while (reader.Read())
                                 {
                                     ISlkMessageType slk = new SlkMessageType();
@@ -541,7 +541,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleError, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -549,7 +549,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknownError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -585,7 +585,7 @@ namespace DALDATIX.DataManager.Managers
                             command.Connection = con;
                             using (OracleDataReader reader = command.ExecuteReader())
                             {
-                                if (Convert.ToInt32(resultParam.Value) != 0) throw new DataManagerException(null, ExceptionType.DataSchemeError, Convert.ToInt32(resultParam.Value));
+                                if (Convert.ToInt32(resultParam.Value) != 0) throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParam.Value));
                                 while (reader.Read())
                                 {
                                     ISlkResultValues slk = new SlkResultValues();
@@ -597,7 +597,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException oracleException)
                         {
-                            throw new DataManagerException(oracleException, ExceptionType.OracleError, oracleException.Number);
+                            throw new DataManagerException(oracleException, ExceptionType.DataException, oracleException.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -605,7 +605,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknownError);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }

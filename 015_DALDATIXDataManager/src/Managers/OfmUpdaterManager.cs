@@ -81,12 +81,12 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exOra)
                         {
-                            throw new DataManagerException(exOra, Common.Exceptions.Enums.ExceptionType.Database,
+                            throw new DataManagerException(exOra, Common.Exceptions.Enums.ExceptionType.DataException,
                                 exOra.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.UnknownError);
+                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Exception);
                         }
 
                         // The procedure signals failure by a non-zero return code; the code
@@ -96,7 +96,7 @@ namespace DALDATIX.DataManager.Managers
                         if (Convert.ToInt32(result.Value) != 0)
                         {
                             throw new DataManagerException(null,
-                                Common.Exceptions.Enums.ExceptionType.Application,
+                                Common.Exceptions.Enums.ExceptionType.DataLogicException,
                                 Convert.ToInt32(result.Value));
                         }
 

@@ -80,7 +80,7 @@ namespace DALDATIX.DataManager.Managers
                 // The package signals failure through a nonzero result code, which is checked only
                 // after the reader is open; zero means success.
                 if (Convert.ToInt32(result.Value) != 0)
-                  throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DbError, Convert.ToInt32(result.Value));
+                  throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
 
                 while (dr.Read())
                 {
@@ -100,17 +100,17 @@ namespace DALDATIX.DataManager.Managers
             }
             catch (OracleException ex)
             {
-              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.OracleError, ex.Number);
+              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.DataException, ex.Number);
             }
             catch (DataManagerException ex)
             {
               // Rewrapping keeps the type and error code of the nonzero-result exception, so the
-              // generic catch below does not turn it into UnknownPackageException.
+              // generic catch below does not turn it into ExceptionType.Exception.
               throw new DataManagerException(ex, ex.ExceptionType, ex.ErrorCode);
             }
             catch (Exception ex)
             {
-              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.UnknownPackageException);
+              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Exception);
             }
           }
         }

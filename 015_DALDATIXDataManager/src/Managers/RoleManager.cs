@@ -94,17 +94,17 @@ namespace DALDATIX.DataManager.Managers
             {
               using (OracleDataReader dr = cmd.ExecuteReader())
               {
-                // A nonzero code from the package becomes a DbEror DataManagerException carrying
+                // A nonzero code from the package becomes a ExceptionType.DataLogicException DataManagerException carrying
                 // that code; the rows are read only when it is zero.
                 if (Convert.ToInt32(result.Value) != 0)
-                  throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DbError, Convert.ToInt32(result.Value));
+                  throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
 
                 while (dr.Read())
                 {
                   var role = new Role();
 
                   // ROLEID is converted with Convert.ToInt32, so a null in that column throws and
-                  // ends up as UnknownPackageException.
+                  // ends up as ExceptionType.Exception.
                   role.ID = Convert.ToInt32(dr["ROLEID"]);
                   role.Name = dr["ROLENAME"].ToString();
                   role.Description = dr["DESCRIPTION"].ToString();
@@ -115,7 +115,7 @@ namespace DALDATIX.DataManager.Managers
             }
             catch (OracleException ex)
             {
-              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.OracleError, ex.Number);
+              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.DataException, ex.Number);
             }
             catch (DataManagerException ex)
             {
@@ -125,7 +125,7 @@ namespace DALDATIX.DataManager.Managers
             }
             catch (Exception ex)
             {
-              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.UnknownPackageException);
+              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Exception);
             }
           }
         }
@@ -180,7 +180,7 @@ namespace DALDATIX.DataManager.Managers
               using (OracleDataReader dr = cmd.ExecuteReader())
               {
                 if (Convert.ToInt32(result.Value) != 0)
-                  throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DbError, Convert.ToInt32(result.Value));
+                  throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
 
                 while (dr.Read())
                 {
@@ -200,7 +200,7 @@ namespace DALDATIX.DataManager.Managers
             }
             catch (OracleException ex)
             {
-              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.OracleError, ex.Number);
+              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.DataException, ex.Number);
             }
             catch (DataManagerException ex)
             {
@@ -208,7 +208,7 @@ namespace DALDATIX.DataManager.Managers
             }
             catch (Exception ex)
             {
-              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.UnknownPackageException);
+              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Exception);
             }
           }
         }
@@ -277,11 +277,11 @@ namespace DALDATIX.DataManager.Managers
               cmd.ExecuteNonQuery();
               // The code is read only after the call completes; zero means the role was added.
               if (Convert.ToInt32(result.Value) != 0)
-                throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DbError, Convert.ToInt32(result.Value));
+                throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
             }
             catch (OracleException ex)
             {
-              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.OracleError, ex.Number);
+              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.DataException, ex.Number);
             }
             catch (DataManagerException ex)
             {
@@ -289,7 +289,7 @@ namespace DALDATIX.DataManager.Managers
             }
             catch (Exception ex)
             {
-              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.UnknownPackageException);
+              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Exception);
             }
           }
         }
@@ -297,7 +297,7 @@ namespace DALDATIX.DataManager.Managers
     }
 
     /// <summary>
-    /// Revokes a role from a user; a nonzero package code is raised as a DbEror
+    /// Revokes a role from a user; a nonzero package code is raised as a ExceptionType.DataLogicException
     /// DataManagerException.
     /// </summary>
     public void RemoveRole(IShortUser user, IRole role)
@@ -346,11 +346,11 @@ namespace DALDATIX.DataManager.Managers
             {
               cmd.ExecuteNonQuery();
               if (Convert.ToInt32(result.Value) != 0)
-                throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DbError, Convert.ToInt32(result.Value));
+                throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
             }
             catch (OracleException ex)
             {
-              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.OracleError, ex.Number);
+              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.DataException, ex.Number);
             }
             catch (DataManagerException ex)
             {
@@ -358,7 +358,7 @@ namespace DALDATIX.DataManager.Managers
             }
             catch (Exception ex)
             {
-              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.UnknownPackageException);
+              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Exception);
             }
           }
         }
@@ -412,15 +412,15 @@ namespace DALDATIX.DataManager.Managers
             {
               cmd.ExecuteNonQuery();
               if (Convert.ToInt32(result.Value) != 0)
-                throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DbError, Convert.ToInt32(result.Value));
+                throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
 
               // The cast assumes pRolesGroup holds a value castable to ModuleRole; if the cast
-              // fails, the catch-all below reports it as UnknownPackageException.
+              // fails, the catch-all below reports it as ExceptionType.Exception.
               return (ModuleRole)pRolesGroup.Value;
             }
             catch (OracleException ex)
             {
-              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.OracleError, ex.Number);
+              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.DataException, ex.Number);
             }
             catch (DataManagerException ex)
             {
@@ -428,7 +428,7 @@ namespace DALDATIX.DataManager.Managers
             }
             catch (Exception ex)
             {
-              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.UnknownPackageException);
+              throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Exception);
             }
           }
         }

@@ -111,10 +111,10 @@ namespace DALDATIX.DataManager.Managers
 							{
 								// The function result is read only after execution. Any non-zero
 								// value is a procedure-level failure and is rethrown with that
-								// code as a LogicalError.
+								// code as a ExceptionType.DataLogicException.
 								if (Convert.ToInt32(paramResult.Value) != 0)
 								{
-									throw new DataManagerException(null, ExceptionType.LogicalError, Convert.ToInt32(paramResult.Value));
+									throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(paramResult.Value));
 								}
 
 								// Ordinals are looked up once, before the loop, and only when
@@ -207,7 +207,7 @@ namespace DALDATIX.DataManager.Managers
 						}
 						catch (OracleException ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.DatabaseError, ex.Number);
+							throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
 						}
 						catch (DataManagerException ex)
 						{
@@ -215,7 +215,7 @@ namespace DALDATIX.DataManager.Managers
 						}
 						catch (Exception ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.Unspecified);
+							throw new DataManagerException(ex, ExceptionType.Exception);
 						}
 					}
 				}
@@ -269,7 +269,7 @@ namespace DALDATIX.DataManager.Managers
 						{
 							if (Convert.ToInt32(paramResult.Value) != 0)
 							{
-								throw new DataManagerException(null, ExceptionType.LogicalError, Convert.ToInt32(paramResult.Value));
+								throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(paramResult.Value));
 							}
 							if (reader.HasRows)
 							{
@@ -339,7 +339,7 @@ namespace DALDATIX.DataManager.Managers
 									document.DocumentNumberStr = GetDocumentNumberStr(document.PostedDate, document.DocumentNumber, document.Status, document.WorkStage);
 									// A single document with a field that fails to convert is
 									// rejected outright, unlike the list methods. The general
-									// catch rewraps this OverflowException as Unspecified,
+									// catch rewraps this OverflowException as ExceptionType.Exception,
 									// carrying the document ID as its message.
 									if (hasBadFields) { throw new OverflowException(MyConvert.ToIntAsString(reader, IDordinal)); }
 								}
@@ -348,7 +348,7 @@ namespace DALDATIX.DataManager.Managers
 					}
 					catch (OracleException ex)
 					{
-						throw new DataManagerException(ex, ExceptionType.DatabaseError, ex.Number);
+						throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
 					}
 					catch (DataManagerException ex)
 					{
@@ -356,7 +356,7 @@ namespace DALDATIX.DataManager.Managers
 					}
 					catch (Exception ex)
 					{
-						throw new DataManagerException(ex, ExceptionType.Unspecified);
+						throw new DataManagerException(ex, ExceptionType.Exception);
 					}
 				}
 			}
@@ -407,7 +407,7 @@ namespace DALDATIX.DataManager.Managers
 						{
 							if (Convert.ToInt32(paramResult.Value) != 0)
 							{
-								throw new DataManagerException(null, ExceptionType.LogicalError, Convert.ToInt32(paramResult.Value));
+								throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(paramResult.Value));
 							}
 
 							while (reader.Read())
@@ -422,7 +422,7 @@ namespace DALDATIX.DataManager.Managers
 								ticket.ErrorName = reader["ErrorName"] == DBNull.Value ? string.Empty : reader["ErrorName"].ToString();
 								ticket.ExternalID = reader["DOCUMENTUNIQUEIDENTIFIER"] == DBNull.Value ? string.Empty : reader["DOCUMENTUNIQUEIDENTIFIER"].ToString();
 								// A NULL ID produces an empty string here, so long.Parse throws
-								// and the whole call fails as Unspecified.
+								// and the whole call fails as ExceptionType.Exception.
 								ticket.ID = long.Parse(reader["MESS_VELVAZO_ID"].ToString());
 								ticket.MessageType = reader["messtype"] != DBNull.Value ? (int?)Convert.ToInt32(reader["messtype"]) : null;
 								ticket.ReceivedDate = reader["receive_date"] != DBNull.Value ? (DateTime?)Convert.ToDateTime(reader["receive_date"]) : null;
@@ -437,7 +437,7 @@ namespace DALDATIX.DataManager.Managers
 					}
 					catch (OracleException ex)
 					{
-						throw new DataManagerException(ex, ExceptionType.DatabaseError, ex.Number);
+						throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
 					}
 					catch (DataManagerException ex)
 					{
@@ -445,7 +445,7 @@ namespace DALDATIX.DataManager.Managers
 					}
 					catch (Exception ex)
 					{
-						throw new DataManagerException(ex, ExceptionType.Unspecified);
+						throw new DataManagerException(ex, ExceptionType.Exception);
 					}
 				}
 			}
@@ -488,7 +488,7 @@ namespace DALDATIX.DataManager.Managers
 							{
 								if (Convert.ToInt32(paramResult.Value) != 0)
 								{
-									throw new DataManagerException(null, ExceptionType.LogicalError, Convert.ToInt32(paramResult.Value));
+									throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(paramResult.Value));
 								}
 								if (reader.HasRows)
 								{
@@ -570,7 +570,7 @@ namespace DALDATIX.DataManager.Managers
 						}
 						catch (OracleException ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.DatabaseError, ex.Number);
+							throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
 						}
 						catch (DataManagerException ex)
 						{
@@ -578,7 +578,7 @@ namespace DALDATIX.DataManager.Managers
 						}
 						catch (Exception ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.Unspecified);
+							throw new DataManagerException(ex, ExceptionType.Exception);
 						}
 					}
 				}
@@ -639,7 +639,7 @@ namespace DALDATIX.DataManager.Managers
 							{
 								if (Convert.ToInt32(paramResult.Value) != 0)
 								{
-									throw new DataManagerException(null, ExceptionType.LogicalError, Convert.ToInt32(paramResult.Value));
+									throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(paramResult.Value));
 								}
 								if (reader.HasRows)
 								{
@@ -724,7 +724,7 @@ namespace DALDATIX.DataManager.Managers
 						}
 						catch (OracleException ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.DatabaseError, ex.Number);
+							throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
 						}
 						catch (DataManagerException ex)
 						{
@@ -732,7 +732,7 @@ namespace DALDATIX.DataManager.Managers
 						}
 						catch (Exception ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.Unspecified);
+							throw new DataManagerException(ex, ExceptionType.Exception);
 						}
 					}
 				}
@@ -794,7 +794,7 @@ namespace DALDATIX.DataManager.Managers
 							{
 								if (Convert.ToInt32(paramResult.Value) != 0)
 								{
-									throw new DataManagerException(null, ExceptionType.LogicalError, Convert.ToInt32(paramResult.Value));
+									throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(paramResult.Value));
 								}
 
 								while (reader.Read())
@@ -802,7 +802,7 @@ namespace DALDATIX.DataManager.Managers
 									ITreeChilds item = new TreeChilds();
 									// These conversions assume non-null columns. A NULL parent,
 									// ID, date or level throws, and the catch below turns that
-									// into Unspecified.
+									// into ExceptionType.Exception.
 									item.ParentId = Convert.ToInt64(reader["parentmessid"]);
 									item.ChildId = Convert.ToInt64(reader["mess_velvazo_id"]);
 									item.Value = reader["messtype"].ToString();
@@ -816,7 +816,7 @@ namespace DALDATIX.DataManager.Managers
 						}
 						catch (OracleException ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.DatabaseError, ex.Number);
+							throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
 						}
 						catch (DataManagerException ex)
 						{
@@ -824,7 +824,7 @@ namespace DALDATIX.DataManager.Managers
 						}
 						catch (Exception ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.Unspecified);
+							throw new DataManagerException(ex, ExceptionType.Exception);
 						}
 					}
 				}
@@ -881,7 +881,7 @@ namespace DALDATIX.DataManager.Managers
 							{
 								if (Convert.ToInt32(paramResult.Value) != 0)
 								{
-									throw new DataManagerException(null, ExceptionType.LogicalError, Convert.ToInt32(paramResult.Value));
+									throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(paramResult.Value));
 								}
 								if (reader.HasRows)
 								{
@@ -964,7 +964,7 @@ namespace DALDATIX.DataManager.Managers
 						}
 						catch (OracleException ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.DatabaseError, ex.Number);
+							throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
 						}
 						catch (DataManagerException ex)
 						{
@@ -972,7 +972,7 @@ namespace DALDATIX.DataManager.Managers
 						}
 						catch (Exception ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.Unspecified);
+							throw new DataManagerException(ex, ExceptionType.Exception);
 						}
 					}
 				}
@@ -1042,18 +1042,18 @@ namespace DALDATIX.DataManager.Managers
 							}
 							catch (OracleException ex)
 							{
-								throw new DataManagerException(ex, ExceptionType.DatabaseError, ex.Number);
+								throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
 							}
 							catch (Exception ex)
 							{
-								throw new DataManagerException(ex, ExceptionType.Unspecified);
+								throw new DataManagerException(ex, ExceptionType.Exception);
 							}
 
 							// This check sits outside the try, so a non-zero result reaches the
-							// caller as a LogicalError and is not rewrapped as Unspecified.
+							// caller as a ExceptionType.DataLogicException and is not rewrapped as ExceptionType.Exception.
 							if (Convert.ToInt32(paramResult.Value) != 0)
 							{
-								throw new DataManagerException(null, ExceptionType.LogicalError, Convert.ToInt32(paramResult.Value));
+								throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(paramResult.Value));
 							}
 						}
 					}
@@ -1108,11 +1108,11 @@ namespace DALDATIX.DataManager.Managers
 						}
 						catch (OracleException ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.DatabaseError, ex.Number);
+							throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
 						}
 						catch (Exception ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.Unspecified);
+							throw new DataManagerException(ex, ExceptionType.Exception);
 						}
 					}
 				}
@@ -1120,7 +1120,7 @@ namespace DALDATIX.DataManager.Managers
 		}
 
 		/// <summary>
-		/// Marks a document as excluded. A non-zero procedure result is thrown as a LogicalError.
+		/// Marks a document as excluded. A non-zero procedure result is thrown as a ExceptionType.DataLogicException.
 		/// </summary>
 		public void ExcludeDocument(IDocumentInfo documentInfo)
 		{
@@ -1157,15 +1157,15 @@ namespace DALDATIX.DataManager.Managers
 						}
 						catch (OracleException ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.DatabaseError, ex.Number);
+							throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
 						}
 						catch (Exception ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.Unspecified);
+							throw new DataManagerException(ex, ExceptionType.Exception);
 						}
 						if (Convert.ToInt32(paramResult.Value) != 0)
 						{
-							throw new DataManagerException(null, ExceptionType.LogicalError, Convert.ToInt32(paramResult.Value));
+							throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(paramResult.Value));
 						}
 					}
 				}
@@ -1213,15 +1213,15 @@ namespace DALDATIX.DataManager.Managers
 						}
 						catch (OracleException ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.DatabaseError, ex.Number);
+							throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
 						}
 						catch (Exception ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.Unspecified);
+							throw new DataManagerException(ex, ExceptionType.Exception);
 						}
 						if (Convert.ToInt32(paramResult.Value) != 0)
 						{
-							throw new DataManagerException(null, ExceptionType.LogicalError, Convert.ToInt32(paramResult.Value));
+							throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(paramResult.Value));
 						}
 					}
 				}
@@ -1280,9 +1280,9 @@ namespace DALDATIX.DataManager.Managers
 								// output, and that text becomes the exception message.
 								if (Convert.ToInt32(paramResult.Value) == -900)
 								{
-									throw new DataManagerException(((Oracle.DataAccess.Types.OracleClob)paramdocument.Value).Value, ExceptionType.Unspecified);
+									throw new DataManagerException(((Oracle.DataAccess.Types.OracleClob)paramdocument.Value).Value, ExceptionType.Exception);
 								}
-								else throw new DataManagerException(null, ExceptionType.LogicalError, Convert.ToInt32(paramResult.Value));
+								else throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(paramResult.Value));
 							}
 
 							var ups = (Oracle.DataAccess.Types.OracleClob)paramdocument.Value;
@@ -1308,7 +1308,7 @@ namespace DALDATIX.DataManager.Managers
 						}
 						catch (OracleException ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.DatabaseError, ex.Number);
+							throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
 						}
 						catch (DataManagerException ex)
 						{
@@ -1316,7 +1316,7 @@ namespace DALDATIX.DataManager.Managers
 						}
 						catch (Exception ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.Unspecified);
+							throw new DataManagerException(ex, ExceptionType.Exception);
 						}
 					}
 				}
@@ -1371,11 +1371,11 @@ namespace DALDATIX.DataManager.Managers
 						}
 						catch (OracleException ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.DatabaseError, ex.Number);
+							throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
 						}
 						catch (Exception ex)
 						{
-							throw new DataManagerException(ex, ExceptionType.Unspecified);
+							throw new DataManagerException(ex, ExceptionType.Exception);
 						}
 					}
 				}

@@ -66,11 +66,11 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exOra)
                         {
-                            throw new DataManagerException(exOra, Common.Exceptions.Enums.ExceptionType.Database, exOra.Number);
+                            throw new DataManagerException(exOra, Common.Exceptions.Enums.ExceptionType.DataException, exOra.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.UnknownError);
+                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Exception);
                         }
 
                         // A zero result means the session parameters were set; any other value is
@@ -78,7 +78,7 @@ namespace DALDATIX.DataManager.Managers
                         if (Convert.ToInt32(result.Value) != 0)
                         {
                             throw new DataManagerException(null,
-                              Common.Exceptions.Enums.ExceptionType.Application,
+                              Common.Exceptions.Enums.ExceptionType.DataLogicException,
                               Convert.ToInt32(result.Value));
                         }
 

@@ -72,7 +72,7 @@ namespace DALDATIX.DataManager.Managers
                             if (Convert.ToInt32(result.Value) != 0)
                             {
                                 throw new DataManagerException(null,
-                                  Common.Exceptions.Enums.ExceptionType.Application,
+                                  Common.Exceptions.Enums.ExceptionType.DataLogicException,
                                   Convert.ToInt32(result.Value)); 
                             }
 
@@ -81,7 +81,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exOra)
                         {
-                            throw new DataManagerException(exOra, Common.Exceptions.Enums.ExceptionType.Database, exOra.Number);
+                            throw new DataManagerException(exOra, Common.Exceptions.Enums.ExceptionType.DataException, exOra.Number);
                         }
                         catch (DataManagerException exApp)
                         {
@@ -92,7 +92,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.UnknownError);
+                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Exception);
                         }
                        
                     }

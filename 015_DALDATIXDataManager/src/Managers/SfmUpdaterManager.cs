@@ -101,19 +101,19 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException so)
                         {
-                            // Oracle errors keep their ORA number in the Ora exception. Any other
-                            // failure is wrapped as Unknown.
-                            throw new DataManagerException(so, ExceptionType.Ora, so.Number);
+                            // Oracle errors keep their ORA number in the ExceptionType.DataException exception. Any other
+                            // failure is wrapped as ExceptionType.Exception.
+                            throw new DataManagerException(so, ExceptionType.DataException, so.Number);
                         }
                         catch (Exception e)
                         {
-                            throw new DataManagerException(e, ExceptionType.Unknown);
+                            throw new DataManagerException(e, ExceptionType.Exception);
                         }
 
-                        // A return code of 0 means success. Any other code is raised as an Sca
+                        // A return code of 0 means success. Any other code is raised as an ExceptionType.DataLogicException
                         // exception that carries that code and no inner exception.
                         if (Convert.ToInt32(result.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.Sca, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
 
                     }
                 }
@@ -203,17 +203,17 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException o)
                         {
-                            throw new DataManagerException(o, ExceptionType.Ora, o.Number);
+                            throw new DataManagerException(o, ExceptionType.DataException, o.Number);
                         }
                         catch (Exception e)
                         {
-                            throw new DataManagerException(e, ExceptionType.Unknown);
+                            throw new DataManagerException(e, ExceptionType.Exception);
                         }
 
                         // Non-zero return codes from SetModuleUpdate are raised in the same way as
                         // in SetUpdateStatus.
                         if (Convert.ToInt32(result.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.Sca, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                     }
                 }
             }
@@ -266,15 +266,15 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException o)
                         {
-                            throw new DataManagerException(o, ExceptionType.Ora, o.Number);
+                            throw new DataManagerException(o, ExceptionType.DataException, o.Number);
                         }
                         catch (Exception e)
                         {
-                            throw new DataManagerException(e, ExceptionType.Unknown);
+                            throw new DataManagerException(e, ExceptionType.Exception);
                         }
 
                         if (Convert.ToInt32(result.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.Sca, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                     }
                 }
             }
@@ -323,15 +323,15 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException o)
                         {
-                            throw new DataManagerException(o, ExceptionType.Ora, o.Number);
+                            throw new DataManagerException(o, ExceptionType.DataException, o.Number);
                         }
                         catch (Exception e)
                         {
-                            throw new DataManagerException(e, ExceptionType.Unknown);
+                            throw new DataManagerException(e, ExceptionType.Exception);
                         }
 
                         if (Convert.ToInt32(result.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.Sca, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                     }
                 }
             }

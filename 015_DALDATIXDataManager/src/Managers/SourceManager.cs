@@ -37,7 +37,7 @@ namespace DALDATIX.DataManager.Managers
 
         /// <summary>
         /// Inserts a new source through PKG_ImportSources.AddSource. The package returns 0 on
-        /// success; any other value is raised as a Source-type DataManagerException that carries
+        /// success; any other value is raised as a DataLogicException-type DataManagerException that carries
         /// that code.
         /// </summary>
         public void Save(ISource source)
@@ -113,11 +113,11 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException oex)
                     {
-                        throw new DataManagerException(oex, ExceptionType.Oracle, oex.Number);
+                        throw new DataManagerException(oex, ExceptionType.DataException, oex.Number);
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.General);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
 
                     // This check runs only after ExecuteNonQuery has succeeded. A nonzero code is
@@ -125,7 +125,7 @@ namespace DALDATIX.DataManager.Managers
                     // no inner exception.
                     if (Convert.ToInt32(resultPar.Value) != 0)
                     {
-                        throw new DataManagerException(null, ExceptionType.Source, Convert.ToInt32(resultPar.Value));
+                        throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultPar.Value));
                     }
                 }
             }
@@ -197,16 +197,16 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException oex)
                     {
-                        throw new DataManagerException(oex, ExceptionType.Oracle, oex.Number);
+                        throw new DataManagerException(oex, ExceptionType.DataException, oex.Number);
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.General);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
 
                     if (Convert.ToInt32(resultPar.Value) != 0)
                     {
-                        throw new DataManagerException(null, ExceptionType.Source, Convert.ToInt32(resultPar.Value));
+                        throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultPar.Value));
                     }
                 }
             }
@@ -256,7 +256,7 @@ namespace DALDATIX.DataManager.Managers
                             // aborts the read even if the cursor holds rows.
                             if (Convert.ToInt32(resultPar.Value) != 0)
                             {
-                                throw new DataManagerException(null, ExceptionType.Source, Convert.ToInt32(resultPar.Value));
+                                throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultPar.Value));
                             }
 
                             while (reader.Read())
@@ -268,18 +268,18 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException oex)
                     {
-                        throw new DataManagerException(oex, ExceptionType.Oracle, oex.Number);
+                        throw new DataManagerException(oex, ExceptionType.DataException, oex.Number);
                     }
                     catch (DataManagerException dmEx)
                     {
                         // Rewraps the status-code exception from inside the try so the general
-                        // catch below doesn't turn it into a General error. The type and code are
+                        // catch below doesn't turn it into an ExceptionType.Exception. The type and code are
                         // kept, and the original becomes the inner exception.
                         throw new DataManagerException(dmEx, dmEx.ExceptionType, dmEx.ErrorCode);
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.General);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
                 }
             }
@@ -330,7 +330,7 @@ namespace DALDATIX.DataManager.Managers
                         {
                             if (Convert.ToInt32(resultPar.Value) != 0)
                             {
-                                throw new DataManagerException(null, ExceptionType.Source, Convert.ToInt32(resultPar.Value));
+                                throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultPar.Value));
                             }
 
                             if (reader.Read())
@@ -346,7 +346,7 @@ namespace DALDATIX.DataManager.Managers
                                 result.FullConnectionString.ConnectionParameter.ConnectionString = reader["Mainconnectstring"].ToString();
 
                                 // int.Parse throws on a NULL STATUS, because DBNull converts to an
-                                // empty string. The general catch then reports that as a General
+                                // empty string. The general catch then reports that as an ExceptionType.Exception
                                 // error.
                                 result.Status = int.Parse(reader["STATUS"].ToString());
 
@@ -361,7 +361,7 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException oex)
                     {
-                        throw new DataManagerException(oex, ExceptionType.Oracle, oex.Number);
+                        throw new DataManagerException(oex, ExceptionType.DataException, oex.Number);
                     }
                     catch (DataManagerException dmEx)
                     {
@@ -369,7 +369,7 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.General);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
                 }
             }
@@ -417,7 +417,7 @@ namespace DALDATIX.DataManager.Managers
                         {
                             if (Convert.ToInt32(resultPar.Value) != 0)
                             {
-                                throw new DataManagerException(null, ExceptionType.Source, Convert.ToInt32(resultPar.Value));
+                                throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultPar.Value));
                             }
 
                             while (reader.Read())
@@ -438,13 +438,13 @@ namespace DALDATIX.DataManager.Managers
                     catch (OracleException oex)
                     {
                         // No DataManagerException catch is present here, so a nonzero status code
-                        // from the package reaches the general catch and is rewrapped as General,
-                        // losing its Source type and code.
-                        throw new DataManagerException(oex, ExceptionType.Oracle, oex.Number);
+                        // from the package reaches the general catch and is rewrapped as ExceptionType.Exception,
+                        // losing its DataLogicException type and code.
+                        throw new DataManagerException(oex, ExceptionType.DataException, oex.Number);
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.General);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
                 }
             }
@@ -499,7 +499,7 @@ namespace DALDATIX.DataManager.Managers
                         {
                             if (Convert.ToInt32(resultPar.Value) != 0)
                             {
-                                throw new DataManagerException(null, ExceptionType.Source, Convert.ToInt32(resultPar.Value));
+                                throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultPar.Value));
                             }
 
                             if (reader.Read())
@@ -512,7 +512,7 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException oex)
                     {
-                        throw new DataManagerException(oex, ExceptionType.Oracle, oex.Number);
+                        throw new DataManagerException(oex, ExceptionType.DataException, oex.Number);
                     }
                     catch (DataManagerException dmEx)
                     {
@@ -520,7 +520,7 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.General);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
                 }
             }

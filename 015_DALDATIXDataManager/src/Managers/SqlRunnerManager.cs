@@ -67,12 +67,12 @@ namespace DALDATIX.DataManager.Managers
                         catch (OracleException oex)
                         {
                             transaction.Rollback();
-                            throw new DataManagerException(oex, ExceptionType.Oracle, oex.Number);
+                            throw new DataManagerException(oex, ExceptionType.DataException, oex.Number);
                         }
                         catch (Exception ex)
                         {
                             transaction.Rollback();
-                            throw new DataManagerException(ex, ExceptionType.General);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }

@@ -131,10 +131,10 @@ namespace DALDATIX.DataManager.Managers
                             {
                                 // The status is checked only after the reader has been opened.
                                 // Zero means success. Any other value is raised as
-                                // DatabaseErrorWithMessage carrying that code, and no rows are
+                                // ExceptionType.DataLogicException carrying that code, and no rows are
                                 // read.
                                 if (Convert.ToInt32(resultParameter.Value) != 0)
-                                    throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
 
                                 while (dataReader.Read())
                                 {
@@ -158,11 +158,11 @@ namespace DALDATIX.DataManager.Managers
                         {
                             // The Oracle error number is kept as ErrorCode, so callers can react
                             // to specific server errors.
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
                     }
                     
@@ -228,14 +228,14 @@ namespace DALDATIX.DataManager.Managers
                             using (OracleDataReader dataReader = cm.ExecuteReader())
                             {
                                 if (Convert.ToInt32(resultParameter.Value) != 0)
-                                    throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
 
                                 while (dataReader.Read())
                                 {
                                     // Rows from this procedure carry an isenabled flag instead of
                                     // ISDEFAULT, so a different StaticDirectoryItem constructor is
                                     // used. Convert.ToInt32 throws on DBNull, and that ends up as
-                                    // UndefinedServerError.
+                                    // ExceptionType.Exception.
                                     StaticDirectoryItem element = new StaticDirectoryItem(Convert.ToInt32(dataReader["analyticcode"]),
                                                                                           dataReader["ShortName"].ToString(),
                                                                                           dataReader["NAME"].ToString(),
@@ -250,11 +250,11 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
                     }
                 }
@@ -343,7 +343,7 @@ namespace DALDATIX.DataManager.Managers
                             using (OracleDataReader dataReader = cm.ExecuteReader())
                             {
                                 if (Convert.ToInt32(resultParameter.Value) != 0)
-                                    throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
 
                                 while (dataReader.Read())
                                 {
@@ -361,11 +361,11 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
                     }
                 }
@@ -409,23 +409,23 @@ namespace DALDATIX.DataManager.Managers
                         {
                             cm.Connection = connection;
                             // The status check comes after this try block, so a nonzero status is
-                            // raised as DatabaseErrorWithMessage directly and is not caught by the
+                            // raised as ExceptionType.DataLogicException directly and is not caught by the
                             // handlers below.
                             cm.ExecuteNonQuery();
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
 
-                        // Zero means success. Any other code becomes DatabaseErrorWithMessage
+                        // Zero means success. Any other code becomes ExceptionType.DataLogicException
                         // carrying that code.
                         if (Convert.ToInt32(resultParameter.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
                     }
                 }
             }
@@ -468,15 +468,15 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
 
                         if (Convert.ToInt32(resultParameter.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
                     }
                 }
             }
@@ -525,7 +525,7 @@ namespace DALDATIX.DataManager.Managers
                             using (OracleDataReader dataReader = cm.ExecuteReader())
                             {
                                 if (Convert.ToInt32(resultParameter.Value) != 0)
-                                    throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
 
                                 while (dataReader.Read())
                                 {
@@ -545,11 +545,11 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
                     }
                 }
@@ -599,15 +599,15 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
 
                         if (Convert.ToInt32(resultParameter.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
                     }
                 }
             }
@@ -653,15 +653,15 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
 
                         if (Convert.ToInt32(resultParameter.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
                     }
                 }
             }
@@ -712,7 +712,7 @@ namespace DALDATIX.DataManager.Managers
                             using (OracleDataReader dataReader = cm.ExecuteReader())
                             {
                                 if (Convert.ToInt32(resultParameter.Value) != 0)
-                                    throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
 
                                 while (dataReader.Read())
                                 {
@@ -739,11 +739,11 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
                     }
                 }
@@ -790,15 +790,15 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
 
                         if (Convert.ToInt32(resultParameter.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
                     }
                 }
             }
@@ -840,15 +840,15 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
 
                         if (Convert.ToInt32(resultParameter.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
                     }
                 }
             }
@@ -913,28 +913,28 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
 
                         // The status is checked before the ID is read, so a rejected insert never
                         // assigns an ID to the item.
                         if (Convert.ToInt32(resultParameter.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
 
                         try
                         {
                             // The new ID is written back to the caller's object. If the output
                             // value is missing or not an integer, the parse fails and is reported
-                            // as UndefinedServerError, and the item's ID is not changed.
+                            // as ExceptionType.Exception, and the item's ID is not changed.
                             directoryElementItem.ID = int.Parse(pitaid.Value.ToString());
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
                     }
                 }
@@ -1000,15 +1000,15 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
 
                         if (Convert.ToInt32(resultParameter.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
                     }
                 }
             }
@@ -1057,7 +1057,7 @@ namespace DALDATIX.DataManager.Managers
                             using (OracleDataReader dataReader = cm.ExecuteReader())
                             {
                                 if (Convert.ToInt32(resultParameter.Value) != 0)
-                                    throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
 
                                 while (dataReader.Read())
                                 {
@@ -1084,11 +1084,11 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
                     }
                 }
@@ -1134,15 +1134,15 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
 
                         if (Convert.ToInt32(resultParameter.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
                     }
                 }
             }
@@ -1183,15 +1183,15 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
 
                         if (Convert.ToInt32(resultParameter.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
                     }
                 }
             }
@@ -1254,27 +1254,27 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
 
                         // The status is checked before the ID is read, so a failed insert leaves
                         // the item without an ID.
                         if (Convert.ToInt32(resultParameter.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
 
                         try
                         {
                             // The generated ID is written back to the caller's object. A value
-                            // that cannot be parsed is reported as UndefinedServerError.
+                            // that cannot be parsed is reported as ExceptionType.Exception.
                             directoryElementItem.ID = int.Parse(pPERSID.Value.ToString());
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
                     }
                 }
@@ -1339,15 +1339,15 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
 
                         if (Convert.ToInt32(resultParameter.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
                     }
                 }
             }
@@ -1389,7 +1389,7 @@ namespace DALDATIX.DataManager.Managers
                             using (OracleDataReader dataReader = cm.ExecuteReader())
                             {
                                 if (Convert.ToInt32(resultParameter.Value) != 0)
-                                    throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
 
                                 while (dataReader.Read())
                                 {
@@ -1415,11 +1415,11 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
                     }
                 }
@@ -1477,7 +1477,7 @@ namespace DALDATIX.DataManager.Managers
                             using (OracleDataReader dataReader = cm.ExecuteReader())
                             {
                                 if (Convert.ToInt32(resultParameter.Value) != 0)
-                                    throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
 
                                 while (dataReader.Read())
                                 {
@@ -1499,11 +1499,11 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
                     }
                 }
@@ -1552,14 +1552,14 @@ namespace DALDATIX.DataManager.Managers
                             using (OracleDataReader dataReader = cm.ExecuteReader())
                             {
                                 if (Convert.ToInt32(resultParameter.Value) != 0)
-                                    throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
 
                                 while (dataReader.Read())
                                 {
                                     IKATOItem item = new KATOItem();
 
                                     // Convert.ToInt32 and Convert.ToBoolean throw on DBNull. Such
-                                    // a row ends up as UndefinedServerError and no partial list is
+                                    // a row ends up as ExceptionType.Exception and no partial list is
                                     // returned.
                                     item.ID = Convert.ToInt32(dataReader["te"]);
                                     item.ParentID = Convert.ToInt32(dataReader["teparent"]);
@@ -1578,11 +1578,11 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
                     }
                 }
@@ -1700,9 +1700,9 @@ namespace DALDATIX.DataManager.Managers
                             using (OracleDataReader dataReader = cm.ExecuteReader())
                             {
                                 // Zero means success. Any other value becomes
-                                // DatabaseErrorWithMessage with that code.
+                                // ExceptionType.DataLogicException with that code.
                                 if (Convert.ToInt32(resultParameter.Value) != 0)
-                                    throw new DataManagerException(null, ExceptionType.DatabaseErrorWithMessage, Convert.ToInt32(resultParameter.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParameter.Value));
 
                                 while (dataReader.Read())
                                 {
@@ -1717,7 +1717,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.OperationError, exp.Number);
+                            throw new DataManagerException(exp, ExceptionType.DataException, exp.Number);
                         }
                         catch (DataManagerException exp)
                         {
@@ -1725,7 +1725,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (System.Exception exp)
                         {
-                            throw new DataManagerException(exp, ExceptionType.UndefinedServerError);
+                            throw new DataManagerException(exp, ExceptionType.Exception);
                         }
                     }
                 }

@@ -114,7 +114,7 @@ namespace DALDATIX.DataManager.Managers
                             // No reader is kept because all results come back through the output
                             // parameters. The return code can only be read after execution.
                             command.ExecuteReader();
-                            if (Convert.ToInt32(result1.Value) != 0) throw new DataManagerException(null, ExceptionType.DBMessageException, Convert.ToInt32(result1.Value));
+                            if (Convert.ToInt32(result1.Value) != 0) throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result1.Value));
                             result = new BankSwift();
                             result.Name = findeBankSwiftCode;
                             // A NULL name or city comes back as an empty or null-text value and
@@ -126,7 +126,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleException, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -134,7 +134,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknowException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -189,7 +189,7 @@ namespace DALDATIX.DataManager.Managers
                         {
                             using (OracleDataReader reader = command.ExecuteReader())
                             {
-                                if (Convert.ToInt32(result1.Value) != 0) throw new DataManagerException(null, ExceptionType.DBMessageException, Convert.ToInt32(result1.Value));
+                                if (Convert.ToInt32(result1.Value) != 0) throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result1.Value));
 
                                 // Each item gets a random ID below 9999999, so IDs change between
                                 // calls and two items in one list can share an ID.
@@ -209,7 +209,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleException, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -217,7 +217,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UnknowException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }

@@ -65,7 +65,7 @@ namespace DALDATIX.DataManager.Managers
 
                     // The function's return code must be added first because :result is the first
                     // placeholder. Zero means success; any other value is raised below as
-                    // ErrorReturned.
+                    // ExceptionType.DataLogicException.
                     OracleParameter resultPar = new OracleParameter("result", OracleDbType.Int32)
                     {
                         Direction = System.Data.ParameterDirection.Output,
@@ -131,19 +131,19 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.OracleError, ex.Number);
+                        throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.Other);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
                     // The return code is checked before the ID is read. A non-zero code stops the
                     // method, and the object's ID keeps its old value.
                     if (Convert.ToInt32(resultPar.Value) != 0)
                     {
-                        throw new DataManagerException(null, ExceptionType.ErrorReturned, Convert.ToInt32(resultPar.Value));
+                        throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultPar.Value));
                     }
-                    // A null or non-numeric output turns into an Other error instead of escaping
+                    // A null or non-numeric output turns into an ExceptionType.Exception instead of escaping
                     // as a conversion exception.
                     try
                     {
@@ -151,7 +151,7 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.Other);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
 
                 }
@@ -239,17 +239,17 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.OracleError, ex.Number);
+                        throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.Other);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
-                    // A non-zero return code from the change function is raised as ErrorReturned
+                    // A non-zero return code from the change function is raised as ExceptionType.DataLogicException
                     // carrying that code.
                     if (Convert.ToInt32(resultPar.Value) != 0)
                     {
-                        throw new DataManagerException(null, ExceptionType.ErrorReturned, Convert.ToInt32(resultPar.Value));
+                        throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultPar.Value));
                     }
 
                 }
@@ -309,7 +309,7 @@ namespace DALDATIX.DataManager.Managers
                             // partial list.
                             if (Convert.ToInt32(resultPar.Value) != 0)
                             {
-                                throw new DataManagerException(null, ExceptionType.ErrorReturned, Convert.ToInt32(resultPar.Value));
+                                throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultPar.Value));
                             }
                             while (reader.Read())
                             {
@@ -346,7 +346,7 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.OracleError, ex.Number);
+                        throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                     }
                     catch (DataManagerException ex)
                     {
@@ -354,7 +354,7 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.Other);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
                 }
             }
@@ -408,7 +408,7 @@ namespace DALDATIX.DataManager.Managers
                             // The return code is checked before the rows are read, as in Get.
                             if (Convert.ToInt32(resultPar.Value) != 0)
                             {
-                                throw new DataManagerException(null, ExceptionType.ErrorReturned, Convert.ToInt32(resultPar.Value));
+                                throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultPar.Value));
                             }
                             while (reader.Read())
                             {
@@ -437,7 +437,7 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.OracleError, ex.Number);
+                        throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                     }
                     catch (DataManagerException ex)
                     {
@@ -445,7 +445,7 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.Other);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
                 }
             }
@@ -492,16 +492,16 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.OracleError, ex.Number);
+                        throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.Other);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
-                    // A non-zero return code is raised as ErrorReturned with that code.
+                    // A non-zero return code is raised as ExceptionType.DataLogicException with that code.
                     if (Convert.ToInt32(resultPar.Value) != 0)
                     {
-                        throw new DataManagerException(null, ExceptionType.ErrorReturned, Convert.ToInt32(resultPar.Value));
+                        throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultPar.Value));
                     }
 
                 }
@@ -550,16 +550,16 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.OracleError, ex.Number);
+                        throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.Other);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
-                    // A non-zero return code is raised as ErrorReturned with that code.
+                    // A non-zero return code is raised as ExceptionType.DataLogicException with that code.
                     if (Convert.ToInt32(resultPar.Value) != 0)
                     {
-                        throw new DataManagerException(null, ExceptionType.ErrorReturned, Convert.ToInt32(resultPar.Value));
+                        throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultPar.Value));
                     }
 
                 }

@@ -83,7 +83,7 @@ namespace DALDATIX.DataManager.Managers
                             // aborts with no partial list.
                             if (Convert.ToInt32(resultParam.Value) != 0)
                             {
-                                throw new DataManagerException(null, ExceptionType.Other, Convert.ToInt32(resultParam.Value));
+                                throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParam.Value));
                             }
 
 
@@ -91,7 +91,7 @@ namespace DALDATIX.DataManager.Managers
                             {
                                 // Only TASKID and ROWSCOUNT are converted without a DBNull check.
                                 // A NULL in either makes Convert throw InvalidCastException, which
-                                // surfaces as UnknowException. ERRORDESCRIPTION uses ToString, so
+                                // surfaces as ExceptionType.Exception. ERRORDESCRIPTION uses ToString, so
                                 // a NULL becomes an empty string, not null.
                                 LogTask item = new LogTask
                                 {
@@ -113,7 +113,7 @@ namespace DALDATIX.DataManager.Managers
                     {
                         // The Oracle error number becomes the error code, so callers can tell
                         // database failures apart by number.
-                        throw new DataManagerException(exOra, ExceptionType.ErrorExecutingStaticDelegateInDB, exOra.Number);
+                        throw new DataManagerException(exOra, ExceptionType.DataException, exOra.Number);
                     }
                     catch (DataManagerException exDM)
                     {
@@ -123,7 +123,7 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (Exception e)
                     {
-                        throw new DataManagerException(e, ExceptionType.UnknowException);
+                        throw new DataManagerException(e, ExceptionType.Exception);
                     }
                 }
             }
@@ -196,10 +196,10 @@ namespace DALDATIX.DataManager.Managers
                         using (OracleDataReader reader = command.ExecuteReader())
                         {
                             // A nonzero return code from GetAllLogsForPeriod is raised as
-                            // ExceptionType.Other, with the code as ErrorCode.
+                            // ExceptionType.DataLogicException, with the code as ErrorCode.
                             if (Convert.ToInt32(resultParam.Value) != 0)
                             {
-                                throw new DataManagerException(null, ExceptionType.Other, Convert.ToInt32(resultParam.Value));
+                                throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParam.Value));
                             }
 
 
@@ -223,7 +223,7 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException exOra)
                     {
-                        throw new DataManagerException(exOra, ExceptionType.ErrorExecutingStaticDelegateInDB, exOra.Number);
+                        throw new DataManagerException(exOra, ExceptionType.DataException, exOra.Number);
                     }
                     catch (DataManagerException exDM)
                     {
@@ -233,7 +233,7 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (Exception e)
                     {
-                        throw new DataManagerException(e, ExceptionType.UnknowException);
+                        throw new DataManagerException(e, ExceptionType.Exception);
                     }
                 }
             }
@@ -289,7 +289,7 @@ namespace DALDATIX.DataManager.Managers
                         {
                             if (Convert.ToInt32(resultParam.Value) != 0)
                             {
-                                throw new DataManagerException(null, ExceptionType.Other, Convert.ToInt32(resultParam.Value));
+                                throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParam.Value));
                             }
 
 
@@ -316,7 +316,7 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException exOra)
                     {
-                        throw new DataManagerException(exOra, ExceptionType.ErrorExecutingStaticDelegateInDB, exOra.Number);
+                        throw new DataManagerException(exOra, ExceptionType.DataException, exOra.Number);
                     }
                     catch (DataManagerException exDM)
                     {
@@ -327,8 +327,8 @@ namespace DALDATIX.DataManager.Managers
                     catch (Exception e)
                     {
                         // Anything else, including cast failures while reading rows, is reported
-                        // as UnknowException with the original as inner exception.
-                        throw new DataManagerException(e, ExceptionType.UnknowException);
+                        // as ExceptionType.Exception with the original as inner exception.
+                        throw new DataManagerException(e, ExceptionType.Exception);
                     }
                 }
             }

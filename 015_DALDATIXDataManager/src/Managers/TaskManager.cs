@@ -19,7 +19,7 @@ namespace DALDATIX.DataManager.Managers
     /// configuration manager, calls one function of PKG_ImportTasks and disposes the connection
     /// before returning, so no connection or transaction is shared between calls. Each database
     /// function returns a status code in :result; zero means success and any other value is raised
-    /// as a DataManagerException of type Operation that carries that code.
+    /// as a DataManagerException of type DataLogicException that carries that code.
     /// </summary>
     internal class TaskManager : ITaskManager
     {
@@ -118,7 +118,7 @@ namespace DALDATIX.DataManager.Managers
                             // A nonzero status is raised before any row is read, so a failed call
                             // never returns a partial list.
                             if (Convert.ToInt32(pReturn.Value) != 0)
-                                throw new DataManagerException(null, ExceptionType.Operation, Convert.ToInt32(pReturn.Value));
+                                throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(pReturn.Value));
 
                             while (reader.Read())
                             {
@@ -150,11 +150,11 @@ namespace DALDATIX.DataManager.Managers
                     {
                         // Keeps the Oracle error number as the error code so callers can see which
                         // database error occurred.
-                        throw new DataManagerException(oravobjException, ExceptionType.SystemError, oravobjException.Number);
+                        throw new DataManagerException(oravobjException, ExceptionType.DataException, oravobjException.Number);
                     }
                     catch (DataManagerException ex)
                     {
-                        // This catch sits before the general one so that the Operation error
+                        // This catch sits before the general one so that the DataLogicException
                         // thrown above keeps its type and status code instead of being turned into
                         // Unknown.
                         throw new DataManagerException(ex, ex.ExceptionType, ex.ErrorCode);
@@ -162,8 +162,8 @@ namespace DALDATIX.DataManager.Managers
                     catch (Exception ex)
                     {
                         // Any other failure, such as a missing column or a failed conversion, is
-                        // reported as Unknown with no code.
-                        throw new DataManagerException(ex, ExceptionType.Unknown);
+                        // reported as ExceptionType.Exception with no code.
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
                 }
             }
@@ -214,7 +214,7 @@ namespace DALDATIX.DataManager.Managers
                             // A nonzero status is raised before reading, so no types are returned
                             // on failure.
                             if (Convert.ToInt32(pReturn.Value) != 0)
-                                throw new DataManagerException(null, ExceptionType.Operation, Convert.ToInt32(pReturn.Value));
+                                throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(pReturn.Value));
 
                             while (reader.Read())
                             {
@@ -232,17 +232,17 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException oravobjException)
                     {
-                        throw new DataManagerException(oravobjException, ExceptionType.SystemError, oravobjException.Number);
+                        throw new DataManagerException(oravobjException, ExceptionType.DataException, oravobjException.Number);
                     }
                     catch (DataManagerException ex)
                     {
                         // Re-wraps the status error so its type and code survive instead of being
-                        // reported as Unknown.
+                        // reported as ExceptionType.Exception.
                         throw new DataManagerException(ex, ex.ExceptionType, ex.ErrorCode);
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.Unknown);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
                 }
             }
@@ -432,13 +432,13 @@ namespace DALDATIX.DataManager.Managers
                         // vtaskid.
                         task.ID = Convert.ToInt32(((OracleParameter)cmd.Parameters["vtaskid"]).Value);
                     }
-                    catch (OracleException oravobjException) { throw new DataManagerException(oravobjException, ExceptionType.SystemError, oravobjException.Number); }
-                    catch (Exception ex) { throw new DataManagerException(ex, ExceptionType.Unknown); }
+                    catch (OracleException oravobjException) { throw new DataManagerException(oravobjException, ExceptionType.DataException, oravobjException.Number); }
+                    catch (Exception ex) { throw new DataManagerException(ex, ExceptionType.Exception); }
 
-                    // The status check is outside the try block, so this Operation error reaches
+                    // The status check is outside the try block, so this DataLogicException reaches
                     // the caller as thrown, with its status code, and is not wrapped again.
                     if (Convert.ToInt32(pReturn.Value) != 0)
-                        throw new DataManagerException(null, ExceptionType.Operation, Convert.ToInt32(pReturn.Value));
+                        throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(pReturn.Value));
                 }
             }
         }
@@ -606,13 +606,13 @@ namespace DALDATIX.DataManager.Managers
                         cmd.Connection = conn;
                         cmd.ExecuteNonQuery();
                     }
-                    catch (OracleException oravobjException) { throw new DataManagerException(oravobjException, ExceptionType.SystemError, oravobjException.Number); }
-                    catch (Exception ex) { throw new DataManagerException(ex, ExceptionType.Unknown); }
+                    catch (OracleException oravobjException) { throw new DataManagerException(oravobjException, ExceptionType.DataException, oravobjException.Number); }
+                    catch (Exception ex) { throw new DataManagerException(ex, ExceptionType.Exception); }
 
                     // The status is checked outside the try block so its code reaches the caller
                     // unwrapped.
                     if (Convert.ToInt32(pReturn.Value) != 0)
-                        throw new DataManagerException(null, ExceptionType.Operation, Convert.ToInt32(pReturn.Value));
+                        throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(pReturn.Value));
                 }
             }
         }
@@ -666,7 +666,7 @@ namespace DALDATIX.DataManager.Managers
                             // A nonzero status is raised before reading, so no partially filled
                             // task is returned.
                             if (Convert.ToInt32(pReturn.Value) != 0)
-                                throw new DataManagerException(null, ExceptionType.Operation, Convert.ToInt32(pReturn.Value));
+                                throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(pReturn.Value));
 
                             // Only the first row is used; any further rows are ignored.
                             if (reader.Read())
@@ -711,9 +711,9 @@ namespace DALDATIX.DataManager.Managers
                             if (reader != null) ((IDisposable)reader).Dispose();
                         }
                     }
-                    catch (OracleException oravobjException) { throw new DataManagerException(oravobjException, ExceptionType.SystemError, oravobjException.Number); }
+                    catch (OracleException oravobjException) { throw new DataManagerException(oravobjException, ExceptionType.DataException, oravobjException.Number); }
                     catch (DataManagerException ex) { throw new DataManagerException(ex, ex.ExceptionType, ex.ErrorCode); }
-                    catch (Exception ex) { throw new DataManagerException(ex, ExceptionType.Unknown); }
+                    catch (Exception ex) { throw new DataManagerException(ex, ExceptionType.Exception); }
                 }
             }
 
@@ -756,13 +756,13 @@ namespace DALDATIX.DataManager.Managers
                         cmd.Connection = conn;
                         cmd.ExecuteNonQuery();
                     }
-                    catch (OracleException oravobjException) { throw new DataManagerException(oravobjException, ExceptionType.SystemError, oravobjException.Number); }
-                    catch (Exception ex) { throw new DataManagerException(ex, ExceptionType.Unknown); }
+                    catch (OracleException oravobjException) { throw new DataManagerException(oravobjException, ExceptionType.DataException, oravobjException.Number); }
+                    catch (Exception ex) { throw new DataManagerException(ex, ExceptionType.Exception); }
 
                     // The status is checked after the connection work is done and outside the try
                     // block, so its code reaches the caller unwrapped.
                     if (Convert.ToInt32(pReturn.Value) != 0)
-                        throw new DataManagerException(null, ExceptionType.Operation, Convert.ToInt32(pReturn.Value));
+                        throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(pReturn.Value));
                 }
             }
         }
@@ -802,13 +802,13 @@ namespace DALDATIX.DataManager.Managers
                         cmd.Connection = conn;
                         cmd.ExecuteNonQuery();
                     }
-                    catch (OracleException oravobjException) { throw new DataManagerException(oravobjException, ExceptionType.SystemError, oravobjException.Number); }
-                    catch (Exception ex) { throw new DataManagerException(ex, ExceptionType.Unknown); }
+                    catch (OracleException oravobjException) { throw new DataManagerException(oravobjException, ExceptionType.DataException, oravobjException.Number); }
+                    catch (Exception ex) { throw new DataManagerException(ex, ExceptionType.Exception); }
 
-                    // A nonzero status from UnblockTask reaches the caller as an Operation error
+                    // A nonzero status from UnblockTask reaches the caller as a DataLogicException
                     // carrying that code.
                     if (Convert.ToInt32(pReturn.Value) != 0)
-                        throw new DataManagerException(null, ExceptionType.Operation, Convert.ToInt32(pReturn.Value));
+                        throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(pReturn.Value));
                 }
             }
         }

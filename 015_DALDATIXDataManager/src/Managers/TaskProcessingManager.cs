@@ -110,7 +110,7 @@ namespace DALDATIX.DataManager.Managers
                         {
                             throw new DataManagerException(
                                 null,
-                                ExceptionType.SpReturnedError,
+                                ExceptionType.DataLogicException,
                                 Convert.ToInt32(result.Value));
                         }
 
@@ -122,7 +122,7 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException oraEx)
                     {
-                        throw new DataManagerException(oraEx, ExceptionType.OracleError, oraEx.Number);
+                        throw new DataManagerException(oraEx, ExceptionType.DataException, oraEx.Number);
                     }
                     catch (DataManagerException dmEx)
                     {
@@ -130,7 +130,7 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.UnknownProblem);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
                 }
             }
@@ -219,20 +219,20 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException oraEx)
                     {
-                        throw new DataManagerException(oraEx, ExceptionType.OracleError, oraEx.Number);
+                        throw new DataManagerException(oraEx, ExceptionType.DataException, oraEx.Number);
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.UnknownProblem);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
 
                     // The function result is checked only after the call succeeds; a nonzero
-                    // result becomes SpReturnedError carrying that value.
+                    // result becomes ExceptionType.DataLogicException carrying that value.
                     if (Convert.ToInt32(result.Value) != 0)
                     {
                         throw new DataManagerException(
                             null,
-                            ExceptionType.SpReturnedError,
+                            ExceptionType.DataLogicException,
                             Convert.ToInt32(result.Value));
                     }
                 }
@@ -1146,18 +1146,18 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException oraEx)
                     {
-                        throw new DataManagerException(oraEx, ExceptionType.OracleError, oraEx.Number);
+                        throw new DataManagerException(oraEx, ExceptionType.DataException, oraEx.Number);
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.UnknownProblem);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
 
                     if (Convert.ToInt32(result.Value) != 0)
                     {
                         throw new DataManagerException(
                             null,
-                            ExceptionType.SpReturnedError,
+                            ExceptionType.DataLogicException,
                             Convert.ToInt32(result.Value));
                     }
 
@@ -1210,18 +1210,18 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException oraEx)
                     {
-                        throw new DataManagerException(oraEx, ExceptionType.OracleError, oraEx.Number);
+                        throw new DataManagerException(oraEx, ExceptionType.DataException, oraEx.Number);
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.UnknownProblem);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
 
                     if (Convert.ToInt32(result.Value) != 0)
                     {
                         throw new DataManagerException(
                             null,
-                            ExceptionType.SpReturnedError,
+                            ExceptionType.DataLogicException,
                             Convert.ToInt32(result.Value));
                     }
                 }
@@ -1230,7 +1230,7 @@ namespace DALDATIX.DataManager.Managers
 
         /// <summary>
         /// This asks the task package to close out tasks still marked as running. A nonzero result
-        /// throws SpReturnedError.
+        /// throws ExceptionType.DataLogicException.
         /// </summary>
         public void KillRunningTasks()
         {
@@ -1262,18 +1262,18 @@ namespace DALDATIX.DataManager.Managers
                     }
                     catch (OracleException oraEx)
                     {
-                        throw new DataManagerException(oraEx, ExceptionType.OracleError, oraEx.Number);
+                        throw new DataManagerException(oraEx, ExceptionType.DataException, oraEx.Number);
                     }
                     catch (Exception ex)
                     {
-                        throw new DataManagerException(ex, ExceptionType.UnknownProblem);
+                        throw new DataManagerException(ex, ExceptionType.Exception);
                     }
 
                     if (Convert.ToInt32(result.Value) != 0)
                     {
                         throw new DataManagerException(
                             null,
-                            ExceptionType.SpReturnedError,
+                            ExceptionType.DataLogicException,
                             Convert.ToInt32(result.Value));
                     }
                 }

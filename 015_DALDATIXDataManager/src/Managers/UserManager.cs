@@ -107,23 +107,23 @@ namespace DALDATIX.DataManager.Managers
                                     }
                                 }
                                 else
-                                    throw new DataManagerException(null, ExceptionType.DBException, Convert.ToInt32(result.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                             }
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.DbError, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DataException, exception.Number);
                         }
                         catch (DataManagerException exception)
                         {
                             // Rethrows a DataManagerException raised inside the try as a new one
                             // with the same type and code; without this clause the general catch
-                            // below would turn a DBException status error into Unknown.
+                            // below would turn a ExceptionType.DataLogicException status error into ExceptionType.Exception.
                             throw new DataManagerException(exception, exception.ExceptionType, exception.ErrorCode);
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Unknown);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                     }
                 }
@@ -197,12 +197,12 @@ namespace DALDATIX.DataManager.Managers
                                     }
                                 }
                                 else
-                                    throw new DataManagerException(null, ExceptionType.DBException, Convert.ToInt32(result.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                             }
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.DbError, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DataException, exception.Number);
                         }
                         catch (DataManagerException exception)
                         {
@@ -210,7 +210,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Unknown);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                     }
                 }
@@ -293,12 +293,12 @@ namespace DALDATIX.DataManager.Managers
                                     }
                                 }
                                 else
-                                    throw new DataManagerException(null, ExceptionType.DBException, Convert.ToInt32(result.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                             }
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.DbError, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DataException, exception.Number);
                         }
                         catch (DataManagerException exception)
                         {
@@ -306,7 +306,7 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Unknown);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                     }
                 }
@@ -424,17 +424,17 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.DbError, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DataException, exception.Number);
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Unknown);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                         // The status check sits after the try block so a non-zero result is raised
-                        // as DBException directly rather than being rewrapped as Unknown by the
+                        // as ExceptionType.DataLogicException directly rather than being rewrapped as ExceptionType.Exception by the
                         // general catch.
                         if (Convert.ToInt32(result.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DBException, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                     }
                 }
             }
@@ -480,14 +480,14 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.DbError, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DataException, exception.Number);
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Unknown);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                         if (Convert.ToInt32(result.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DBException, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                     }
                 }
             }
@@ -529,14 +529,14 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.DbError, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DataException, exception.Number);
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Unknown);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                         if (Convert.ToInt32(result.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DBException, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                     }
                 }
             }
@@ -655,14 +655,14 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.DbError, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DataException, exception.Number);
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Unknown);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                         if (Convert.ToInt32(result.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DBException, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
 
                         ((User)user).ID = Convert.ToInt64(userId.Value);
                     }
@@ -713,17 +713,17 @@ namespace DALDATIX.DataManager.Managers
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.DbError, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DataException, exception.Number);
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Unknown);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
 
-                        // A zero result means success; any other value is raised as a DBException
+                        // A zero result means success; any other value is raised as a ExceptionType.DataLogicException
                         // carrying that code.
                         if(Convert.ToInt32(result.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DBException, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                     }
                 }
             }

@@ -402,7 +402,7 @@ namespace DALDATIX.ProxyTransport.TransportWorker
             {
                 switch (ex1.ExceptionType)
                 {
-                    case ExceptionType.Database:
+                    case ExceptionType.DataLogicException:
                         try
                         {
                             // A database error code is resolved to a readable text through the
@@ -423,7 +423,7 @@ namespace DALDATIX.ProxyTransport.TransportWorker
                         {
                             // If the lookup itself fails, its own exception is formatted instead.
                             // That is done through a recursive call, which ends when the lookup
-                            // stops failing or the exception is not of the Database type.
+                            // stops failing or the exception is not of the DataLogicException type.
                             ShowAuthorizationException(e, out errorMessage);
                         }
                         catch (DataManagerException exception)
@@ -431,13 +431,13 @@ namespace DALDATIX.ProxyTransport.TransportWorker
                             ShowErrorMessage(exception, out errorMessage);
                         }
                         break;
-                    case ExceptionType.DataAccess:
+                    case ExceptionType.DataException:
                         // The inner exception message is preferred because it holds the data
                         // access error text. The resource string must contain a {0} placeholder
                         // for it.
                         errorMessage = string.Format(GetMessage("DatabaseError"), ex.InnerException != null ? ex.InnerException.Message : ex.Message);
                         break;
-                    case ExceptionType.InvalidSoapXmlTextMessage:
+                    case ExceptionType.Exception:
                         // The inner exception message is used only when the outer message is null
                         // or empty.
                         errorMessage = string.IsNullOrEmpty(ex.Message) ? ex.InnerException.Message : ex.Message;

@@ -50,12 +50,12 @@ namespace DALDATIX.RegistrationFormWorker.FormBuilder
                     {
                         switch (ex.ExceptionType)
                         {
-                            case DALDATIX.DataManager.Common.Exceptions.Enums.ExceptionType.DatabaseError:
+                            case DALDATIX.DataManager.Common.Exceptions.Enums.ExceptionType.DataLogicException:
                                 IError ErrInfo = ManagerBuilder.ErrorManager.GetError(ex.ErrorCode);
                                 MessageBox.Show(ErrInfo.Description, GetMessage("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 break;
-                            case DALDATIX.DataManager.Common.Exceptions.Enums.ExceptionType.ModuleManagerError:
-                            case DALDATIX.DataManager.Common.Exceptions.Enums.ExceptionType.Unknown:
+                            case DALDATIX.DataManager.Common.Exceptions.Enums.ExceptionType.DataException:
+                            case DALDATIX.DataManager.Common.Exceptions.Enums.ExceptionType.Exception:
                                 // When the outer message is null or empty, the inner exception's
                                 // message is shown instead.
                                 MessageBox.Show(

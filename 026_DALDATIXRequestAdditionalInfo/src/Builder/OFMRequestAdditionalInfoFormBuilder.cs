@@ -49,14 +49,14 @@ namespace DALDATIX.RequestAdditionalInfo.Builder
                 {
                     switch (dme.ExceptionType)
                     {
-                        case ExceptionType.DataManager:
-                            // A DataManager error carries a code that is turned into a readable
+                        case ExceptionType.DataLogicException:
+                            // A DataLogicException carries a code that is turned into a readable
                             // description through ErrorManager.
                             var error = ManagerBuilder.ErrorManager.GetError(dme.ErrorCode);
                             MessageBox.Show(error.Description, GetMessage("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             break;
-                        case ExceptionType.Timeout:
-                        case ExceptionType.Unknown:
+                        case ExceptionType.DataException:
+                        case ExceptionType.Exception:
                             // If the exception has no message of its own, the inner exception's
                             // message is shown instead.
                             MessageBox.Show(string.IsNullOrEmpty(dme.Message) ? dme.InnerException.Message : dme.Message, GetMessage("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -55,12 +55,12 @@ namespace DALDATIX.RequestAdditionalInfo.Builder
                     {
                         // Other exception types fall through with no message, and the method
                         // returns a null parent.
-                        case ExceptionType.DataManager:
+                        case ExceptionType.DataLogicException:
                             var error = ManagerBuilder.ErrorManager.GetError(dme.ErrorCode);
                             MessageBox.Show(error.Description, GetMessage("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             break;
-                        case ExceptionType.Timeout:
-                        case ExceptionType.Unknown:
+                        case ExceptionType.DataException:
+                        case ExceptionType.Exception:
                             // An empty message falls back to the inner exception's message.
                             MessageBox.Show(string.IsNullOrEmpty(dme.Message) ? dme.InnerException.Message : dme.Message, GetMessage("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             break;

@@ -918,7 +918,7 @@ namespace ClientARM.Logics
                             // A logic error means the content was rejected. The file goes to the
                             // error folder and the message counts as handled, so it is not
                             // delivered again. Other data errors leave it unreceived.
-                            if (ex.ExceptionType == ExceptionType.LogicalError)
+                            if (ex.ExceptionType == ExceptionType.DataLogicException)
                             {
                                 //сохраняем в папку с ошибочными файлами
                                 SaveMessageToErrorFolder(args.Message.MessageBytes, args.Message.FileName, errorMessage,

@@ -82,8 +82,8 @@ namespace DALDATIX.DataManager.Managers.BaseManager
 
         /// <summary>
         /// Lists documents waiting for the given direction. Oracle errors become
-        /// DataManagerException of type Oracle with the Oracle error number. Other failures become
-        /// type ExecuteCommand.
+        /// DataManagerException of type DataException with the Oracle error number. Other failures become
+        /// type ExceptionType.Exception.
         /// </summary>
         public bool ReceiveData(out List<IDbTransportShortMessage> messages, int direction)
         {
@@ -151,12 +151,12 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                                 // a nonzero code fails the whole call and leaves the cursor
                                 // unread. The code is passed on as the exception's error code.
                                 if (Convert.ToInt32(p1.Value) != 0)
-                                    throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.SqlOracleError, Convert.ToInt32(p1.Value));
+                                    throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DataLogicException, Convert.ToInt32(p1.Value));
                                 while (reader.Read())
                                 {
                                     // Each row must have the columns doc_name, date_incoming and
                                     // sender. A missing column throws and is reported as
-                                    // ExecuteCommand.
+                                    // ExceptionType.Exception.
                                     var item = new DbTransportShortMessage
                                     {
                                         FileName = reader["doc_name"].ToString(),
@@ -169,7 +169,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Oracle, ex.Number);
+                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -177,7 +177,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.ExecuteCommand);
+                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Exception);
                         }
                     }
                 }
@@ -194,7 +194,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
 
         /// <summary>
         /// Uploads a document as a blob under the given sender, receiver and name. A nonzero result
-        /// from SendDoc is raised as SqlOracleError.
+        /// from SendDoc is raised as ExceptionType.DataLogicException.
         /// </summary>
         public void SendData(string sender, string receiver, string filename, byte[] buffer, int direction)
         {
@@ -259,18 +259,18 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Oracle, ex.Number);
+                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.ExecuteCommand);
+                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Exception);
                         }
 
                         // The result code is checked outside the try, so the catches above do not
                         // rewrap this exception. Any nonzero value means the package refused the
                         // document, even though the command ran without an Oracle error.
                         if (Convert.ToInt32(p1.Value) != 0)
-                            throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.SqlOracleError, Convert.ToInt32(p1.Value));
+                            throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DataLogicException, Convert.ToInt32(p1.Value));
                     }
                 }
             }
@@ -334,7 +334,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                             command.Connection = connection;
                             command.ExecuteNonQuery();
                             if (Convert.ToInt32(p1.Value) != 0)
-                                throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.SqlOracleError, Convert.ToInt32(p1.Value));
+                                throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DataLogicException, Convert.ToInt32(p1.Value));
 
                             // The blob is read while the connection is still open, inside the
                             // using block. Reading it after disposal would fail. The cast assumes
@@ -344,7 +344,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Oracle, ex.Number);
+                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -352,7 +352,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.ExecuteCommand);
+                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Exception);
                         }
                     }
                 }
@@ -427,17 +427,17 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Oracle, ex.Number);
+                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.ExecuteCommand);
+                            throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Exception);
                         }
 
                         // Checked after the try for the same reason as in SendData. A nonzero code
-                        // raises SqlOracleError with that code.
+                        // raises ExceptionType.DataLogicException with that code.
                         if (Convert.ToInt32(p1.Value) != 0)
-                            throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.SqlOracleError, Convert.ToInt32(p1.Value));
+                            throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DataLogicException, Convert.ToInt32(p1.Value));
                     }
                 }
             }

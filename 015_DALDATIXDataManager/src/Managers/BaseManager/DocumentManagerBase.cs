@@ -465,7 +465,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
         }
 
         /// <summary>
-        /// "begin :result := PackageName.call; end;": ненулевой :result - LogicalError с этим кодом.
+        /// "begin :result := PackageName.call; end;": ненулевой :result - ExceptionType.DataLogicException с этим кодом.
         /// </summary>
         private T Call<T>(string call, Func<OracleCommand, T> run, params OracleParameter[] parameters)
         {
@@ -473,7 +473,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
             var value = Sql("begin :result := " + PackageName + "." + call + "; end;", new[] { result }.Concat(parameters).ToArray(), run);
             if (Convert.ToInt32(result.Value) != 0)
             {
-                throw new DataManagerException(null, ExceptionType.LogicalError, Convert.ToInt32(result.Value));
+                throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
             }
             return value;
         }
@@ -509,7 +509,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.DatabaseError, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException)
                         {
@@ -517,7 +517,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.Unspecified);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }

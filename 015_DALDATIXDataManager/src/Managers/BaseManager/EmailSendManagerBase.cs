@@ -101,7 +101,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                             {
                                 if (Convert.ToInt32(result.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, DALDATIX.DataManager.Common.Exceptions.Enums.ExceptionType.ErrorNumber, Convert.ToInt32(result.Value));
+                                    throw new DataManagerException(null, DALDATIX.DataManager.Common.Exceptions.Enums.ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                                 }
 
                                 while (dataReader.Read())
@@ -128,16 +128,16 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         {
                             // The status-code exception raised inside the try is caught here
                             // first, so it keeps its type and code instead of becoming
-                            // UNKNOWN_ERROR; the catch order matters.
+                            // ExceptionType.Exception; the catch order matters.
                             throw new DataManagerException(ex, ex.ExceptionType, ex.ErrorCode);
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.ORACLE_ERROR, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UNKNOWN_ERROR);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -182,11 +182,11 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.ORACLE_ERROR, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UNKNOWN_ERROR);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
 
                         // A null result from the function makes Convert.ToInt64 return 0, and no
@@ -244,18 +244,18 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.ORACLE_ERROR, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UNKNOWN_ERROR);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
 
                         // The status check sits outside the try so that a non-zero code is raised
-                        // as ErrorNumber and is not rewrapped by the catch-all as UNKNOWN_ERROR.
+                        // as ExceptionType.DataLogicException and is not rewrapped by the catch-all as ExceptionType.Exception.
                         if (Convert.ToInt32(result.Value) != 0)
                         {
-                            throw new DataManagerException(null, DALDATIX.DataManager.Common.Exceptions.Enums.ExceptionType.ErrorNumber, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, DALDATIX.DataManager.Common.Exceptions.Enums.ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                         }
                     }
                 }
@@ -343,16 +343,16 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.ORACLE_ERROR, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UNKNOWN_ERROR);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
 
                         if (Convert.ToInt32(result.Value) != 0)
                         {
-                            throw new DataManagerException(null, DALDATIX.DataManager.Common.Exceptions.Enums.ExceptionType.ErrorNumber, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, DALDATIX.DataManager.Common.Exceptions.Enums.ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                         }
                     }
                 }
@@ -410,16 +410,16 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.ORACLE_ERROR, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UNKNOWN_ERROR);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
 
                         if (Convert.ToInt32(result.Value) != 0)
                         {
-                            throw new DataManagerException(null, DALDATIX.DataManager.Common.Exceptions.Enums.ExceptionType.ErrorNumber, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, DALDATIX.DataManager.Common.Exceptions.Enums.ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                         }
                     }
                 }
@@ -465,16 +465,16 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.ORACLE_ERROR, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UNKNOWN_ERROR);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
 
                         if (Convert.ToInt32(result.Value) != 0)
                         {
-                            throw new DataManagerException(null, DALDATIX.DataManager.Common.Exceptions.Enums.ExceptionType.ErrorNumber, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, DALDATIX.DataManager.Common.Exceptions.Enums.ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                         }
                     }
                 }

@@ -77,7 +77,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                                 // receive a partial list.
                                 if (Convert.ToInt32(resultParam.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.ErrorCodeReturned, Convert.ToInt32(resultParam.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParam.Value));
                                 }
                                 while (reader.Read())
                                 {
@@ -94,7 +94,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                                     founder.MiddleName = reader["FOUNDER_AC_MIDDLENAME"].ToString();
                                     // FOUNDER_RESIDENCE_C_CODE has no null guard, so a DBNull here
                                     // makes Convert.ToInt32 throw and the whole list fails as
-                                    // UndefinedExceptionDuringExecute.
+                                    // ExceptionType.Exception.
                                     founder.ResidentId = Convert.ToInt32(reader["FOUNDER_RESIDENCE_C_CODE"]);
 
                                     res.Add(founder);
@@ -110,11 +110,11 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleExceptionDuringExecute, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UndefinedExceptionDuringExecute);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -160,7 +160,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                             {
                                 if (Convert.ToInt32(resultParam.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.ErrorCodeReturned, Convert.ToInt32(resultParam.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParam.Value));
                                 }
                                 while (reader.Read())
                                 {
@@ -184,11 +184,11 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleExceptionDuringExecute, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UndefinedExceptionDuringExecute);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -248,7 +248,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                             {
                                 if (Convert.ToInt32(resultParam.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.ErrorCodeReturned, Convert.ToInt32(resultParam.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParam.Value));
                                 }
                                 while (reader.Read())
                                 {
@@ -272,11 +272,11 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleExceptionDuringExecute, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UndefinedExceptionDuringExecute);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -375,19 +375,19 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleExceptionDuringExecute, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UndefinedExceptionDuringExecute);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
 
                         // The status check sits outside the try so its DataManagerException is not
-                        // caught and rewrapped as UndefinedExceptionDuringExecute by the generic
+                        // caught and rewrapped as ExceptionType.Exception by the generic
                         // handler above.
                         if (Convert.ToInt32(resultParam.Value) != 0)
                         {
-                            throw new DataManagerException(null, ExceptionType.ErrorCodeReturned, Convert.ToInt32(resultParam.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParam.Value));
                         }
                     }
                 }
@@ -396,7 +396,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
 
         /// <summary>
         /// Deletes the founder with founder.Id through PKG_FOUNDERS.DeleteFounder; only the id is
-        /// sent. A non-zero status from the package is raised as ErrorCodeReturned.
+        /// sent. A non-zero status from the package is raised as ExceptionType.DataLogicException.
         /// </summary>
         public void DeleteFounder(IFounder founder)
         {
@@ -429,18 +429,18 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleExceptionDuringExecute, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UndefinedExceptionDuringExecute);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                         // This check sits outside the try, so a non-zero status from the package
-                        // is reported as ErrorCodeReturned with its own code and is not swallowed
+                        // is reported as ExceptionType.DataLogicException with its own code and is not swallowed
                         // by the generic catch.
                         if (Convert.ToInt32(resultParam.Value) != 0)
                         {
-                            throw new DataManagerException(null, ExceptionType.ErrorCodeReturned, Convert.ToInt32(resultParam.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultParam.Value));
                         }
                     }
                 }

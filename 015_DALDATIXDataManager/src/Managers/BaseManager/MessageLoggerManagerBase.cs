@@ -102,14 +102,14 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                                 // is taken and surfaces as an authorization-status error carrying
                                 // that code.
                                 if (Convert.ToInt32(result.Value) != 0)
-                                    throw new DataManagerException(null, ExceptionType.GenerateAuthStatus, Convert.ToInt32(result.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                                 while (reader.Read())
                                 {
                                     IMessageLog info1 = new MessageLog();
                                     info1.Login = reader["username"].ToString();
                                     info1.StatusValue = reader["statusname"].ToString();
                                     // Conversion throws on a null change date, and that error is
-                                    // rethrown below as NetCommon; the text fields become empty
+                                    // rethrown below as ExceptionType.Exception; the text fields become empty
                                     // strings on null.
                                     info1.ChangeDate = Convert.ToDateTime(reader["changedate"]);
                                     info1.LastName = reader["lastname"].ToString();
@@ -124,18 +124,18 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleException, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
                             // Rewrapped with the same type and code, so the status error thrown
                             // inside the reader keeps its classification instead of falling to
-                            // NetCommon.
+                            // ExceptionType.Exception.
                             throw new DataManagerException(ex, ex.ExceptionType, ex.ErrorCode);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.NetCommon);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }

@@ -102,11 +102,11 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                             using (var reader = oraCommand.ExecuteReader())
                             {
                                 // The status is checked before any row is read. A nonzero value
-                                // discards the cursor and raises DataBaseError carrying that value
+                                // discards the cursor and raises ExceptionType.DataLogicException carrying that value
                                 // as the error code.
                                 if (Convert.ToInt32(prmResult.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.DatabaseError, Convert.ToInt32(prmResult.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(prmResult.Value));
                                 }
 
                                 while (reader.Read())
@@ -181,7 +181,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.OracleException, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DataException, exception.Number);
                         }
                         catch (DataManagerException exception)
                         {
@@ -189,7 +189,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Other);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
                     }
                 }
@@ -263,7 +263,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                                 // contact is read.
                                 if (Convert.ToInt32(prmResult.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.DatabaseError, Convert.ToInt32(prmResult.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(prmResult.Value));
                                 }
 
                                 while (reader.Read())
@@ -295,7 +295,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.OracleException, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DataException, exception.Number);
                         }
                         catch (DataManagerException exception)
                         {
@@ -303,7 +303,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Other);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
 
                     }

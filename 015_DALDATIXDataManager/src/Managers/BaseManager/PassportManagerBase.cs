@@ -223,18 +223,18 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleException, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.CommonException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
 
                         // Checked only after a successful execute. Any non-zero status from
                         // SetPassport is treated as a rejection and its value is passed on as the
                         // error code.
                         if (Convert.ToInt32(resultParam.Value) != 0)
-                            throw new DataManagerException(null, ExceptionType.DataBaseException,
+                            throw new DataManagerException(null, ExceptionType.DataLogicException,
                                                            Convert.ToInt32(resultParam.Value));
 
 
@@ -286,7 +286,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                                 // The status is checked before any row is read, so a non-zero code
                                 // from GetPassport raises an error even if the cursor holds data.
                                 if (Convert.ToInt32(resultParam.Value) != 0)
-                                    throw new DataManagerException(null, ExceptionType.DataBaseException,
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException,
                                                                    Convert.ToInt32(resultParam.Value));
                                 // Only the first row is used. Any further rows in the cursor are
                                 // ignored.
@@ -421,7 +421,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.OracleException, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException ex)
                         {
@@ -429,7 +429,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.CommonException);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }

@@ -71,7 +71,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                                 // throws and no reports are returned.
                                 if (Convert.ToInt32(result.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.MANIPSTATUS, Convert.ToInt32(result.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                                 }
                                 #endregion
 
@@ -79,7 +79,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                                 {
                                     Report item = new Report();
                                     // A null REPORTNUMBER makes Convert.ToInt64 throw, and that
-                                    // lands in the catch-all as UNDEFINED.
+                                    // lands in the catch-all as ExceptionType.Exception.
                                     item.Id = Convert.ToInt64(reader["REPORTNUMBER"]);
                                     item.Name = reader["REPORTNAME"].ToString();
                                     reports.Add(item);
@@ -89,18 +89,18 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.ORACLEFAILED, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException dmEx)
                         {
                             // A status error from inside the try is rethrown here with the same
                             // type and code, so the generic catch below does not turn it into
-                            // UNDEFINED.
+                            // ExceptionType.Exception.
                             throw new DataManagerException(dmEx, dmEx.ExceptionType, dmEx.ErrorCode);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UNDEFINED);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -149,7 +149,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                                 // A non-zero status throws before any name is read.
                                 if (Convert.ToInt32(result.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.MANIPSTATUS, Convert.ToInt32(result.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                                 }
                                 #endregion
 
@@ -163,7 +163,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.ORACLEFAILED, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (DataManagerException dmEx)
                         {
@@ -171,7 +171,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UNDEFINED);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }

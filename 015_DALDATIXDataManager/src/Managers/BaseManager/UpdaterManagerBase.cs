@@ -92,11 +92,11 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.ORACLEFAILED, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UNDEFINED);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -154,11 +154,11 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.ORACLEFAILED, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UNDEFINED);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
                 }
@@ -210,18 +210,18 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.ORACLEFAILED, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UNDEFINED);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                         #region ManipulationStatus
-                        // The status is checked after the try, so a MANIPSTATUS error is not
-                        // wrapped again as UNDEFINED.
+                        // The status is checked after the try, so a ExceptionType.DataLogicException error is not
+                        // wrapped again as ExceptionType.Exception.
                         if (Convert.ToInt32(result.Value) != 0)
                         {
-                            throw new DataManagerException(null, ExceptionType.MANIPSTATUS, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                         }
                         #endregion
                     }
@@ -270,25 +270,25 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                             cmd.Connection = conn;
                             cmd.ExecuteNonQuery();
                             // If the date is DB null, this cast fails and the error comes out as
-                            // UNDEFINED, even though the status check below is never reached.
+                            // ExceptionType.Exception, even though the status check below is never reached.
                             update.LastDate = (DateTime?)date.Value;
                             update.Version = vers.Value.ToString();
 
                         }
                         catch (OracleException ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.ORACLEFAILED, ex.Number);
+                            throw new DataManagerException(ex, ExceptionType.DataException, ex.Number);
                         }
                         catch (Exception ex)
                         {
-                            throw new DataManagerException(ex, ExceptionType.UNDEFINED);
+                            throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                         #region ManipulationStatus
                         // The status is checked after the out values are copied, so update may
                         // already hold new values when this throws.
                         if (Convert.ToInt32(result.Value) != 0)
                         {
-                            throw new DataManagerException(null, ExceptionType.MANIPSTATUS, Convert.ToInt32(result.Value));
+                            throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
                         }
                         #endregion
                     }

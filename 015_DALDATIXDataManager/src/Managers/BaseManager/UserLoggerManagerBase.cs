@@ -126,11 +126,11 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                             oraCommand.ExecuteNonQuery();
                             using (var reader = oraCommand.ExecuteReader())
                             {
-                                // A nonzero status raises DataBaseError with that code, and no
+                                // A nonzero status raises ExceptionType.DataLogicException with that code, and no
                                 // rows are returned.
                                 if (Convert.ToInt32(prmResult.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.DatabaseError, Convert.ToInt32(prmResult.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(prmResult.Value));
                                 }
                                 while (reader.Read())
                                 {
@@ -159,7 +159,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.OracleException, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DataException, exception.Number);
                         }
                         catch (DataManagerException exception)
                         {
@@ -167,7 +167,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Other);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
 
                     }
@@ -217,7 +217,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                             {
                                 if (Convert.ToInt32(prmResult.Value) != 0)
                                 {
-                                    throw new DataManagerException(null, ExceptionType.DatabaseError, Convert.ToInt32(prmResult.Value));
+                                    throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(prmResult.Value));
                                 }
                                 while (reader.Read())
                                 {
@@ -236,7 +236,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (OracleException exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.OracleException, exception.Number);
+                            throw new DataManagerException(exception, ExceptionType.DataException, exception.Number);
                         }
                         catch (DataManagerException exception)
                         {
@@ -244,7 +244,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         }
                         catch (Exception exception)
                         {
-                            throw new DataManagerException(exception, ExceptionType.Other);
+                            throw new DataManagerException(exception, ExceptionType.Exception);
                         }
 
                     }

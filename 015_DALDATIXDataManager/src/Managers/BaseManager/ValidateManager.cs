@@ -83,10 +83,10 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                      using(OracleDataReader reader = command.ExecuteReader())
                      {
                         // The return code is checked only after the reader opens, because output
-                        // values are not filled until execution. A non-zero code becomes a Custom
+                        // values are not filled until execution. A non-zero code becomes a DataLogicException
                         // error that carries that code.
                         if(Convert.ToInt32(resultParam.Value) != 0)
-                           throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.Custom,
+                           throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DataLogicException,
                                                           Convert.ToInt32(resultParam.Value));
                         while(reader.Read())
                         {
@@ -107,7 +107,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                   }
                   catch(OracleException ex)
                   {
-                     throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Database, ex.Number);
+                     throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.DataException, ex.Number);
                   }
                   catch(DataManagerException dme)
                   {
@@ -117,7 +117,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                   }
                   catch(Exception e)
                   {
-                     throw new DataManagerException(e, Common.Exceptions.Enums.ExceptionType.Unknown);
+                     throw new DataManagerException(e, Common.Exceptions.Enums.ExceptionType.Exception);
                   }
                }
             }
@@ -199,7 +199,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                      }
                      catch(OracleException ex)
                      {
-                        throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Database, ex.Number);
+                        throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.DataException, ex.Number);
                      }
                      catch(DataManagerException dme)
                      {
@@ -207,7 +207,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                      }
                      catch(Exception e)
                      {
-                        throw new DataManagerException(e, Common.Exceptions.Enums.ExceptionType.Unknown);
+                        throw new DataManagerException(e, Common.Exceptions.Enums.ExceptionType.Exception);
                      }
                   }
                   finally
@@ -275,15 +275,15 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                      using(OracleDataReader reader = command.ExecuteReader())
                      {
                         // The code is checked after execution, as in GetParams. A non-zero code
-                        // becomes a Custom error.
+                        // becomes a DataLogicException.
                         if(Convert.ToInt32(resultParam.Value) != 0)
-                           throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.Custom,
+                           throw new DataManagerException(null, Common.Exceptions.Enums.ExceptionType.DataLogicException,
                                                           Convert.ToInt32(resultParam.Value));
                         while(reader.Read())
                         {
                            FormControl item = new FormControl();
                            // Convert.ToInt32 throws on a DBNull verifyid. That throw is wrapped as
-                           // an Unknown error.
+                           // an ExceptionType.Exception.
                            item.Id = Convert.ToInt32(reader["verifyid"]);
                            item.PathNameControl = reader["control_path"].ToString();
                            item.Value = reader["condition_value"].ToString();
@@ -293,7 +293,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                   }
                   catch(OracleException ex)
                   {
-                     throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.Database, ex.Number);
+                     throw new DataManagerException(ex, Common.Exceptions.Enums.ExceptionType.DataException, ex.Number);
                   }
                   catch(DataManagerException dme)
                   {
@@ -301,7 +301,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                   }
                   catch(Exception e)
                   {
-                     throw new DataManagerException(e, Common.Exceptions.Enums.ExceptionType.Unknown);
+                     throw new DataManagerException(e, Common.Exceptions.Enums.ExceptionType.Exception);
                   }
                }
             }
