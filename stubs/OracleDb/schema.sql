@@ -49,6 +49,16 @@ create table if not exists user_roles (
     primary key (userid, roleid, datebegin)
 );
 
+-- Values of the analytic directories (PKG_Main.GetAnalyticShortNames), by directory type (StaticDirectoryType).
+create table if not exists analytics (
+    analytictype integer not null,
+    analyticcode integer not null,
+    shortname varchar(200),
+    name varchar(1000),
+    isdefault smallint default 0,
+    primary key (analytictype, analyticcode)
+);
+
 create table if not exists errors (
     errorcode integer primary key,
     errorname varchar(2000) not null,
@@ -132,9 +142,10 @@ create table if not exists updates_velvazo_done (
 
 create schema if not exists pkg_main;
 create schema if not exists pkg_users;
+create schema if not exists pkg_roles;
 create schema if not exists pkg_passport_velvazo;
 create schema if not exists pkg_updates_velvazo;
-grant usage on schema pkg_main, pkg_users, pkg_passport_velvazo, pkg_updates_velvazo to public;
+grant usage on schema pkg_main, pkg_users, pkg_roles, pkg_passport_velvazo, pkg_updates_velvazo to public;
 grant select on all tables in schema public to public;
 
 -- Session language and module, read by the other functions of the session.
@@ -221,6 +232,155 @@ begin
     result := 0;
 end $$;
 
+create or replace function pkg_main.getanalyticshortnames(out result integer, panalytictype integer, out prescursor refcursor,
+    planguagecode integer)
+language plpgsql security definer as $$
+begin
+    open prescursor for
+        select analyticcode, shortname, name, isdefault from analytics where analytictype = panalytictype order by analyticcode;
+    result := 0;
+end $$;
+
+create or replace function pkg_roles.getroleslist(out result integer, out proleslist refcursor)
+language plpgsql security definer as $$
+begin
+    open proleslist for select roleid, rolename, description from roles order by roleid;
+    result := 0;
+end $$;
+
+-- pType (UserListType): -1 dismissed, 0 blocked, 1 active, else all. ROLES is the roles group held now.
+create or replace function pkg_users.getuserslist(out result integer, ptype integer, out pcur refcursor)
+language plpgsql security definer as $$
+begin
+    open pcur for
+        select u.userid, u.loginname, u.lastname, u.firstname, u.middlename, u.isenable, u.is_dismissed,
+               (select coalesce(sum(distinct 1 << ur.roleid), 0) from user_roles ur
+                 where ur.userid = u.userid and ur.datebegin <= localtimestamp
+                   and (ur.dateend is null or ur.dateend > localtimestamp)) as roles
+          from users u
+         where case ptype when -1 then u.is_dismissed <> 0
+                          when 0 then u.is_dismissed = 0 and u.isenable = 0
+                          when 1 then u.is_dismissed = 0 and u.isenable = 1
+                          else true end
+         order by u.lastname, u.firstname, u.loginname;
+    result := 0;
+end $$;
+
+create or replace function pkg_users.getuserbyid(out result integer, puserid bigint, out puserdatacur refcursor)
+language plpgsql security definer as $$
+begin
+    open puserdatacur for
+        select loginname, lastname, firstname, middlename, pers_number, department_id, pers_doctype, pers_docseries,
+               pers_docnumber, pers_docdate, pers_docwhogive, jobname, phones, emails, isenable, is_dismissed,
+               begin_blockeddate, end_blockeddate
+          from users where userid = puserid;
+    result := 0;
+end $$;
+
+-- A new login gets a database login of its own (as the administrator's) to connect with; an existing one is linked.
+create or replace function pkg_users.adduser(out result integer, inout puserid integer, ploginname varchar, plastname varchar,
+    pfirstname varchar, pmiddlename varchar, ppers_number varchar, ppers_doctype integer, ppers_docseries varchar,
+    ppers_docnumber varchar, ppers_docdate timestamp, ppers_docwhogive varchar, pjobname varchar, pphones varchar,
+    pemails varchar, pisenable integer, pbegin_blockeddate timestamp, pend_blockeddate timestamp, ppassword varchar,
+    pdepartment_id integer, psertificate bytea, psertificatename varchar, psertificatesize integer, pisdismissed integer)
+language plpgsql security definer as $$
+begin
+    insert into users (loginname, lastname, firstname, middlename, pers_number, pers_doctype, pers_docseries, pers_docnumber,
+                       pers_docdate, pers_docwhogive, jobname, phones, emails, isenable, begin_blockeddate, end_blockeddate,
+                       department_id, sertificate, sertificate_name, sertificate_size, is_dismissed)
+    values (upper(ploginname), plastname, pfirstname, pmiddlename, ppers_number, ppers_doctype, ppers_docseries, ppers_docnumber,
+            ppers_docdate, ppers_docwhogive, pjobname, pphones, pemails, pisenable, pbegin_blockeddate, pend_blockeddate,
+            pdepartment_id, psertificate, psertificatename, psertificatesize, coalesce(pisdismissed, 0))
+    returning userid into puserid;
+    if not exists (select 1 from pg_roles where rolname = lower(ploginname)) then
+        execute format('create role %I login password %L', lower(ploginname), ppassword);
+    end if;
+    result := 0;
+end $$;
+
+create or replace function pkg_users.saveuserdata(out result integer, puserid bigint, ploginname varchar, plastname varchar,
+    pfirstname varchar, pmiddlename varchar, ppers_number varchar, ppers_doctype integer, ppers_docseries varchar,
+    ppers_docnumber varchar, ppers_docdate timestamp, ppers_docwhogive varchar, pjobname varchar, pphones varchar,
+    pemails varchar, pisenable integer, pbegin_blockeddate timestamp, pend_blockeddate timestamp, pdepartment_id integer,
+    psertificate bytea, psertificatename varchar, psertificatesize integer, pisdismissed integer)
+language plpgsql security definer as $$
+begin
+    update users
+       set loginname = upper(ploginname), lastname = plastname, firstname = pfirstname, middlename = pmiddlename,
+           pers_number = ppers_number, pers_doctype = ppers_doctype, pers_docseries = ppers_docseries,
+           pers_docnumber = ppers_docnumber, pers_docdate = ppers_docdate, pers_docwhogive = ppers_docwhogive,
+           jobname = pjobname, phones = pphones, emails = pemails, isenable = pisenable,
+           begin_blockeddate = pbegin_blockeddate, end_blockeddate = pend_blockeddate, department_id = pdepartment_id,
+           sertificate = psertificate, sertificate_name = psertificatename, sertificate_size = psertificatesize,
+           is_dismissed = pisdismissed
+     where userid = puserid;
+    result := 0;
+end $$;
+
+-- Blocks the user from now on; the record stays.
+create or replace function pkg_users.deleteuser(out result integer, puserid bigint)
+language plpgsql security definer as $$
+begin
+    update users set isenable = 0, begin_blockeddate = localtimestamp(0), end_blockeddate = null where userid = puserid;
+    result := 0;
+end $$;
+
+create or replace function pkg_users.dismissuser(out result integer, puserid bigint)
+language plpgsql security definer as $$
+begin
+    update users set is_dismissed = 1 where userid = puserid;
+    result := 0;
+end $$;
+
+create or replace function pkg_users.changepassword(out result integer, ploginname varchar, ppassword varchar)
+language plpgsql security definer as $$
+begin
+    execute format('alter role %I password %L', lower(ploginname), ppassword);
+    result := 0;
+end $$;
+
+-- pRolesType (UserRoleStatus): 1 the roles the user holds now, 0 every role the user may be given.
+create or replace function pkg_users.getusersroles(out result integer, puserid numeric, prolestype integer, out pcur refcursor)
+language plpgsql security definer as $$
+begin
+    open pcur for
+        select r.roleid, r.rolename, r.description from roles r
+         where prolestype <> 1 or exists (
+               select 1 from user_roles ur where ur.userid = puserid and ur.roleid = r.roleid
+                  and ur.datebegin <= localtimestamp and (ur.dateend is null or ur.dateend > localtimestamp))
+         order by r.roleid;
+    result := 0;
+end $$;
+
+create or replace function pkg_users.adduserrole(out result integer, puserid numeric, proleid integer, pdatebegin timestamp)
+language plpgsql security definer as $$
+begin
+    insert into user_roles (userid, roleid, datebegin)
+    values (puserid, proleid, date_trunc('second', coalesce(pdatebegin, localtimestamp)))
+    on conflict do nothing;
+    result := 0;
+end $$;
+
+create or replace function pkg_users.deleteuserrole(out result integer, puserid numeric, proleid integer)
+language plpgsql security definer as $$
+begin
+    update user_roles set dateend = date_trunc('second', localtimestamp)
+     where userid = puserid and roleid = proleid and (dateend is null or dateend > localtimestamp);
+    result := 0;
+end $$;
+
+-- The database logins, each with the user registered under it, if any.
+create or replace function pkg_users.getoralogins(out result integer, out pcur refcursor)
+language plpgsql security definer as $$
+begin
+    open pcur for
+        select upper(r.rolname) as oraloginname, u.loginname, u.userid, u.lastname, u.firstname, u.middlename
+          from pg_roles r left join users u on u.loginname = upper(r.rolname)
+         where r.rolcanlogin and not r.rolsuper
+         order by r.rolname;
+    result := 0;
+end $$;
+
 insert into roles (roleid, rolename) values
     (1, 'Оператор'),
     (2, 'Ответственный'),
@@ -244,6 +404,13 @@ insert into roles (roleid, rolename) values
     (20, 'Исполнитель этапа'),
     (21, 'Запись')
 on conflict (roleid) do nothing;
+
+insert into analytics (analytictype, analyticcode, shortname, name, isdefault) values
+    (10201, 1, 'Удостоверение личности', 'Удостоверение личности', 1),
+    (10201, 2, 'Паспорт', 'Паспорт', 0),
+    (12100, 0, '', '', 0),
+    (12100, 1, 'Центральный аппарат', 'Центральный аппарат', 1)
+on conflict do nothing;
 
 -- The administrator: a database role to log in with, a user row, and every role.
 select format('create role %I login password %L', lower(:'admin_login'), :'admin_password')
