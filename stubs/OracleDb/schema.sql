@@ -33,7 +33,7 @@ create table if not exists users (
     is_dismissed smallint default 0
 );
 
--- A role's bit in the roles group (ModuleRole) is 2^roleid; roles 1..21 follow ModuleRole's flags.
+-- A role's id is its ModuleRole flag; a user's roles group is the OR of the ids of the roles held.
 create table if not exists roles (
     roleid integer primary key,
     rolename varchar(100),
@@ -191,7 +191,7 @@ end $$;
 create or replace function pkg_users.getusersrolesgroup(out result integer, out prolesgroup integer)
 language plpgsql security definer as $$
 begin
-    select coalesce(sum(distinct 1 << ur.roleid), 0) into prolesgroup
+    select coalesce(bit_or(ur.roleid), 0) into prolesgroup
       from users u join user_roles ur on ur.userid = u.userid
      where upper(u.loginname) = upper(session_user)
        and ur.datebegin <= localtimestamp and (ur.dateend is null or ur.dateend > localtimestamp);
@@ -254,7 +254,7 @@ language plpgsql security definer as $$
 begin
     open pcur for
         select u.userid, u.loginname, u.lastname, u.firstname, u.middlename, u.isenable, u.is_dismissed,
-               (select coalesce(sum(distinct 1 << ur.roleid), 0) from user_roles ur
+               (select coalesce(bit_or(ur.roleid), 0) from user_roles ur
                  where ur.userid = u.userid and ur.datebegin <= localtimestamp
                    and (ur.dateend is null or ur.dateend > localtimestamp)) as roles
           from users u
@@ -382,27 +382,27 @@ begin
 end $$;
 
 insert into roles (roleid, rolename) values
-    (1, 'Оператор'),
-    (2, 'Ответственный'),
-    (3, 'Администратор учётных записей'),
-    (4, 'Аналитик'),
-    (5, 'Руководитель'),
-    (6, 'Администратор приложения'),
-    (7, 'Администратор безопасности'),
-    (8, 'Администратор'),
-    (9, 'Администратор без управления пользователями'),
-    (10, 'Инспектор-получатель'),
-    (11, 'Создание документов'),
-    (12, 'Отправка документов'),
-    (13, 'Заполнение форм'),
-    (14, 'Контролёр OFM'),
-    (15, 'Учёт'),
-    (16, 'Протоколы'),
-    (17, 'Редактор SFM'),
-    (18, 'Контролёр SFM'),
-    (19, 'Начальный этап'),
-    (20, 'Исполнитель этапа'),
-    (21, 'Запись')
+    (2, 'Оператор'),
+    (4, 'Ответственный'),
+    (8, 'Администратор учётных записей'),
+    (16, 'Аналитик'),
+    (32, 'Руководитель'),
+    (64, 'Администратор приложения'),
+    (128, 'Администратор безопасности'),
+    (256, 'Администратор'),
+    (512, 'Администратор без управления пользователями'),
+    (1024, 'Инспектор-получатель'),
+    (2048, 'Создание документов'),
+    (4096, 'Отправка документов'),
+    (8192, 'Заполнение форм'),
+    (16384, 'Контролёр OFM'),
+    (32768, 'Учёт'),
+    (65536, 'Протоколы'),
+    (131072, 'Редактор SFM'),
+    (262144, 'Контролёр SFM'),
+    (524288, 'Начальный этап'),
+    (1048576, 'Исполнитель этапа'),
+    (2097152, 'Запись')
 on conflict (roleid) do nothing;
 
 insert into analytics (analytictype, analyticcode, shortname, name, isdefault) values

@@ -26,7 +26,7 @@ namespace Data.Tests
             user.Password = "secret";
             user.IsEnabled = true;
             builder.UserManager.Save(user);
-            var role = builder.RoleManager.GetRolesList().Single(r => r.ID == 1);
+            var role = builder.RoleManager.GetRolesList().Single(r => r.ID == (int)ModuleRole.Operator);
             builder.RoleManager.SetRole(user, role);
 
             var listed = builder.UserManager.GetAll(UserListType.Active).Single(u => u.ID == user.ID);
