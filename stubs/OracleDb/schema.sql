@@ -433,7 +433,7 @@ begin
     result := 0;
 end $$;
 
--- plogid 0 and pusername 'Все' (or null) take every action and user; the dates bound the days taken, both included.
+-- plogid 0 and pusername 'Все' (or empty) take every action and user; the dates bound the days taken, both included.
 -- There is one set of audit records here, whatever ptablespacename names.
 create or replace function pkg_audits.getuseraudit(out result integer, plogid bigint, ptablespacename varchar, pusername varchar,
     pstartdate timestamp, pfinishdate timestamp, out pmessauditcur refcursor)
@@ -445,7 +445,7 @@ begin
           from audits a join audit_descriptions d on d.logid = a.logid
           left join users u on u.loginname = a.username
          where (coalesce(plogid, 0) = 0 or a.logid = plogid)
-           and (pusername is null or pusername = 'Все' or a.username = upper(pusername))
+           and (coalesce(pusername, '') in ('', 'Все') or a.username = upper(pusername))
            and (pstartdate is null or a.changedate >= date_trunc('day', pstartdate))
            and (pfinishdate is null or a.changedate < date_trunc('day', pfinishdate) + interval '1 day')
          order by a.changedate desc, a.auditid desc;
