@@ -173,6 +173,16 @@ create table if not exists audits (
     modulename varchar(100)
 );
 
+-- The KATO directory of administrative-territorial units (PKG_KatoHolding): ateType is the level (AteType: 1 region,
+-- 2 district, 3 city), teParent the unit it lies in.
+create table if not exists kato (
+    te integer primary key,
+    teparent integer references kato,
+    atetype integer not null,
+    rus_name varchar(200) not null,
+    kaz_name varchar(200)
+);
+
 create schema if not exists pkg_main;
 create schema if not exists pkg_users;
 create schema if not exists pkg_roles;
@@ -180,7 +190,9 @@ create schema if not exists pkg_passport_velvazo;
 create schema if not exists pkg_updates_velvazo;
 create schema if not exists pkg_founders;
 create schema if not exists pkg_audits;
-grant usage on schema pkg_main, pkg_users, pkg_roles, pkg_passport_velvazo, pkg_updates_velvazo, pkg_founders, pkg_audits to public;
+create schema if not exists pkg_katoholding;
+grant usage on schema pkg_main, pkg_users, pkg_roles, pkg_passport_velvazo, pkg_updates_velvazo, pkg_founders, pkg_audits,
+    pkg_katoholding to public;
 grant select on all tables in schema public to public;
 
 -- Session language and module, read by the other functions of the session.
@@ -540,6 +552,19 @@ begin
     result := 0;
 end $$;
 
+-- The units of level pListType in unit pKATOId (null: every unit of the level); pLang 1 (or null) names them in Russian,
+-- else in Kazakh where the name is there.
+create or replace function pkg_katoholding.getkatoslistbytype(out result integer, plisttype integer, plang integer,
+    pkatoid integer, out prescursor refcursor)
+language plpgsql security definer as $$
+begin
+    open prescursor for
+        select te as id, case when coalesce(plang, 1) = 1 then rus_name else coalesce(kaz_name, rus_name) end as kato_name
+          from kato where atetype = plisttype and (pkatoid is null or teparent = pkatoid)
+         order by kato_name;
+    result := 0;
+end $$;
+
 insert into roles (roleid, rolename) values
     (2, 'Оператор'),
     (4, 'Ответственный'),
@@ -573,6 +598,12 @@ insert into analytics (analytictype, analyticcode, shortname, name, isdefault) v
     (10011, 2, 'Нерезидент', 'Нерезидент', 0),
     (10202, 1, 'Юридическое лицо', 'Юридическое лицо', 1),
     (10202, 2, 'Физическое лицо', 'Физическое лицо', 0)
+on conflict do nothing;
+
+insert into kato (te, teparent, atetype, rus_name, kaz_name) values
+    (1, null, 1, 'Акмолинская область', 'Ақмола облысы'),
+    (2, 1, 2, 'Целиноградский район', 'Целиноград ауданы'),
+    (3, 2, 3, 'Косшы', 'Қосшы')
 on conflict do nothing;
 
 insert into audit_descriptions (logid, logname) values

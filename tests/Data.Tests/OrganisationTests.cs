@@ -1,13 +1,14 @@
 using System;
 using System.Linq;
 using DALDATIX.DataManager;
+using DALDATIX.DataManager.Common.Enums;
 using DALDATIX.DataManager.DataObjects;
 using Xunit;
 
 namespace Data.Tests
 {
     /// <summary>
-    /// AdminARM's founders, organisation passport and user action log jobs through the managers, against the database
+    /// AdminARM's founders, organisation passport (with its KATO lists) and user action log jobs through the managers, against the database
     /// that stubs/OracleDb/start-db.sh starts.
     /// </summary>
     public class OrganisationTests
@@ -54,6 +55,16 @@ namespace Data.Tests
             Assert.Equal(7, read.AreaId);
             Assert.Equal("Сидоров", read.IpSurname);
             Assert.Equal(64190, read.OkedCode);
+        }
+
+        [Fact]
+        public void PassportKatoListsGoFromRegionToCity()
+        {
+            var directory = new Authorization("RU", "SFM.AdminARM").Authorize(Server, "admin", "admin").StaticDirectoryManager;
+            var area = directory.GetKATOs(AteType.Area, 1, null).Single(i => i.Name == "Акмолинская область");
+            var district = directory.GetKATOs(AteType.District, 1, area.ID).Single(i => i.ID != null);
+            Assert.Equal("Целиноградский район", district.Name);
+            Assert.Equal("Косшы", directory.GetKATOs(AteType.City, 1, district.ID).Single(i => i.ID != null).Name);
         }
 
         [Fact]
