@@ -587,7 +587,7 @@ insert into roles (roleid, rolename) values
     (524288, 'Начальный этап'),
     (1048576, 'Исполнитель этапа'),
     (2097152, 'Запись')
-on conflict (roleid) do nothing;
+on conflict (roleid) do update set rolename = excluded.rolename;
 
 insert into analytics (analytictype, analyticcode, shortname, name, isdefault) values
     (10201, 1, 'Удостоверение личности', 'Удостоверение личности', 1),

@@ -265,8 +265,8 @@ namespace ClientARM.Controllers
         }
 
         /// <summary>
-        /// Dispatches a toolbar or menu operation on the selected document. Failed loads end the
-        /// operation, so no form opens.
+        /// Dispatches a toolbar or menu operation on the selected document. Failed loads jump to
+        /// Cancel, which does nothing, so no form opens.
         /// </summary>
         private void FrmSelectedDocumentValue(object sender, DocumentsFormSelectedDocumentValueArgs args)
         {
@@ -290,12 +290,12 @@ namespace ClientARM.Controllers
                         catch (AuthorizationException authorizationException)
                         {
                             _messageInformation.ShowAuthorizationException(authorizationException);
-                            break;
+                            goto case DocumentsFormOperation.Cancel;
                         }
                         catch (DataManagerException dataManagerException)
                         {        
                             _messageInformation.ShowError(dataManagerException);
-                            break;
+                            goto case DocumentsFormOperation.Cancel;
                         }
                         _dynamicFormLogic.Run(document);
                     }
@@ -305,6 +305,8 @@ namespace ClientARM.Controllers
                     break;
                 case DocumentsFormOperation.Send:
                     _transportLogic.ExportDocuments(args.SelectedDocument);
+                    break;
+                case DocumentsFormOperation.Cancel:
                     break;
                 case DocumentsFormOperation.ShowLog:
                     ICollection<IMessageLog> messageLogs;
@@ -316,12 +318,12 @@ namespace ClientARM.Controllers
                     catch (AuthorizationException authorizationException)
                     {
                         _messageInformation.ShowAuthorizationException(authorizationException);
-                        break;
+                        goto case DocumentsFormOperation.Cancel;
                     }
                     catch (DataManagerException dataManagerException)
                     {
                         _messageInformation.ShowError(dataManagerException);
-                        break;
+                        goto case DocumentsFormOperation.Cancel;
                     }
 
                     var messageLogsForm = new MessageLogsForm();
@@ -330,8 +332,8 @@ namespace ClientARM.Controllers
                     messageLogsForm.Fill(new List<IMessageLog>(messageLogs));
                     messageLogsForm.Show();
                     break;
-                // Delete is not limited by the window count. It always ends there, whether or not
-                // the delete succeeded.
+                // Delete is not limited by the window count. It always ends as Cancel, whether or
+                // not the delete succeeded.
                 case DocumentsFormOperation.Delete:
                     try
                     {
@@ -345,7 +347,7 @@ namespace ClientARM.Controllers
                     {
                         _messageInformation.ShowError(dataManagerException);
                     }
-                    break;
+                    goto case DocumentsFormOperation.Cancel;
                 default:
                     break;
             }
