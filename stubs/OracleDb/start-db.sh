@@ -1,6 +1,6 @@
 #!/bin/sh
 # Stand-in for the Oracle server: initialises (once) and starts a PostgreSQL server on 127.0.0.1, creates the
-# database and loads schema.sql (the tables and the functions standing for the PL/SQL packages). Safe to run again.
+# database and loads schema.sql and the other *.sql files beside it (the tables and the functions standing for the PL/SQL packages). Safe to run again.
 # Connect with Data Source=127.0.0.1:$PORT/$DB, User Id=$ADMIN_LOGIN, Password=$ADMIN_PASSWORD.
 set -e
 PORT=${ORACLE_DB_PORT:-55432}
@@ -34,5 +34,8 @@ psql() { run "'$BIN/psql' -h '$DATA' -p $PORT -U '$SUPER' -X -q -v ON_ERROR_STOP
 if [ -z "$(psql "-d postgres -tAc \"select 1 from pg_database where datname = '$DB'\"")" ]; then
     psql "-d postgres -c 'create database $DB'"
 fi
-psql "-d $DB -v admin_login='$ADMIN_LOGIN' -v admin_password='$ADMIN_PASSWORD' -f '$HERE/schema.sql'"
+# schema.sql first, then the other parts of the schema in name order.
+for f in "$HERE/schema.sql" $(ls "$HERE"/*.sql | grep -v '/schema\.sql$' | sort); do
+    psql "-d $DB -v admin_login='$ADMIN_LOGIN' -v admin_password='$ADMIN_PASSWORD' -f '$f'"
+done
 echo "Oracle stand-in database: Data Source=127.0.0.1:$PORT/$DB (User Id=$ADMIN_LOGIN)"
