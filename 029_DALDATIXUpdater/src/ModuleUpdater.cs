@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Security.Cryptography;
 using System.Xml;
 using DALDATIX.Updater.Events;
 using DALDATIX.Updater.Exceptions;
@@ -116,6 +117,23 @@ namespace DALDATIX.Updater
             {
                 throw new GetDownloadedVersionException(ex.Message, ex);
             }
+        }
+
+        /// <summary>
+        /// Записывает LastUpdateInfo папки обновлений: версию и имя, размер и хэш каждого файла папки
+        /// (вложенные папки не входят), как их затем сверяет UpdateInfo.IsValid.
+        /// </summary>
+        public static void WriteInfo(string folder, string version)
+        {
+            var update = new UpdateInfo { Version = version };
+            foreach (FileInfo file in new DirectoryInfo(folder).GetFiles())
+            {
+                using (var md5 = MD5.Create())
+                    update.UpdateFileList.Add(new UpdateFileInfo { Name = file.Name, Length = file.Length, Hash = BitConverter.ToString(md5.ComputeHash(File.ReadAllBytes(file.FullName))) });
+            }
+            string infoPath = folder + "\\" + PathHelper.ModuleInfoUpdate;
+            Directory.CreateDirectory(infoPath);
+            XmlWorker.GetXml(update).Save(infoPath + PathHelper.ModuleInfoUpdateFileName);
         }
 
         private static UpdateInfo ReadInfo(string folder)

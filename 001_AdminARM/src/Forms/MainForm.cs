@@ -13,6 +13,7 @@ namespace AdminARM.Forms
     using DALDATIX.Common;
     using DALDATIX.Common.Helper;
     using DALDATIX.Common.Interfaces;
+    using DALDATIX.Common.Logics;
     using DALDATIX.DataManager.Common.Enums;
     using DALDATIX.DataManager.Common.Interfaces.Forms;
     using DALDATIX.Messager.Common;
@@ -94,6 +95,7 @@ namespace AdminARM.Forms
                         // container and counts toward the 50-window limit.
                         ShowClientFormsForm showClientFormsForm = new ShowClientFormsForm { Text = clientInfo.ModuleName, MdiParent = this };
                         showClientFormsForm.SetUserForms(data);
+                        MdiWorkLogic.AddToWindowItemsMenu(showClientFormsForm);
                         showClientFormsForm.Show();
                     }));
             }

@@ -1242,6 +1242,27 @@ namespace AdminARM.Logics {
             form.SelectedDocumentValue += adminDocumentsForm_SelectedDocumentValue;
             form.ReceiveDocuments += adminDocumentsForm_ReceiveDocuments;
             form.ChildView += adminDocumentsForm_ChildView;
+            form.FilterFormShow += adminDocumentsForm_FilterFormShow;
+            form.RequestCounterReport += adminDocumentsForm_RequestCounterReport;
+            // The list the form reloads (refresh, after a delete) is read as GetDocuments reads it.
+            form.DocumentGetter = status => {
+                var args = new DocumentsFormGetDocumentsEventArgs(status);
+                adminDocumentsForm_GetDocuments(form, args);
+                return args.DocumentsList;
+            };
+            form.MessreasonGetter = () => {
+                List<IStaticDirectoryElementItem> items = null;
+                try {
+                    items = Builder.StaticDirectoryManager.GetElementsByTypeAndStatus(StaticDirectoryType.Messreason, StaticDirectoryStatus.Active);
+                }
+                catch (AuthorizationException ex) {
+                    MessageInformation.ShowAuthorizationException(ex);
+                }
+                catch (DataManagerException ex) {
+                    MessageInformation.ShowError(ex);
+                }
+                return items;
+            };
             // Each getter returns null after reporting an error, so callers must handle a null
             // list.
             form.ChildsGetter = documentInfo => {
@@ -1283,6 +1304,7 @@ namespace AdminARM.Logics {
                 }
                 return tickets;
             };
+            form.SetPermissions(Role, ModuleName);
             form.MdiParent = (Form) MainForm;
             MdiWorkLogic.AddToWindowItemsMenu((Form) form);
             form.Show();
@@ -1310,6 +1332,7 @@ namespace AdminARM.Logics {
                 }
                 return items;
             };
+            MdiWorkLogic.AddToWindowItemsMenu(form);
             form.Show();
         }
 
@@ -1365,9 +1388,16 @@ namespace AdminARM.Logics {
             var document = Builder.DocumentManager.Create();
             // Only the ID is set on the header; the HTML transform is asked for by that ID.
             document.Header.ID = args.Child.ChildId;
+            ShowDocumentPrintForm(DocumentTransformType.HTML, document.Header);
+        }
+
+        /// <summary>
+        /// Показывает документ, преобразованный для просмотра или печати
+        /// </summary>
+        private void ShowDocumentPrintForm(DocumentTransformType transformType, IDocumentInfo header) {
             IDocument docs;
             try {
-                docs = Builder.DocumentManager.TransformMessage(DocumentTransformType.HTML, document.Header);
+                docs = Builder.DocumentManager.TransformMessage(transformType, header);
             }
             catch (AuthorizationException ex) {
                 MessageInformation.ShowAuthorizationException(ex);
@@ -1431,6 +1461,10 @@ namespace AdminARM.Logics {
                                                          MessageBox.Show(string.IsNullOrEmpty(ex.Message) ? ex.InnerException.Message : ex.Message, Core.GetMessage("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                                                          break;
                                                      }
+                                                     var updateForm = form as ISfmUpdateForm;
+                                                     if (updateForm != null) {
+                                                         updateForm.ModulesTrainingUpdate += SfmUpdateFormModulesTrainingUpdate;
+                                                     }
                                                      form.FormFillComplete += form_FormFillComplete;
                                                      form.MdiParent = (Form) MainForm;
                                                      MdiWorkLogic.AddToWindowItemsMenu((Form) form);
@@ -1487,7 +1521,130 @@ namespace AdminARM.Logics {
                                                      form.Show();
                                                  }
                                                  break;
+                case DocumentsFormOperation.Print:
+                    ShowDocumentPrintForm(DocumentTransformType.XsltString, args.SelectedDocument);
+                    break;
+                case DocumentsFormOperation.ShowLog: {
+                                                     ICollection<IMessageLog> messageLogs;
+                                                     try {
+                                                         messageLogs = Builder.SfmMessageLoggerManager.Get(args.SelectedDocument);
+                                                     }
+                                                     catch (AuthorizationException ex) {
+                                                         MessageInformation.ShowAuthorizationException(ex);
+                                                         return;
+                                                     }
+                                                     catch (DataManagerException ex) {
+                                                         MessageInformation.ShowError(ex);
+                                                         return;
+                                                     }
+                                                     var messageLogsForm = new MessageLogsForm();
+                                                     messageLogsForm.MdiParent = (Form) MainForm;
+                                                     MdiWorkLogic.AddToWindowItemsMenu(messageLogsForm);
+                                                     messageLogsForm.Fill(new List<IMessageLog>(messageLogs));
+                                                     messageLogsForm.Show();
+                                                 }
+                                                 break;
+                // The form reloads its list after the delete, whether or not it succeeded.
+                case DocumentsFormOperation.Delete:
+                    try {
+                        Builder.DocumentManager.Delete(args.SelectedDocument);
+                    }
+                    catch (AuthorizationException ex) {
+                        MessageInformation.ShowAuthorizationException(ex);
+                    }
+                    catch (DataManagerException ex) {
+                        MessageInformation.ShowError(ex);
+                    }
+                    break;
             }
+        }
+
+        /// <summary>
+        /// Фильтр документов: применённый фильтр выбирает документы в базе и показывает их в списке
+        /// </summary>
+        private void adminDocumentsForm_FilterFormShow(object sender, DocumentsFormFilterFormShowEventArgs args) {
+            IDocumentFilterForm filterForm = new DocumentFilterForm(ClientType.SFM);
+            filterForm.FilterOptions = Builder.DocumentManager.CreateFilterOptions();
+            filterForm.FilterOptions.Status = args.DocumentStatus;
+            filterForm.DirectoryItemsGetter = type => {
+                List<IStaticDirectoryItem> items = null;
+                try {
+                    items = Builder.StaticDirectoryManager.GetWithEmpty(type);
+                }
+                catch (AuthorizationException ex) {
+                    MessageInformation.ShowAuthorizationException(ex);
+                }
+                catch (DataManagerException ex) {
+                    MessageInformation.ShowError(ex);
+                }
+                return items;
+            };
+            filterForm.Owner = (Form) sender;
+            filterForm.FilterAplayed += filterForm_FilterAplayed;
+            filterForm.Fill();
+            filterForm.ShowDialog();
+        }
+
+        /// <summary>
+        /// The dialog closes only when the filtered list was read; on an error it stays open.
+        /// </summary>
+        private void filterForm_FilterAplayed(object sender, DocumentFilterFormEventArgs args) {
+            try {
+                string errors;
+                var documents = Builder.DocumentManager.GetAplayedFilter(args.FilterOptions, out errors);
+                if (!string.IsNullOrEmpty(errors)) {
+                    MessageInformation.ShowError(Core.GetMessage("OverflowError"), errors);
+                }
+                if (args.DocumentsForm != null && !args.DocumentsForm.IsDisposed) {
+                    args.DocumentsForm.ApplyFilter(documents);
+                }
+                ((Form) sender).Close();
+            }
+            catch (AuthorizationException ex) {
+                MessageInformation.ShowAuthorizationException(ex);
+            }
+            catch (DataManagerException ex) {
+                MessageInformation.ShowError(ex);
+            }
+        }
+
+        /// <summary>
+        /// Запрос отчёта о счётчиках за период: новый документ запроса открывается в его форме
+        /// </summary>
+        private void adminDocumentsForm_RequestCounterReport(object sender, EventArgs args) {
+            DateTime? requestCounter = null;
+            try {
+                requestCounter = Builder.DocumentManager.RequestCounterLastDate();
+            }
+            catch (AuthorizationException ex) {
+                MessageInformation.ShowAuthorizationException(ex);
+            }
+            catch (DataManagerException ex) {
+                MessageInformation.ShowError(ex);
+            }
+            // A null date means the lookup failed and the error was already shown.
+            if (requestCounter == null) {
+                return;
+            }
+            var counterReportForm = new CounterReportForm(requestCounter.Value);
+            if (counterReportForm.ShowDialog() != DialogResult.OK) {
+                return;
+            }
+            IDocumentInfo documentInfo;
+            try {
+                var documentID = Builder.DocumentManager.RequestCounterReport(counterReportForm.BeginDate, counterReportForm.EndDate);
+                documentInfo = Builder.DocumentManager.LoadDocumentInfo(documentID);
+            }
+            catch (AuthorizationException ex) {
+                MessageInformation.ShowAuthorizationException(ex);
+                return;
+            }
+            catch (DataManagerException ex) {
+                MessageInformation.ShowError(ex);
+                return;
+            }
+            adminDocumentsForm_SelectedDocumentValue(sender, new DocumentsFormSelectedDocumentValueArgs(documentInfo, DocumentsFormOperation.Edit));
+            UpdateDocumentsForm();
         }
 
         /// <summary>
@@ -1565,9 +1722,12 @@ namespace AdminARM.Logics {
         /// </summary>         
         private bool form_FormFillComplete(object sender, FormFillCompleteEventHandlerArgs args) {
             switch (args.Result) {
+                // A request never saved comes as AddDocument; saving gives it its ID.
+                case Clicked.AddDocument:
                 case Clicked.Save:
                     try {
                         Builder.DocumentManager.Save(args.Message);
+                        UpdateDocumentsForm();
                     }
                     catch (AuthorizationException ex) {
                         MessageInformation.ShowAuthorizationException(ex);
@@ -1580,9 +1740,31 @@ namespace AdminARM.Logics {
                         args.Result = Clicked.ErrorStatus;
                     }
                     break;
+                case Clicked.SaveDocument:
                 case Clicked.Update:
                     try {
                         Builder.DocumentManager.Update(args.Message);
+                        UpdateDocumentsForm();
+                    }
+                    catch (AuthorizationException ex) {
+                        MessageInformation.ShowAuthorizationException(ex);
+                        args.Result = Clicked.ErrorStatus;
+                    }
+                    catch (DataManagerException ex) {
+                        MessageInformation.ShowError(ex);
+                        args.Result = Clicked.ErrorStatus;
+                    }
+                    break;
+                case Clicked.StageNext:
+                case Clicked.StagePrevious:
+                    try {
+                        if (args.Result == Clicked.StageNext) {
+                            Builder.DocumentManager.SetNextStage(args.Message);
+                        }
+                        else {
+                            Builder.DocumentManager.SetPreviousStage(args.Message);
+                        }
+                        UpdateDocumentsForm();
                     }
                     catch (AuthorizationException ex) {
                         MessageInformation.ShowAuthorizationException(ex);
@@ -1596,6 +1778,8 @@ namespace AdminARM.Logics {
                 case Clicked.Send:
                     SendUpdateRequest(args.Message);
                     break;
+                // A viewed update asks for itself: its body is already the request for its version.
+                case Clicked.SearchActionList:
                 case Clicked.SaveAndSend: {
                                               // Only the body is copied into a new document. It is
                                               // saved first, and the send is skipped if saving
@@ -1617,6 +1801,8 @@ namespace AdminARM.Logics {
                                               SendUpdateRequest(doc);
                                           }
                     break;
+                case Clicked.Ok:
+                case Clicked.Cancel:
                 case Clicked.Close: {
                                         var form = sender as Form;
                                         if (form != null) {
@@ -1624,6 +1810,7 @@ namespace AdminARM.Logics {
                                         }
                                     }
                     break;
+                case Clicked.SfmDetail:
                 case Clicked.RunScript: {
                                             var runnerForm = new SqlRunnerForm();
                                             runnerForm.SqlRun += sqlRunnerForm_SqlRun;
@@ -1638,8 +1825,8 @@ namespace AdminARM.Logics {
                 case Clicked.GuideKatoList:
                     break;
             }
-            // True is returned for every case except a failed save in SaveAndSend. Errors in Save
-            // and Update are reported only through args.Result.
+            // True is returned for every case except a failed save in SaveAndSend. Errors in Save,
+            // Update and the stage moves are reported only through args.Result.
             return true;
         }
 

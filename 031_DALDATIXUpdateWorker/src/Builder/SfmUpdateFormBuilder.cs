@@ -9,13 +9,15 @@ namespace DALDATIX.UpdateWorker.Builder
     class SfmUpdateFormBuilder : BaseFormBuilder
     {
         /// <summary>
-        /// A new form gets a new empty document from the document manager.
+        /// A new form gets a new empty document, and the getter of further empty ones, from the document
+        /// manager.
         /// </summary>
         public override ISDFOForm Create()
         {
             return new SFMUpdateForm
             {
                 Document = ManagerBuilder.OFMDocumentManager.Create(),
+                EmptyDocumentGetter = () => ManagerBuilder.OFMDocumentManager.Create(),
             };
         }
         /// <summary>

@@ -49,6 +49,11 @@ namespace DALDATIX.DataManager.Common.Interfaces.Managers
         List<IDocumentTypeInfo> GetDocumentTypes(IFilterOptions filterOptions, ModuleRole role);
         List<IDocumentInfo> GetFilter(IFilterOptions filterOptions, out string errors);
 
+        /// <summary>
+        /// The documents of filterOptions.Status that match every condition set in filterOptions.
+        /// </summary>
+        List<IDocumentInfo> GetAplayedFilter(IFilterOptions filterOptions, out string errors);
+
         List<IDocumentInfo> GetFilterRegistration(IFilterOptions filterOptions, out string errors);
         List<IFilterSetting> GetFilterSettings();
         IFilterOptions CreateFilterOptions();

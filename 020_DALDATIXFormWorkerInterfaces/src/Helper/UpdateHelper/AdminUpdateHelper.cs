@@ -5,6 +5,7 @@ using System.Text;
 using DALDATIX.FormWorkerInterfaces.Objects;
 using System.IO;
 using DALDATIX.FileWorker;
+using DALDATIX.Updater;
 
 namespace DALDATIX.FormWorkerInterfaces.Helper.UpdateHelper
 {
@@ -140,6 +141,8 @@ namespace DALDATIX.FormWorkerInterfaces.Helper.UpdateHelper
                     // Written only after every file is copied, so an exception during copying
                     // leaves the version file unchanged.
                     FileWorker.FileWorker.WriteAllText(versionFile, _args.UpdateVersion, false, Encoding.Default);
+                    // The workplaces' updater takes this folder's files by its LastUpdateInfo.
+                    ModuleUpdater.WriteInfo(accPath, _args.UpdateVersion);
                 }
             }
             catch (Exception e)
