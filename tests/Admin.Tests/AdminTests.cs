@@ -22,62 +22,12 @@ namespace Admin.Tests
     /// <summary>
     /// AdminARM's start and main-window jobs, against the database that stubs/OracleDb/start-db.sh starts.
     /// </summary>
+    [Collection(AdminSession.Module)]
     public class AdminTests
     {
-        private const string Module = "SFM.AdminARM";
-        private static readonly string Server = Environment.GetEnvironmentVariable("ORACLE_DB_SOURCE") ?? "127.0.0.1:55432/daldatix";
-
         static AdminTests()
         {
-            // Settings files go to a folder of the test run, not to the user's own.
-            var data = Path.Combine(Path.GetTempPath(), "Admin.Tests." + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(data, "DALDATIX", Module));
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
-            CustomSettings.Initialize("DALDATIX", Module);
-            // Opens the file, as Core.Run does before it reads or writes any setting.
-            Assert.True(CustomSettings.Default.IsInitialize);
-        }
-
-        private class TestLogic : BaseLogic
-        {
-            protected override string ModuleName { get { return Module; } }
-            public IMainForm Main { get { return MainForm; } }
-        }
-
-        /// <summary>
-        /// Runs the program's start with its settings filled in; the modal login form is filled in and
-        /// confirmed by a timer on the same thread.
-        /// </summary>
-        private static TestLogic Start(out int messagerPort)
-        {
-            var config = CustomSettings.Default;
-            config.OracleServer = Server;
-            config.Language = "Russian";
-            config.UpdatePath = Path.GetTempPath();
-            config.IsRunUpdate = false;
-            config.FastiServer = "127.0.0.1";
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            messagerPort = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            config.MessagerConnectionPort = messagerPort.ToString();
-            config.Save(true);
-
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                var login = Application.OpenForms.OfType<LoginForm>().FirstOrDefault();
-                if (login == null) return;
-                login.Controls.Find("textBoxLogin", true)[0].Text = "admin";
-                login.Controls.Find("textBoxPassword", true)[0].Text = "admin";
-                ((Button)login.Controls.Find("buttonOk", true)[0]).PerformClick();
-            };
-            timer.Start();
-            var logic = new TestLogic();
-            var started = logic.Run();
-            timer.Stop();
-            Assert.True(started);
-            return logic;
+            AdminSession.InitializeSettings();
         }
 
         private static T Field<T>(object form, string name)
@@ -85,18 +35,18 @@ namespace Admin.Tests
             return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
         }
 
-        // MdiWorkLogic takes one main form per process, so the start and the messenger run in one test.
+        // MdiWorkLogic takes one main form per process: the program started by AdminSession is shared by the tests.
         [Fact]
         public void StartOpensMainFormAndMessengerListsConnectedWorkplace()
         {
-            using (var kernel = NewKernel())
+            var port = AdminSession.Logic.MessagerPort;
+            AdminSession.Run(main =>
             {
-                int port;
-                var main = Assert.IsType<MainForm>(Start(out port).Main);
                 Assert.EndsWith(" - Администратор Администратор", main.Text.TrimEnd());
 
                 Field<ToolStripMenuItem>(main, "toolStripMenuItemMessageSender").PerformClick();
-                var list = main.MdiChildren.OfType<MessagerAdminForm>().Single().Controls.OfType<ListView>().Single();
+                var form = main.MdiChildren.OfType<MessagerAdminForm>().Last();
+                var list = form.Controls.OfType<ListView>().Single();
 
                 // The messenger listens on the address the program takes for this machine.
                 var ip = Dns.GetHostEntry(Dns.GetHostName()).AddressList[0];
@@ -117,15 +67,8 @@ namespace Admin.Tests
 
                 Assert.Equal("Рабочее место 1", list.Items.Cast<ListViewItem>().Single().Text);
                 client.Close();
-                main.Close();
-            }
-        }
-
-        private static StandardKernel NewKernel()
-        {
-            var kernel = new StandardKernel(new DALDATIX.Core.CoreServiceLocator(), new DALDATIX.Core.SFMAdminARM.SFMAdminARMServiceLocator());
-            new ServiceLocator(kernel);
-            return kernel;
+                form.Close();
+            });
         }
 
         [Fact]
