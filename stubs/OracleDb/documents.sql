@@ -140,7 +140,7 @@ create table if not exists mess_velvazo_audit (
     mess_velvazo_id numeric not null,
     messtablename varchar(30) not null,
     username varchar(30) not null,
-    changedate timestamp(0) not null default localtimestamp(0),
+    changedate timestamp(0) not null default date_trunc('second', localtimestamp),
     userhost varchar(100),
     userip varchar(50),
     messtype numeric,
@@ -356,15 +356,19 @@ begin
     result := 0;
 end $$;
 
--- The documents that refer to this one (its receipts and answers) and the one it refers to, in the list.
+-- The documents that refer to this one (its receipts and answers) and the one it refers to, in the list; a receipt's
+-- error is named as the receipt names it.
 create or replace function pkg_messages_velvazo.get_relationmessageslist(out result integer, pmessid bigint,
     out prescursor refcursor, plistid integer)
 language plpgsql security definer as $$
 begin
     open prescursor for
-        select r.cfmcode, r.messdate, r.ext_err_code as errorcode, er.errorname, r.documentuniqueidentifier,
-               r.mess_velvazo_id, r.messtype, r.receive_date, r.status, r.version, r.workstage, r.sender, r.receiver
-          from pkg_messages_velvazo.messages r left join errors er on er.errorcode = r.ext_err_code
+        select r.cfmcode, r.messdate, r.ext_err_code as errorcode,
+               coalesce(pkg_messages_velvazo.xmlvalue(xmlparse(document x.mess_xml), 'ErrorName'), er.errorname) as errorname,
+               r.documentuniqueidentifier, r.mess_velvazo_id, r.messtype, r.receive_date, r.status, r.version, r.workstage,
+               r.sender, r.receiver
+          from pkg_messages_velvazo.messages r left join mess_velvazo_xml x on x.mess_velvazo_id = r.mess_velvazo_id
+          left join errors er on er.errorcode = r.ext_err_code
          where (r.mess_parentid = pmessid
                 or r.mess_velvazo_id = (select m.mess_parentid from mess_velvazo m where m.mess_velvazo_id = pmessid))
            and pkg_messages_velvazo.inlist(plistid, r.status, r.workstage, r.messtype)
@@ -483,26 +487,33 @@ end $$;
 
 -- pMessID 0 (or null) saves a new document, whose type (when pMessType is not given), VERSION (the form-worker version)
 -- and identifier come from its XML and MESSAGES_VERSIONS. A document made here (pSignStatus -1, NoValidate) starts at
--- creation, one received (its signature checked) as received. An existing id saves the document's new XML.
+-- creation, one received (its signature checked: INT_ERR_CODE) as received. A document that names the one it answers
+-- (OriginalDocumentGuid) is its child; a receipt (with an ErrorCode) accepts (0) or rejects the sent document it answers.
+-- An existing id saves the new XML of a document in work.
 create or replace function pkg_messages_velvazo.save_message(out result integer, inout pmessid bigint, pmesstype integer,
     pmessin text, psignstatus integer, pvalidationstatus integer, pvalidationresult varchar)
 language plpgsql security definer as $$
 declare
     doc xml := xmlparse(document pmessin);
     vversion text := upper(pkg_messages_velvazo.xmlvalue(doc, 'Version'));
+    vdocid text := upper(pkg_messages_velvazo.xmlvalue(doc, 'DocumentUniqueIdentifier'));
+    verror numeric := pkg_messages_velvazo.tonumber(pkg_messages_velvazo.xmlvalue(doc, 'ErrorCode'));
     vtype numeric := pmesstype;
-    vstage numeric;
+    parent mess_velvazo;
+    m mess_velvazo;
 begin
     if coalesce(pmessid, 0) <> 0 then
-        if not exists (select 1 from mess_velvazo where mess_velvazo_id = pmessid) then
+        select * into m from mess_velvazo where mess_velvazo_id = pmessid;
+        if not found then
             result := -2001;
-            return;
+        elsif not (pkg_messages_velvazo.isworkstage(m.mess_type, m.stage) and m.status in (1, 10)) then
+            result := -2007;
+        else
+            update mess_velvazo_xml set mess_xml = pmessin where mess_velvazo_id = pmessid;
+            perform pkg_messages_velvazo.setexec(pmessid, doc);
+            perform pkg_messages_velvazo.logchange(pmessid, 102, 'PKG_MESSAGES_VELVAZO.Save_Message');
+            result := 0;
         end if;
-        update mess_velvazo_xml set mess_xml = pmessin where mess_velvazo_id = pmessid;
-        update mess_velvazo set int_err_code = pvalidationstatus where mess_velvazo_id = pmessid;
-        perform pkg_messages_velvazo.setexec(pmessid, doc);
-        perform pkg_messages_velvazo.logchange(pmessid, 102, 'PKG_MESSAGES_VELVAZO.Save_Message');
-        result := 0;
         return;
     end if;
     if coalesce(vtype, 0) = 0 then
@@ -514,21 +525,25 @@ begin
            and (v.enddate is null or v.enddate > localtimestamp)
          order by v.versionid desc limit 1;
     end if;
-    vstage := case when psignstatus = -1 then 1 else 50 end;
-    insert into mess_velvazo (mess_type, mess_version, mess_docid, receive_date, sender, receiver, ext_err_code,
-                              int_err_code, mess_form_guid)
-    values (vtype, coalesce(vversion, ''),
-            coalesce(upper(pkg_messages_velvazo.xmlvalue(doc, 'DocumentUniqueIdentifier')), upper(gen_random_uuid()::text)),
-            localtimestamp(0),
+    select * into parent from mess_velvazo
+     where mess_docid = upper(pkg_messages_velvazo.xmlvalue(doc, 'OriginalDocumentGuid'))
+     order by mess_velvazo_id desc limit 1;
+    insert into mess_velvazo (mess_type, mess_version, mess_docid, mess_parentid, receive_date, sender, receiver,
+                              ext_err_code, int_err_code, mess_form_guid)
+    values (vtype, coalesce(vversion, ''), coalesce(vdocid, upper(gen_random_uuid()::text)), parent.mess_velvazo_id,
+            date_trunc('second', localtimestamp),
             coalesce(pkg_messages_velvazo.xmlvalue(doc, 'Sender'),
                      case when psignstatus = -1 then (select fullname from passport_velvazo order by passportid limit 1) end),
-            pkg_messages_velvazo.xmlvalue(doc, 'Receiver'), nullif(psignstatus, -1), pvalidationstatus,
-            upper(pkg_messages_velvazo.xmlvalue(doc, 'DocumentUniqueIdentifier')))
+            pkg_messages_velvazo.xmlvalue(doc, 'Receiver'), verror, nullif(psignstatus, -1), vdocid)
     returning mess_velvazo_id into pmessid;
     insert into mess_velvazo_xml (mess_velvazo_id, mess_xml) values (pmessid, pmessin);
     perform pkg_messages_velvazo.setexec(pmessid, doc);
-    perform pkg_messages_velvazo.setstate(pmessid, vstage, 1);
+    perform pkg_messages_velvazo.setstate(pmessid, case when psignstatus = -1 then 1 else 50 end, 1);
     perform pkg_messages_velvazo.logchange(pmessid, 101, 'PKG_MESSAGES_VELVAZO.Save_Message');
+    if psignstatus <> -1 and verror is not null and parent.stage = 30 then
+        perform pkg_messages_velvazo.setstate(parent.mess_velvazo_id, 40, case when verror = 0 then 40 else 50 end);
+        perform pkg_messages_velvazo.logchange(parent.mess_velvazo_id, 110, 'PKG_MESSAGES_VELVAZO.Save_Message');
+    end if;
     result := 0;
 end $$;
 
@@ -567,7 +582,7 @@ begin
     end if;
     update mess_velvazo_xml set mess_sign = pmessin where mess_velvazo_id = pmessid;
     if ptransformtype = 6 and pkg_messages_velvazo.isworkstage(m.mess_type, m.stage) then
-        update mess_velvazo set send_date = localtimestamp(0) where mess_velvazo_id = pmessid;
+        update mess_velvazo set send_date = date_trunc('second', localtimestamp) where mess_velvazo_id = pmessid;
         perform pkg_messages_velvazo.setstate(pmessid, 30, 30);
         perform pkg_messages_velvazo.logchange(pmessid, 107, 'PKG_MESSAGES_VELVAZO.Save_TransformedMessage');
     end if;
@@ -946,7 +961,7 @@ begin
         return;
     end if;
     insert into updates_velvazo (modulename, version, begindate, status, daterelease)
-    values (pmodulename, pversion, localtimestamp(0), pstatus, localtimestamp(0))
+    values (pmodulename, pversion, date_trunc('second', localtimestamp), pstatus, date_trunc('second', localtimestamp))
     on conflict (modulename, version) do update
        set status = excluded.status,
            daterelease = case when excluded.status = 1 then excluded.daterelease else updates_velvazo.daterelease end;
@@ -1015,6 +1030,8 @@ insert into messages_types (mess_type, mess_name, mess_name_kz) values
     (9, 'Запрос на обновление', 'Жаңарту сұрауы'),
     (10, 'Пакет обновления', 'Жаңарту пакеті'),
     (11, 'Заявка на регистрацию', 'Тіркеуге өтінім'),
+    (13, 'Квитанция об отказе в регистрации', 'Тіркеуден бас тарту түбіртегі'),
+    (14, 'Квитанция о регистрации', 'Тіркеу түбіртегі'),
     (31, 'Уведомление о новом обновлении', 'Жаңа жаңарту туралы хабарлама'),
     (32, 'Запрос на проверку обновления', 'Жаңартуды тексеру сұрауы'),
     (36, 'Отчёт-счётчик', 'Есептегіш есебі')
@@ -1028,7 +1045,11 @@ insert into messages_versions (versioncode, mess_type, versionid, begindate, sho
     ('DC2C8F81-F9B9-4B1A-B8F0-07572507B60E', 10, 1, timestamp '2010-01-01', 'Пакет обновления'),
     ('20150420-17D6-4A90-B26F-8C1889CC0606', 4, 1, timestamp '2015-04-20', 'Запрос дополнительной информации'),
     ('20150520-4D1A-4535-A1C1-7FF055506F4E', 5, 1, timestamp '2015-05-20', 'Ответ на запрос дополнительной информации'),
-    ('E5505800-A19B-47ED-AF5F-9A8BAF169E52', 1, 1, timestamp '2010-01-01', 'Сообщение')
+    ('E5505800-A19B-47ED-AF5F-9A8BAF169E52', 1, 1, timestamp '2010-01-01', 'Сообщение'),
+    ('5A151B65-0842-4FAA-99BA-F51364F8DDA6', 2, 1, timestamp '2010-01-01', 'Квитанция о доставке'),
+    ('F5982B4F-932C-44EA-BB61-78B0C3218DF3', 3, 1, timestamp '2010-01-01', 'Квитанция об отказе'),
+    ('42C348B1-94D2-4FFD-81F0-CF2CE1AA049E', 14, 1, timestamp '2010-01-01', 'Квитанция о регистрации'),
+    ('91826C2D-EC2B-469E-97E6-305E518CFCD8', 13, 1, timestamp '2010-01-01', 'Квитанция об отказе в регистрации')
 on conflict do nothing;
 
 -- The (stage, state) names of each message type.
@@ -1098,7 +1119,8 @@ insert into audit_descriptions (logid, logname) values
     (106, 'Удаление документа'),
     (107, 'Отправка документа'),
     (108, 'Запрос отчёта-счётчика'),
-    (109, 'Подготовка модуля к обновлению')
+    (109, 'Подготовка модуля к обновлению'),
+    (110, 'Получение квитанции на документ')
 on conflict do nothing;
 
 insert into errors (errorcode, errorname, errordescription) values

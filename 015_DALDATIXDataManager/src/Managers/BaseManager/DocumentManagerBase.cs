@@ -411,9 +411,17 @@ namespace DALDATIX.DataManager.Managers.BaseManager
             return new OracleParameter(name, type) { Direction = ParameterDirection.Input, Value = value ?? DBNull.Value };
         }
 
+        /// <summary>
+        /// Целые OUT-параметры приходят .NET-числом (DbType), чтобы их читал Convert; прочие - типом Oracle.
+        /// </summary>
         private static OracleParameter Out(string name, OracleDbType type)
         {
-            return new OracleParameter(name, type) { Direction = ParameterDirection.Output };
+            var parameter = new OracleParameter(name, type) { Direction = ParameterDirection.Output };
+            if (type == OracleDbType.Int32 || type == OracleDbType.Int64)
+            {
+                parameter.DbType = type == OracleDbType.Int32 ? DbType.Int32 : DbType.Int64;
+            }
+            return parameter;
         }
 
         private static OracleParameter Id(IDocumentInfo info)
