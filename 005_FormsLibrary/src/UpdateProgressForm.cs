@@ -51,5 +51,17 @@ namespace FormsLibrary
         {
             this.InvokeIfRequired(new MethodInvoker(() => labelStatus.Text = text));
         }
+
+        /// <summary>
+        /// The update helper disposes the form from its own thread: the window is closed on the
+        /// thread that owns it.
+        /// </summary>
+        void System.IDisposable.Dispose()
+        {
+            if (InvokeRequired)
+                BeginInvoke(new MethodInvoker(Dispose));
+            else
+                Dispose();
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using DALDATIX.Common.Interfaces;
@@ -13,7 +14,9 @@ namespace DALDATIX.Common.Forms
     public partial class ProcessUpdateForm : Form, IProcessUpdateForm
     {
         private readonly Thread _ownerThread = Thread.CurrentThread;
-        private bool _disposeOnShown;
+        private readonly object _sync = new object();
+        private readonly List<MethodInvoker> _pending = new List<MethodInvoker>();
+        private bool _shown;
 
         public ProcessUpdateForm()
         {
@@ -52,29 +55,45 @@ namespace DALDATIX.Common.Forms
 
         void IProcessUpdateForm.Dispose()
         {
-            // A worker may finish before ShowDialog has created the window; it is then closed as
-            // soon as it is shown.
-            if (InvokeRequired)
-                BeginInvoke((MethodInvoker)Dispose);
-            else if (!IsHandleCreated && Thread.CurrentThread != _ownerThread)
-                _disposeOnShown = true;
-            else
-                Dispose();
+            InvokeIfRequired(Dispose);
         }
 
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            if (_disposeOnShown)
-                BeginInvoke((MethodInvoker)Dispose);
+            MethodInvoker[] pending;
+            lock (_sync)
+            {
+                _shown = true;
+                pending = _pending.ToArray();
+                _pending.Clear();
+            }
+            foreach (MethodInvoker action in pending)
+                BeginInvoke(action);
         }
 
+        /// <summary>
+        /// Runs the action on the thread that owns the window. A call from another thread before
+        /// ShowDialog has shown the window is kept until it is shown, so that no control gets its
+        /// handle on a worker thread and a Dispose that comes early still ends ShowDialog.
+        /// </summary>
         private void InvokeIfRequired(MethodInvoker action)
         {
+            if (Thread.CurrentThread != _ownerThread)
+            {
+                lock (_sync)
+                {
+                    if (!_shown)
+                    {
+                        _pending.Add(action);
+                        return;
+                    }
+                }
+            }
             if (IsDisposed)
                 return;
             if (InvokeRequired)
-                Invoke(action);
+                BeginInvoke(action);
             else
                 action();
         }
