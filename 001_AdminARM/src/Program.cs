@@ -20,14 +20,32 @@ namespace AdminARM
       _logic.BaseLogicRestart += _logic_BaseLogicRestart;
     }
 
+    private System.Threading.SynchronizationContext _ui;
+
+    /// <summary>
+    /// The updater asks on its own thread. Once the program runs, the restart is made on the UI
+    /// thread, which is then in the modal window of the update: as Mono's Application.Exit ends
+    /// that innermost message loop only, the process ends itself when the new one is started.
+    /// </summary>
     private void _logic_BaseLogicRestart(object sender, EventArgs e)
     {
-      Application.Restart();
+      if (_ui == null)
+      {
+        Application.Restart();
+        return;
+      }
+      _ui.Post(state =>
+      {
+        Application.Restart();
+        Environment.Exit(0);
+      }, null);
     }
 
     public bool Run()
     {
-      return _logic.Run();
+      var started = _logic.Run();
+      _ui = new WindowsFormsSynchronizationContext();
+      return started;
     }
 
     private void logic_BaseLogicComplete(object sender, EventArgs e)

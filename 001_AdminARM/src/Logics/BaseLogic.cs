@@ -1199,12 +1199,13 @@ namespace AdminARM.Logics {
         private void MainFormCheckUpdate(object sender, EventArgs e) {
             if (ModuleUpdater != null) {
                 ModuleUpdater.DownloadPath = Core.Config.UpdatePath;
-                // The update thread starts before the modal progress dialog is shown. The UI stays
-                // blocked in ShowDialog until that dialog closes.
+                // The update thread starts once the modal progress dialog is shown (under Mono the
+                // modal loop disables every window open when it begins, the updater's message boxes
+                // too). The UI stays blocked in ShowDialog until that dialog closes.
                 var t = new Thread(ModuleUpdater.RunUpdate) {IsBackground = true};
-                t.Start();
                 InitializeProcessUpdateForm();
                 if (ProcessUpdateForm != null) {
+                    ((Form) ProcessUpdateForm).Shown += (s, a) => t.Start();
                     ProcessUpdateForm.ShowDialog();
                 }
             }
@@ -1219,12 +1220,12 @@ namespace AdminARM.Logics {
         private void MainFormDownloadAcumulativeUpdate(object sender, EventArgs e) {
             if (ModuleUpdater != null) {
                 ModuleUpdater.DownloadPath = Core.Config.UpdatePath;
-                // This uses the same thread-then-modal pattern as the module update, running the
+                // This uses the same modal-then-thread pattern as the module update, running the
                 // cumulative update.
                 var t = new Thread(ModuleUpdater.CumulativeUpdate) {IsBackground = true};
-                t.Start();
                 InitializeProcessUpdateForm();
                 if (ProcessUpdateForm != null) {
+                    ((Form) ProcessUpdateForm).Shown += (s, a) => t.Start();
                     ProcessUpdateForm.ShowDialog();
                 }
             }
