@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -55,9 +57,15 @@ namespace Admin.Tests
 
         public static TestLogic Logic { get { return Started.Value; } }
 
+        /// <summary>The value of the non-public field name that owner's class or one of its bases declares.</summary>
         public static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+            for (var type = owner.GetType(); ; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+            }
         }
 
         /// <summary>
@@ -93,6 +101,36 @@ namespace Admin.Tests
             return timer;
         }
 
+        /// <summary>
+        /// Clicks item through the UI thread's message loop, as a user's click comes: an exception in its handler goes
+        /// to Application.ThreadException (the program logs it) instead of to the test.
+        /// </summary>
+        public static void Click(ToolStripItem item)
+        {
+            var done = false;
+            Logic.Main.BeginInvoke(new MethodInvoker(() =>
+            {
+                done = true;
+                item.PerformClick();
+            }));
+            WaitFor(() => done);
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Pumps the UI thread's messages until done is true (10 s at most).
+        /// </summary>
+        public static void WaitFor(Func<bool> done)
+        {
+            var until = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.True(done());
+        }
+
         private static TestLogic StartOnUiThread()
         {
             TestLogic logic = null;
@@ -100,6 +138,8 @@ namespace Admin.Tests
             var ready = new ManualResetEvent(false);
             var thread = new Thread(() =>
             {
+                // As Program.Main does: an exception in a window's event is logged, and the program goes on.
+                Application.ThreadException += (s, e) => Logger.Instance.Error("Исключение в 'SFM.AdminARM'", e.Exception);
                 try
                 {
                     new ServiceLocator(new StandardKernel(new DALDATIX.Core.CoreServiceLocator(), new DALDATIX.Core.SFMAdminARM.SFMAdminARMServiceLocator()));
@@ -147,6 +187,37 @@ namespace Admin.Tests
             var logic = new TestLogic { MessagerPort = port };
             Assert.True(logic.Run());
             return logic;
+        }
+    }
+
+    /// <summary>
+    /// While alive, answers each message box the program shows, on any of its threads, with Answer (on the box's own
+    /// thread), and keeps its text in Texts in the order shown.
+    /// </summary>
+    internal sealed class MessageBoxes : IDisposable
+    {
+        private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 100 };
+        private readonly HashSet<Form> _answered = new HashSet<Form>();
+        public readonly List<string> Texts = new List<string>();
+        public DialogResult Answer = DialogResult.OK;
+
+        public MessageBoxes()
+        {
+            _timer.Tick += (s, e) =>
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && _answered.Add(f)).ToList())
+                {
+                    Texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    var answer = Answer;
+                    box.BeginInvoke(new MethodInvoker(() => box.DialogResult = answer));
+                }
+            };
+            _timer.Start();
+        }
+
+        public void Dispose()
+        {
+            _timer.Dispose();
         }
     }
 }

@@ -53,9 +53,17 @@ namespace DALDATIX.Common.Forms
             InvokeIfRequired(Refresh);
         }
 
+        /// <summary>
+        /// Closes the window before disposing it: a ShowDialog in progress then ends as for a closed
+        /// dialog, which enables again the windows it disabled (Mono's modal loop disables them all).
+        /// </summary>
         void IProcessUpdateForm.Dispose()
         {
-            InvokeIfRequired(Dispose);
+            InvokeIfRequired(() =>
+            {
+                Close();
+                Dispose();
+            });
         }
 
         protected override void OnShown(EventArgs e)
