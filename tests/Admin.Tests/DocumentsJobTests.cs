@@ -175,6 +175,55 @@ namespace Admin.Tests
         }
 
         [Fact]
+        public void CounterReportRequestIsMadeForThePeriodAsked()
+        {
+            AdminSession.Run(main =>
+            {
+                using (new MessageBoxes())
+                {
+                    var manager = AdminSession.Logic.Managers.DocumentManager;
+                    var form = OpenDocuments(main, DocumentStatus.InWork);
+                    string errors;
+                    var before = manager.GetAll(DocumentStatus.InWork, out errors).Select(d => d.ID).ToList();
+                    AdminSession.Answer<CounterReportForm>(dialog =>
+                    {
+                        // The period of today only: the one a report may always be asked for.
+                        AdminSession.Field<DateTimePicker>(dialog, "dateTimePickerBegin").Value = dialog.EndDate;
+                        ((Button)dialog.Controls.Find("buttonSend", true)[0]).PerformClick();
+                        return true;
+                    });
+                    AdminSession.Field<ToolStripButton>(form, "toolStripButtonMeetingReport").PerformClick();
+
+                    var made = manager.GetAll(DocumentStatus.InWork, out errors).Where(d => !before.Contains(d.ID)).ToList();
+                    Assert.Contains(made, d => d.MessageType == 36);
+                    form.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void AddOpensUpdatePreparationWhichPreparesAndCloses()
+        {
+            AdminSession.Run(main =>
+            {
+                using (var boxes = new MessageBoxes())
+                {
+                    CustomSettings.Default.UpdateModulesPath = Path.Combine(AdminSession.Root, "modules");
+                    var form = OpenDocuments(main, DocumentStatus.Update);
+                    AdminSession.Field<ToolStripButton>(form, "toolStripButtonDocumentAdd").PerformClick();
+                    var worker = main.MdiChildren.Single(f => f.GetType().Name == "SFMUpdateForm");
+
+                    ((Button)worker.Controls.Find("TrainingUpdateBtn", true)[0]).PerformClick();
+                    AdminSession.WaitFor(() => boxes.Texts.Count == 1);
+                    ((Button)worker.Controls.Find("buttonCancel", true)[0]).PerformClick();
+
+                    Assert.True(worker.IsDisposed);
+                    form.Close();
+                }
+            });
+        }
+
+        [Fact]
         public void ViewedUpdateIsAskedForAsANewRequest()
         {
             var version = "5.0.5." + new Random().Next(1, 60000);
