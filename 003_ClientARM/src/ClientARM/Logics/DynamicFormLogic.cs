@@ -118,6 +118,9 @@ namespace ClientARM.Logics
 
             this.dynamicCommandManager.RegisterCommand(saveDocumentCommand);
 
+            //  Повторное сохранение заявки на обновление (030 SfmUpdateInfo)
+            this.dynamicCommandManager.RegisterCommand(Clicked.Save.ToString(), saveDocumentCommand);
+
             //  Печать документа
             PrintCommand printCommand = new PrintCommand(this.builder);
             this.dynamicCommandManager.RegisterCommand(printCommand);
@@ -193,6 +196,9 @@ namespace ClientARM.Logics
             
             this.dynamicCommandManager.RegisterCommand(cancelCommand);
 
+            //  Закрытие формы обновления (031 BaseUpdateForm)
+            this.dynamicCommandManager.RegisterCommand(Clicked.Ok.ToString(), cancelCommand);
+
             //  Отправка документа в центральный узел
             SendCommand sendCommand = new SendCommand(this.builder, transportLogic);
             // Only the send and registration commands need the transport logic, which is passed to
@@ -209,6 +215,9 @@ namespace ClientARM.Logics
                 this.documentCache);
 
             this.dynamicCommandManager.RegisterCommand(saveDocumentWihtOutUpdateFormCommand);
+
+            //  Запрос обновления из формы просмотра обновления (030 ViewUpdateRequestForm)
+            this.dynamicCommandManager.RegisterCommand(Clicked.SearchActionList.ToString(), saveDocumentWihtOutUpdateFormCommand);
         }
 
         /// <summary>
