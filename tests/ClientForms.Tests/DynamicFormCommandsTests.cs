@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Globalization;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using ClientARM.Forms;
 using ClientARM.Logics;
@@ -14,8 +16,10 @@ using DALDATIX.Common.Logics;
 using DALDATIX.DataManager.Common.Enums;
 using DALDATIX.DataManager.Common.Exceptions;
 using DALDATIX.DataManager.Common.Interfaces.Builders;
+using DALDATIX.DataManager.Common.Interfaces.Objects;
 using DALDATIX.FormWorkerInterfaces.Enums;
-using DALDATIX.FormWorkerInterfaces.Helper;
+using DALDATIX.RegistrationFormWorker;
+using DALDATIX.UpdateRequestFormWorker;
 using DALDATIX.UpdateWorker;
 using Xunit;
 using Authorization = DALDATIX.DataManager.Authorization;
@@ -74,12 +78,94 @@ namespace ClientForms.Tests
             Assert.True(form.IsDisposed);
         }
 
-        private static void Click(Form form, string button)
+        // 030's new update request: the first save adds it, the second (Save) stores the changed version in it.
+        [Fact]
+        public void AnUpdateRequestIsSavedAgain()
+        {
+            int errors = Shown.Errors.Count;
+            Logic.Run(DALDATIXFormType.Create, null);
+            var form = Opened<SfmUpdateInfo>().Last();
+            Field<TextBox>(form, "RequestedVersion").Text = "4.0.1";
+            Click(form, "SaveBtn");
+            long id = Document(form).Header.ID;
+            Assert.NotEqual(0, id);
+
+            Field<TextBox>(form, "RequestedVersion").Text = "4.0.2";
+            Click(form, "SaveBtn");
+
+            Assert.Equal(id, Document(form).Header.ID);
+            Assert.Equal("4.0.2", Builder.DocumentManager.Load(Document(form).Header).Body.SelectSingleNode("/Root/RequestedVersion").InnerText);
+            Assert.Equal(errors, Shown.Errors.Count);
+            form.Close();
+        }
+
+        // 030's view of a received update: "request update" (SearchActionList) adds a request for its version and leaves
+        // the received document as it came.
+        [Fact]
+        public void AViewedUpdateIsRequestedInANewDocument()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            string version = "5." + Environment.TickCount % 100000;
+            var info = Builder.DocumentManager.Create();
+            info.Body.LoadXml("<Root><DocumentUniqueIdentifier>" + Guid.NewGuid() + "</DocumentUniqueIdentifier>" +
+                              "<Version>692604B7-874D-4e0b-9FDC-0F04BE08AF76</Version><UpdateVersion>" + version +
+                              "</UpdateVersion><ReleaseDate>03/15/2026</ReleaseDate><Using><Use>SFM.ClientARM</Use></Using></Root>");
+            Builder.DocumentManager.Save(info, SignatureValidateStatus.CertificateCRLnotFound);
+            Logic.Run(Builder.DocumentManager.Load(info.Header));
+            var form = Opened<ViewUpdateRequestForm>().Single(f => Document(f).Header.ID == info.Header.ID);
+
+            Click(form, "GetUpdateBtn");
+
+            string errors;
+            Assert.Single(Builder.DocumentManager.GetAll(DocumentStatus.AllNotDeleted, out errors)
+                .Where(d => d.MessageType == (int)MessageType.UpdateRequest && d.ID > info.Header.ID)
+                .Select(d => Builder.DocumentManager.Load(d).Body)
+                .Where(b => b.SelectSingleNode("/Root/RequestedVersion")?.InnerText == version));
+            Assert.Equal(version, Builder.DocumentManager.Load(info.Header).Body.SelectSingleNode("/Root/UpdateVersion").InnerText);
+            form.Close();
+        }
+
+        // A registration request (message type 11, saved as SaveRegistration saves it) opens in 024's form.
+        [Fact]
+        public void ARegistrationRequestOpensInTheRegistrationForm()
+        {
+            var request = Builder.DocumentManager.Create();
+            request.Header.MessageType = (int)MessageType.Registration;
+            request.Body.LoadXml("<Root><DocumentUniqueIdentifier>" + Guid.NewGuid() + "</DocumentUniqueIdentifier>" +
+                                 "<Passport><FullName>Организация</FullName></Passport></Root>");
+            Builder.DocumentManager.Save(request, SignatureValidateStatus.CertificateCRLnotFound);
+
+            Logic.Run(Builder.DocumentManager.Load(request.Header));
+
+            var form = Opened<RegistrationForm>().Single(f => Document(f).Header.ID == request.Header.ID);
+            form.Close();
+        }
+
+        /// <summary>
+        /// The open windows of a form worker's type. FormLoader loads the worker from its own file (LoadFile), so its
+        /// types are matched by name.
+        /// </summary>
+        private static IEnumerable<Form> Opened<T>()
+        {
+            return Main.MdiChildren.Where(f => f.GetType().FullName == typeof(T).FullName);
+        }
+
+        private static IDocument Document(Form form)
+        {
+            return (IDocument)form.GetType().GetProperty("Document").GetValue(form);
+        }
+
+        private static T Field<T>(Form form, string name)
         {
             var type = form.GetType();
-            while (type.GetField(button, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null)
                 type = type.BaseType;
-            ((Button)type.GetField(button, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+            return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static void Click(Form form, string button)
+        {
+            Field<Button>(form, button).PerformClick();
         }
 
         /// <summary>What the commands tell the user, kept instead of shown.</summary>

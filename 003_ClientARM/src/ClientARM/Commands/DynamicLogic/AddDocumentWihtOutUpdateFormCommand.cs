@@ -36,8 +36,12 @@ namespace ClientARM.Commands.DynamicLogic
             // form, and errors are shown but not rethrown.
             try
             {
-                DataManagerBuilder.DocumentManager.Save(document);
-                _documentCache.ChangeCache(document.Header);
+                // The body is saved as a new document: the form hands over the document it shows
+                // (030 ViewUpdateRequestForm: the viewed update with the request for it as body).
+                var newDocument = DataManagerBuilder.DocumentManager.Create();
+                newDocument.Body = document.Body;
+                DataManagerBuilder.DocumentManager.Save(newDocument);
+                _documentCache.ChangeCache(newDocument.Header);
                 InvokeInformationMessage(GetMessage("Save.Successfully"));
             }
             catch (AuthorizationException exception)
