@@ -17,8 +17,7 @@ namespace FtpFastiWrapper.Helper
             if (structCount > 0)
             {
                 var size = Marshal.SizeOf(typeof(TStruct));
-                // ToInt32 limits addresses to 32 bits, so this assumes a 32-bit process.
-                var val = structPointer.ToInt32();
+                var val = structPointer.ToInt64();
                 for (var i = 0; i < structCount; i++)
                 {
                     // Example: with a 16-byte struct, item 2 is read at pointer + 32.
