@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Globalization;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ClientARM.Forms;
+using ClientARM.Logics;
+using ClientARM.Managers.CommandManagers;
+using ConfigurationHandler;
+using DALDATIX.Common.Cashe;
+using DALDATIX.Common.Interfaces;
+using DALDATIX.Common.Logics;
+using DALDATIX.DataManager.Common.Enums;
+using DALDATIX.DataManager.Common.Exceptions;
+using DALDATIX.DataManager.Common.Interfaces.Builders;
+using DALDATIX.DataManager.Common.Interfaces.Objects;
+using DALDATIX.FormWorkerInterfaces.Enums;
+using DALDATIX.RegistrationFormWorker;
+using DALDATIX.UpdateRequestFormWorker;
+using DALDATIX.UpdateWorker;
+using Xunit;
+using Authorization = DALDATIX.DataManager.Authorization;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ClientForms.Tests
+{
+    /// <summary>
+    /// ClientARM's dynamic-form commands as BaseLogic joins them (DynamicFormLogic over one main window; MdiWorkLogic
+    /// takes one main window per process, so these tests have their own assembly), against the database that
+    /// stubs/OracleDb/start-db.sh starts.
+    /// </summary>
+    public class DynamicFormCommandsTests
+    {
+        private const string Module = "SFM.ClientARM";
+        private static readonly string Server = Environment.GetEnvironmentVariable("ORACLE_DB_SOURCE") ?? "127.0.0.1:55432/daldatix";
+        private static readonly IManagerBuilder Builder;
+        private static readonly MainForm Main;
+        private static readonly DynamicFormLogic Logic;
+        private static readonly Messages Shown = new Messages();
+
+        static DynamicFormCommandsTests()
+        {
+            // Settings files go to a folder of the test run, not to the user's own.
+            var data = Path.Combine(Path.GetTempPath(), "ClientForms.Tests." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(data, "DALDATIX", Module));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+            CustomSettings.Initialize("DALDATIX", Module);
+            Assert.True(CustomSettings.Default.IsInitialize);
+            CustomSettings.Default.Language = "Russian";
+
+            // The start as Core.Run and BaseLogic make it: login, main window, document cache, transport, commands.
+            Builder = new Authorization("RU", Module).Authorize(Server, "admin", "admin");
+            Builder.SessionManager.Set("Russian", Module);
+            var user = Builder.UserManager.GetUserByLogin("admin");
+            var role = Builder.RoleManager.Get();
+            Main = new MainForm { IsMdiContainer = true };
+            MdiWorkLogic.Init(Main);
+            Main.Show();
+            var cache = new DocumentCache(Builder.DocumentManager, Shown, data + Path.DirectorySeparatorChar, role);
+            Logic = new DynamicFormLogic(CustomSettings.Default, Builder, user, role, new DynamicCommandManager(Shown), cache);
+            Logic.RegisterCommands(new TransportLogic(Builder, user, Shown, CustomSettings.Default, null, cache));
+        }
+
+        // 031's update form: its close button raises Ok, which closes the form as Cancel does.
+        [Fact]
+        public void OkClosesTheUpdateForm()
+        {
+            var form = new SFMUpdateForm { MdiParent = Main };
+            form.FormFillComplete += Logic.FormFormFillComplete;
+            form.Show();
+
+            Click(form, "buttonCancel");
+
+            Assert.True(form.IsDisposed);
+        }
+
+        // 030's new update request: the first save adds it, the second (Save) stores the changed version in it.
+        [Fact]
+        public void AnUpdateRequestIsSavedAgain()
+        {
+            int errors = Shown.Errors.Count;
+            Logic.Run(DALDATIXFormType.Create, null);
+            var form = Opened<SfmUpdateInfo>().Last();
+            Field<TextBox>(form, "RequestedVersion").Text = "4.0.1";
+            Click(form, "SaveBtn");
+            long id = Document(form).Header.ID;
+            Assert.NotEqual(0, id);
+
+            Field<TextBox>(form, "RequestedVersion").Text = "4.0.2";
+            Click(form, "SaveBtn");
+
+            Assert.Equal(id, Document(form).Header.ID);
+            Assert.Equal("4.0.2", Builder.DocumentManager.Load(Document(form).Header).Body.SelectSingleNode("/Root/RequestedVersion").InnerText);
+            Assert.Equal(errors, Shown.Errors.Count);
+            form.Close();
+        }
+
+        // 030's view of a received update: "request update" (SearchActionList) adds a request for its version and leaves
+        // the received document as it came.
+        [Fact]
+        public void AViewedUpdateIsRequestedInANewDocument()
+        {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            string version = "5." + Environment.TickCount % 100000;
+            var info = Builder.DocumentManager.Create();
+            info.Body.LoadXml("<Root><DocumentUniqueIdentifier>" + Guid.NewGuid() + "</DocumentUniqueIdentifier>" +
+                              "<Version>692604B7-874D-4e0b-9FDC-0F04BE08AF76</Version><UpdateVersion>" + version +
+                              "</UpdateVersion><ReleaseDate>03/15/2026</ReleaseDate><Using><Use>SFM.ClientARM</Use></Using></Root>");
+            Builder.DocumentManager.Save(info, SignatureValidateStatus.CertificateCRLnotFound);
+            Logic.Run(Builder.DocumentManager.Load(info.Header));
+            var form = Opened<ViewUpdateRequestForm>().Single(f => Document(f).Header.ID == info.Header.ID);
+
+            Click(form, "GetUpdateBtn");
+
+            string errors;
+            Assert.Single(Builder.DocumentManager.GetAll(DocumentStatus.AllNotDeleted, out errors)
+                .Where(d => d.MessageType == (int)MessageType.UpdateRequest && d.ID > info.Header.ID)
+                .Select(d => Builder.DocumentManager.Load(d).Body)
+                .Where(b => b.SelectSingleNode("/Root/RequestedVersion")?.InnerText == version));
+            Assert.Equal(version, Builder.DocumentManager.Load(info.Header).Body.SelectSingleNode("/Root/UpdateVersion").InnerText);
+            form.Close();
+        }
+
+        // A registration request (message type 11, saved as SaveRegistration saves it) opens in 024's form.
+        [Fact]
+        public void ARegistrationRequestOpensInTheRegistrationForm()
+        {
+            var request = Builder.DocumentManager.Create();
+            request.Header.MessageType = (int)MessageType.Registration;
+            request.Body.LoadXml("<Root><DocumentUniqueIdentifier>" + Guid.NewGuid() + "</DocumentUniqueIdentifier>" +
+                                 "<Passport><FullName>Организация</FullName></Passport></Root>");
+            Builder.DocumentManager.Save(request, SignatureValidateStatus.CertificateCRLnotFound);
+
+            Logic.Run(Builder.DocumentManager.Load(request.Header));
+
+            var form = Opened<RegistrationForm>().Single(f => Document(f).Header.ID == request.Header.ID);
+            form.Close();
+        }
+
+        /// <summary>
+        /// The open windows of a form worker's type. FormLoader loads the worker from its own file (LoadFile), so its
+        /// types are matched by name.
+        /// </summary>
+        private static IEnumerable<Form> Opened<T>()
+        {
+            return Main.MdiChildren.Where(f => f.GetType().FullName == typeof(T).FullName);
+        }
+
+        private static IDocument Document(Form form)
+        {
+            return (IDocument)form.GetType().GetProperty("Document").GetValue(form);
+        }
+
+        private static T Field<T>(Form form, string name)
+        {
+            var type = form.GetType();
+            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null)
+                type = type.BaseType;
+            return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static void Click(Form form, string button)
+        {
+            Field<Button>(form, button).PerformClick();
+        }
+
+        /// <summary>What the commands tell the user, kept instead of shown.</summary>
+        private class Messages : IInformationManager
+        {
+            public readonly List<string> Errors = new List<string>();
+            public readonly List<string> Information = new List<string>();
+
+            public void ShowInformation(string message) { Information.Add(message); }
+            public void ShowInformation(string message, string title) { Information.Add(message); }
+            public void ShowWarning(string message, string title) { Information.Add(message); }
+            public void ShowError(string message) { Errors.Add(message); }
+            public void ShowError(string message, string title) { Errors.Add(message); }
+            public void ShowError(DataManagerException ex) { Errors.Add(ex.ToString()); }
+            public void ShowError(Exception ex, out string errorMessage) { Errors.Add(errorMessage = ex.Message); }
+            public void ShowAuthorizationException(AuthorizationException ex) { Errors.Add(ex.ToString()); }
+            public void ShowAuthorizationException(AuthorizationException ex, out string errorMessage) { Errors.Add(errorMessage = ex.Message); }
+        }
+    }
+}
