@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml;
+using ConfigurationHandler;
+using DALDATIX.DataManager.Common.Enums;
+using DALDATIX.ProxyTransport;
+using DALDATIX.ProxyTransport.Configuration;
+using DALDATIX.ProxyTransport.Enums;
+using DALDATIX.ProxyTransport.Helper;
+using DALDATIX.ProxyTransport.Interfaces;
+using Xunit;
+
+// Sending and receiving through 023's transports as the programs build them (TransportBuilder), signing through the
+// CryptoAPI provider (TransportType "5") and pcftp7 (TransportType "1"): the native stand-ins beside the tests, key
+// containers and the exchange server in a folder of this run.
+public class ExchangeTests
+{
+    static readonly string Root = Path.Combine(Path.GetTempPath(), "Crypto.Tests." + Guid.NewGuid().ToString("N"));
+
+    static ExchangeTests()
+    {
+        Directory.CreateDirectory(Path.Combine(Root, "DALDATIX", "Crypto.Tests"));
+        Environment.SetEnvironmentVariable("XDG_DATA_HOME", Root);
+        Environment.SetEnvironmentVariable("CSP_CONTAINERS_DIR", Path.Combine(Root, "containers"));
+        Environment.SetEnvironmentVariable("FASTI_SERVER_DIR", Path.Combine(Root, "fasti"));
+        Directory.CreateDirectory(Path.Combine(Root, "containers", "client"));
+        Directory.CreateDirectory(Path.Combine(Root, "containers", "center"));
+        CustomSettings.Initialize("DALDATIX", "Crypto.Tests");
+        Assert.True(CustomSettings.Default.IsInitialize);
+        CustomSettings.Default.CryptoProviderName = "Tumar CSP";
+    }
+
+    static XmlDocument Document()
+    {
+        var document = new XmlDocument();
+        document.LoadXml("<Root><MessageInformation><MessageNumber>1</MessageNumber></MessageInformation><A>текст</A></Root>");
+        return document;
+    }
+
+    static ISDFOTransport FileSystem(string name, string inPath, string outPath, string profile)
+    {
+        Directory.CreateDirectory(inPath);
+        Directory.CreateDirectory(outPath);
+        var transport = TransportBuilder.GetFileSystemTransport(new FileTransportConfig
+            { InPath = inPath, OutPath = outPath, ProfileName = profile, CurrentName = name });
+        transport.NecessaryTypes = new List<MessageType>();
+        transport.Init();
+        Assert.True(transport.IsInit);
+        return transport;
+    }
+
+    // "5": the file lands in OutPath\<receiver>\, signed, with this workplace as its sender whatever the message said;
+    // the receiving side takes the sender from the file and itself as the receiver, and checks no signature (-1).
+    [Fact]
+    public void FileSystemSendNamesSenderAndReceiver()
+    {
+        string folder = Path.Combine(Root, "files");
+        var client = FileSystem("ТОО Клиент", Path.Combine(folder, "in"), Path.Combine(folder, "out"), "client");
+        client.Send(new TransportMessage { Message = Document(), Sender = "другой", Receiver = "GARRONO", FileName = "doc.1.xml",
+            MessageType = MessageType.Document }, false);
+
+        string file = Path.Combine(folder, "out", "GARRONO", "doc.1.xml");
+        var sent = new XmlDocument();
+        sent.Load(file);
+        Assert.Equal("ТОО Клиент", sent.SelectSingleNode("/ExportData/SignedData/Sender").InnerText);
+        Assert.Equal("GARRONO", sent.SelectSingleNode("/ExportData/SignedData/Receiver").InnerText);
+        Assert.NotEmpty(sent.SelectSingleNode("/ExportData/SignedData/Signature").InnerText);
+
+        var center = FileSystem("GARRONO", Path.Combine(folder, "out", "GARRONO"), Path.Combine(folder, "center"), "center");
+        TransportMessage received = null;
+        center.ReceiveMessage += (s, e) => { received = e.Message; e.IsReceiveSuccessfully = true; };
+        center.CheckIncoming(true);
+        Assert.Equal("ТОО Клиент", received.Sender);
+        Assert.Equal("GARRONO", received.Receiver);
+        Assert.Equal((SignatureValidateStatus)(-1), received.IsEdsValid);
+        Assert.False(File.Exists(file));
+    }
+
+    // The CryptoAPI signature of the "5" / "2" converter: the envelope's document checks Valid, a changed one reads
+    // EdsIncorrect.
+    [Fact]
+    public void ConverterSignatureStatus()
+    {
+        var converter = TransportBuilder.CreateDocumentConverter(
+            TransportBuilder.GetVistaCryptoService(new FileTransportConfig { ProfileName = "client" }));
+        var envelope = converter.DocumentToConvert(Document(), "ТОО Клиент", "GARRONO", true, TransportType.FileSystem);
+        Assert.Equal(SignatureValidateStatus.Valid, converter.Verify(envelope));
+
+        envelope.SelectSingleNode("/ExportData/SignedData/Data/Root/A").InnerText = "подмена";
+        Assert.Equal(SignatureValidateStatus.EdsIncorrect, converter.Verify(envelope));
+    }
+
+    // "1": what a user sends itself comes back with its sender; FTP_CheckElMass maps to Valid for the signed document
+    // and to EdsIncorrect (code 38) for one changed on the server.
+    [Fact]
+    public void FastiReceiveMapsSignatureCheck()
+    {
+        string keys = Path.Combine(Root, "keys", "self");
+        Directory.CreateDirectory(keys);
+        var transport = TransportBuilder.GetFastiTransport(new FastiTransportConfig
+        {
+            FastiDllPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libpcftp7.so"), KeyPath = keys,
+            TempPath = Root, Server = "127.0.0.1", Port = "3021"
+        });
+        transport.NecessaryTypes = new List<MessageType> { MessageType.Document };
+        transport.Init();
+        Assert.True(transport.IsInit);
+        foreach (var name in new[] { "doc.1.xml", "doc.2.xml" })
+            transport.Send(new TransportMessage { Message = Document(), Receiver = "self", FileName = name,
+                MessageType = MessageType.Document }, false);
+        string changed = Path.Combine(Root, "fasti", "self", "self", "doc.2.xml");
+        File.WriteAllText(changed, File.ReadAllText(changed).Replace("текст", "подмена"));
+
+        var received = new Dictionary<string, TransportMessage>();
+        transport.ReceiveMessage += (s, e) => { received[e.Message.FileName] = e.Message; e.IsReceiveSuccessfully = true; };
+        transport.CheckIncoming(true);
+        Assert.Equal(SignatureValidateStatus.Valid, received["doc.1.xml"].IsEdsValid);
+        Assert.Equal(SignatureValidateStatus.EdsIncorrect, received["doc.2.xml"].IsEdsValid);
+        Assert.Equal("self", received["doc.1.xml"].Sender);
+        Assert.Equal("self", received["doc.1.xml"].Receiver);
+        Assert.False(File.Exists(changed));
+    }
+}
