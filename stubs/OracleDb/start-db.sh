@@ -32,7 +32,8 @@ fi
 
 psql() { run "'$BIN/psql' -h '$DATA' -p $PORT -U '$SUPER' -X -q -v ON_ERROR_STOP=1 $*"; }
 if [ -z "$(psql "-d postgres -tAc \"select 1 from pg_database where datname = '$DB'\"")" ]; then
-    psql "-d postgres -c 'create database $DB'"
+    # Character classes of UTF-8 (upper/lower of Cyrillic, as Oracle), sorting by code point.
+    psql "-d postgres -c \"create database $DB template template0 lc_ctype 'C.UTF-8'\""
 fi
 # schema.sql first, then the other parts of the schema in name order.
 for f in "$HERE/schema.sql" $(ls "$HERE"/*.sql | grep -v '/schema\.sql$' | sort); do
