@@ -3,8 +3,11 @@
 // function pkg_x.f standing for it: the IN and IN OUT arguments are passed in their order, and the function returns
 // one row whose columns are, in order, the result and the OUT / IN OUT arguments (ref cursors included).
 // Parameters bind by position; ReturnValue counts as OUT. Ref cursors are fetched at once, inside a transaction;
-// ExecuteReader on a block returns the rows of its first ref cursor. Any other text runs as SQL, :name placeholders
-// taking the parameters by position.
+// ExecuteReader on a block returns the rows of its first ref cursor. "begin open :cur for <select>; end;" hands the
+// rows of the select to the ref cursor, "begin select ... into :a, :b from ...; end;" its first row to the OUT
+// parameters. Any other text runs as SQL. Placeholders (:name) bind by name with BindByName; otherwise a block's take the
+// parameters by position in order of their names' first appearance, a statement's one each. The SQL of these is Oracle's,
+// translated where PostgreSQL differs (OracleSql).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -21,6 +24,10 @@ namespace Oracle.DataAccess.Client
         private static readonly Regex CallBlock = new Regex(
             @"^\s*begin\s+(?:(:\w+)\s*:=\s*)?([A-Za-z_][\w$#]*(?:\.[A-Za-z_][\w$#]*)*)\s*(?:\((.*)\))?\s*;\s*end\s*;?\s*$",
             RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        private static readonly Regex OpenBlock = new Regex(@"^\s*begin\s+open\s+:(\w+)\s+for\s+(.*?);?\s*end\s*;?\s*$",
+            RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        private static readonly Regex IntoBlock = new Regex(@"^\s*begin\s+(select\s.*?)\binto\s+(:\w+(?:\s*,\s*:\w+)*)\s+(from\s.*?);?\s*end\s*;?\s*$",
+            RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
         private readonly OracleParameterCollection parameters = new OracleParameterCollection();
 
@@ -36,6 +43,11 @@ namespace Oracle.DataAccess.Client
         public new OracleConnection Connection { get; set; }
         public new OracleParameterCollection Parameters { get { return parameters; } }
         public new OracleTransaction Transaction { get; set; }
+        public bool BindByName { get; set; }
+
+        /// <summary>Set by the EF provider: the CLR types (and names) its reader's columns are to have.</summary>
+        internal Type[] ResultTypes;
+        internal string[] ResultNames;
 
         protected override DbConnection DbConnection { get { return Connection; } set { Connection = (OracleConnection)value; } }
         protected override DbParameterCollection DbParameterCollection { get { return parameters; } }
@@ -75,7 +87,8 @@ namespace Oracle.DataAccess.Client
                 throw new InvalidOperationException("Connection must be open for this operation");
             var inputs = new List<OracleParameter>();
             var outputs = new List<OracleParameter>();
-            var sql = Translate(inputs, outputs);
+            bool opened;
+            var sql = Translate(inputs, outputs, out opened);
             var ownTransaction = Connection.Transaction == null ? Connection.Inner.BeginTransaction() : null;
             try
             {
@@ -95,9 +108,14 @@ namespace Oracle.DataAccess.Client
                         affected = reader.RecordsAffected;
                     }
                 }
-                if (outputs.Count > 0)
+                if (opened)
                 {
-                    result.Read();
+                    outputs[0].Value = new OracleRefCursor(result);
+                    result = result.Reset();
+                }
+                else if (outputs.Count > 0)
+                {
+                    if (!result.Read()) throw new OracleException(1403, "no data found", null);
                     OracleDataReader firstCursor = null;
                     for (var i = 0; i < outputs.Count && i < result.FieldCount; i++)
                     {
@@ -112,6 +130,7 @@ namespace Oracle.DataAccess.Client
                     }
                     result = firstCursor ?? result.Reset();
                 }
+                else if (ResultTypes != null) result = result.Shape(ResultTypes, ResultNames);
                 if (ownTransaction != null) ownTransaction.Commit();
                 return result;
             }
@@ -135,8 +154,9 @@ namespace Oracle.DataAccess.Client
         }
 
         /// <summary>Turns the command into PostgreSQL text; fills the parameters passed in and read back, in order.</summary>
-        private string Translate(List<OracleParameter> inputs, List<OracleParameter> outputs)
+        private string Translate(List<OracleParameter> inputs, List<OracleParameter> outputs, out bool opened)
         {
+            opened = false;
             var next = 0;
             Func<OracleParameter> take = () =>
             {
@@ -157,14 +177,14 @@ namespace Oracle.DataAccess.Client
             else
             {
                 var m = CallBlock.Match(CommandText);
-                if (!m.Success) return Placeholders(CommandText, p => { inputs.Add(p); return "@p" + (inputs.Count - 1); }, take);
+                if (!m.Success) return Statement(inputs, outputs, take, out opened);
                 if (m.Groups[1].Success) outputs.Add(take());
                 name = m.Groups[2].Value;
                 if (m.Groups[3].Success && m.Groups[3].Value.Trim().Length > 0)
                     foreach (var arg in SplitArguments(m.Groups[3].Value))
                     {
                         if (Regex.IsMatch(arg, @"^:\w+$")) AddArgument(arg, take(), args, inputs, outputs);
-                        else args.Add(Placeholders(arg, p => { inputs.Add(p); return "@p" + (inputs.Count - 1); }, take));
+                        else args.Add(Placeholders(arg, n => { inputs.Add(take()); return "@p" + (inputs.Count - 1); }));
                     }
             }
             return "select * from " + name + "(" + string.Join(", ", args) + ")";
@@ -180,8 +200,55 @@ namespace Oracle.DataAccess.Client
             if (p.IsOutput) outputs.Add(p);
         }
 
-        /// <summary>Replaces each :name outside quotes by the text for the next parameter.</summary>
-        private static string Placeholders(string text, Func<OracleParameter, string> bind, Func<OracleParameter> take)
+        /// <summary>A block that opens a cursor or selects into parameters, or a statement: its PostgreSQL text.</summary>
+        private string Statement(List<OracleParameter> inputs, List<OracleParameter> outputs, Func<OracleParameter> take, out bool opened)
+        {
+            var block = Regex.IsMatch(CommandText, @"^\s*begin\b", RegexOptions.IgnoreCase);
+            var bound = new Dictionary<string, OracleParameter>(StringComparer.OrdinalIgnoreCase);
+            var text = Placeholders(CommandText, name =>
+            {
+                if (BindByName || block)
+                {
+                    if (!bound.ContainsKey(name))
+                    {
+                        var i = BindByName ? parameters.IndexOf(name) : -2;
+                        if (i == -1) throw new OracleException(1008, "not all variables bound", null);
+                        bound[name] = i >= 0 ? parameters[i] : take();
+                    }
+                    return ":" + name;
+                }
+                var unique = "_" + bound.Count;
+                bound[unique] = take();
+                return ":" + unique;
+            });
+            var m = OpenBlock.Match(text);
+            opened = m.Success;
+            if (opened)
+            {
+                outputs.Add(bound[m.Groups[1].Value]);
+                text = m.Groups[2].Value;
+            }
+            else if ((m = IntoBlock.Match(text)).Success)
+            {
+                foreach (var name in m.Groups[2].Value.Split(','))
+                    outputs.Add(bound[name.Trim().Substring(1)]);
+                text = m.Groups[1].Value + m.Groups[3].Value;
+            }
+            var numbers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            return Placeholders(OracleSql.Translate(text), name =>
+            {
+                string number;
+                if (!numbers.TryGetValue(name, out number))
+                {
+                    inputs.Add(bound[name]);
+                    number = numbers[name] = "@p" + (inputs.Count - 1);
+                }
+                return number;
+            });
+        }
+
+        /// <summary>Replaces each :name outside quotes by the text given for the name.</summary>
+        private static string Placeholders(string text, Func<string, string> bind)
         {
             var sb = new StringBuilder();
             var quoted = false;
@@ -194,7 +261,7 @@ namespace Oracle.DataAccess.Client
                 {
                     var j = i + 1;
                     while (j < text.Length && (char.IsLetterOrDigit(text[j]) || text[j] == '_')) j++;
-                    sb.Append(bind(take()));
+                    sb.Append(bind(text.Substring(i + 1, j - i - 1)));
                     i = j - 1;
                     continue;
                 }
@@ -203,7 +270,7 @@ namespace Oracle.DataAccess.Client
             return sb.ToString();
         }
 
-        private static IEnumerable<string> SplitArguments(string text)
+        internal static IEnumerable<string> SplitArguments(string text)
         {
             int depth = 0, start = 0;
             var quoted = false;

@@ -16,6 +16,9 @@ namespace Oracle.DataAccess.Client
         internal NpgsqlConnection Inner;
         internal OracleTransaction Transaction;
 
+        // Mono's Entity Framework gets its schema files before the programs build an EF context (EntitySchemas).
+        static OracleConnection() { EntitySchemas.Install(); }
+
         public OracleConnection() { }
 
         public OracleConnection(string connectionString)
@@ -120,9 +123,15 @@ namespace Oracle.DataAccess.Client
         }
     }
 
-    public sealed class OracleClientFactory : DbProviderFactory
+    /// <summary>The factory registered for "Oracle.DataAccess.Client"; it gives Entity Framework its provider services.</summary>
+    public sealed class OracleClientFactory : DbProviderFactory, IServiceProvider
     {
         public static readonly OracleClientFactory Instance = new OracleClientFactory();
+
+        public object GetService(Type serviceType)
+        {
+            return serviceType == typeof(DbProviderServices) ? EFOracleProviderServices.Instance : null;
+        }
 
         public override DbConnection CreateConnection() { return new OracleConnection(); }
         public override DbCommand CreateCommand() { return new OracleCommand(); }

@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Globalization;
+using System.Linq;
 using Oracle.DataAccess.Types;
 
 namespace Oracle.DataAccess.Client
@@ -48,6 +49,22 @@ namespace Oracle.DataAccess.Client
             this.names = names;
             this.types = types;
             this.rows = rows;
+        }
+
+        /// <summary>A new reader over the same rows whose columns have the given CLR types (and names, where given).</summary>
+        internal OracleDataReader Shape(Type[] clrTypes, string[] newNames)
+        {
+            var shaped = new List<object[]>();
+            foreach (var row in rows)
+                shaped.Add(row.Select((v, i) => v is DBNull || i >= clrTypes.Length ? v : To(clrTypes[i], v)).ToArray());
+            return new OracleDataReader(newNames ?? names, names.Select((n, i) => i < clrTypes.Length ? clrTypes[i] : types[i]).ToArray(), shaped);
+        }
+
+        private static object To(Type type, object v)
+        {
+            if (type.IsInstanceOfType(v)) return v;
+            if (type == typeof(Guid)) return new Guid(Convert.ToString(v, CultureInfo.InvariantCulture));
+            return Convert.ChangeType(v, type, CultureInfo.InvariantCulture);
         }
 
         /// <summary>A new reader over the same rows, before the first.</summary>
