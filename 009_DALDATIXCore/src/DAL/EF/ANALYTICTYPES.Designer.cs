@@ -4,6 +4,12 @@ using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
+#region EDM Relationship Metadata
+
+[assembly: EdmRelationshipAttribute("Model3", "ANAL_VERS_DEP_FK2", "ANALYTICTYPES", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.ANALYTICTYPES), "ANALYTICTYPES_VERS_DEPEND", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DALDATIX.Core.DAL.EF.ANALYTICTYPES_VERS_DEPEND), true)]
+
+#endregion
+
 namespace DALDATIX.Core.DAL.EF
 {
     #region Entities

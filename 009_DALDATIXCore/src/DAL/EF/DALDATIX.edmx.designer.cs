@@ -8,9 +8,6 @@ using System.Runtime.Serialization;
 [assembly: global::System.Data.Objects.DataClasses.EdmSchemaAttribute()]
 #region EDM Relationship Metadata
 
-[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("Model1", "MESS_OFM_FK5", "MESSAGES_VERSIONS", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.MESSAGES_VERSIONS), "MESS_OFM", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DALDATIX.Core.DAL.EF.MESS_OFM), true)]
-[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("Model1", "MESS_OFM_OPERATIONS_R011", "MESS_OFM", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DALDATIX.Core.DAL.EF.MESS_OFM), "OPERATIONS_REQUEST", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.OPERATIONS_REQUEST))]
-[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("Model1", "SYS_C0010628", "MESS_OFM", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.MESS_OFM), "OPERATIONS_RESPONSE", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.OPERATIONS_RESPONSE))]
 [assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("Model1", "OPERATIONS_RESPONSE_DATA_R011", "OPERATIONS_RESPONSE", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DALDATIX.Core.DAL.EF.OPERATIONS_RESPONSE), "OPERATIONS_RESPONSE_DATA", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DALDATIX.Core.DAL.EF.OPERATIONS_RESPONSE_DATA))]
 #endregion
 

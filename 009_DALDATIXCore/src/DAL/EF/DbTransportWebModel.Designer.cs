@@ -1,5 +1,11 @@
 using System;
 
+#region EDM Relationship Metadata
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("Model2", "MESS_BOXTRANSPORT_AUDIT", "TRANSPORT_AUDIT", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.TRANSPORT_AUDIT), "MESS_BOX", global::System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DALDATIX.Core.DAL.EF.MESS_BOX), true)]
+
+#endregion
+
 namespace DALDATIX.Core.DAL.EF
 {
     [global::System.Serializable]

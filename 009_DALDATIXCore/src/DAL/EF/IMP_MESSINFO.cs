@@ -1,3 +1,9 @@
+#region EDM Relationship Metadata
+
+[assembly: global::System.Data.Objects.DataClasses.EdmRelationshipAttribute("Model6", "IMP_REFER_OFK", "IMP_MESSINFO", global::System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.IMP_MESSINFO), "IMP_REFER", global::System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DALDATIX.Core.DAL.EF.IMP_REFER), true)]
+
+#endregion
+
 namespace DALDATIX.Core.DAL.EF
 {
     using System;

@@ -2,6 +2,15 @@ using System;
 using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 
+[assembly: EdmSchemaAttribute()]
+
+#region EDM Relationship Metadata
+
+[assembly: EdmRelationshipAttribute("Model", "MESS_VELVAZO_EXEC_FK", "MESS_VELVAZO", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.SFMAdminARM.DAL.EF.MESS_VELVAZO), "MESS_VELVAZO_EXEC", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DALDATIX.Core.SFMAdminARM.DAL.EF.MESS_VELVAZO_EXEC), true)]
+[assembly: EdmRelationshipAttribute("Model", "MESS_VELVAZO_XML1", "MESS_VELVAZO", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.SFMAdminARM.DAL.EF.MESS_VELVAZO), "MESS_VELVAZO_XML", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DALDATIX.Core.SFMAdminARM.DAL.EF.MESS_VELVAZO_XML), true)]
+
+#endregion
+
 namespace DALDATIX.Core.SFMAdminARM.DAL.EF
 {
     #region USER_ROLES

@@ -6,6 +6,14 @@ using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
+#region EDM Relationship Metadata
+
+[assembly: EdmRelationshipAttribute("DirectoryModel", "SYS_C0011895", "ANALYTICTYPES", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.Directory.ANALYTICTYPES), "ANALYTICCODES", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DALDATIX.Core.DAL.EF.Directory.ANALYTICCODES), true)]
+[assembly: EdmRelationshipAttribute("DirectoryModel", "SYS_C0011890", "ANALYTICTYPES", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DALDATIX.Core.DAL.EF.Directory.ANALYTICTYPES), "ANALYTICTYPES1", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DALDATIX.Core.DAL.EF.Directory.ANALYTICTYPES), true)]
+[assembly: EdmRelationshipAttribute("DirectoryModel", "FM1_REV_ANALYTICTYPES", "FM1_REVISION", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DALDATIX.Core.DAL.EF.Directory.FM1_REVISION), "ANALYTICTYPES", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DALDATIX.Core.DAL.EF.Directory.ANALYTICTYPES))]
+
+#endregion
+
 namespace DALDATIX.Core.DAL.EF.Directory
 {
     #region Entities

@@ -4,6 +4,23 @@ using System.Runtime.Serialization;
 
 [assembly: EdmSchemaAttribute()]
 
+#region EDM Relationship Metadata
+
+[assembly: EdmRelationshipAttribute("FM1MessagesModel", "MESS_OFM_ANNONCE_CFK", "MESS_OFM", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM), "MESS_OFM_ANNOUNCE_CONT", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM_ANNOUNCE_CONT), true)]
+[assembly: EdmRelationshipAttribute("FM1MessagesModel", "MESS_OFM_ANNONCE_IFK1", "MESS_OFM", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM), "MESS_OFM_ANNOUNCE_INFO", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM_ANNOUNCE_INFO), true)]
+[assembly: EdmRelationshipAttribute("FM1MessagesModel", "MESS_OFM_ANNONCE_OFK", "MESS_OFM", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM), "MESS_OFM_ANNOUNCE_OPER", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM_ANNOUNCE_OPER), true)]
+[assembly: EdmRelationshipAttribute("FM1MessagesModel", "MESS_OFM_ANNOUNCE_SFK", "MESS_OFM", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM), "MESS_OFM_ANNOUNCE_SUBJ", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM_ANNOUNCE_SUBJ), true)]
+[assembly: EdmRelationshipAttribute("FM1MessagesModel", "MESS_OFM_DOPINF1", "MESS_OFM", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM), "MESS_OFM_DOPINF", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM_DOPINF), true)]
+[assembly: EdmRelationshipAttribute("FM1MessagesModel", "MESS_OFM_DOPINF_AFK", "MESS_OFM", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM), "MESS_OFM_DOPINF_ANSW", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM_DOPINF_ANSW), true)]
+[assembly: EdmRelationshipAttribute("FM1MessagesModel", "MESS_OFM_EXEC_FK", "MESS_OFM", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM), "MESS_OFM_EXEC", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM_EXEC), true)]
+[assembly: EdmRelationshipAttribute("FM1MessagesModel", "MESS_OFM_XML1", "MESS_OFM", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM), "MESS_OFM_XML", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM_XML), true)]
+[assembly: EdmRelationshipAttribute("FM1MessagesModel", "MESS_OFM_ANNONCE_MFK", "MESS_OFM", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM), "MESS_OFM_ANNOUNCE_MEMB", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM_ANNOUNCE_MEMB), true)]
+[assembly: EdmRelationshipAttribute("FM1MessagesModel", "MESS_OFM_REFER_OFK", "MESS_OFM", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM), "MESS_OFM_REFER", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM_REFER), true)]
+[assembly: EdmRelationshipAttribute("FM1MessagesModel", "MESS_OFM_ACCOUNT_FK", "MESS_OFM_ANNOUNCE_MEMB", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM_ANNOUNCE_MEMB), "MESS_OFM_ANNOUNCE_ACCOUNTS", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM_ANNOUNCE_ACCOUNTS), true)]
+[assembly: EdmRelationshipAttribute("FM1MessagesModel", "MESS_OFM_ANNOUNCE_FFK", "MESS_OFM_ANNOUNCE_MEMB", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM_ANNOUNCE_MEMB), "MESS_OFM_ANNOUNCE_FOUND", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DALDATIX.Core.DAL.EF.FM1.MESS_OFM_ANNOUNCE_FOUND), true)]
+
+#endregion
+
 namespace DALDATIX.Core.DAL.EF.FM1
 {
     #region Entities

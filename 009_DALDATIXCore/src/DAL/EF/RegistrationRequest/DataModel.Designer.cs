@@ -3,6 +3,14 @@
 using System;
 using System.Data.Objects.DataClasses;
 
+#region EDM Relationship Metadata
+
+[assembly: EdmRelationshipAttribute("RegistrationRequestModel", "MESS_OFM_FK1", "MESSAGES_TYPES", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.RegistrationRequest.MESSAGES_TYPES), "MESS_OFM", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(DALDATIX.Core.DAL.EF.RegistrationRequest.MESS_OFM), true)]
+[assembly: EdmRelationshipAttribute("RegistrationRequestModel", "MESS_OFM_XML1", "MESS_OFM", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.RegistrationRequest.MESS_OFM), "MESS_OFM_XML", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DALDATIX.Core.DAL.EF.RegistrationRequest.MESS_OFM_XML), true)]
+[assembly: EdmRelationshipAttribute("RegistrationRequestModel", "MESS_OFM_REGISTR_EXECMESS_OFM", "MESS_OFM", System.Data.Metadata.Edm.RelationshipMultiplicity.One, typeof(DALDATIX.Core.DAL.EF.RegistrationRequest.MESS_OFM), "MESS_OFM_REGISTR_EXEC", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(DALDATIX.Core.DAL.EF.RegistrationRequest.MESS_OFM_REGISTR_EXEC), true)]
+
+#endregion
+
 namespace DALDATIX.Core.DAL.EF.RegistrationRequest {
     /// <summary>
     /// No Metadata Documentation available.
