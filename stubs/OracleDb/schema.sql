@@ -548,6 +548,16 @@ begin
                 preg_street_code, preg_house_code, preg_office_code, pcfmtype, porgcode, psecondname, pfirstname,
                 pmiddlename, pac_doc_typecode, pac_doc_number, pac_doc_series, pac_doc_whom, pac_doc_date, poked_code);
     end if;
+    -- The directory versions the codes are from: the latest analytic type of each directory (ef.sql's analytictypes).
+    update passport_velvazo
+       set cfmcode_at = (select coalesce(max(analytictype), 0) from analytictypes where datacode = 1005),
+           oked_at = (select coalesce(max(analytictype), 0) from analytictypes where datacode = 1021),
+           reg_area_code_at = (select coalesce(max(analytictype), 0) from analytictypes where datacode = 3001),
+           reg_district_code_at = (select coalesce(max(analytictype), 0) from analytictypes where datacode = 3002),
+           reg_city_code_at = (select coalesce(max(analytictype), 0) from analytictypes where datacode = 3003),
+           orgcode_at = (select coalesce(max(analytictype), 0) from analytictypes where datacode = 1003),
+           doc_typecode_at = (select coalesce(max(analytictype), 0) from analytictypes where datacode = 1009)
+     where passportid = (select min(passportid) from passport_velvazo);
     perform pkg_audits.addaudit(4, 'PKG_PASSPORT_VELVAZO.SetPassport', 'pCFMCODE=' || pcfmcode);
     result := 0;
 end $$;
