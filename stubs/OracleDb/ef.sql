@@ -1394,7 +1394,7 @@ select '6DD397BC-7F53-4D58-B841-B28A8DC08412', 1, timestamp '2010-01-01', null, 
  where not exists (select 1 from fm1_revision where fm1_revision_guid = '6DD397BC-7F53-4D58-B841-B28A8DC08412');
 
 insert into messages_versions (mess_type, versioncode, begindate, enddate, versionid, shortname, state, xml_schema)
-select v.mess_type, v.versioncode, timestamp '2010-01-01', null, 1, v.shortname, 1, convert_to(
+select v.mess_type, v.versioncode, timestamp '2010-01-01', null, v.versionid, v.shortname, 1, convert_to(
 '<?xml version="1.0" encoding="utf-8"?>
 <xs:schema xmlns:xs="http://www.w3.org/2001/XMLSchema" elementFormDefault="qualified">
   <xs:element name="Root">
@@ -1407,12 +1407,31 @@ select v.mess_type, v.versioncode, timestamp '2010-01-01', null, 1, v.shortname,
   </xs:element>
 </xs:schema>', 'UTF8')
   from (values
-    (1, '6DD397BC-7F53-4D58-B841-B28A8DC08412', 'ФО'),
-    (4, 'EB5913D5-1A9C-4572-B075-0D3DB74D7FB8', 'Запрос'),
-    (5, 'DC782CFD-A9C0-4BCA-98F9-96702270A90A', 'Ответ'),
-    (11, 'C5ACEF29-0D1D-4B2B-A11F-58BC2C45BD54', 'Заявка')
-  ) v(mess_type, versioncode, shortname)
+    (1, '6DD397BC-7F53-4D58-B841-B28A8DC08412', 1, 'ФО'),
+    (4, 'EB5913D5-1A9C-4572-B075-0D3DB74D7FB8', 2, 'Запрос'),
+    (5, 'DC782CFD-A9C0-4BCA-98F9-96702270A90A', 2, 'Ответ'),
+    (11, 'C5ACEF29-0D1D-4B2B-A11F-58BC2C45BD54', 1, 'Заявка')
+  ) v(mess_type, versioncode, versionid, shortname)
  where not exists (select 1 from messages_versions m where m.versioncode = v.versioncode);
+
+-- The receipts on reports (ReceiptType FM1Delivery, FM1Reject), version 1, where no version 1 of theirs is there.
+insert into messages_versions (mess_type, versioncode, begindate, versionid, shortname, state)
+select v.* from (values
+    (2, '5A151B65-0842-4FAA-99BA-F51364F8DDA6', timestamp '2010-01-01', 1, 'Квитанция о принятии', 1),
+    (3, 'F5982B4F-932C-44EA-BB61-78B0C3218DF3', timestamp '2010-01-01', 1, 'Квитанция о непринятии', 1)
+) v(mess_type, versioncode, begindate, versionid, shortname, state)
+where not exists (select 1 from messages_versions m where m.mess_type = v.mess_type and m.versionid = v.versionid);
+
+-- The fields of the additional-information request and response by which their checks find a document's version and
+-- identifier (FM1AdditionalInfoRequestValidator, FM1AdditionalInfoResponseValidator), where the other documents keep them.
+insert into document_field (id, versioncode, name, name_kz, data_type, xpath, priority, xuse_extracode)
+select v.id, n.versioncode, v.name, v.name_kz, 'TEXT', v.xpath, v.priority, 0
+  from (values ('EB5913D5-1A9C-4572-B075-0D3DB74D7FB8'), ('DC782CFD-A9C0-4BCA-98F9-96702270A90A')) n(versioncode)
+ cross join (values
+    ('Version', 'Версия документа', 'Құжат нұсқасы', '/Root/Version', 1),
+    ('ID', 'Уникальный идентификатор документа', 'Құжаттың бірегей сәйкестендіргіші', '/Root/DocumentUniqueIdentifier', 2)
+ ) v(id, name, name_kz, xpath, priority)
+ where not exists (select 1 from document_field f where f.id = v.id and f.versioncode = n.versioncode);
 
 -- Names of the stages and statuses of reports (doctype 1, FM1Model.MessageStatus) and receipts (ReceiptType,
 -- ReceiptStatus) kept in MESS_VELVAZO.
