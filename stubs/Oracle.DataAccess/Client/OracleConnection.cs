@@ -16,8 +16,9 @@ namespace Oracle.DataAccess.Client
         internal NpgsqlConnection Inner;
         internal OracleTransaction Transaction;
 
-        // Mono's Entity Framework gets its schema files before the programs build an EF context (EntitySchemas).
-        static OracleConnection() { EntitySchemas.Install(); }
+        // Mono's Entity Framework gets its schema files, and the WPF types of the entity classes' assembly, before the
+        // programs build an EF context (EntitySchemas, WpfTypes).
+        static OracleConnection() { EntitySchemas.Install(); WpfTypes.Install(); }
 
         public OracleConnection() { }
 
