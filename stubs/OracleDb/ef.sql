@@ -1272,6 +1272,9 @@ select a.analytictype::numeric as analytictype, a.analyticcode::numeric as analy
   from analytics a
   left join analytictypes t on t.analytictype = a.analytictype;
 
+-- The passport keeps the OKED value's name as the passport form saves it (PassportDataForm: Oked = the value's Name).
+alter table passport_velvazo alter column oked type varchar(4000);
+
 create or replace view founders_velvazo as
 select founder_id, founder_type, founder_orgcode, founder_ur_name, founder_ac_secondname, founder_ac_firstname,
        founder_ac_middlename, founder_residence_c_code, founder_status
@@ -1366,7 +1369,11 @@ select v.* from (values
     (31003, 2, 'АО', 'Акционерное общество', 0, '2', 2),
     (31003, 3, 'ИП', 'Индивидуальный предприниматель', 0, '3', 3),
     (21009, 1, 'Платёжное поручение', 'Платёжное поручение', 1, '1', 1),
-    (21009, 2, 'Договор', 'Договор', 0, '2', 2)
+    (21009, 2, 'Договор', 'Договор', 0, '2', 2),
+    -- The passport form's subject codes (StaticDirectoryType.TerritorialCodesTreeRegion), the kinds of 31005.
+    (10206, 1, 'Банк', 'Банк второго уровня', 1, '1', 1),
+    (10206, 2, 'Страховая организация', 'Страховая организация', 0, '2', 2),
+    (10206, 3, 'Нотариус', 'Нотариус', 0, '3', 3)
 ) v(analytictype, analyticcode, shortname, name, isdefault, extracode, value_index)
 where not exists (select 1 from analytics a where a.analytictype = v.analytictype and a.analyticcode = v.analyticcode);
 
