@@ -1272,6 +1272,9 @@ select a.analytictype::numeric as analytictype, a.analyticcode::numeric as analy
   from analytics a
   left join analytictypes t on t.analytictype = a.analytictype;
 
+-- The passport keeps the OKED value's name as the passport form saves it (PassportDataForm: Oked = the value's Name).
+alter table passport_velvazo alter column oked type varchar(4000);
+
 create or replace view founders_velvazo as
 select founder_id, founder_type, founder_orgcode, founder_ur_name, founder_ac_secondname, founder_ac_firstname,
        founder_ac_middlename, founder_residence_c_code, founder_status
@@ -1366,7 +1369,11 @@ select v.* from (values
     (31003, 2, 'АО', 'Акционерное общество', 0, '2', 2),
     (31003, 3, 'ИП', 'Индивидуальный предприниматель', 0, '3', 3),
     (21009, 1, 'Платёжное поручение', 'Платёжное поручение', 1, '1', 1),
-    (21009, 2, 'Договор', 'Договор', 0, '2', 2)
+    (21009, 2, 'Договор', 'Договор', 0, '2', 2),
+    -- The passport form's subject codes (StaticDirectoryType.TerritorialCodesTreeRegion), the kinds of 31005.
+    (10206, 1, 'Банк', 'Банк второго уровня', 1, '1', 1),
+    (10206, 2, 'Страховая организация', 'Страховая организация', 0, '2', 2),
+    (10206, 3, 'Нотариус', 'Нотариус', 0, '3', 3)
 ) v(analytictype, analyticcode, shortname, name, isdefault, extracode, value_index)
 where not exists (select 1 from analytics a where a.analytictype = v.analytictype and a.analyticcode = v.analyticcode);
 
@@ -1394,7 +1401,7 @@ select '6DD397BC-7F53-4D58-B841-B28A8DC08412', 1, timestamp '2010-01-01', null, 
  where not exists (select 1 from fm1_revision where fm1_revision_guid = '6DD397BC-7F53-4D58-B841-B28A8DC08412');
 
 insert into messages_versions (mess_type, versioncode, begindate, enddate, versionid, shortname, state, xml_schema)
-select v.mess_type, v.versioncode, timestamp '2010-01-01', null, 1, v.shortname, 1, convert_to(
+select v.mess_type, v.versioncode, timestamp '2010-01-01', null, v.versionid, v.shortname, 1, convert_to(
 '<?xml version="1.0" encoding="utf-8"?>
 <xs:schema xmlns:xs="http://www.w3.org/2001/XMLSchema" elementFormDefault="qualified">
   <xs:element name="Root">
@@ -1407,12 +1414,31 @@ select v.mess_type, v.versioncode, timestamp '2010-01-01', null, 1, v.shortname,
   </xs:element>
 </xs:schema>', 'UTF8')
   from (values
-    (1, '6DD397BC-7F53-4D58-B841-B28A8DC08412', 'ФО'),
-    (4, 'EB5913D5-1A9C-4572-B075-0D3DB74D7FB8', 'Запрос'),
-    (5, 'DC782CFD-A9C0-4BCA-98F9-96702270A90A', 'Ответ'),
-    (11, 'C5ACEF29-0D1D-4B2B-A11F-58BC2C45BD54', 'Заявка')
-  ) v(mess_type, versioncode, shortname)
+    (1, '6DD397BC-7F53-4D58-B841-B28A8DC08412', 1, 'ФО'),
+    (4, 'EB5913D5-1A9C-4572-B075-0D3DB74D7FB8', 2, 'Запрос'),
+    (5, 'DC782CFD-A9C0-4BCA-98F9-96702270A90A', 2, 'Ответ'),
+    (11, 'C5ACEF29-0D1D-4B2B-A11F-58BC2C45BD54', 1, 'Заявка')
+  ) v(mess_type, versioncode, versionid, shortname)
  where not exists (select 1 from messages_versions m where m.versioncode = v.versioncode);
+
+-- The receipts on reports (ReceiptType FM1Delivery, FM1Reject), version 1, where no version 1 of theirs is there.
+insert into messages_versions (mess_type, versioncode, begindate, versionid, shortname, state)
+select v.* from (values
+    (2, '5A151B65-0842-4FAA-99BA-F51364F8DDA6', timestamp '2010-01-01', 1, 'Квитанция о принятии', 1),
+    (3, 'F5982B4F-932C-44EA-BB61-78B0C3218DF3', timestamp '2010-01-01', 1, 'Квитанция о непринятии', 1)
+) v(mess_type, versioncode, begindate, versionid, shortname, state)
+where not exists (select 1 from messages_versions m where m.mess_type = v.mess_type and m.versionid = v.versionid);
+
+-- The fields of the additional-information request and response by which their checks find a document's version and
+-- identifier (FM1AdditionalInfoRequestValidator, FM1AdditionalInfoResponseValidator), where the other documents keep them.
+insert into document_field (id, versioncode, name, name_kz, data_type, xpath, priority, xuse_extracode)
+select v.id, n.versioncode, v.name, v.name_kz, 'TEXT', v.xpath, v.priority, 0
+  from (values ('EB5913D5-1A9C-4572-B075-0D3DB74D7FB8'), ('DC782CFD-A9C0-4BCA-98F9-96702270A90A')) n(versioncode)
+ cross join (values
+    ('Version', 'Версия документа', 'Құжат нұсқасы', '/Root/Version', 1),
+    ('ID', 'Уникальный идентификатор документа', 'Құжаттың бірегей сәйкестендіргіші', '/Root/DocumentUniqueIdentifier', 2)
+ ) v(id, name, name_kz, xpath, priority)
+ where not exists (select 1 from document_field f where f.id = v.id and f.versioncode = n.versioncode);
 
 -- Names of the stages and statuses of reports (doctype 1, FM1Model.MessageStatus) and receipts (ReceiptType,
 -- ReceiptStatus) kept in MESS_VELVAZO.
