@@ -1,9 +1,11 @@
 // Stand-in for WPF's presence, which Mono lacks: Entity Framework reads every type of the assembly that holds the
 // entity classes (Assembly.GetTypes), and DALDATIX.Core also holds WPF views, controls and converters, whose types do
-// not load without PresentationFramework. Once the program has connected (as with EntitySchemas), Mono gets the
-// stand-in PresentationFramework (stubs/PresentationFramework, embedded here) through AppDomain.AssemblyResolve; the
-// start, before any connection, still finds no WPF.
+// not load without PresentationFramework; the services take view models that hold PresentationCore types. Once the
+// program has connected (as with EntitySchemas), Mono gets the stand-ins (stubs/PresentationFramework,
+// stubs/PresentationCore, embedded here) through AppDomain.AssemblyResolve; the start, before any connection, still
+// finds no WPF.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 
@@ -11,7 +13,7 @@ namespace Oracle.DataAccess.Client
 {
     internal static class WpfTypes
     {
-        private static Assembly standIn;
+        private static readonly Dictionary<string, Assembly> standIns = new Dictionary<string, Assembly>();
 
         internal static void Install()
         {
@@ -20,15 +22,17 @@ namespace Oracle.DataAccess.Client
 
         private static Assembly Resolve(object sender, ResolveEventArgs args)
         {
-            if (new AssemblyName(args.Name).Name != "PresentationFramework") return null;
-            lock (typeof(WpfTypes))
+            var name = new AssemblyName(args.Name).Name;
+            if (name != "PresentationFramework" && name != "PresentationCore") return null;
+            lock (standIns)
             {
-                if (standIn == null)
-                    using (var stream = typeof(WpfTypes).Assembly.GetManifestResourceStream("Oracle.DataAccess.EF.PresentationFramework.dll"))
+                Assembly standIn;
+                if (!standIns.TryGetValue(name, out standIn))
+                    using (var stream = typeof(WpfTypes).Assembly.GetManifestResourceStream("Oracle.DataAccess.EF." + name + ".dll"))
                     using (var bytes = new MemoryStream())
                     {
                         stream.CopyTo(bytes);
-                        standIn = Assembly.Load(bytes.ToArray());
+                        standIns[name] = standIn = Assembly.Load(bytes.ToArray());
                     }
                 return standIn;
             }
