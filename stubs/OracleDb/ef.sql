@@ -1344,7 +1344,8 @@ select v.* from (values
     (21009, 1009, 'Виды документов', 'Вид документа', 'Құжат түрлері', 'Құжат түрі', 1),
     (13001, 3001, 'Области', 'Область', 'Облыстар', 'Облыс', 1),
     (13002, 3002, 'Районы', 'Район', 'Аудандар', 'Аудан', 1),
-    (13003, 3003, 'Города и сёла', 'Населённый пункт', 'Қалалар мен ауылдар', 'Елді мекен', 1),
+    (13003, 3003, 'Города', 'Город', 'Қалалар', 'Қала', 1),
+    (13004, 3004, 'Сёла', 'Село', 'Ауылдар', 'Ауыл', 1),
     (10201, 201, 'Документы, удостоверяющие личность', 'Документ', 'Жеке басты куәландыратын құжаттар', 'Құжат', 0),
     (12100, 2100, 'Подразделения', 'Подразделение', 'Бөлімшелер', 'Бөлімше', 0),
     (10011, 11, 'Резидентство', 'Резидентство', 'Резиденттік', 'Резиденттік', 0),
@@ -1377,11 +1378,11 @@ select v.* from (values
 ) v(analytictype, analyticcode, shortname, name, isdefault, extracode, value_index)
 where not exists (select 1 from analytics a where a.analytictype = v.analytictype and a.analyticcode = v.analyticcode);
 
--- Areas, districts and cities as directory values: the KATO units of each level, under their KATO code.
+-- Areas, districts, cities and villages as directory values: the KATO units of each level, under their KATO code.
 insert into analytics (analytictype, analyticcode, shortname, name, isdefault, extracode, parentcode, value_index)
 select 13000 + k.atetype, k.te, k.rus_name, k.rus_name, 0, k.te::varchar, k.teparent, k.te
   from kato k
- where k.atetype between 1 and 3
+ where k.atetype between 1 and 4
    and not exists (select 1 from analytics a where a.analytictype = 13000 + k.atetype and a.analyticcode = k.te);
 
 -- Message types and the versions the checks before sending accept (SLCContext: MESSAGES_TYPES, MESSAGES_VERSIONS,
@@ -1399,6 +1400,14 @@ where not exists (select 1 from messages_types t where t.mess_type = v.mess_type
 insert into fm1_revision (fm1_revision_guid, fm1_version, start_date, end_date, fm1_revision_id)
 select '6DD397BC-7F53-4D58-B841-B28A8DC08412', 1, timestamp '2010-01-01', null, 1
  where not exists (select 1 from fm1_revision where fm1_revision_guid = '6DD397BC-7F53-4D58-B841-B28A8DC08412');
+
+-- The directories of that FM1 revision (FM1_REV_ANALYTICTYPES): those of the EF directories above that the FM1 report uses.
+insert into fm1_rev_analytictypes (fm1_revision_guid, analytictype)
+select '6DD397BC-7F53-4D58-B841-B28A8DC08412', t.analytictype
+  from analytictypes t
+ where t.analytictype in (11021, 31005, 31003, 21009, 13001, 13002, 13003, 13004)
+   and not exists (select 1 from fm1_rev_analytictypes r
+                    where r.fm1_revision_guid = '6DD397BC-7F53-4D58-B841-B28A8DC08412' and r.analytictype = t.analytictype);
 
 insert into messages_versions (mess_type, versioncode, begindate, enddate, versionid, shortname, state, xml_schema)
 select v.mess_type, v.versioncode, timestamp '2010-01-01', null, v.versionid, v.shortname, 1, convert_to(
