@@ -439,7 +439,7 @@ begin
       into rows
       from xmltable('//*' passing pdoc
                     columns n for ordinality, name text path 'local-name()', depth integer path 'count(ancestor::*)',
-                            val text path 'text()') x;
+                            val text path 'text()[normalize-space()][1]') x;
     return '<html><head><meta charset="utf-8"><title>' || title || '</title></head><body><h3>' || title ||
            '</h3><table border="1" cellspacing="0" cellpadding="3">' || coalesce(rows, '') || '</table></body></html>';
 end $$;
