@@ -335,7 +335,7 @@ begin
            and (psenddateend is null or messdate <= psenddateend)
            and (pmessnumberbegin is null or messnumber >= pmessnumberbegin)
            and (pmessnumberend is null or messnumber <= pmessnumberend)
-           and (pmessreason is null or messreason = pmessreason)
+           and (nullif(pmessreason, 0) is null or messreason = pmessreason) -- 0: the blank first item of the filter form's list
            and (pmessoperationstatus is null or operstatus = pmessoperationstatus)
            and (poperationnumber is null or operationnumber = poperationnumber)
            and (pidtypeoperation is null or idtypeoperation = pidtypeoperation)
