@@ -184,10 +184,10 @@ namespace DALDATIX.Common
 		{
 			base.Default_SettingsSaving(sender, args);
 
-			// Only a change to the port restarts the messaging server. Other changes are handled
-			// by the base class.
+			// Only a change to the port restarts the messaging server, once the login has started it
+			// (the first start's settings come before). Other changes are handled by the base class.
 			CustomProperty mesagerProp = args.ChangesProperties.Find(p => p.Name == "MessagerConnectionPort");
-			if (mesagerProp != null)
+			if (mesagerProp != null && MessagerServer != null)
 			{
 				RestartMessager();
 			}

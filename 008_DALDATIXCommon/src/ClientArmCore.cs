@@ -113,14 +113,14 @@ namespace DALDATIX.Common
 		}
 
 		/// <summary>
-		/// A changed server address or port reconnects the messenger.
+		/// A changed server address or port reconnects the messenger, once the login has started it.
 		/// </summary>
 		protected override void Default_SettingsSaving(object sender, CustomSettingsSavingEventArgs args)
 		{
 			base.Default_SettingsSaving(sender, args);
 
 			CustomProperty mesagerProp = args.ChangesProperties.Find(p => p.Name == "MessagerConnectionPort" || p.Name == "MessagerIpAddress");
-			if (mesagerProp != null)
+			if (mesagerProp != null && MessagerClient != null)
 			{
 				RestartMessager();
 			}
