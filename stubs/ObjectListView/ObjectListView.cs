@@ -276,6 +276,22 @@ namespace ObjectListViewComponent
             }
         }
 
+        /// <summary>
+        /// Mono's ListView goes on with a clicked row after this event; a handler that gives the list new rows (the
+        /// documents form's counters) would leave that row without its list, so a click's selection event runs once
+        /// the click has been handled.
+        /// </summary>
+        protected override void OnItemSelectionChanged(ListViewItemSelectionChangedEventArgs e)
+        {
+            if (Control.MouseButtons != MouseButtons.None && this.IsHandleCreated)
+            {
+                this.BeginInvoke(new Action(() => base.OnItemSelectionChanged(e)));
+                return;
+            }
+
+            base.OnItemSelectionChanged(e);
+        }
+
         protected override void OnItemChecked(ItemCheckedEventArgs e)
         {
             if (!this.suppressItemChecked)
