@@ -519,25 +519,9 @@ namespace DALDATIX.Core.DAL
 
 		private IQueryable<Directory> GetLatestDirectoriesBeingHierarchical(DirectoryContext ctx, bool isKazakhLanguage)
 		{
-			return from g in (from t in ctx.ANALYTICTYPES
+			return GetLatestLocalDirectories(ctx, from t in ctx.ANALYTICTYPES
 					 where t.CHILDTYPE != null
-					 group t by t.DATACODE)
-				    select (from c in ctx.ANALYTICTYPES
-					 where c.DATACODE == g.Key
-					 orderby c.ANALYTICTYPE descending
-					 select new Directory
-					 {
-						 AnalyticType = (long)c.ANALYTICTYPE,
-						 ChildType = (long?)c.CHILDTYPE,
-						 DataCode = (long)c.DATACODE,
-						 IsLocal = c.IS_LOCAL != 0,
-						 Name = isKazakhLanguage ? c.NAME_KZ : c.NAME,
-						 ShortName = isKazakhLanguage ? c.SHORTNAME_KZ : c.SHORTNAME,
-						 StartDate = c.START_DATE
-					 }).FirstOrDefault() into t
-				    where t.IsLocal == true
-				    orderby t.Name
-				    select t;
+					 select t, isKazakhLanguage);
 		}
 
 		/// <summary>
@@ -549,8 +533,18 @@ namespace DALDATIX.Core.DAL
 			var childTypes = from t in ctx.ANALYTICTYPES
 					 where t.CHILDTYPE != null
 					 select t.CHILDTYPE.Value;
-			return from g in (from t in ctx.ANALYTICTYPES
+			return GetLatestLocalDirectories(ctx, from t in ctx.ANALYTICTYPES
 					 where t.CHILDTYPE == null && !childTypes.Contains(t.ANALYTICTYPE)
+					 select t, isKazakhLanguage);
+		}
+
+		/// <summary>
+		/// Latest version (the highest ANALYTICTYPE of the data code) of each directory among the given
+		/// ones, the local ones by name.
+		/// </summary>
+		private IQueryable<Directory> GetLatestLocalDirectories(DirectoryContext ctx, IQueryable<ANALYTICTYPES> types, bool isKazakhLanguage)
+		{
+			return from g in (from t in types
 					 group t by t.DATACODE)
 				    select (from c in ctx.ANALYTICTYPES
 					 where c.DATACODE == g.Key
