@@ -1,8 +1,8 @@
 -- Stand-in for the Oracle tables behind the Entity Framework contexts of 009 (src/DAL/EF), 012 and 013 (src/DAL/EF):
 -- one table per entity set's store table (the SSDL's Table, lower-cased), with every column the models map.
--- Loaded by start-db.sh after schema.sql and documents.sql; safe to run again. Tables another file makes too (the
--- message tables of documents.sql, schema.sql's users, roles, user_roles, errors, passport_velvazo, kato) only get the
--- columns they lack, so the files can be loaded in any union.
+-- Loaded by start-db.sh after schema.sql and documents.sql; safe to run again. Tables those files make (the
+-- message tables of documents.sql, schema.sql's users, roles, user_roles, errors, passport_velvazo, kato, analytics)
+-- only get here the columns they lack.
 -- Two EF stores are tables of schema.sql under another name, so both paths see the same rows:
 --   ANALYTICCODES is the view analyticcodes over analytics (PKG_Main.GetAnalyticShortNames); a value's data code
 --   is its own, else its directory's, else the analytic type's last four digits (the versions of one directory:
@@ -59,16 +59,6 @@ alter table document_field add column if not exists xpath varchar(4000);
 alter table document_field add column if not exists xuse_extracode smallint;
 alter table document_field add column if not exists parent_id varchar(4000);
 alter table document_field add column if not exists parent_versioncode varchar(4000);
-
-create table if not exists errors ();
-alter table errors add column if not exists errorcode numeric;
-alter table errors add column if not exists errorname varchar(4000);
-alter table errors add column if not exists errordescription varchar(4000);
-alter table errors add column if not exists errorname_kz varchar(4000);
-alter table errors add column if not exists errordescription_kz varchar(4000);
-alter table errors add column if not exists errorname_en varchar(4000);
-alter table errors add column if not exists errordescription_en varchar(4000);
-alter table errors add column if not exists status numeric;
 
 create table if not exists exp_eias_operations_request ();
 alter table exp_eias_operations_request add column if not exists request_id varchar(4000);
@@ -349,18 +339,13 @@ alter table imp_refer add column if not exists refer_doc_num varchar(4000);
 alter table imp_refer add column if not exists refer_doc_date timestamp(0);
 alter table imp_refer add column if not exists refer_doc_oper varchar(4000);
 
-create table if not exists kato ();
-alter table kato add column if not exists te varchar(4000);
 alter table kato add column if not exists ab varchar(4000);
 alter table kato add column if not exists cd varchar(4000);
 alter table kato add column if not exists ef varchar(4000);
 alter table kato add column if not exists hij varchar(4000);
 alter table kato add column if not exists k varchar(4000);
-alter table kato add column if not exists kaz_name varchar(4000);
-alter table kato add column if not exists rus_name varchar(4000);
 alter table kato add column if not exists soato varchar(4000);
 alter table kato add column if not exists tenumber numeric;
-alter table kato add column if not exists teparent numeric;
 
 create table if not exists mess_box ();
 alter table mess_box add column if not exists transp_log numeric;
@@ -707,22 +692,6 @@ alter table mess_ofm_xml add column if not exists mess_xml text;
 alter table mess_ofm_xml add column if not exists mess_sign text;
 alter table mess_ofm_xml add column if not exists fullmess text;
 
-create table if not exists mess_velvazo ();
-alter table mess_velvazo add column if not exists mess_velvazo_id numeric;
-alter table mess_velvazo add column if not exists mess_type numeric;
-alter table mess_velvazo add column if not exists mess_version varchar(4000);
-alter table mess_velvazo add column if not exists mess_docid varchar(4000);
-alter table mess_velvazo add column if not exists mess_parentid numeric;
-alter table mess_velvazo add column if not exists receive_date timestamp(0);
-alter table mess_velvazo add column if not exists send_date timestamp(0);
-alter table mess_velvazo add column if not exists sender varchar(4000);
-alter table mess_velvazo add column if not exists receiver varchar(4000);
-alter table mess_velvazo add column if not exists status numeric;
-alter table mess_velvazo add column if not exists stage numeric;
-alter table mess_velvazo add column if not exists ext_err_code numeric;
-alter table mess_velvazo add column if not exists int_err_code numeric;
-alter table mess_velvazo add column if not exists mess_form_guid varchar(4000);
-
 create table if not exists mess_velvazo_announce_accounts ();
 alter table mess_velvazo_announce_accounts add column if not exists mess_velvazo_id numeric;
 alter table mess_velvazo_announce_accounts add column if not exists memberid numeric;
@@ -922,56 +891,12 @@ alter table mess_velvazo_dopinf add column if not exists mess_velvazo_id numeric
 alter table mess_velvazo_dopinf add column if not exists description varchar(4000);
 alter table mess_velvazo_dopinf add column if not exists days_count numeric;
 
-create table if not exists mess_velvazo_exec ();
-alter table mess_velvazo_exec add column if not exists mess_velvazo_id numeric;
-alter table mess_velvazo_exec add column if not exists velvazo_code numeric;
-alter table mess_velvazo_exec add column if not exists oper_idtype numeric;
-alter table mess_velvazo_exec add column if not exists oper_idview numeric;
-alter table mess_velvazo_exec add column if not exists oper_number varchar(4000);
-alter table mess_velvazo_exec add column if not exists oper_currency_code numeric;
-alter table mess_velvazo_exec add column if not exists oper_currency_amount numeric;
-alter table mess_velvazo_exec add column if not exists oper_tenge_amount numeric;
-alter table mess_velvazo_exec add column if not exists oper_doc_name varchar(4000);
-alter table mess_velvazo_exec add column if not exists oper_doc_number varchar(4000);
-alter table mess_velvazo_exec add column if not exists update_version varchar(4000);
-alter table mess_velvazo_exec add column if not exists release_date timestamp(0);
-alter table mess_velvazo_exec add column if not exists mess_number numeric;
-alter table mess_velvazo_exec add column if not exists mess_doctype numeric;
-alter table mess_velvazo_exec add column if not exists mess_reason numeric;
-alter table mess_velvazo_exec add column if not exists statusname varchar(4000);
-alter table mess_velvazo_exec add column if not exists statusname_kz varchar(4000);
-alter table mess_velvazo_exec add column if not exists oper_status numeric;
-alter table mess_velvazo_exec add column if not exists velvazo_name varchar(4000);
-
 create table if not exists mess_velvazo_refer ();
 alter table mess_velvazo_refer add column if not exists mess_velvazo_id numeric;
 alter table mess_velvazo_refer add column if not exists referid numeric;
 alter table mess_velvazo_refer add column if not exists refer_doc_num varchar(4000);
 alter table mess_velvazo_refer add column if not exists refer_doc_date timestamp(0);
 alter table mess_velvazo_refer add column if not exists refer_doc_oper varchar(4000);
-
-create table if not exists mess_velvazo_xml ();
-alter table mess_velvazo_xml add column if not exists mess_velvazo_id numeric;
-alter table mess_velvazo_xml add column if not exists mess_xml text;
-alter table mess_velvazo_xml add column if not exists mess_sign text;
-
-create table if not exists mess_verify_setup ();
-alter table mess_verify_setup add column if not exists messagetype numeric;
-alter table mess_verify_setup add column if not exists messageversion varchar(4000);
-alter table mess_verify_setup add column if not exists verifyid numeric;
-alter table mess_verify_setup add column if not exists verifytype numeric;
-alter table mess_verify_setup add column if not exists verifystring varchar(4000);
-alter table mess_verify_setup add column if not exists verifydescription varchar(4000);
-alter table mess_verify_setup add column if not exists isenable numeric;
-alter table mess_verify_setup add column if not exists condition_id numeric;
-alter table mess_verify_setup add column if not exists condition_value varchar(4000);
-alter table mess_verify_setup add column if not exists messid numeric;
-alter table mess_verify_setup add column if not exists paramid numeric;
-alter table mess_verify_setup add column if not exists verifyxpathid numeric;
-alter table mess_verify_setup add column if not exists verifyxpathtype numeric;
-alter table mess_verify_setup add column if not exists valuestart varchar(4000);
-alter table mess_verify_setup add column if not exists valueend varchar(4000);
-alter table mess_verify_setup add column if not exists base_realisaton numeric;
 
 create table if not exists messages_field_dic ();
 alter table messages_field_dic add column if not exists mess_type numeric;
@@ -989,37 +914,12 @@ alter table messages_field_dic add column if not exists field_dic_type numeric;
 alter table messages_field_dic add column if not exists roottag varchar(4000);
 alter table messages_field_dic add column if not exists checkedtag varchar(4000);
 
-create table if not exists messages_list_descr ();
-alter table messages_list_descr add column if not exists tablename varchar(4000);
-alter table messages_list_descr add column if not exists stagesid numeric;
-alter table messages_list_descr add column if not exists statusid numeric;
-alter table messages_list_descr add column if not exists doctype numeric;
-alter table messages_list_descr add column if not exists descr_rus varchar(4000);
-alter table messages_list_descr add column if not exists descr_en varchar(4000);
-alter table messages_list_descr add column if not exists descr_kaz varchar(4000);
-
 create table if not exists messages_templates ();
 alter table messages_templates add column if not exists versioncode varchar(4000);
 alter table messages_templates add column if not exists is_editable smallint;
 alter table messages_templates add column if not exists creation_date timestamp(0);
 alter table messages_templates add column if not exists template bytea;
 
-create table if not exists messages_types ();
-alter table messages_types add column if not exists mess_type numeric;
-alter table messages_types add column if not exists mess_name varchar(4000);
-alter table messages_types add column if not exists mess_description varchar(4000);
-alter table messages_types add column if not exists mess_name_kz varchar(4000);
-
-create table if not exists messages_versions ();
-alter table messages_versions add column if not exists mess_type numeric;
-alter table messages_versions add column if not exists versioncode varchar(4000);
-alter table messages_versions add column if not exists begindate timestamp(0);
-alter table messages_versions add column if not exists enddate timestamp(0);
-alter table messages_versions add column if not exists versionid numeric;
-alter table messages_versions add column if not exists messxmlschema text;
-alter table messages_versions add column if not exists outerxml text;
-alter table messages_versions add column if not exists shortname varchar(4000);
-alter table messages_versions add column if not exists state numeric;
 alter table messages_versions add column if not exists xml_schema bytea;
 
 create table if not exists operations_request ();
@@ -1047,62 +947,6 @@ alter table operations_response_data add column if not exists id numeric;
 alter table operations_response_data add column if not exists response_id numeric;
 alter table operations_response_data add column if not exists fm1_uuid varchar(4000);
 alter table operations_response_data add column if not exists mess_ofm_id numeric;
-
-create table if not exists passport_velvazo ();
-alter table passport_velvazo add column if not exists passportid numeric;
-alter table passport_velvazo add column if not exists cfmcode numeric;
-alter table passport_velvazo add column if not exists maincode varchar(4000);
-alter table passport_velvazo add column if not exists taxcode varchar(4000);
-alter table passport_velvazo add column if not exists okpo varchar(4000);
-alter table passport_velvazo add column if not exists oked varchar(4000);
-alter table passport_velvazo add column if not exists fullname varchar(4000);
-alter table passport_velvazo add column if not exists shortname varchar(4000);
-alter table passport_velvazo add column if not exists registr_date timestamp(0);
-alter table passport_velvazo add column if not exists reggistr_number varchar(4000);
-alter table passport_velvazo add column if not exists registr_who varchar(4000);
-alter table passport_velvazo add column if not exists reg_kato varchar(4000);
-alter table passport_velvazo add column if not exists reg_street varchar(4000);
-alter table passport_velvazo add column if not exists reg_house varchar(4000);
-alter table passport_velvazo add column if not exists reg_office varchar(4000);
-alter table passport_velvazo add column if not exists reg_postindex varchar(4000);
-alter table passport_velvazo add column if not exists reg_directory varchar(4000);
-alter table passport_velvazo add column if not exists reg_area varchar(4000);
-alter table passport_velvazo add column if not exists reg_district varchar(4000);
-alter table passport_velvazo add column if not exists reg_city varchar(4000);
-alter table passport_velvazo add column if not exists bankcode varchar(4000);
-alter table passport_velvazo add column if not exists fasti_name varchar(4000);
-alter table passport_velvazo add column if not exists reg_area_code numeric;
-alter table passport_velvazo add column if not exists reg_district_code numeric;
-alter table passport_velvazo add column if not exists reg_city_code numeric;
-alter table passport_velvazo add column if not exists reg_street_code numeric;
-alter table passport_velvazo add column if not exists reg_house_code numeric;
-alter table passport_velvazo add column if not exists reg_office_code numeric;
-alter table passport_velvazo add column if not exists passport_status numeric;
-alter table passport_velvazo add column if not exists cfmtype numeric;
-alter table passport_velvazo add column if not exists orgcode numeric;
-alter table passport_velvazo add column if not exists secondname varchar(4000);
-alter table passport_velvazo add column if not exists firstname varchar(4000);
-alter table passport_velvazo add column if not exists middlename varchar(4000);
-alter table passport_velvazo add column if not exists ac_doc_typecode numeric;
-alter table passport_velvazo add column if not exists ac_doc_number varchar(4000);
-alter table passport_velvazo add column if not exists ac_doc_series varchar(4000);
-alter table passport_velvazo add column if not exists ac_doc_whom varchar(4000);
-alter table passport_velvazo add column if not exists ac_doc_date timestamp(0);
-alter table passport_velvazo add column if not exists systemid numeric;
-alter table passport_velvazo add column if not exists oked_code numeric;
-alter table passport_velvazo add column if not exists cfmcode_at numeric;
-alter table passport_velvazo add column if not exists oked_at numeric;
-alter table passport_velvazo add column if not exists reg_area_code_at numeric;
-alter table passport_velvazo add column if not exists reg_district_code_at numeric;
-alter table passport_velvazo add column if not exists reg_city_code_at numeric;
-alter table passport_velvazo add column if not exists doc_typecode_at numeric;
-alter table passport_velvazo add column if not exists orgcode_at numeric;
-
-create table if not exists roles ();
-alter table roles add column if not exists roleid numeric;
-alter table roles add column if not exists rolename varchar(4000);
-alter table roles add column if not exists description varchar(4000);
-alter table roles add column if not exists rolename_kz varchar(4000);
 
 create table if not exists slk_rule ();
 alter table slk_rule add column if not exists id numeric;
@@ -1175,38 +1019,6 @@ alter table transport_audit add column if not exists sender varchar(4000);
 alter table transport_audit add column if not exists receiver varchar(4000);
 alter table transport_audit add column if not exists doc_guid varchar(4000);
 alter table transport_audit add column if not exists direction numeric;
-
-create table if not exists user_roles ();
-alter table user_roles add column if not exists userid numeric;
-alter table user_roles add column if not exists roleid numeric;
-alter table user_roles add column if not exists datebegin timestamp(0);
-alter table user_roles add column if not exists dateend timestamp(0);
-
-create table if not exists users ();
-alter table users add column if not exists userid numeric;
-alter table users add column if not exists loginname varchar(4000);
-alter table users add column if not exists oraid numeric;
-alter table users add column if not exists lastname varchar(4000);
-alter table users add column if not exists firstname varchar(4000);
-alter table users add column if not exists middlename varchar(4000);
-alter table users add column if not exists pers_number varchar(4000);
-alter table users add column if not exists pers_doctype numeric;
-alter table users add column if not exists pers_docseries varchar(4000);
-alter table users add column if not exists pers_docnumber varchar(4000);
-alter table users add column if not exists pers_docdate timestamp(0);
-alter table users add column if not exists pers_docwhogive varchar(4000);
-alter table users add column if not exists jobname varchar(4000);
-alter table users add column if not exists phones varchar(4000);
-alter table users add column if not exists emails varchar(4000);
-alter table users add column if not exists isenable numeric;
-alter table users add column if not exists begin_blockeddate timestamp(0);
-alter table users add column if not exists end_blockeddate timestamp(0);
-alter table users add column if not exists date_registry timestamp(0);
-alter table users add column if not exists sertificate bytea;
-alter table users add column if not exists sertificate_name varchar(4000);
-alter table users add column if not exists sertificate_size numeric;
-alter table users add column if not exists department_id numeric;
-alter table users add column if not exists is_dismissed smallint;
 
 create table if not exists velvazo ();
 alter table velvazo add column if not exists cfmid numeric;
