@@ -26,9 +26,6 @@ using SFM.ClientARM.ViewModelEventHandlers;
 using Xunit;
 using Authorization = DALDATIX.DataManager.Authorization;
 
-// ClientARM's ServiceLocator is one per process (its Instance), so the tests of this assembly take turns.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Client.Tests
 {
     /// <summary>The messages a job shows the user, kept instead of shown.</summary>

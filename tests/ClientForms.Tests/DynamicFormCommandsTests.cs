@@ -24,8 +24,6 @@ using DALDATIX.UpdateWorker;
 using Xunit;
 using Authorization = DALDATIX.DataManager.Authorization;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace ClientForms.Tests
 {
     /// <summary>

@@ -8,8 +8,6 @@ using DALDATIX.FormWorkerInterfaces.Helper;
 using DALDATIX.FormWorkerInterfaces.Interfaces;
 using Moq;
 
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Workers.Tests
 {
     /// <summary>Documents without a database, and the form's button handlers and fields by name.</summary>
