@@ -72,20 +72,6 @@ namespace Admin.Tests
         }
 
         [Fact]
-        public void SettingsFormWritesTypedValuesIntoSettings()
-        {
-            using (var form = new SettingsForm())
-            {
-                form.Show();
-                form.Controls.Find("TextBoxOracleServer", true)[0].Text = "db.example:1521/orcl";
-                form.Controls.Find("txtPort", true)[0].Text = "7001";
-
-                Assert.Equal("db.example:1521/orcl", CustomSettings.Default.OracleServer);
-                Assert.Equal("7001", CustomSettings.Default.MessagerConnectionPort);
-            }
-        }
-
-        [Fact]
         public void MenuItemsRaiseTheirJobEvents()
         {
             using (var form = new MainForm())

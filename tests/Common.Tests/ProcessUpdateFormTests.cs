@@ -8,23 +8,31 @@ namespace Common.Tests
 {
     public class ProcessUpdateFormTests
     {
-        // Core.InitializeUpdater blocks in ShowDialog until the updater's worker thread disposes the form.
+        // Core.InitializeUpdater blocks in ShowDialog while the updater's worker thread reports its progress and then
+        // disposes the form.
         [Fact]
-        public void DisposingFromTheUpdaterThreadEndsShowDialog()
+        public void UpdaterThreadsProgressReachesTheWindowBeforeItsDisposeEndsShowDialog()
         {
-            IProcessUpdateForm form = new ProcessUpdateForm();
+            var window = new ProcessUpdateForm();
+            IProcessUpdateForm form = window;
+            string shown = null;
+            window.FormClosing += (s, e) =>
+            {
+                var bar = (ProgressBar)window.Controls.Find("progressBar", false)[0];
+                shown = window.Text + "|" + window.Controls.Find("labelStatus", false)[0].Text + "|" + bar.Value + "/" + bar.Maximum;
+            };
             new Thread(() =>
             {
-                Thread.Sleep(300);
+                form.Caption = "Обновление";
                 form.ProgressMaxValue = 2;
                 form.ProgressValue = 1;
                 form.ProgressStatus = "Копирование";
                 form.Dispose();
             }) { IsBackground = true }.Start();
 
-            form.ShowDialog();
+            window.ShowDialog();
 
-            Assert.True(form.IsDisposed);
+            Assert.Equal("Обновление|Копирование|1/2", shown);
         }
     }
 }

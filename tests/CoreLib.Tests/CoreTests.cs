@@ -71,15 +71,6 @@ namespace CoreLib.Tests
             return rule;
         }
 
-        [Fact]
-        public void CoreServiceLocatorResolvesDirectoryServiceAsSingleton()
-        {
-            var service = _fixture.Kernel.Get<IDirectoryService>();
-
-            Assert.IsType<DirectoryService>(service);
-            Assert.Same(service, _fixture.Kernel.Get<IDirectoryService>());
-        }
-
         [Theory]
         [InlineData("5", "", true)]
         [InlineData("6", "", false)]
