@@ -30,6 +30,7 @@ namespace Data.Tests
             var edited = builder.FounderManager.GetFounderList(null).Single(f => f.Id == founder.Id);
             Assert.Equal("Петров", edited.SecondName);
             Assert.Equal(5, edited.OrganisationId);
+            Assert.Equal(new[] { "Юридическое лицо", "ГП", "Резидент" }, new[] { edited.TypeString, edited.OrganisationString, edited.ResidentString });
 
             builder.FounderManager.DeleteFounder(edited);
             Assert.DoesNotContain(builder.FounderManager.GetFounderList(null), f => f.Id == founder.Id);

@@ -33,5 +33,15 @@ namespace FormWorker.Tests
             Assert.Equal("1.2", File.ReadAllText(Path.Combine(moduleDir, "Accumulative", "Version", "Version.txt")));
             Directory.Delete(root, true);
         }
+
+        [Fact]
+        public void AfternoonHistoryFolderReadsBackItsTime()
+        {
+            var root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            var folder = Directory.CreateDirectory(Path.Combine(root, "1.2_2026.12.13.18.15.42")).FullName;
+
+            Assert.Equal(new DateTime(2026, 12, 13, 18, 15, 42), HistoryUpdateFolder.Parse(folder).UpdateCreationDateTime);
+            Directory.Delete(root, true);
+        }
     }
 }

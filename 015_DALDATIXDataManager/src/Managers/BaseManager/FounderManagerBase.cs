@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Oracle.DataAccess.Client;
+using DALDATIX.DataManager.Common.Enums;
 using DALDATIX.DataManager.Common.Exceptions;
 using DALDATIX.DataManager.Common.Exceptions.Enums;
 using DALDATIX.DataManager.Common.Interfaces.Managers;
@@ -117,6 +118,14 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                             throw new DataManagerException(ex, ExceptionType.Exception);
                         }
                     }
+                }
+                // The three names come from the directories that the founder form's lists show.
+                var directories = new StaticDirectoryManager(_dbManager);
+                foreach (var founder in res)
+                {
+                    founder.TypeString = directories.Get(StaticDirectoryType.FounderType).Find(i => i.ID == founder.TypeId)?.Name;
+                    founder.OrganisationString = directories.Get(StaticDirectoryType.Organisation).Find(i => i.ID == founder.OrganisationId)?.Name;
+                    founder.ResidentString = directories.Get(StaticDirectoryType.Residence).Find(i => i.ID == founder.ResidentId)?.Name;
                 }
                 return res;
             }

@@ -183,8 +183,7 @@ namespace DALDATIX.FormWorkerInterfaces.Helper.UpdateHelper
             builder.Append(UpdateModulesPath);
             builder.Append(moduleInfo.ModuleName + @"\");
             builder.Append(@"Histories\");
-            // Each run gets its own folder named version_timestamp. The "hh" pattern is a 12-hour
-            // clock, so folder names carry no AM/PM part.
+            // Each run gets its own folder named version_timestamp, on a 24-hour clock.
             builder.Append(_args.UpdateVersion + "_" + DateTime.Now.ToString(AdminUpdateHelperConstants.UpdateFolderDateFormat) + @"\");
             var path = builder.ToString();
 
@@ -325,7 +324,7 @@ namespace DALDATIX.FormWorkerInterfaces.Helper.UpdateHelper
     {
         #region Constants
 
-        public const string UpdateFolderDateFormat = @"yyyy.MM.dd.hh.mm.ss";
+        public const string UpdateFolderDateFormat = @"yyyy.MM.dd.HH.mm.ss";
         public const string AccumulativeUpdateFolderName = "Accumulative";
         public const string HistoryUpdateFolderName = "Histories";
         public const string VersionFolderName = @"Version";

@@ -103,9 +103,9 @@ namespace DALDATIX.FormWorkerInterfaces.Helper.UpdateHelper
                     {
                         IFormatProvider cultureInfo = CultureInfo.CurrentCulture;
 
-                        // "hh" is the 12-hour clock, so the format gives no way to tell 01 from
-                        // 13. Parsing uses the current culture.
-                        DateTime resultDateTime = DateTime.ParseExact(parseResult[1], "yyyy.MM.dd.hh.mm.ss", cultureInfo);
+                        // The format the folder was named with (24-hour clock). Parsing uses the
+                        // current culture.
+                        DateTime resultDateTime = DateTime.ParseExact(parseResult[1], AdminUpdateHelperConstants.UpdateFolderDateFormat, cultureInfo);
 
                         response = new HistoryUpdateFolder(fullFolderName, resultDateTime);
                     }
