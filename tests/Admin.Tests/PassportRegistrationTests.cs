@@ -82,8 +82,12 @@ namespace Admin.Tests
             builder.SfmPassportManager.Save(passport);
             var directories = kernel.Get<IDirectoryService>();
             var service = kernel.Get<SFMRegistrationRequestService>();
+            var founder = "ТОО Учредитель " + DateTime.Now.Ticks;
+            builder.FounderManager.SaveFounder(new DALDATIX.DataManager.DataObjects.Founder { TypeId = 1, NameUR = founder, ResidentId = 1 }, true);
 
             var request = service.CreateRequestFromPassport();
+            builder.FounderManager.DeleteFounder(builder.FounderManager.GetFounderList(null).Single(f => f.NameUR == founder));
+            Assert.Contains(request.Founders, f => f.UrName == founder);
             Assert.Equal(directories.GetLatestDirectory(DirectoryDataCode.OKED).AnalyticType, request.OkedAt);
             Assert.Equal(directories.GetLatestDirectory(DirectoryDataCode.SfmCode).AnalyticType, request.SfmCodeAt);
             service.SaveRegistrationRequest(request, kernel.Get<SfmXmlMessageCreatorFactory>().GetCreator(request, directories).Create());

@@ -100,7 +100,8 @@ namespace DALDATIX.Core.SFMAdminARM.DAL
 						            	FounderTypeCode = (long?)f.FounderType,
 						            	OrgCode = (long?)f.OpfCode,
 						            	ResidenceCode = (long?)f.ResidenceCode,
-						            	UrName = f.UrName
+						            	UrName = f.UrName,
+						            	Document = new IdentityDocument()
 						            }).ToList();
 					});
 			return founders;
