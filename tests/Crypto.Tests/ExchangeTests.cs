@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
 using System.Xml;
 using ConfigurationHandler;
 using DALDATIX.DataManager.Common.Enums;
@@ -89,6 +92,36 @@ public class ExchangeTests
 
         envelope.SelectSingleNode("/ExportData/SignedData/Data/Root/A").InnerText = "подмена";
         Assert.Equal(SignatureValidateStatus.EdsIncorrect, converter.Verify(envelope));
+    }
+
+    // A CRL (CrlPath, CryptoCrlPathValue) that lists the signer's certificate (its issuer and serial): signing refuses,
+    // and a document the signer signed before reads CrlRevoked.
+    [Fact]
+    public void CrlListingSignerRevokes()
+    {
+        Directory.CreateDirectory(Path.Combine(Root, "containers", "revoked"));
+        var signed = TransportBuilder.CreateDocumentConverter(TransportBuilder.GetVistaCryptoService(new FileTransportConfig
+            { ProfileName = "revoked" })).DocumentToConvert(Document(), "ТОО Клиент", "GARRONO", true, TransportType.FileSystem);
+        var cert = new X509Certificate2(Path.Combine(Root, "containers", "revoked", "cert.cer"));
+        byte[] serial = cert.GetSerialNumber().Reverse().ToArray(), time = Der(0x17, Encoding.ASCII.GetBytes("260101000000Z")),
+            sha1Rsa = Der(0x30, Der(0x06, new byte[] { 0x2a, 0x86, 0x48, 0x86, 0xf7, 0x0d, 0x01, 0x01, 0x05 }), Der(0x05));
+        string crl = Path.Combine(Root, "revoked.crl");
+        File.WriteAllText(crl, Convert.ToBase64String(Der(0x30, Der(0x30, sha1Rsa, cert.IssuerName.RawData, time,
+            Der(0x30, Der(0x30, Der(0x02, serial), time))), sha1Rsa, Der(0x03, new byte[] { 0 }))));
+
+        var converter = TransportBuilder.CreateDocumentConverter(TransportBuilder.GetVistaCryptoService(new FileTransportConfig
+            { ProfileName = "revoked", CrlPath = crl }));
+        Assert.Equal(SignatureValidateStatus.CrlRevoked, converter.Verify(signed));
+        Assert.StartsWith("Сертификат не действителен!", Assert.ThrowsAny<Exception>(() =>
+            converter.DocumentToConvert(Document(), "ТОО Клиент", "GARRONO", true, TransportType.FileSystem)).Message);
+    }
+
+    // DER: the tag, the length (short or one-byte long form) and the parts.
+    static byte[] Der(byte tag, params byte[][] parts)
+    {
+        byte[] body = parts.SelectMany(p => p).ToArray();
+        return new[] { tag }.Concat(body.Length < 128 ? new[] { (byte)body.Length } : new byte[] { 0x81, (byte)body.Length })
+            .Concat(body).ToArray();
     }
 
     // "1": what a user sends itself comes back with its sender; FTP_CheckElMass maps to Valid for the signed document

@@ -6,7 +6,6 @@ namespace DALDATIX.Crypto.Enums
     public enum CrlStatus
     {
         NotRevoked,
-        Revoked,
-        ResourceUnavailable
+        Revoked
     }
 }

@@ -8,7 +8,6 @@ namespace DALDATIX.Crypto.Enums
         Unknown,
         NotRevoked,
         Revoked,
-        CertificateHold,
-        CertificateRevoked
+        CertificateHold
     }
 }

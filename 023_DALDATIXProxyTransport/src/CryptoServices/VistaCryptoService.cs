@@ -63,7 +63,7 @@ namespace DALDATIX.ProxyTransport.CryptoServices
                         }
 
                         //если нужно действительность сертификата по CRL
-                        if (_x509CertificateControl.UseCrlService && _x509CertificateControl.GetCrlStatus(sertificate) == CrlStatus.ResourceUnavailable)
+                        if (_x509CertificateControl.UseCrlService && _x509CertificateControl.GetCrlStatus(sertificate) == CrlStatus.Revoked)
                         {
                             return SignatureValidateStatus.CrlRevoked;
                         }
@@ -77,7 +77,7 @@ namespace DALDATIX.ProxyTransport.CryptoServices
                                 case OcspStatus.CertificateHold:
                                     return SignatureValidateStatus.CertificateOnHold;
 
-                                case OcspStatus.CertificateRevoked:
+                                case OcspStatus.Revoked:
                                     return SignatureValidateStatus.OcspRevoked;
                             }
                         }
@@ -123,7 +123,7 @@ namespace DALDATIX.ProxyTransport.CryptoServices
                         throw new CryptoWorkException("Сертификт просрочен! Подпись документа невозможна.");
                     }
 
-                    if (_x509CertificateControl.UseCrlService && _x509CertificateControl.GetCrlStatus(sertificate) == CrlStatus.ResourceUnavailable)
+                    if (_x509CertificateControl.UseCrlService && _x509CertificateControl.GetCrlStatus(sertificate) == CrlStatus.Revoked)
                     {
                         throw new CryptoWorkException("Сертификат не действителен! Подпись документа невозможна");
                     }
