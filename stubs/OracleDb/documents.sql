@@ -487,9 +487,11 @@ end $$;
 
 -- pMessID 0 (or null) saves a new document, whose type (when pMessType is not given), VERSION (the form-worker version)
 -- and identifier come from its XML and MESSAGES_VERSIONS. A document made here (pSignStatus -1, NoValidate) starts at
--- creation, one received (its signature checked: INT_ERR_CODE) as received. A document that names the one it answers
--- (OriginalDocumentGuid) is its child; a receipt (with an ErrorCode) accepts (0) or rejects the sent document it answers.
--- An existing id saves the new XML of a document in work.
+-- creation; one received (ClientARM's receive passes pValidationStatus -1, AdminARM's the checked pSignStatus) as
+-- received, its signature status in INT_ERR_CODE and the signed text it came with kept as its signed XML. A document
+-- that names the one it answers (OriginalDocumentGuid) is its child; a received receipt (with an ErrorCode) accepts (0)
+-- or rejects the sent document it answers. An existing id saves the new XML of a document in work, and the signature
+-- status of a received one.
 create or replace function pkg_messages_velvazo.save_message(out result integer, inout pmessid bigint, pmesstype integer,
     pmessin text, psignstatus integer, pvalidationstatus integer, pvalidationresult varchar)
 language plpgsql security definer as $$
@@ -499,6 +501,7 @@ declare
     vdocid text := upper(pkg_messages_velvazo.xmlvalue(doc, 'DocumentUniqueIdentifier'));
     verror numeric := pkg_messages_velvazo.tonumber(pkg_messages_velvazo.xmlvalue(doc, 'ErrorCode'));
     vtype numeric := pmesstype;
+    vreceived boolean := coalesce(psignstatus, -1) <> -1 or pvalidationstatus = -1;
     parent mess_velvazo;
     m mess_velvazo;
 begin
@@ -506,6 +509,10 @@ begin
         select * into m from mess_velvazo where mess_velvazo_id = pmessid;
         if not found then
             result := -2001;
+        elsif m.stage = 50 then
+            update mess_velvazo set int_err_code = nullif(psignstatus, -1) where mess_velvazo_id = pmessid;
+            perform pkg_messages_velvazo.logchange(pmessid, 102, 'PKG_MESSAGES_VELVAZO.Save_Message');
+            result := 0;
         elsif not (pkg_messages_velvazo.isworkstage(m.mess_type, m.stage) and m.status in (1, 10)) then
             result := -2007;
         else
@@ -533,14 +540,14 @@ begin
     values (vtype, coalesce(vversion, ''), coalesce(vdocid, upper(gen_random_uuid()::text)), parent.mess_velvazo_id,
             date_trunc('second', localtimestamp),
             coalesce(pkg_messages_velvazo.xmlvalue(doc, 'Sender'),
-                     case when psignstatus = -1 then (select fullname from passport_velvazo order by passportid limit 1) end),
+                     case when not vreceived then (select fullname from passport_velvazo order by passportid limit 1) end),
             pkg_messages_velvazo.xmlvalue(doc, 'Receiver'), verror, nullif(psignstatus, -1), vdocid)
     returning mess_velvazo_id into pmessid;
-    insert into mess_velvazo_xml (mess_velvazo_id, mess_xml) values (pmessid, pmessin);
+    insert into mess_velvazo_xml (mess_velvazo_id, mess_xml, mess_sign) values (pmessid, pmessin, case when vreceived then pmessin end);
     perform pkg_messages_velvazo.setexec(pmessid, doc);
-    perform pkg_messages_velvazo.setstate(pmessid, case when psignstatus = -1 then 1 else 50 end, 1);
+    perform pkg_messages_velvazo.setstate(pmessid, case when vreceived then 50 else 1 end, 1);
     perform pkg_messages_velvazo.logchange(pmessid, 101, 'PKG_MESSAGES_VELVAZO.Save_Message');
-    if psignstatus <> -1 and verror is not null and parent.stage = 30 then
+    if vreceived and verror is not null and parent.stage = 30 then
         perform pkg_messages_velvazo.setstate(parent.mess_velvazo_id, 40, case when verror = 0 then 40 else 50 end);
         perform pkg_messages_velvazo.logchange(parent.mess_velvazo_id, 110, 'PKG_MESSAGES_VELVAZO.Save_Message');
     end if;
@@ -568,7 +575,8 @@ begin
     result := 0;
 end $$;
 
--- Keeps the signed XML made at sending; after sending (6, PostSend) a document in work is sent.
+-- Keeps the signed XML made at sending; after sending (6, PostSend) a document in work is sent. A received document
+-- (whose ticket was sent) keeps its state and the signed text it came with.
 create or replace function pkg_messages_velvazo.save_transformedmessage(out result integer, pmessid bigint,
     ptransformtype integer, pmessin text)
 language plpgsql security definer as $$
@@ -580,7 +588,7 @@ begin
         result := -2001;
         return;
     end if;
-    update mess_velvazo_xml set mess_sign = pmessin where mess_velvazo_id = pmessid;
+    update mess_velvazo_xml set mess_sign = pmessin where mess_velvazo_id = pmessid and m.stage is distinct from 50;
     if ptransformtype = 6 and pkg_messages_velvazo.isworkstage(m.mess_type, m.stage) then
         update mess_velvazo set send_date = date_trunc('second', localtimestamp) where mess_velvazo_id = pmessid;
         perform pkg_messages_velvazo.setstate(pmessid, 30, 30);

@@ -91,6 +91,28 @@ public class ExchangeTests
         Assert.Equal(SignatureValidateStatus.EdsIncorrect, converter.Verify(envelope));
     }
 
+    // "1": AdminARM's FASTI transport takes an update notice, whose type the file name gives.
+    [Fact]
+    public void FastiReceivesNewUpdateModules()
+    {
+        string keys = Path.Combine(Root, "keys", "self");
+        Directory.CreateDirectory(keys);
+        var transport = TransportBuilder.GetFastiTransport(new FastiTransportConfig
+        {
+            FastiDllPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libpcftp7.so"), KeyPath = keys,
+            TempPath = Root, Server = "127.0.0.1", Port = "3021"
+        });
+        transport.NecessaryTypes = new List<MessageType> { MessageType.NewUpdateModules };
+        transport.Init();
+        transport.Send(new TransportMessage { Message = Document(), Receiver = "self", FileName = "NewUpdateModules.1.xml",
+            MessageType = MessageType.NewUpdateModules }, false);
+
+        TransportMessage received = null;
+        transport.ReceiveMessage += (s, e) => { received = e.Message; e.IsReceiveSuccessfully = true; };
+        transport.CheckIncoming(true);
+        Assert.Equal(MessageType.NewUpdateModules, received.MessageType);
+    }
+
     // "1": what a user sends itself comes back with its sender; FTP_CheckElMass maps to Valid for the signed document
     // and to EdsIncorrect (code 38) for one changed on the server.
     [Fact]

@@ -153,6 +153,47 @@ namespace Data.Tests
             Assert.Equal(document.Header.ID, child.ParentId);
         }
 
+        /// <summary>
+        /// A document as ClientARM's receive saves it: the signed envelope, pValidationStatus -1 and the transport's
+        /// signature status (-1 from the file transport).
+        /// </summary>
+        private static IDocument Received(IManagerBuilder builder, SignatureValidateStatus status)
+        {
+            var document = builder.DocumentManager.Create();
+            document.Body.LoadXml("<ExportData><SignedData><Sender>Отправитель</Sender><Data><Root><Version>" +
+                                  "E5505800-A19B-47ED-AF5F-9A8BAF169E52</Version><DocumentUniqueIdentifier>" + Guid.NewGuid() +
+                                  "</DocumentUniqueIdentifier></Root></Data></SignedData></ExportData>");
+            return builder.DocumentManager.Save(document, status, false, -1, null);
+        }
+
+        [Fact]
+        public void ReceivedDocumentStaysIncomingWithItsSignedTextAfterItsTicket()
+        {
+            var builder = Client();
+            var received = Received(builder, SignatureValidateStatus.NoValidate);
+            var signed = received.Body.OuterXml;
+            var ticket = builder.DocumentManager.Create();
+            ticket.Header.ID = received.Header.ID;
+            ticket.Body.LoadXml("<Ticket/>");
+            builder.DocumentManager.SaveSignedTransformedMessage(DocumentTransformType.PostSend, ticket);
+
+            var header = builder.DocumentManager.LoadDocumentInfo(received.Header.ID);
+            Assert.Equal("Получен", header.StatusValue);
+            string errors;
+            Assert.Contains(builder.DocumentManager.GetAll(DocumentStatus.Incoming, out errors), d => d.ID == header.ID);
+            Assert.Equal(signed, builder.DocumentManager.TransformMessage(DocumentTransformType.SignedXML, header).Body.OuterXml);
+        }
+
+        [Fact]
+        public void ReceivedDocumentIsSavedAgainWithItsSignStatus()
+        {
+            var builder = Client();
+            var received = Received(builder, SignatureValidateStatus.Valid);
+
+            builder.DocumentManager.Save(received, SignatureValidateStatus.Valid, false, -1, null);
+            Assert.Equal("Получен", builder.DocumentManager.LoadDocumentInfo(received.Header.ID).StatusValue);
+        }
+
         [Fact]
         public void EditLoadsTheBodyAndItsHtml()
         {

@@ -2237,6 +2237,7 @@ namespace AdminARM.Logics {
                     try{
                         var  responseDocument = Builder.DocumentManager.Create();
                         responseDocument.Body = args.Message.SignedMessage;
+                        responseDocument.Header.MessageType = (int) args.Message.MessageType;
                         
                         // The document is stored together with the signature check result, and the
                         // returned document's body becomes the ticket body.

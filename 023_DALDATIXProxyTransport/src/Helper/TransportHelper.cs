@@ -154,6 +154,12 @@ namespace DALDATIX.ProxyTransport.Helper
                 case "ClientOperationsResponse":
                     type = MessageType.ClientOperationsResponse;
                     break;
+                case "NewUpdateModules":
+                    type = MessageType.NewUpdateModules;
+                    break;
+                case "NotApprovedRequestUpdateModulesCheckRequest":
+                    type = MessageType.NotApprovedRequestUpdateModulesCheckRequest;
+                    break;
                 default:
                     return false;
             }

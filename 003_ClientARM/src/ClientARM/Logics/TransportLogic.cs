@@ -117,6 +117,7 @@ namespace ClientARM.Logics
             _transport.ReceiveDataProcessChanged += Transport_ReceiveDataProcessChanged;
             _transport.ReceiveDataProcessComplete += Transport_ReceiveDataProcessComplete;
             _transport.DocumentIsNotSent += Transport_DocumentNotSended;
+            _transport.BadDocumentSave += (sender, args) => SaveMessageToErrorFolder(args.Document, args.Filename, args.ErrorMessage, args.TransportType);
             // Handlers are attached before Init so that events raised during initialization still
             // reach this class.
             _transport.DocumentsNotFoundTransprot += transportDocumentsNotFoundTransprot;
@@ -940,9 +941,9 @@ namespace ClientARM.Logics
                             //отправляем тикет в любом случае
                             try
                             {
-                                // The document is saved again with an EdsIncorrect signature status
-                                // before the acknowledgement is sent.
-                                _builder.DocumentManager.Save(document, SignatureValidateStatus.EdsIncorrect, false, -1, null);
+                                // The document is saved again with its signature status before the
+                                // acknowledgement is sent.
+                                _builder.DocumentManager.Save(document, args.Message.IsEdsValid, false, -1, null);
 
                                 // The ticket goes back to whoever sent the incoming message.
                                 document.Header.Receiver = args.Message.Sender;
