@@ -11,6 +11,7 @@ using ClientARM.Logics;
 using ConfigurationHandler;
 using DALDATIX.Common.Forms;
 using DALDATIX.Common.Interfaces;
+using DALDATIX.Common.Logics;
 using DALDATIX.FileWorker;
 using DALDATIX.Messager.Common.Configuration;
 using DALDATIX.Messager.Common.Enums;
@@ -126,6 +127,47 @@ namespace Client.Tests
             Assert.Equal(3, File.ReadAllBytes(Path.Combine(folder, "doc.xml")).Length);
             Assert.Contains("Ошибка", File.ReadAllText(Path.Combine(folder, "description.txt")));
             Assert.Equal("FileSystem", new IniFile(Path.Combine(folder, "transport.ini")).ReadValue("Transport", "TransportType"));
+        }
+
+        // "Получить новые" through the file transport sets a file without SignedData aside, with its description.
+        [Fact]
+        public void BadEnvelopeMovesToErrorFolder()
+        {
+            string root = Path.Combine(Root, "envelope");
+            Directory.CreateDirectory(Path.Combine(root, "in"));
+            Directory.CreateDirectory(Path.Combine(root, "out"));
+            File.WriteAllText(Path.Combine(root, "in", "doc.1.xml"), "<ExportData/>");
+            var config = CustomSettings.Default;
+            string transportType = config.TransportType;
+            config.TransportType = "5";
+            config.PathImportDocuments = Path.Combine(root, "in");
+            config.PathExportDocuments = Path.Combine(root, "out");
+            config.ErrorMessagesPath = Path.Combine(root, "err");
+            config.CryptoProfileName = "client";
+            var builder = new Authorization("RU", Module).Authorize(Server, "admin", "admin");
+            if (string.IsNullOrEmpty(builder.SfmPassportManager.Get().FullName))
+            {
+                // The file transport's sender.
+                var passport = builder.SfmPassportManager.Create();
+                passport.VelvazoCode = 102;
+                passport.FullName = "Организация клиента";
+                builder.SfmPassportManager.Save(passport);
+            }
+            var logic = new TransportLogic(builder, builder.UserManager.GetUserByLogin("admin"), new ShownErrors(), config,
+                new TransportLoggerLogic(), null) { MainForm = new MainForm() };
+            try
+            {
+                logic.Initialize();
+                Assert.True(logic.CheckIncoming());
+            }
+            finally
+            {
+                config.TransportType = transportType;
+            }
+
+            Assert.False(File.Exists(Path.Combine(root, "in", "doc.1.xml")));
+            string folder = Directory.GetDirectories(Directory.GetDirectories(Path.Combine(root, "err"))[0])[0];
+            Assert.Contains("не верный формат транспортного сообщения", File.ReadAllText(Path.Combine(folder, "description.txt")));
         }
     }
 }
