@@ -109,7 +109,9 @@ namespace FormsLibrary
             FilterOptions.SendDateEnd = sendDateEnd.Value;
             FilterOptions.NumberBegin = ToNumber(textBoxNumberBegin.Text);
             FilterOptions.NumberEnd = ToNumber(textBoxNumberEnd.Text);
-            FilterOptions.Reason = (comboBoxReason.SelectedItem as IStaticDirectoryItem)?.ID;
+            // The blank first item (ID 0) is no reason: it leaves the documents unfiltered by reason.
+            var reason = (comboBoxReason.SelectedItem as IStaticDirectoryItem)?.ID;
+            FilterOptions.Reason = reason == 0 ? null : reason;
             FilterAplayed?.Invoke(this, new DocumentFilterFormEventArgs(Owner as IDocumentsForm, FilterOptions));
         }
 

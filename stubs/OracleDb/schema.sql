@@ -195,11 +195,12 @@ grant usage on schema pkg_main, pkg_users, pkg_roles, pkg_passport_velvazo, pkg_
     pkg_katoholding to public;
 grant select on all tables in schema public to public;
 
--- Session language and module, read by the other functions of the session.
+-- Session language and module, read by the other functions of the session. The programs send the language's name
+-- (Russian, Kazakh, English); the functions read its first two letters, so Kazakh is kept as KZ.
 create or replace function pkg_main.setsessionparams(out result integer, plang varchar, pmodulename varchar)
 language plpgsql security definer as $$
 begin
-    perform set_config('pkg_main.lang', coalesce(upper(plang), 'RU'), false);
+    perform set_config('pkg_main.lang', case upper(plang) when 'KAZAKH' then 'KZ' else coalesce(upper(plang), 'RU') end, false);
     perform set_config('pkg_main.module', coalesce(pmodulename, ''), false);
     result := 0;
 end $$;

@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using ClientARM.Controllers;
 using ClientARM.Forms;
 using ClientARM.Logics;
 using ClientARM.Managers.CommandManagers;
@@ -21,6 +22,8 @@ using DALDATIX.FormWorkerInterfaces.Enums;
 using DALDATIX.RegistrationFormWorker;
 using DALDATIX.UpdateRequestFormWorker;
 using DALDATIX.UpdateWorker;
+using DALDATIX.UponRequestAdditionalInfo;
+using FormsLibrary;
 using Xunit;
 using Authorization = DALDATIX.DataManager.Authorization;
 
@@ -38,6 +41,7 @@ namespace ClientForms.Tests
         private static readonly IManagerBuilder Builder;
         private static readonly MainForm Main;
         private static readonly DynamicFormLogic Logic;
+        private static readonly DocumentCache Cache;
         private static readonly Messages Shown = new Messages();
 
         static DynamicFormCommandsTests()
@@ -58,7 +62,7 @@ namespace ClientForms.Tests
             Main = new MainForm { IsMdiContainer = true };
             MdiWorkLogic.Init(Main);
             Main.Show();
-            var cache = new DocumentCache(Builder.DocumentManager, Shown, data + Path.DirectorySeparatorChar, role);
+            var cache = Cache = new DocumentCache(Builder.DocumentManager, Shown, data + Path.DirectorySeparatorChar, role);
             Logic = new DynamicFormLogic(CustomSettings.Default, Builder, user, role, new DynamicCommandManager(Shown), cache);
             Logic.RegisterCommands(new TransportLogic(Builder, user, Shown, CustomSettings.Default, null, cache));
         }
@@ -137,6 +141,51 @@ namespace ClientForms.Tests
 
             var form = Opened<RegistrationForm>().Single(f => Document(f).Header.ID == request.Header.ID);
             form.Close();
+        }
+
+        // 032's stored answer, opened again (Edit), shows its comment and saves it in place.
+        [Fact]
+        public void AReopenedAnswerShowsItsCommentAndSavesIt()
+        {
+            var answer = Builder.DocumentManager.Create();
+            answer.Header.MessageType = (int)MessageType.UponRequestAdditionalDocumentInfo;
+            answer.Body.LoadXml("<Root><DocumentUniqueIdentifier>" + Guid.NewGuid() + "</DocumentUniqueIdentifier><Comment>Reopened</Comment>" +
+                                "<Attachments /><Version>20150520-4D1A-4535-A1C1-7FF055506F4E</Version></Root>");
+            Builder.DocumentManager.Save(answer);
+            Logic.Run(Builder.DocumentManager.Load(answer.Header));
+            var form = Opened<SFMUponRequestAdditionalInfoForm>().Single(f => Field<IDocument>(f, "_uponRequestdocument").Header.ID == answer.Header.ID);
+            Assert.Equal("Reopened", Field<RichTextBox>(form, "CommentsBox").Text);
+
+            Field<RichTextBox>(form, "CommentsBox").Text = "Reopened 2";
+            Click(form, "Savebtn");
+
+            Assert.Equal("Reopened 2", Builder.DocumentManager.Load(answer.Header).Body.SelectSingleNode("/Root/Comment").InnerText);
+            form.Close();
+        }
+
+        // «Очистить» picks the filter's blank reason (ID 0): applied, it takes no document out of the list.
+        [Fact]
+        public void TheFiltersBlankReasonKeepsEveryDocument()
+        {
+            var request = Builder.DocumentManager.Create();
+            request.Header.MessageType = (int)MessageType.RequestAdditionalDocumentInfo;
+            request.Body.LoadXml("<Root><DocumentUniqueIdentifier>" + Guid.NewGuid() + "</DocumentUniqueIdentifier></Root>");
+            Builder.DocumentManager.Save(request, SignatureValidateStatus.CertificateCRLnotFound);
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var filter = Application.OpenForms.OfType<DocumentFilterForm>().SingleOrDefault();
+                if (filter == null) return;
+                timer.Dispose();
+                foreach (var button in new[] { "Очистить", "Применить" })
+                    filter.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+                if (!filter.IsDisposed) filter.Close();
+            };
+            timer.Start();
+
+            new FilterFormController(Builder, Shown, Cache).Show(Main, DocumentStatus.Incoming);
+
+            Assert.Contains(Cache.Get(DocumentStatus.Incoming), d => d.ID == request.Header.ID);
         }
 
         /// <summary>

@@ -59,6 +59,15 @@ namespace Data.Tests
             Assert.DoesNotContain(DocumentStatus.InWork, administratorTypes);
         }
 
+        // The session's language as the program sends it (its settings' name, "Kazakh") names the lists in Kazakh.
+        [Fact]
+        public void KazakhSessionNamesTheListsInKazakh()
+        {
+            var documents = new Authorization("Kazakh", "SFM.ClientARM").Authorize(Server, "admin", "admin").DocumentManager;
+
+            Assert.Contains(documents.GetDocumentTypes(ModuleRole.Operator), t => t.oName == "Жіберілгендер");
+        }
+
         [Fact]
         public void UpdateRequestIsSavedListedMovedLoggedAndDeleted()
         {

@@ -41,6 +41,25 @@ namespace Data.Tests
             Assert.Contains(builder.UserManager.GetAll(UserListType.Blocked), u => u.ID == user.ID);
         }
 
+        // A user's own new password: the session's later logins (here after the pooled connections are gone) use it.
+        [Fact]
+        public void OwnNewPasswordCarriesTheSessionOn()
+        {
+            var builder = new Authorization("RU", "SFM.AdminARM").Authorize(Server, "admin", "admin");
+            var user = builder.UserManager.CreateUser();
+            user.Login = "P" + DateTime.Now.Ticks % 100000000000;
+            user.LastName = user.FirstName = user.MiddleName = "";
+            user.Password = "old";
+            user.IsEnabled = true;
+            builder.UserManager.Save(user);
+            var own = new Authorization("RU", "SFM.ClientARM").Authorize(Server, user.Login, "old");
+
+            own.UserManager.SetPassword(own.UserManager.GetUserByLogin(user.Login), "new");
+            Npgsql.NpgsqlConnection.ClearAllPools();
+
+            Assert.Equal(user.ID, own.UserManager.GetUserByLogin(user.Login).ID);
+        }
+
         [Fact]
         public void LoginTakenIsRefused()
         {

@@ -16,7 +16,10 @@ namespace DALDATIX.Core.DAL
 
         public object SyncObj { get; private set; }
 
-        public string ConnectionString { get; private set; }
+        /// <summary>
+        /// Set again when the session's password changes.
+        /// </summary>
+        public string ConnectionString { get; set; }
 
         #endregion
     }

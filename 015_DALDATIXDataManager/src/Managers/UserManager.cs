@@ -724,6 +724,10 @@ namespace DALDATIX.DataManager.Managers
                         // carrying that code.
                         if(Convert.ToInt32(result.Value) != 0)
                             throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(result.Value));
+
+                        // The session's own password: its later connections log in with the new one.
+                        if (string.Equals(user.Login, _dbManager.Login, StringComparison.OrdinalIgnoreCase))
+                            _dbManager.Password = password;
                     }
                 }
             }

@@ -1,4 +1,5 @@
 using DALDATIX.Common.Interfaces;
+using DALDATIX.Core.DAL;
 using DALDATIX.DataManager.Common.Exceptions;
 using DALDATIX.DataManager.Common.Interfaces.Builders;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
@@ -37,6 +38,8 @@ namespace ClientARM.Controllers
 				try
 				{
 					_builder.UserManager.SetPassword(_currentUser, pass);
+					// The session goes on with the new password, its Entity Framework jobs too.
+					ServiceLocator.Instance.Get<DBConnectionContext>().ConnectionString = _builder.ConfigurationManager.Connection.ConnectionString;
 				}
 				catch (AuthorizationException ex)
 				{

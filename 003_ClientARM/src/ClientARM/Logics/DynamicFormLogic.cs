@@ -557,6 +557,16 @@ namespace ClientARM.Logics
                     };
             }
 
+            // A re-opened answer is joined as a new one is: both getters give the opened answer,
+            // and Fill shows its comment and files, which its buttons then write back.
+            var baseUponRequestForm = form as IBaseUponRequestAdditionalInfoForm;
+            if (baseUponRequestForm != null)
+            {
+                baseUponRequestForm.UponRequestDocumentGetter = delegate { return document; };
+                baseUponRequestForm.RequestDocumentGetter = delegate { return document; };
+                baseUponRequestForm.Fill();
+            }
+
             // For dynamic forms here, Show comes after all getters are assigned, so the form has
             // them as soon as it is displayed.
             form.Show();
