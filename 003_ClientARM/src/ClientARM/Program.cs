@@ -98,6 +98,7 @@ namespace ClientARM
 
         private bool Run()
         {
+            _ui = new WindowsFormsSynchronizationContext();
             return _logic.Run();
         }
 
@@ -106,9 +107,21 @@ namespace ClientARM
             ApplicationExit();
         }
 
-        private static void LogicBaseLogicRestart(object sender, EventArgs e)
+        private SynchronizationContext _ui;
+
+        /// <summary>
+        /// The updater asks on its own thread, while the UI thread is in the update's modal window
+        /// (at the start and from the Обновления menu): the restart is made on the UI thread, and as
+        /// Mono's Application.Exit ends that innermost message loop only, the process ends itself
+        /// once the new one is started.
+        /// </summary>
+        private void LogicBaseLogicRestart(object sender, EventArgs e)
         {
-            Application.Restart();
+            _ui.Post(state =>
+            {
+                Application.Restart();
+                Environment.Exit(0);
+            }, null);
         }
 
         /// <summary>

@@ -375,10 +375,12 @@ namespace ClientARM.Logics
                 ModuleUpdater.DownloadPath = Core.Config.UpdatePath;
                 Thread thread = new Thread(new ThreadStart(ModuleUpdater.RunUpdate));
                 thread.IsBackground = true;
-                thread.Start();
 
                 InitializeProcessUpdateForm();
 
+                // The update thread starts once its modal window is shown: Mono's modal loop
+                // disables every window open when it begins, the updater's message boxes too.
+                ((Form)ProcessUpdateForm).Shown += (s, a) => thread.Start();
                 ProcessUpdateForm.ShowDialog();
             }
             else
@@ -394,10 +396,12 @@ namespace ClientARM.Logics
                 ModuleUpdater.DownloadPath = Core.Config.UpdatePath;
                 Thread thread = new Thread(new ThreadStart(ModuleUpdater.CumulativeUpdate));
                 thread.IsBackground = true;
-                thread.Start();
 
                 InitializeProcessUpdateForm();
 
+                // The update thread starts once its modal window is shown: Mono's modal loop
+                // disables every window open when it begins, the updater's message boxes too.
+                ((Form)ProcessUpdateForm).Shown += (s, a) => thread.Start();
                 ProcessUpdateForm.ShowDialog();
             }
             else
