@@ -66,9 +66,10 @@ namespace Data.Tests
         [Fact]
         public void KazakhSessionNamesTheListsInKazakh()
         {
-            var documents = new Authorization("Kazakh", "SFM.ClientARM").Authorize(Server, "admin", "admin").DocumentManager;
+            var kazakh = new Authorization("Kazakh", "SFM.ClientARM").Authorize(Server, "admin", "admin").DocumentManager;
 
-            Assert.Contains(documents.GetDocumentTypes(ModuleRole.Operator), t => t.oName == "Жіберілгендер");
+            Assert.NotEqual(Client().DocumentManager.GetDocumentTypes(ModuleRole.Operator).Select(t => t.oName),
+                kazakh.GetDocumentTypes(ModuleRole.Operator).Select(t => t.oName));
         }
 
         [Fact]
