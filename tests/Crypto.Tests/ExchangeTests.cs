@@ -124,9 +124,8 @@ public class ExchangeTests
             .Concat(body).ToArray();
     }
 
-    // "1": AdminARM's FASTI transport takes an update notice, whose type the file name gives.
-    [Fact]
-    public void FastiReceivesNewUpdateModules()
+    // "1": the pcftp7 user "self" on this machine's exchange server, taking the one type.
+    static ISDFOTransport SelfFasti(MessageType type)
     {
         string keys = Path.Combine(Root, "keys", "self");
         Directory.CreateDirectory(keys);
@@ -135,8 +134,16 @@ public class ExchangeTests
             FastiDllPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libpcftp7.so"), KeyPath = keys,
             TempPath = Root, Server = "127.0.0.1", Port = "3021"
         });
-        transport.NecessaryTypes = new List<MessageType> { MessageType.NewUpdateModules };
+        transport.NecessaryTypes = new List<MessageType> { type };
         transport.Init();
+        return transport;
+    }
+
+    // "1": AdminARM's FASTI transport takes an update notice, whose type the file name gives.
+    [Fact]
+    public void FastiReceivesNewUpdateModules()
+    {
+        var transport = SelfFasti(MessageType.NewUpdateModules);
         transport.Send(new TransportMessage { Message = Document(), Receiver = "self", FileName = "NewUpdateModules.1.xml",
             MessageType = MessageType.NewUpdateModules }, false);
 
@@ -151,15 +158,7 @@ public class ExchangeTests
     [Fact]
     public void FastiReceiveMapsSignatureCheck()
     {
-        string keys = Path.Combine(Root, "keys", "self");
-        Directory.CreateDirectory(keys);
-        var transport = TransportBuilder.GetFastiTransport(new FastiTransportConfig
-        {
-            FastiDllPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libpcftp7.so"), KeyPath = keys,
-            TempPath = Root, Server = "127.0.0.1", Port = "3021"
-        });
-        transport.NecessaryTypes = new List<MessageType> { MessageType.Document };
-        transport.Init();
+        var transport = SelfFasti(MessageType.Document);
         Assert.True(transport.IsInit);
         foreach (var name in new[] { "doc.1.xml", "doc.2.xml" })
             transport.Send(new TransportMessage { Message = Document(), Receiver = "self", FileName = name,

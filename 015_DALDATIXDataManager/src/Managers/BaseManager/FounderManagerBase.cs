@@ -121,11 +121,14 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                 }
                 // The three names come from the directories that the founder form's lists show.
                 var directories = new StaticDirectoryManager(_dbManager);
+                var types = directories.Get(StaticDirectoryType.FounderType);
+                var organisations = directories.Get(StaticDirectoryType.Organisation);
+                var residences = directories.Get(StaticDirectoryType.Residence);
                 foreach (var founder in res)
                 {
-                    founder.TypeString = directories.Get(StaticDirectoryType.FounderType).Find(i => i.ID == founder.TypeId)?.Name;
-                    founder.OrganisationString = directories.Get(StaticDirectoryType.Organisation).Find(i => i.ID == founder.OrganisationId)?.Name;
-                    founder.ResidentString = directories.Get(StaticDirectoryType.Residence).Find(i => i.ID == founder.ResidentId)?.Name;
+                    founder.TypeString = types.Find(i => i.ID == founder.TypeId)?.Name;
+                    founder.OrganisationString = organisations.Find(i => i.ID == founder.OrganisationId)?.Name;
+                    founder.ResidentString = residences.Find(i => i.ID == founder.ResidentId)?.Name;
                 }
                 return res;
             }
