@@ -112,7 +112,9 @@ namespace FormsLibrary
             // The blank first item (ID 0) is no reason: it leaves the documents unfiltered by reason.
             var reason = (comboBoxReason.SelectedItem as IStaticDirectoryItem)?.ID;
             FilterOptions.Reason = reason == 0 ? null : reason;
-            FilterAplayed?.Invoke(this, new DocumentFilterFormEventArgs(Owner as IDocumentsForm, FilterOptions));
+            // Under a window manager, Mono's ShowDialog makes the active top-level window the Owner; for a documents
+            // window that is an MDI child, that is the main window, whose active child it is.
+            FilterAplayed?.Invoke(this, new DocumentFilterFormEventArgs(Owner as IDocumentsForm ?? Owner?.ActiveMdiChild as IDocumentsForm, FilterOptions));
         }
 
         private void Clear()

@@ -535,6 +535,9 @@ namespace FormsLibrary
                 // If DocumentGetter is null, query stays null and the list is left empty.
                 FillDocuments(query, lastDocument);
 
+                // DocumentGetter raises the cache's CountersChanged, and SetDocumentCounters has attached the handler
+                // again already; it is detached first so that it is attached once.
+                listViewDocumetsType.ItemSelectionChanged -= DocumetsTypeListView_ItemSelectionChanged;
                 listViewDocumetsType.ItemSelectionChanged += DocumetsTypeListView_ItemSelectionChanged;
             }
         }

@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using ClientARM;
 using ClientARM.Controllers;
 using ClientARM.Forms;
 using ClientARM.Logics;
@@ -14,6 +15,7 @@ using ConfigurationHandler;
 using DALDATIX.Common.Cashe;
 using DALDATIX.Common.Interfaces;
 using DALDATIX.Common.Logics;
+using DALDATIX.Core.DAL;
 using DALDATIX.DataManager.Common.Enums;
 using DALDATIX.DataManager.Common.Exceptions;
 using DALDATIX.DataManager.Common.Interfaces.Builders;
@@ -24,6 +26,8 @@ using DALDATIX.UpdateRequestFormWorker;
 using DALDATIX.UpdateWorker;
 using DALDATIX.UponRequestAdditionalInfo;
 using FormsLibrary;
+using Ninject;
+using ObjectListViewComponent;
 using Xunit;
 using Authorization = DALDATIX.DataManager.Authorization;
 
@@ -42,6 +46,7 @@ namespace ClientForms.Tests
         private static readonly MainForm Main;
         private static readonly DynamicFormLogic Logic;
         private static readonly DocumentCache Cache;
+        private static readonly DocumentsFormController Documents;
         private static readonly Messages Shown = new Messages();
 
         static DynamicFormCommandsTests()
@@ -64,7 +69,14 @@ namespace ClientForms.Tests
             Main.Show();
             var cache = Cache = new DocumentCache(Builder.DocumentManager, Shown, data + Path.DirectorySeparatorChar, role);
             Logic = new DynamicFormLogic(CustomSettings.Default, Builder, user, role, new DynamicCommandManager(Shown), cache);
-            Logic.RegisterCommands(new TransportLogic(Builder, user, Shown, CustomSettings.Default, null, cache));
+            var transport = new TransportLogic(Builder, user, Shown, CustomSettings.Default, null, cache);
+            Logic.RegisterCommands(transport);
+
+            // The Документы window, with the services that BaseLogic binds for it.
+            new ServiceLocator(new StandardKernel(new DALDATIX.Core.CoreServiceLocator(), new DALDATIX.Core.SFMClientARM.SFMClientARMServiceLocator()));
+            ServiceLocator.Instance.Bind<EnvironmentService>().ToMethod(x => new EnvironmentService(user, role, CustomSettings.Default, "Russian", Module, DALDATIX.Core.BL.Models.Module.SFM)).InSingletonScope();
+            ServiceLocator.Instance.Bind<DBConnectionContext>().ToMethod(x => new DBConnectionContext(Builder.ConfigurationManager.Connection.ConnectionString, Authorization.SyncRoot)).InSingletonScope();
+            Documents = new DocumentsFormController(Builder, role, Shown, transport, Logic, cache);
         }
 
         // 031's update form: its close button raises Ok, which closes the form as Cancel does.
@@ -186,6 +198,60 @@ namespace ClientForms.Tests
             new FilterFormController(Builder, Shown, Cache).Show(Main, DocumentStatus.Incoming);
 
             Assert.Contains(Cache.Get(DocumentStatus.Incoming), d => d.ID == request.Header.ID);
+        }
+
+        // «Применить» narrows the open Документы window at once, after its «Обновить» too. Under a window manager, Mono's
+        // ShowDialog makes the active main window the dialog's Owner; the filter is given that Owner here.
+        [Fact]
+        public void TheFilterNarrowsTheOpenDocumentsWindow()
+        {
+            long kept = Received(2), dropped = Received(1);
+            Documents.Show();
+            var documents = Main.MdiChildren.OfType<DocumentsForm>().Last();
+            var types = Field<ObjectListView>(documents, "listViewDocumetsType");
+            types.SelectObject(types.Objects.Cast<IDocumentTypeInfo>().Single(t => t.Status == DocumentStatus.Incoming), true);
+            // BaseLogic joins the cache's counters to the window. A user's click on the list is handled before the
+            // selection's event runs; this call runs it at once, so the join comes after it.
+            EventHandler counters = (s, e) => documents.SetDocumentCounters(Cache.GetCounters());
+            Cache.CountersChanged += counters;
+            Field<ToolStripButton>(documents, "toolStripButtonUpdateList").PerformClick();
+            int errors = Shown.Errors.Count;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var filter = Application.OpenForms.OfType<DocumentFilterForm>().SingleOrDefault();
+                if (filter == null) return;
+                timer.Dispose();
+                filter.Owner = Main;
+                var reasons = Field<ComboBox>(filter, "comboBoxReason");
+                reasons.SelectedItem = reasons.Items.Cast<IStaticDirectoryItem>().Single(r => r.ID == 2);
+                filter.Controls.OfType<Button>().Single(b => b.Text == "Применить").PerformClick();
+                if (!filter.IsDisposed) filter.Close();
+            };
+            timer.Start();
+
+            Field<ToolStripButton>(documents, "Filter").PerformClick();
+
+            var listed = Field<ObjectListView>(documents, "ListViewDocuments").Objects.Cast<IDocumentInfo>().ToList();
+            Cache.CountersChanged -= counters;
+            var options = Cache.FilterOptions;
+            options.Reason = null;
+            Cache.SaveFilterOptions(options);
+            documents.Close();
+            Assert.Equal(errors, Shown.Errors.Count);
+            Assert.Contains(listed, d => d.ID == kept);
+            Assert.DoesNotContain(listed, d => d.ID == dropped);
+        }
+
+        /// <summary>A received request for additional information (Входящие) with the given reason.</summary>
+        private static long Received(int reason)
+        {
+            var request = Builder.DocumentManager.Create();
+            request.Header.MessageType = (int)MessageType.RequestAdditionalDocumentInfo;
+            request.Body.LoadXml("<Root><DocumentUniqueIdentifier>" + Guid.NewGuid() + "</DocumentUniqueIdentifier><ReasonFilingId>" +
+                                 reason + "</ReasonFilingId></Root>");
+            Builder.DocumentManager.Save(request, SignatureValidateStatus.CertificateCRLnotFound);
+            return request.Header.ID;
         }
 
         /// <summary>

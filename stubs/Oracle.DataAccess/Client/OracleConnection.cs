@@ -118,7 +118,9 @@ namespace Oracle.DataAccess.Client
                 Port = m.Groups[2].Success ? int.Parse(m.Groups[2].Value) : 5432,
                 Database = m.Groups[3].Success ? m.Groups[3].Value : user,
                 Username = user,
-                Password = Get(source, "Password")
+                Password = Get(source, "Password"),
+                // ODP.NET's default Min Pool Size: one connection of each connection string stays open while idle.
+                MinPoolSize = 1
             };
             return b.ConnectionString;
         }
