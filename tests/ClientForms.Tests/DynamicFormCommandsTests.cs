@@ -179,10 +179,7 @@ namespace ClientForms.Tests
         [Fact]
         public void TheFiltersBlankReasonKeepsEveryDocument()
         {
-            var request = Builder.DocumentManager.Create();
-            request.Header.MessageType = (int)MessageType.RequestAdditionalDocumentInfo;
-            request.Body.LoadXml("<Root><DocumentUniqueIdentifier>" + Guid.NewGuid() + "</DocumentUniqueIdentifier></Root>");
-            Builder.DocumentManager.Save(request, SignatureValidateStatus.CertificateCRLnotFound);
+            long request = Received(1);
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
@@ -197,7 +194,7 @@ namespace ClientForms.Tests
 
             new FilterFormController(Builder, Shown, Cache).Show(Main, DocumentStatus.Incoming);
 
-            Assert.Contains(Cache.Get(DocumentStatus.Incoming), d => d.ID == request.Header.ID);
+            Assert.Contains(Cache.Get(DocumentStatus.Incoming), d => d.ID == request);
         }
 
         // «Применить» narrows the open Документы window at once, after its «Обновить» too. Under a window manager, Mono's
