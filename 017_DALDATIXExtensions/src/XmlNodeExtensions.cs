@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 
 namespace DALDATIX.Extensions
@@ -87,9 +88,9 @@ namespace DALDATIX.Extensions
             {
                 var childNode = node[nodename];
                 DateTime result;
-                // Parsed with the current culture; the dd.MM.yyyy form written by the writer only
-                // reads back where that culture accepts it.
-                if (childNode != null && DateTime.TryParse(childNode.InnerText, out result))
+                // Read in the forms that XmlWriterExtensions writes, whatever the current culture.
+                if (childNode != null && DateTime.TryParseExact(childNode.InnerText, new[] { "dd.MM.yyyy", "dd.MM.yyyy HH:mm:ss" },
+                                                                CultureInfo.InvariantCulture, DateTimeStyles.None, out result))
                     return result;
             }
 

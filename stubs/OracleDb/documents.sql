@@ -317,7 +317,7 @@ begin
     result := 0;
 end $$;
 
--- Every filter left null does not restrict.
+-- Every filter left null does not restrict. The filter form's dates are days: an end date takes in its whole day.
 create or replace function pkg_messages_velvazo.get_filteredmessageslist(out result integer, plistid integer,
     preceivedatebegin timestamp, preceivedateend timestamp, psenddatebegin timestamp, psenddateend timestamp,
     pmessnumberbegin numeric, pmessnumberend numeric, pmessreason integer, pmessoperationstatus integer,
@@ -330,9 +330,9 @@ begin
         select * from pkg_messages_velvazo.messages
          where pkg_messages_velvazo.inlist(plistid, status, workstage, messtype)
            and (preceivedatebegin is null or receive_date >= preceivedatebegin)
-           and (preceivedateend is null or receive_date <= preceivedateend)
+           and (preceivedateend is null or receive_date < date_trunc('day', preceivedateend) + interval '1 day')
            and (psenddatebegin is null or messdate >= psenddatebegin)
-           and (psenddateend is null or messdate <= psenddateend)
+           and (psenddateend is null or messdate < date_trunc('day', psenddateend) + interval '1 day')
            and (pmessnumberbegin is null or messnumber >= pmessnumberbegin)
            and (pmessnumberend is null or messnumber <= pmessnumberend)
            and (nullif(pmessreason, 0) is null or messreason = pmessreason) -- 0: the blank first item of the filter form's list

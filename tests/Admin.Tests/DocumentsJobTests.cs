@@ -104,6 +104,15 @@ namespace Admin.Tests
                     AdminSession.Answer(apply(""));
                     filter.PerformClick();
                     Assert.Contains(Listed(form), d => d.ID == request.ID);
+
+                    // «по» today takes in the whole of today.
+                    AdminSession.Answer<DocumentFilterForm>(dialog =>
+                    {
+                        AdminSession.Field<DALDATIX.CustomControls.NullableDateTimePicker>(dialog, "receiveDateEnd").Value = DateTime.Now;
+                        return apply("")(dialog);
+                    });
+                    filter.PerformClick();
+                    Assert.Contains(Listed(form), d => d.ID == request.ID);
                     form.Close();
                 }
             });

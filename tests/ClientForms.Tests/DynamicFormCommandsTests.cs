@@ -48,11 +48,12 @@ namespace ClientForms.Tests
         private static readonly DocumentCache Cache;
         private static readonly DocumentsFormController Documents;
         private static readonly Messages Shown = new Messages();
+        private static readonly string Data = Path.Combine(Path.GetTempPath(), "ClientForms.Tests." + Guid.NewGuid().ToString("N"));
 
         static DynamicFormCommandsTests()
         {
             // Settings files go to a folder of the test run, not to the user's own.
-            var data = Path.Combine(Path.GetTempPath(), "ClientForms.Tests." + Guid.NewGuid().ToString("N"));
+            var data = Data;
             Directory.CreateDirectory(Path.Combine(data, "DALDATIX", Module));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
             CustomSettings.Initialize("DALDATIX", Module);
@@ -238,6 +239,63 @@ namespace ClientForms.Tests
             Assert.Equal(errors, Shown.Errors.Count);
             Assert.Contains(listed, d => d.ID == kept);
             Assert.DoesNotContain(listed, d => d.ID == dropped);
+        }
+
+        // A day typed into the filter's «по» keeps the field's time of day, as the date controls do; the end of day that
+        // the filter stores must not carry 12/31/9998 past the field's MaxDate. A day typed then narrows the list to it.
+        [Fact]
+        public void ADayTypedIntoTheFiltersEndNarrowsTheList()
+        {
+            long request = Received(1);
+            var options = Cache.FilterOptions;
+            options.ReceiveDateEnd = DateTime.Today.AddYears(1);
+            Cache.SaveFilterOptions(options);
+            Exception typed = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var filter = Application.OpenForms.OfType<DocumentFilterForm>().SingleOrDefault();
+                if (filter == null) return;
+                timer.Dispose();
+                var end = Field<DateTimePicker>(filter, "receiveDateEnd");
+                try
+                {
+                    foreach (var day in new[] { new DateTime(9998, 12, 31), DateTime.Today.AddDays(-1) })
+                        end.Value = day + end.Value.TimeOfDay;
+                }
+                catch (ArgumentOutOfRangeException exception)
+                {
+                    typed = exception;
+                }
+                filter.Controls.OfType<Button>().Single(b => b.Text == "Применить").PerformClick();
+                if (!filter.IsDisposed) filter.Close();
+            };
+            timer.Start();
+
+            new FilterFormController(Builder, Shown, Cache).Show(Main, DocumentStatus.Incoming);
+
+            var listed = Cache.Get(DocumentStatus.Incoming);
+            options = Cache.FilterOptions;
+            options.ReceiveDateEnd = new DateTime(9998, 8, 30);
+            Cache.SaveFilterOptions(options);
+            Assert.Null(typed);
+            Assert.DoesNotContain(listed, d => d.ID == request);
+        }
+
+        // The filter's FilterOptions.config keeps dates as dd.MM.yyyy; the next start reads them back whatever the culture.
+        [Fact]
+        public void TheSavedFilterDatesReadBackAtTheNextStart()
+        {
+            var options = Cache.FilterOptions;
+            options.ReceiveDateEnd = DateTime.Today;
+            Cache.SaveFilterOptions(options);
+            DateTime? begin = options.ReceiveDateBegin.Value.Date, end = options.ReceiveDateEnd;
+            var next = new DocumentCache(Builder.DocumentManager, Shown, Data + Path.DirectorySeparatorChar, Builder.RoleManager.Get()).FilterOptions;
+            options.ReceiveDateEnd = new DateTime(9998, 8, 30);
+            Cache.SaveFilterOptions(options);
+
+            Assert.Equal(begin, next.ReceiveDateBegin);
+            Assert.Equal(end, next.ReceiveDateEnd);
         }
 
         /// <summary>A received request for additional information (Входящие) with the given reason.</summary>

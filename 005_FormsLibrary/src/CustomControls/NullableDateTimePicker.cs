@@ -54,6 +54,9 @@ namespace DALDATIX.CustomControls
             get { return _isNull ? (DateTime?) null : base.Value; }
             set
             {
+                // A new Format recreates the handle; Mono, unlike .NET, does not give the focus back, so keys typed next
+                // would reach no field.
+                var focused = Focused;
                 if (value == null)
                 {
                     _isNull = true;
@@ -65,8 +68,11 @@ namespace DALDATIX.CustomControls
                     _isNull = false;
                     base.Format = _format;
                     base.CustomFormat = _customFormat;
-                    base.Value = value.Value;
+                    // The field shows a day, so it holds the day alone: a time of day (such as a filter's end of day) would
+                    // stay when a day is typed, and 12/31/9998 with it would pass MaxDate.
+                    base.Value = value.Value.Date;
                 }
+                if (focused && !Focused) Focus();
             }
         }
 
