@@ -53,9 +53,8 @@ namespace ClientForms.Tests
         static DynamicFormCommandsTests()
         {
             // Settings files go to a folder of the test run, not to the user's own.
-            var data = Data;
-            Directory.CreateDirectory(Path.Combine(data, "DALDATIX", Module));
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
+            Directory.CreateDirectory(Path.Combine(Data, "DALDATIX", Module));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Data);
             CustomSettings.Initialize("DALDATIX", Module);
             Assert.True(CustomSettings.Default.IsInitialize);
             CustomSettings.Default.Language = "Russian";
@@ -68,7 +67,7 @@ namespace ClientForms.Tests
             Main = new MainForm { IsMdiContainer = true };
             MdiWorkLogic.Init(Main);
             Main.Show();
-            var cache = Cache = new DocumentCache(Builder.DocumentManager, Shown, data + Path.DirectorySeparatorChar, role);
+            var cache = Cache = new DocumentCache(Builder.DocumentManager, Shown, Data + Path.DirectorySeparatorChar, role);
             Logic = new DynamicFormLogic(CustomSettings.Default, Builder, user, role, new DynamicCommandManager(Shown), cache);
             var transport = new TransportLogic(Builder, user, Shown, CustomSettings.Default, null, cache);
             Logic.RegisterCommands(transport);
@@ -181,17 +180,11 @@ namespace ClientForms.Tests
         public void TheFiltersBlankReasonKeepsEveryDocument()
         {
             long request = Received(1);
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            InFilter(filter =>
             {
-                var filter = Application.OpenForms.OfType<DocumentFilterForm>().SingleOrDefault();
-                if (filter == null) return;
-                timer.Dispose();
                 foreach (var button in new[] { "Очистить", "Применить" })
                     filter.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
-                if (!filter.IsDisposed) filter.Close();
-            };
-            timer.Start();
+            });
 
             new FilterFormController(Builder, Shown, Cache).Show(Main, DocumentStatus.Incoming);
 
@@ -214,19 +207,13 @@ namespace ClientForms.Tests
             Cache.CountersChanged += counters;
             Field<ToolStripButton>(documents, "toolStripButtonUpdateList").PerformClick();
             int errors = Shown.Errors.Count;
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            InFilter(filter =>
             {
-                var filter = Application.OpenForms.OfType<DocumentFilterForm>().SingleOrDefault();
-                if (filter == null) return;
-                timer.Dispose();
                 filter.Owner = Main;
                 var reasons = Field<ComboBox>(filter, "comboBoxReason");
                 reasons.SelectedItem = reasons.Items.Cast<IStaticDirectoryItem>().Single(r => r.ID == 2);
                 filter.Controls.OfType<Button>().Single(b => b.Text == "Применить").PerformClick();
-                if (!filter.IsDisposed) filter.Close();
-            };
-            timer.Start();
+            });
 
             Field<ToolStripButton>(documents, "Filter").PerformClick();
 
@@ -251,12 +238,8 @@ namespace ClientForms.Tests
             options.ReceiveDateEnd = DateTime.Today.AddYears(1);
             Cache.SaveFilterOptions(options);
             Exception typed = null;
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
+            InFilter(filter =>
             {
-                var filter = Application.OpenForms.OfType<DocumentFilterForm>().SingleOrDefault();
-                if (filter == null) return;
-                timer.Dispose();
                 var end = Field<DateTimePicker>(filter, "receiveDateEnd");
                 try
                 {
@@ -268,9 +251,7 @@ namespace ClientForms.Tests
                     typed = exception;
                 }
                 filter.Controls.OfType<Button>().Single(b => b.Text == "Применить").PerformClick();
-                if (!filter.IsDisposed) filter.Close();
-            };
-            timer.Start();
+            });
 
             new FilterFormController(Builder, Shown, Cache).Show(Main, DocumentStatus.Incoming);
 
@@ -296,6 +277,21 @@ namespace ClientForms.Tests
 
             Assert.Equal(begin, next.ReceiveDateBegin);
             Assert.Equal(end, next.ReceiveDateEnd);
+        }
+
+        /// <summary>Runs the action in the filter dialog once the caller has shown it (it is modal), then closes it.</summary>
+        private static void InFilter(Action<DocumentFilterForm> action)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var filter = Application.OpenForms.OfType<DocumentFilterForm>().SingleOrDefault();
+                if (filter == null) return;
+                timer.Dispose();
+                action(filter);
+                if (!filter.IsDisposed) filter.Close();
+            };
+            timer.Start();
         }
 
         /// <summary>A received request for additional information (Входящие) with the given reason.</summary>
