@@ -66,11 +66,18 @@ namespace AdminARM.Forms
         /// <param name="balloon">Форма подсказки</param>
         public void InvokeBalloonMessage(BalloonForm balloon)
         {
-            // The limit check is evaluated only when InvokeRequired is true, and only that branch
-            // marshals to the UI thread; the else branch shows the balloon on the calling thread.
-            if (InvokeRequired && this.IsAccessOpenNewWindow())
+            // Calls from another thread are marshalled to the UI thread, where the limit check
+            // runs; on the UI thread the else branch shows the balloon directly.
+            if (InvokeRequired)
             {
-                Invoke(new MethodInvoker(balloon.BallonShow));
+                Invoke(new MethodInvoker(
+                    delegate
+                    {
+                        if (this.IsAccessOpenNewWindow())
+                        {
+                            balloon.BallonShow();
+                        }
+                    }));
             }
             else
             {
