@@ -16,8 +16,7 @@ namespace ClientARM.Commands.DynamicLogic
 	internal class ValidateDocumentCommand : DynamicCommandBase
 	{
 		/// <summary>
-		/// Set only by the document-manager path; it stays from an earlier run when the validator
-		/// path is taken or a call throws.
+		/// Set only by the document-manager path; it is cleared at the start of each run.
 		/// </summary>
 		private string SLKExplanation;
 
@@ -72,6 +71,7 @@ namespace ClientARM.Commands.DynamicLogic
 		public override List<string> Execute(object sender, IDocument document)
 		{
 			string sprText = null;
+			SLKExplanation = null;
 			try
 			{
 				bool valid = false;
@@ -108,8 +108,7 @@ namespace ClientARM.Commands.DynamicLogic
 			{
 				InvokeErrorMessage(string.Format("{0}\n{1}", GetMessage("SLK.Error"), e.Message));
 			}
-			// Returned even after an error, so the caller may receive null or paths left from an
-			// earlier run.
+			// Returned even after an error, so the caller may receive null.
 			return GetSLKExplanationList;
 		}
 	}
