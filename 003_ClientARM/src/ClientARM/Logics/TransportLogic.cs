@@ -58,6 +58,7 @@ namespace ClientARM.Logics
         private readonly ITransportInitializer _transportInitializer;
         private IProcessUpdateForm _processUpdateForm;
         private IProxyTransport _transport;
+        private readonly ManualResetEvent _processFormReady = new ManualResetEvent(false);
 
         public TransportLogic(IManagerBuilder builder, IUser currentUser, IInformationManager messageInformation,
             ICustomSettings config, TransportLoggerLogic loggerLogic, DocumentCache documentCache)
@@ -342,10 +343,11 @@ namespace ClientARM.Logics
             {
                 IsBackground = true
             };
+            _processFormReady.Reset();
             threadShowolderForm.Start(listDocuments.Count);
-            // The short pause gives the dialog thread time to assign _processUpdateForm before the
-            // export thread reads it. Nothing waits for the dialog itself.
-            Thread.Sleep(50);
+            // Waits until the dialog thread has assigned _processUpdateForm before the export
+            // thread reads it. Nothing waits for the dialog itself.
+            _processFormReady.WaitOne();
             var thread = new Thread(ExportDocuments) {IsBackground = true};
             thread.Start(listDocuments);
         }
@@ -478,11 +480,20 @@ namespace ClientARM.Logics
 
         private void ShowProccesForm(object obj)
         {
-            InvokeInitializeProcessUpdateForm();
-            _processUpdateForm.ProgressValue = 0;
-            _processUpdateForm.ProgressMaxValue = (int)obj;
-            _processUpdateForm.Caption = _processUpdateForm.ProgressStatus = GetMessage("DataPreparation");
-            _processUpdateForm.ShowDialog();
+            IProcessUpdateForm form;
+            try
+            {
+                InvokeInitializeProcessUpdateForm();
+                form = _processUpdateForm;
+                form.ProgressValue = 0;
+                form.ProgressMaxValue = (int)obj;
+                form.Caption = form.ProgressStatus = GetMessage("DataPreparation");
+            }
+            finally
+            {
+                _processFormReady.Set();
+            }
+            form.ShowDialog();
         }
 
         /// <summary>
