@@ -176,9 +176,9 @@ namespace ConfigurationHandler.Base
         public string GetValue(string propertyName, Type classType)
         {
             string value = GetValue(propertyName);
-            // On a new file the default wins even over a stored value, so the attribute values are
-            // written on first use.
-            if (string.IsNullOrEmpty(value) || IsNewConfig)
+            // On a new file the default wins over any value not set since the last save, so the
+            // attribute values are written on first use.
+            if (string.IsNullOrEmpty(value) || (IsNewConfig && !_changesProperties.Exists(p => p.Name == propertyName)))
             {
                 var members = classType.GetMember(propertyName);                
                 foreach (var info in members)
