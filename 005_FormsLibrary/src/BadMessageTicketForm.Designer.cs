@@ -73,7 +73,7 @@ namespace FormsLibrary
             this.textBoxMessageId.BackColor = Color.FloralWhite;
             resources.ApplyResources(this.textBoxMessageId, "textBoxMessageId");
             this.textBoxMessageId.Name = "textBoxMessageId";
-            this.textBoxMessageId.Click += new System.EventHandler(this.FormTextBoxValidated);
+            this.textBoxMessageId.Validated += new System.EventHandler(this.FormTextBoxValidated);
             // 
             // label2
             // 
@@ -85,14 +85,14 @@ namespace FormsLibrary
             this.textBoxSender.BackColor = Color.FloralWhite;
             resources.ApplyResources(this.textBoxSender, "textBoxSender");
             this.textBoxSender.Name = "textBoxSender";
-            this.textBoxSender.Click += new System.EventHandler(this.FormTextBoxValidated);
+            this.textBoxSender.Validated += new System.EventHandler(this.FormTextBoxValidated);
             // 
             // textBoxReceiver
             // 
             this.textBoxReceiver.BackColor = Color.FloralWhite;
             resources.ApplyResources(this.textBoxReceiver, "textBoxReceiver");
             this.textBoxReceiver.Name = "textBoxReceiver";
-            this.textBoxReceiver.Click += new System.EventHandler(this.FormTextBoxValidated);
+            this.textBoxReceiver.Validated += new System.EventHandler(this.FormTextBoxValidated);
             // 
             // label3
             // 
@@ -109,7 +109,7 @@ namespace FormsLibrary
             this.textBoxDescription.BackColor = Color.FloralWhite;
             resources.ApplyResources(this.textBoxDescription, "textBoxDescription");
             this.textBoxDescription.Name = "textBoxDescription";
-            this.textBoxDescription.Click += new System.EventHandler(this.FormTextBoxValidated);
+            this.textBoxDescription.Validated += new System.EventHandler(this.FormTextBoxValidated);
             // 
             // errorProvider
             // 
