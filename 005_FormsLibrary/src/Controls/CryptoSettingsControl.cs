@@ -37,7 +37,8 @@ namespace FormsLibrary.Controls
 
         public void FillCryptoProvider(IEnumerable<KeyValuePair<int, string>> providersInfo)
         {
-            CryptoProviders.Items.Clear();
+            if (CryptoProviders.DataSource == null)
+                CryptoProviders.Items.Clear();
 
             // Projects to an anonymous type so the combo can show Name and select by Type.
             var providers = providersInfo.Select(x => new { Name = x.Value, Type = x.Key }).ToList();
