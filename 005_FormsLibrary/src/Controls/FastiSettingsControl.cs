@@ -193,13 +193,21 @@ namespace FormsLibrary.Controls
         private void BrowseKeyPathClicked(object sender, EventArgs e)
         {
             // SelectFolderPath returns an empty string when the dialog is not confirmed, so
-            // cancelling clears the key path, and likewise the temp path below.
-            KeyPath = SelectFolderPath();
+            // cancelling keeps the key path, and likewise the temp path below.
+            string path = SelectFolderPath();
+            if (path.Length != 0)
+            {
+                KeyPath = path;
+            }
         }
 
         private void BrowseTempPathClicked(object sender, EventArgs e)
         {
-            TempPath = SelectFolderPath();
+            string path = SelectFolderPath();
+            if (path.Length != 0)
+            {
+                TempPath = path;
+            }
         }
 
         private void ChangePassiveModeClicked(object sender, EventArgs e)
