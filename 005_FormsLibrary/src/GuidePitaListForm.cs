@@ -340,13 +340,15 @@ namespace FormsLibrary
             if (objectListViewGuideTeroristOrganization.SelectedObject != null)
             {
                 richTextBoxReasons.Text = ((IPitaOrgDirectoryItem)objectListViewGuideTeroristOrganization.SelectedObject).Reasons;
-                // A null Date leaves the field as last cleared. A date is written as
+                // A null Date empties the field. A date is written as
                 // day.month.year with no zero padding, for example day 5, month 3 gives "5.3."
                 // followed by the year.
                 if (((IPitaOrgDirectoryItem)objectListViewGuideTeroristOrganization.SelectedObject).Date != null)
                     textBoxDate.Text = ((IPitaOrgDirectoryItem)objectListViewGuideTeroristOrganization.SelectedObject).Date.Value.Day.ToString() + "." +
                    ((IPitaOrgDirectoryItem)objectListViewGuideTeroristOrganization.SelectedObject).Date.Value.Month.ToString() + "." +
                    ((IPitaOrgDirectoryItem)objectListViewGuideTeroristOrganization.SelectedObject).Date.Value.Year.ToString();
+                else
+                    textBoxDate.Text = "";
                 richTextBoxRegistrationOrg.Text = ((IPitaOrgDirectoryItem)objectListViewGuideTeroristOrganization.SelectedObject).RegWho;
 
             }
