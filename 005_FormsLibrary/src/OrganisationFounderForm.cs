@@ -85,9 +85,17 @@ namespace FormsLibrary
             {
                 this.comboBoxOrganisation.SelectedValue = this.SelectFounder.OrganisationId;
             }
+            else
+            {
+                this.comboBoxOrganisation.SelectedIndex = -1;
+            }
             if (this.SelectFounder.ResidentId.HasValue)
             {
                 this.comboBoxResident.SelectedValue = this.SelectFounder.ResidentId;
+            }
+            else
+            {
+                this.comboBoxResident.SelectedIndex = -1;
             }
             // Text fields are set after the combo boxes so that clearing done by the type change
             // does not erase the loaded values.
