@@ -236,7 +236,7 @@ namespace FormsLibrary
                        // The "as" cast yields null when the selected value is not a boxed int, so
                        // an empty or mismatched selection reaches the report as no status.
                        report.OperationStatus = OperationStatusBox.SelectedValue as int?;
-                       report.MessageStage = MessageStageBox.SelectedValue as int?;
+                       report.MessageStage = MessageStageBox.SelectedIndex > 0 ? int.Parse((string)MessageStageBox.SelectedValue) : (int?)null;
                 }
                 catch
                 {
