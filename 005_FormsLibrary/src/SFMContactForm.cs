@@ -146,7 +146,7 @@ namespace FormsLibrary
         {
             // Directories is called without a null check, so it must be assigned before the form
             // is shown; the document type list is bound here, before FillTextBox, so that the
-            // stored index has items to point at.
+            // stored ID has items to point at.
             List<IStaticDirectoryElementItem> list = Directories();
             ComboBoxDocumentType.DataSource = list;
             ComboBoxDocumentType.ValueMember = "ID";
@@ -196,7 +196,9 @@ namespace FormsLibrary
             IContactInfo contactInfoModel = null;
 
             // The contact object comes from the getter and is overwritten in place with the form's
-            // values; contactDataGetter must be set, as the call is made without a check.
+            // values; with no contactDataGetter set there is nothing to fill and null is returned.
+            if (contactDataGetter == null)
+                return null;
             contactInfoModel = contactDataGetter();
 
             contactInfoModel.LastName = TextBoxLastName.Text;
@@ -212,10 +214,10 @@ namespace FormsLibrary
             contactInfoModel.IssuedDate = DateTimePickerDocumentIssueDate.Value;
             contactInfoModel.DocumentNumber = TextBoxDocumentNumber.Text;
             contactInfoModel.DocumentSeries = TextBoxDocumentSeries.Text;
-            // DocumentType stores the combo's SelectedIndex, not the selected item's ID value;
-            // with Sorted set, an index counts positions in the sorted list, so it matches an ID
-            // only where the list order and the IDs agree. Nothing selected gives -1.
-            contactInfoModel.DocumentType = ComboBoxDocumentType.SelectedIndex;
+            // DocumentType stores the selected item's ID value. Nothing selected gives -1.
+            contactInfoModel.DocumentType = ComboBoxDocumentType.SelectedValue != null
+                ? Convert.ToInt32(ComboBoxDocumentType.SelectedValue)
+                : -1;
 
             return contactInfoModel;
         }
@@ -240,10 +242,10 @@ namespace FormsLibrary
             DateTimePickerDocumentIssueDate.Value = contactInfoModel.IssuedDate;
             TextBoxDocumentNumber.Text = contactInfoModel.DocumentNumber;
             TextBoxDocumentSeries.Text = contactInfoModel.DocumentSeries;
-            // The saved DocumentType is read back as a list position; a null type clears the
+            // The saved DocumentType is read back as an item ID; a null type clears the
             // selection with -1 instead of keeping whatever item the binding selected first.
             if (contactInfoModel.DocumentType != null)
-                ComboBoxDocumentType.SelectedIndex = (int)contactInfoModel.DocumentType;
+                ComboBoxDocumentType.SelectedValue = (int)contactInfoModel.DocumentType;
             else
                 ComboBoxDocumentType.SelectedIndex = -1;
         }
@@ -362,7 +364,7 @@ namespace FormsLibrary
             resources.ApplyResources(this.ComboBoxDocumentType, "ComboBoxDocumentType");
             this.ComboBoxDocumentType.FormattingEnabled = true;
             this.ComboBoxDocumentType.Name = "ComboBoxDocumentType";
-            this.ComboBoxDocumentType.Sorted = true;
+            this.ComboBoxDocumentType.Sorted = false;
             // 
             // buttonClearDocumentIssueDate
             // 
