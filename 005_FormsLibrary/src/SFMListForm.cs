@@ -755,10 +755,10 @@ namespace FormsLibrary
             {
                 if (MessageBox.Show(string.Format(GetMessage("Block.False.Confirmation"), selectSFM.FullName), GetMessage("Confirmation"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    selectSFM.Status = true;
                     var resson = new SFMBlockMessageForm();
                     if (resson.ShowDialog() == DialogResult.OK)
                     {
+                        selectSFM.StatusActive = true;
                         selectSFM.ReasonBlock = resson.Reason;
                         InvokeSFMListFormShow(ResultClick.UnBlock, selectSFM, null);
                     }
@@ -784,10 +784,10 @@ namespace FormsLibrary
                         GetMessage("Confirmation"), MessageBoxButtons.YesNo, MessageBoxIcon.Question)
                     == DialogResult.Yes)
                 {
-                    selectSFM.Status = false;
                     var resson = new SFMBlockMessageForm();
                     if (resson.ShowDialog() == DialogResult.OK)
                     {
+                        selectSFM.StatusActive = false;
                         selectSFM.ReasonBlock = resson.Reason;
                         InvokeSFMListFormShow(ResultClick.Block, selectSFM, null);
                     }
