@@ -262,6 +262,13 @@ namespace FormsLibrary
                             MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
+
+                    if (TextBoxPassword.Text != TextBoxPasswordConfirm.Text)
+                    {
+                        MessageBox.Show(GetGlobalMessage("PasswordsIsNotIdentical"), GetGlobalMessage("Information"),
+                            MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        return;
+                    }
                 }
             }
 
