@@ -30,10 +30,10 @@ namespace FtpFastiWrapper.Base
 
         protected IntPtr _handle;
         /// <summary>
-        /// Static, so it is shared by every client instance; a later RegCallBack overwrites the
-        /// previous handle without freeing it.
+        /// Held per client instance; a later RegCallBack overwrites the previous handle without
+        /// freeing it.
         /// </summary>
-        private static GCHandle _gcHandle;
+        private GCHandle _gcHandle;
 
         public abstract void Connect();
 
