@@ -48,8 +48,13 @@ namespace FtpFastiWrapper
         /// Определение текущего пользователя.
         /// </summary>
         /// <returns>Возвращает имя текущего пользователя.</returns>
+        public static string CurrentUser()
+        {
+            return Marshal.PtrToStringAnsi(NativeCurrentUser());
+        }
+
         [DllImport(PcFtp7, EntryPoint="FTP_GetUserName")]
-        public static extern string CurrentUser();
+        private static extern IntPtr NativeCurrentUser();
 
         /// <summary>
         /// Получение списка пользователей, имеющих доступ в каталог.
@@ -64,8 +69,13 @@ namespace FtpFastiWrapper
         /// Определение центра.
         /// </summary>
         /// <returns>Код центра, к которому подключен клиент.</returns>
+        public static string GetCentre()
+        {
+            return Marshal.PtrToStringAnsi(NativeGetCentre());
+        }
+
         [DllImport(PcFtp7, EntryPoint="FTP_GetCentreName")]
-        public static extern string GetCentre();
+        private static extern IntPtr NativeGetCentre();
 
         /// <summary>
         /// Получение описания ошибки по коду
