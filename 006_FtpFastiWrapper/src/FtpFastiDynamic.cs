@@ -566,7 +566,7 @@ namespace FtpFastiWrapper
         public static string CurrentUser()
         {
             var currUser = GetUnmanagedFunction<CurrentUserHandler>("FTP_GetUserName");
-            return currUser();            
+            return Marshal.PtrToStringAnsi(currUser());
         }
         /// <summary>
         /// Определение центра.
@@ -576,7 +576,7 @@ namespace FtpFastiWrapper
         {
             // This uses the same no-argument, string-returning delegate type as CurrentUser.
             var getCentre = GetUnmanagedFunction<CurrentUserHandler>("FTP_GetCentreName");
-            return getCentre();            
+            return Marshal.PtrToStringAnsi(getCentre());
         }
 
         /// <summary>
@@ -747,10 +747,10 @@ namespace FtpFastiWrapper
         private delegate int DeleteFileHandler([MarshalAs(UnmanagedType.LPStr)] string filename);
 
         /// <summary>
-        /// The returned string is marshalled by the runtime, which copies it and frees the native
-        /// memory.
+        /// The returned pointer refers to the library's own string buffer; callers copy it and do
+        /// not free it.
         /// </summary>
-        private delegate string CurrentUserHandler();
+        private delegate IntPtr CurrentUserHandler();
 
         /// <summary>
         /// Used for both signing and verification; the third argument is a raw pointer to a pinned

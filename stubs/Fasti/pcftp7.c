@@ -292,15 +292,15 @@ void FTP_SetVersionApp(const char *info)
 {
 }
 
-/* Strings handed to the caller as its own (the runtime frees them). */
-char *FTP_GetUserName(void)
+/* Strings the library keeps, as FTP_GetMess's: the caller copies them and frees nothing. */
+const char *FTP_GetUserName(void)
 {
-    return strdup(S.user ? S.user : "");
+    return S.user ? S.user : "";
 }
 
-char *FTP_GetCentreName(void)
+const char *FTP_GetCentreName(void)
 {
-    return strdup(S.server ? S.server : "");
+    return S.server ? S.server : "";
 }
 
 const char *FTP_GetMess(int errorcode)
