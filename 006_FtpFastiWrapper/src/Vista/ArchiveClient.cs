@@ -327,12 +327,13 @@ namespace FtpFastiWrapper.Vista
 
         public string GetComment()
         {
-            // The builder starts with default capacity and size is passed as 0. Whatever the
-            // native call writes into it is returned.
+            // Two-pass query: the first call with a null buffer returns the needed size, and the
+            // second fills a builder of that capacity. Whatever the native call writes is returned.
             Func<string> codeToRun = () =>
                                          {
                                              var size = 0;
-                                             var comment = new StringBuilder();
+                                             ArchiveFasti2Api.GetComment(_workingArchive.Handle, null, ref size);
+                                             var comment = new StringBuilder(size);
                                              var resultCode = ArchiveFasti2Api.GetComment(_workingArchive.Handle,
                                                                                           comment, ref size);
                                              CheckNonZeroResultCode(resultCode);
