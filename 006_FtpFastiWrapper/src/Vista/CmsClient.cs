@@ -82,7 +82,7 @@ namespace FtpFastiWrapper.Vista
                 throw new ClientVistaException("Дескриптор CMS не открыт");
             }
             CMSFasti2Api.FreeCmsSignedInfo(_cmsHandle);
-            FreeHandle();
+            _cmsHandle = IntPtr.Zero;
         }
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace FtpFastiWrapper.Vista
         {
             if (_cmsHandle != IntPtr.Zero)
             {
-                Marshal.FreeHGlobal(_cmsHandle);
+                CMSFasti2Api.FreeCmsSignedInfo(_cmsHandle);
                 _cmsHandle = IntPtr.Zero;
             }
 
