@@ -167,7 +167,6 @@ namespace FtpFastiWrapper.Vista
         {
             if (CrlOpened)
             {
-                Marshal.FreeHGlobal(_crlHandle);
                 _crlHandle = IntPtr.Zero;
             }
         }
@@ -176,6 +175,10 @@ namespace FtpFastiWrapper.Vista
 
         public void Dispose()
         {
+            if (CrlOpened)
+            {
+                Api.CRLFasti2Api.FreeCRL(_crlHandle);
+            }
             FreeHandle();
         }
 
