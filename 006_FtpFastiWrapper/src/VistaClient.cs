@@ -22,6 +22,7 @@ namespace FtpFastiWrapper
         private readonly FileSystemClient _fileSystemClient;
         private readonly Fasti2Client _fasti2Client;
         private ConnectionType _lastConnectionType;
+        private static readonly List<FunctionHelper> LiveHelpers = new List<FunctionHelper>();
 
         /// <summary>
         /// Конструктор класса
@@ -41,10 +42,14 @@ namespace FtpFastiWrapper
                 throw new Exception("Ошибка использования библиотеки фасти");
 
             
-            // These are static, so the most recently constructed VistaClient determines the
+            // These are static, so the most recently constructed VistaClient still alive determines the
             // library used by every instance.
-            ClientFastiApi.FunctionHelper = _functionHelper;
-            ArchiveFasti2Api.FunctionResolver = _functionHelper;
+            lock (LiveHelpers)
+            {
+                LiveHelpers.Add(_functionHelper);
+                ClientFastiApi.FunctionHelper = _functionHelper;
+                ArchiveFasti2Api.FunctionResolver = _functionHelper;
+            }
 
             _fileSystemClient = new FileSystemClient(fileSystemConfig);
             _fasti2Client = new Fasti2Client(fasti2ClientConfig);
@@ -443,6 +448,16 @@ namespace FtpFastiWrapper
             // it loaded.
             _fileSystemClient.Dispose();
             _fasti2Client.Dispose();
+            lock (LiveHelpers)
+            {
+                LiveHelpers.Remove(_functionHelper);
+                if (LiveHelpers.Count > 0)
+                {
+                    var current = LiveHelpers[LiveHelpers.Count - 1];
+                    ClientFastiApi.FunctionHelper = current;
+                    ArchiveFasti2Api.FunctionResolver = current;
+                }
+            }
             _functionHelper.Dispose();
         }
     }
