@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using System.Xml;
 using DALDATIX.BadMessages.Storage;
 using DALDATIX.BadMessages.ValueObjects;
 using DALDATIX.FileWorker;
@@ -49,10 +50,13 @@ namespace Common.Tests
             var storage = new DirectoryBadMessagesStorage(work);
             var message = storage.GetUnhandledBadMessagesList().Single();
 
-            storage.SaveBadMessageTicket(message, new BadMessageTicket());
+            var ticket = new BadMessageTicket { Name = "Ack2.xml", Document = new XmlDocument(), Encoding = Encoding.UTF8 };
+            ticket.Document.LoadXml("<Root />");
+
+            storage.SaveBadMessageTicket(message, ticket);
 
             Assert.Empty(storage.GetUnhandledBadMessagesList());
-            Assert.True(Directory.Exists(Path.Combine(work, "13.12.2026", "!msg1")));
+            Assert.True(File.Exists(Path.Combine(work, "13.12.2026", "!msg1", "answer", "Ack2.xml")));
         }
 
         [Fact]

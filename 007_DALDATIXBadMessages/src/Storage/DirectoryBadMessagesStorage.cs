@@ -59,7 +59,7 @@ namespace DALDATIX.BadMessages.Storage
         }
 
         /// <summary>
-        /// The folder path is rebuilt from Timestamp and MessageName, so both must match the
+        /// The folder path is rebuilt from Timestamp and the message folder name, so both must match the
         /// on-disk names; a missing folder or a failed delete leaves the message in place silently.
         /// </summary>
         public void RemoveBadMessage(IBadMessage badMessage)
@@ -91,9 +91,9 @@ namespace DALDATIX.BadMessages.Storage
         {
             var badMessageFolder = Path.GetDirectoryName(badMessage.FullMessagePath);
 
-            // A message whose folder holds no subfolders other than an answer folder is renamed
+            // A message whose folder holds subfolders other than an answer folder is renamed
             // without writing the ticket.
-            if (IsUnhandledMessage(badMessage))
+            if (!IsUnhandledMessage(badMessage))
             {
                 string currentFolderName;
                 if (badMessageFolder != null)
@@ -134,7 +134,7 @@ namespace DALDATIX.BadMessages.Storage
         {
             // ToShortDateString follows the current culture, so the date folder name must have
             // been written in the same culture.
-            return Path.Combine(Path.Combine(_workingDirectory, badMessage.Timestamp.ToShortDateString()), badMessage.MessageName);
+            return Path.Combine(Path.Combine(_workingDirectory, badMessage.Timestamp.ToShortDateString()), Path.GetFileName(Path.GetDirectoryName(badMessage.FullMessagePath)));
         }
 
         private static DateTime GetMessageDateByFolderName(string dateFolderFullName)
