@@ -116,13 +116,14 @@ namespace DALDATIX.Common.Cashe
             }
 
             // When the receive-date window is unchanged, the fetched documents stay valid and only
-            // the per-status groups and counters are dropped. With IsReceiveDateNow only the day
-            // count matters, because the dates are recomputed on every read. Any other window
+            // the per-status groups and counters are dropped. When both use IsReceiveDateNow, only
+            // the day count matters, because the dates are recomputed on every read. Any other window
             // change goes through Clear so that the next Get fetches from the server again.
-            if (options.IsReceiveDateNow
+            if (options.IsReceiveDateNow == _filterOptions.IsReceiveDateNow &&
+                (options.IsReceiveDateNow
                 ? Nullable.Equals(options.ReceiveDayCount, _filterOptions.ReceiveDayCount)
                 : Nullable.Equals(options.ReceiveDateBegin, _filterOptions.ReceiveDateBegin) &&
-                  Nullable.Equals(options.ReceiveDateEnd,_filterOptions.ReceiveDateEnd))
+                  Nullable.Equals(options.ReceiveDateEnd,_filterOptions.ReceiveDateEnd)))
             {
                 _documentsCache.Clear();
                 _counters.Clear();
@@ -184,6 +185,15 @@ namespace DALDATIX.Common.Cashe
             {
                 _informationManager.ShowError(err.Message);
             }
+        }
+
+        private bool MatchesFilter(IDocumentInfo x)
+        {
+            return x.CreatedDate.IsBetween(_filterOptions.SendDateBegin ?? DateTime.MinValue,
+                                           _filterOptions.SendDateEnd ?? DateTime.MaxValue) &&
+                   x.VelvazoName.HasValueAndContainsWithoutCase(_filterOptions.SfmName) &&
+                   x.CodeSFM.HasValueAndEquals(_filterOptions.SfmType) &&
+                   x.SourceType.HasValueAndEquals(_filterOptions.SourceType);
         }
 
         public event EventHandler CountersChanged;
@@ -297,12 +307,20 @@ namespace DALDATIX.Common.Cashe
         public void ChangeCache(IDocumentInfo documentInfo)
         {
             FillSettings();
+            if (_settings == null)
+            {
+                return;
+            }
 
             List<IFilterSetting> addingStatusesForDocument =
                 _settings.Where(x => x.Status == documentInfo.Status && x.WorkStage == documentInfo.WorkStage &&
                                      x.MessageType == documentInfo.MessageType).Select(x => x).ToList();
 
             FillDocumentTypes();
+            if (_documentTypes == null)
+            {
+                return;
+            }
 
             List<IFilterSetting> addingCounterStatusesForDocument =
                 _settings.SelectMany(setting => _documentTypes, (setting, type) => new { setting, type })
@@ -325,6 +343,10 @@ namespace DALDATIX.Common.Cashe
             if (_allDocuments == null)
             {
                 GeDocuments();
+                if (_allDocuments == null)
+                {
+                    return;
+                }
                 foreach (IDocumentTypeInfo typeInfo in _documentTypes)
                 {
                     GetCachedDocuments(typeInfo.Status);
@@ -360,7 +382,7 @@ namespace DALDATIX.Common.Cashe
                 }
             }
 
-            foreach (DocumentStatus documentStatus in addingStatusesForDocument.Select(setting => (DocumentStatus)setting.DocumentStatus))
+            foreach (DocumentStatus documentStatus in addingStatusesForDocument.Where(setting => MatchesFilter(documentInfo)).Select(setting => (DocumentStatus)setting.DocumentStatus))
             {
                 if (_documentsCache.ContainsKey(documentStatus))
                 {
@@ -473,7 +495,7 @@ namespace DALDATIX.Common.Cashe
         {
             // Status 0 and a failed or missing fetch both yield an empty list without touching the
             // cache.
-            if (status == (DocumentStatus)0 || _allDocuments == null)
+            if (status == (DocumentStatus)0 || _allDocuments == null || _settings == null)
             {
                 return new List<IDocumentInfo>(0);
             }
