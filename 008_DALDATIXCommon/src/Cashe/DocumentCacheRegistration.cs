@@ -120,7 +120,7 @@ namespace DALDATIX.Common.Cashe
             }
             else
             {
-                if (options.ReceiveDayCount != _filterOptions.ReceiveDayCount)
+                if (!_filterOptions.IsReceiveDateNow || options.ReceiveDayCount != _filterOptions.ReceiveDayCount)
                 {
                     Clear();
                 }
@@ -257,6 +257,10 @@ namespace DALDATIX.Common.Cashe
             log.Info("Entering...");
             FillSettings();
             log.Info("After FillSettings()");
+            if (_settings == null)
+            {
+                return;
+            }
 
             // These are the settings whose status, work stage and message type match the incoming
             // document. Their DocumentStatus values are the cache buckets the document belongs in.
@@ -269,6 +273,10 @@ namespace DALDATIX.Common.Cashe
                 .ToList();
             FillDocumentTypes();
             log.Info("After FillDocumentTypes()");
+            if (_documentTypes == null)
+            {
+                return;
+            }
 
             // Settings are kept only when their DocumentStatus matches a type available to this
             // role. A document whose message type matches none of them is ignored below.
@@ -285,9 +293,10 @@ namespace DALDATIX.Common.Cashe
                 return;
             }
             log.Info("After if (countTypes.Count < 1)");
-            // On the first change, the cache is built for every known type, so the document lands
-            // in fully populated buckets rather than a bucket holding only itself.
-            if (_allDocuments == null)
+            // On the first change, or after the buckets were cleared, the cache is built for every
+            // known type, so the document lands in fully populated buckets rather than a bucket
+            // holding only itself.
+            if (_allDocuments == null || _documentsCache.Count == 0)
             {
                 GeDocuments();
                 log.Info("After GeDocuments()");
@@ -421,9 +430,9 @@ namespace DALDATIX.Common.Cashe
 
         private IEnumerable<IDocumentInfo> GetCachedDocuments(DocumentStatus status)
         {
-            // The default status and an unloaded document list both yield an empty list, and
-            // nothing is cached for them, so a later call can still fill the cache.
-            if (status == default(DocumentStatus) || _allDocuments == null)
+            // The default status, an unloaded document list and unloaded settings yield an empty
+            // list, and nothing is cached for them, so a later call can still fill the cache.
+            if (status == default(DocumentStatus) || _allDocuments == null || _settings == null)
             {
                 return new List<IDocumentInfo>(0);
             }
