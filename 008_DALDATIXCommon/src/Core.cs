@@ -182,8 +182,8 @@ namespace DALDATIX.Common
 			}
 
 			// GetChoosenCultureInfo can return null when no culture's English name matches
-			// Config.Language. The lines below do not guard against that.
-			CultureInfo uiCulture = GetChoosenCultureInfo();
+			// Config.Language. The current UI culture is kept in that case.
+			CultureInfo uiCulture = GetChoosenCultureInfo() ?? Thread.CurrentThread.CurrentUICulture;
 			Thread.CurrentThread.CurrentUICulture = uiCulture;
 
 			LocalizeDictionary.Instance.Culture = uiCulture;
@@ -538,6 +538,7 @@ namespace DALDATIX.Common
 
 			if (CheckRunUpdate())
 			{
+				InitializeProcessUpdateForm();
 				// An installed module with a known version only checks for a newer update.
 				// Otherwise a cumulative update is run.
 				if (RegistryModuleHelper.IsModuleInstaled(ModuleName) && !String.IsNullOrEmpty(Version))
@@ -545,11 +546,11 @@ namespace DALDATIX.Common
 
 					try
 					{
-						// The update runs on a background thread while ShowDialog below blocks the
-						// UI thread. The catch only covers exceptions from starting the thread,
-						// not from the update work itself.
+						// The update runs on a background thread, started once the dialog below is
+						// shown, while ShowDialog blocks the UI thread. The catch does not cover
+						// the update work itself.
 						var thread = new Thread(ModuleUpdater.CheckRunUpdate) { IsBackground = true };
-						thread.Start();
+						((Form)ProcessUpdateForm).Shown += (s, a) => thread.Start();
 					}
 					catch (ModuleUpdaterException exc)
 					{
@@ -562,7 +563,7 @@ namespace DALDATIX.Common
 					try
 					{
 						var thread = new Thread(ModuleUpdater.CumulativeUpdate) { IsBackground = true };
-						thread.Start();
+						((Form)ProcessUpdateForm).Shown += (s, a) => thread.Start();
 					}
 					catch (ModuleUpdaterException exc)
 					{
@@ -570,7 +571,6 @@ namespace DALDATIX.Common
 						return false;
 					}
 				}
-				InitializeProcessUpdateForm();
 				// Blocks until an updater handler disposes the form, either on success or on an
 				// error.
 				ProcessUpdateForm.ShowDialog();
