@@ -36,9 +36,9 @@ namespace DALDATIX.Common.Helper
             var revision = Int32.Parse(versionNumbers[3]);
 
             return ((appMajorVersion > majorVersion) ||
-                    (appMinorVersion > minorVersion) ||
-                    (appBuild > build) ||
-                    (appRevision > revision));
+                    (appMajorVersion == majorVersion && appMinorVersion > minorVersion) ||
+                    (appMajorVersion == majorVersion && appMinorVersion == minorVersion && appBuild > build) ||
+                    (appMajorVersion == majorVersion && appMinorVersion == minorVersion && appBuild == build && appRevision > revision));
         }
     }
 }
