@@ -81,8 +81,12 @@ namespace DALDATIX.Common.Logics
                 {
                     throw new System.InvalidOperationException("MDIChild form not found");
                 }
-                // Needs at least two children when the target is at index 0. With only one,
-                // Controls[1] throws, so activating a lone child that is not already active fails.
+                // Stepping with WM_MDINEXT needs a neighbour, so a lone child is activated directly.
+                if (mdiClient.Controls.Count == 1)
+                {
+                    childToActivate.Activate();
+                    return;
+                }
                 Control ctrl = childIndex == 0 ? mdiClient.Controls[1] : mdiClient.Controls[childIndex - 1];
                 // lParam 1 moves to the previous child and 0 to the next. Each case starts from
                 // the neighbour on the opposite side, so the result is the target.
