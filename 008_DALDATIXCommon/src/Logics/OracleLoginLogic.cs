@@ -169,6 +169,7 @@ namespace DALDATIX.Common.Logics
                 {
                     MessageBox.Show(GetMessage("Login.Failed"), GetMessage("Error"), MessageBoxButtons.OK,
                                     MessageBoxIcon.Error);
+                    return null;
                 }
                 catch (OracleServerNotFoundException ex)
                 {
