@@ -36,7 +36,7 @@ namespace DALDATIX.Core.BL
 			// The fields are reloaded here so that the ID lookup, which Validate runs first, uses
 			// the XPaths of the previous document's version. The field is shared, so one instance
 			// used from several threads mixes up field sets.
-			if (id == null || id != _lastVersion)
+			if (id != null)
 			{
 				_fileds = _ruleService.GetFields(id.Value).ToDictionary(f => f.ID, f => f.XPath);
 			}
