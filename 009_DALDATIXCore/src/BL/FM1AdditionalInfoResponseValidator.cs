@@ -18,11 +18,13 @@ namespace DALDATIX.Core.BL
 		private Dictionary<string, string> _fileds;
 		private readonly IAdditionalInfoService _additionalInfoService;
 		private readonly Guid _lastVersion = Guid.Parse("DC782CFD-A9C0-4BCA-98F9-96702270A90A");
+		private Guid _fieldsVersion;
 
 		public FM1AdditionalInfoResponseValidator(IAdditionalInfoService additionalInfoService, IErrorHandlerService errorHandlerService, RuleService ruleService, IDirectoryService directoryService, ITimeService timeService) : base(errorHandlerService, ruleService, directoryService, timeService)
 		{
 			_additionalInfoService = additionalInfoService;
 			_fileds = ruleService.GetFields(_lastVersion).ToDictionary(f => f.ID, f => f.XPath);
+			_fieldsVersion = _lastVersion;
 		}
 
 		protected override MessageVersion GetVersionFromXml(XDocument xml)
@@ -33,9 +35,10 @@ namespace DALDATIX.Core.BL
 			// The fields are reloaded here so that the ID lookup, which Validate runs first, uses
 			// the XPaths of the previous document's version; the instance holds per-document
 			// state.
-			if (id == null || id != _lastVersion)
+			if (id == null || id != _fieldsVersion)
 			{
 				_fileds = _ruleService.GetFields(id.Value).ToDictionary(f => f.ID, f => f.XPath);
+				_fieldsVersion = id.Value;
 			}
 			var version = new MessageVersion { VersionGuid = id };
 			return version;
