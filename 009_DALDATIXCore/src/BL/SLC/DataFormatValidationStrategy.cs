@@ -41,7 +41,7 @@ namespace DALDATIX.Core.BL.SLC
         /// the Kazakh letters listed, space, apostrophe and hyphen. The * would match an empty
         /// string, but CheckPersonName rejects empty input first.
         /// </summary>
-        private static readonly Regex _checkPersonNameRegex = new Regex(@"^[A-Za-zА-Яа-я 'ЁёӘәҒғҚқҢңӨөҮүҰұҺһІ-]*$", RegexOptions.Compiled);
+        private static readonly Regex _checkPersonNameRegex = new Regex(@"^[A-Za-zА-Яа-я 'ЁёӘәҒғҚқҢңӨөҮүҰұҺһІі-]*$", RegexOptions.Compiled);
 
         /// <summary>
         /// Проверяет номер на корректность формата
