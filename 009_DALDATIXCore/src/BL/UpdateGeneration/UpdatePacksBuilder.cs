@@ -144,10 +144,9 @@ namespace DALDATIX.Core.BL.UpdateGeneration
 
 					var tmps = _ruleService.GetMessageVersions(new MessageType[] {MessageType.FM1, MessageType.BIS_CL01, MessageType.BIS_CZ01, MessageType.BIS_LIC_SUBMISSION});
 					// For each message type, picks the highest Version (then FM1RevisionID, or
-					// Version when that is null) that has started and not yet ended. With no such
-					// version FirstOrDefault yields null, and the loop below would then
-					// dereference it.
-					var messageVersions = tmps.GroupBy(x => x.MessageType).Select(x => x.OrderByDescending(v => v.Version).ThenByDescending(v => v.FM1RevisionID ?? v.Version).FirstOrDefault(v => (v.StartDate < DateTime.Now) && (v.EndDate == null || v.EndDate.Value > DateTime.Now))).ToList();
+					// Version when that is null) that has started and not yet ended. A type with no
+					// such version is left out.
+					var messageVersions = tmps.GroupBy(x => x.MessageType).Select(x => x.OrderByDescending(v => v.Version).ThenByDescending(v => v.FM1RevisionID ?? v.Version).FirstOrDefault(v => (v.StartDate < DateTime.Now) && (v.EndDate == null || v.EndDate.Value > DateTime.Now))).Where(v => v != null).ToList();
 
 					foreach (var item in messageVersions.Select(v => Tuple.Create(v, _ruleService.GetXmlSchema(v.VersionCode))))
 					{
