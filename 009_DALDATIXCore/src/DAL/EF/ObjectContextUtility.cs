@@ -172,12 +172,15 @@ namespace DALDATIX.Core.DAL.EF
 
                 MetadataWorkspace workspaceEntity;
 
-                if (!metadataWorkspaceMemoizer.TryGetValue(entityConnectionStringBuilder.ConnectionString, out workspaceEntity))
+                lock (metadataWorkspaceMemoizer)
                 {
-                    workspaceEntity = CreateWrappedMetadataWorkspace(entityConnectionStringBuilder.Metadata, wrapperProviders);
-                    metadataWorkspaceMemoizer.Add(
-                                                  entityConnectionStringBuilder.ConnectionString,
-                                                  workspaceEntity);
+                    if (!metadataWorkspaceMemoizer.TryGetValue(entityConnectionStringBuilder.ConnectionString, out workspaceEntity))
+                    {
+                        workspaceEntity = CreateWrappedMetadataWorkspace(entityConnectionStringBuilder.Metadata, wrapperProviders);
+                        metadataWorkspaceMemoizer.Add(
+                                                      entityConnectionStringBuilder.ConnectionString,
+                                                      workspaceEntity);
+                    }
                 }
 
                 // A new OracleConnection is made on every call; only the metadata workspace is
