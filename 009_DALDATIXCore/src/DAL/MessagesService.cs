@@ -135,7 +135,7 @@ namespace DALDATIX.Core.DAL
         }
 
         /// <summary>
-        /// Static and shared by all instances and threads without locking; entries are never
+        /// Static and shared by all instances and threads, locked on itself; entries are never
         /// removed, so one entry per version and editability is kept for the process lifetime.
         /// </summary>
         private static readonly Dictionary<string, string> xamlCache = new Dictionary<string, string>();
@@ -149,9 +149,12 @@ namespace DALDATIX.Core.DAL
             short _isEditable = ((isEditable) ? (short)0x1 : (short)0x0);
             string key = string.Format("{0}_{1}", version, _isEditable);
 
-            if (xamlCache.ContainsKey(key))
+            lock (xamlCache)
             {
-                return xamlCache[key];
+                if (xamlCache.ContainsKey(key))
+                {
+                    return xamlCache[key];
+                }
             }
 
             // SingleOrDefault throws if two templates share a version and flag.
@@ -173,7 +176,10 @@ namespace DALDATIX.Core.DAL
 
             // A missing template is cached as null too, so a template added to the database later
             // is not seen until restart.
-            xamlCache[key] = xaml;
+            lock (xamlCache)
+            {
+                xamlCache[key] = xaml;
+            }
 
             return xaml;
         }
