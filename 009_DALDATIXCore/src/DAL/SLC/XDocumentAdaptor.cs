@@ -126,7 +126,7 @@ namespace DALDATIX.Core.DAL.SLC
 			{
 				var value = new List<DocumentFieldValue>();
 				value.Add(new XDocumentFieldValue(field, null, _xml.XPathSelectElements(parentXPath)
-					.Where(parent => parent.Elements(nodeName) != null).Count().ToString()));
+					.Where(parent => parent.Elements(nodeName).Any()).Count().ToString()));
 				return value;
 			}
 
