@@ -90,14 +90,15 @@ namespace DALDATIX.Core.PL.Controls
 
             var textPath = DisplayMemberPath;
             var items = ItemsSource.Cast<object>();
-            var first = items.FirstOrDefault(i => i.GetType().GetProperty(textPath).GetValue(i, null).ToString().StartsWith(Text));
+            var first = new[] { SelectedItem }.Concat(items).FirstOrDefault(i => i.GetType().GetProperty(textPath).GetValue(i, null).ToString().StartsWith(Text));
             if (first == null)
             {
                 Text = "";
                 return;
             }
 
-            // Text is replaced by the full display text of the first item matching the prefix.
+            // Text is replaced by the full display text of the selected item if it matches the prefix,
+            // otherwise of the first item matching the prefix.
             Text = first.GetType().GetProperty(textPath).GetValue(first, null).ToString();
         }
 
