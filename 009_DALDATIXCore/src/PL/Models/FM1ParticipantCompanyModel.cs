@@ -28,7 +28,13 @@ namespace DALDATIX.Core.PL.Models
         /// <summary>
         /// Организациннно-правовая форма организации
         /// </summary>
-        public string OrganizationOPF { get; set; }
+        public string OrganizationOPF
+        {
+            get { return _organizationOPF; }
+            set { Set("OrganizationOPF", ref _organizationOPF, value); }
+        }
+
+        private string _organizationOPF;
 
         private long _organizationOPFCode;
 
@@ -40,8 +46,8 @@ namespace DALDATIX.Core.PL.Models
             get { return _organizationOPFCode; }
             set
             {
-                // OrganizationOPF is a plain auto-property, so its change raises no notification.
-                // Only the OrganizationOPFCode change is announced.
+                // OrganizationOPF raises its own notification when it changes.
+                // The OrganizationOPFCode change is announced as well.
                 if (Set("OrganizationOPFCode", ref _organizationOPFCode, value))
                     OrganizationOPF = dirValues.GetDirectoryValue(DirectoryDataCode.OpfCode, value, value != 0);
             }
