@@ -517,7 +517,11 @@ namespace DALDATIX.Core.PL.ViewModels
                             try
                             {
                                 if (this.SaveWithoutValidationCommand.CanExecute(null))
+                                {
                                     this.SaveWithoutValidationCommand.Execute(null);
+                                    if (this.IsChanged)
+                                        return;
+                                }
 
                                 _fm1EditViewModelEventHandler.ToNextStage(this);
 
@@ -820,7 +824,7 @@ namespace DALDATIX.Core.PL.ViewModels
 
                 // PropertyName[0] throws on a null or empty name, so this check must stay after
                 // any guard for an empty name.
-                if (a.PropertyName[0] != '_')
+                if (!String.IsNullOrEmpty(a.PropertyName) && a.PropertyName[0] != '_')
                     this.IsChanged = true;
                 ApplyRules();
                 if (!String.IsNullOrEmpty(a.PropertyName))
