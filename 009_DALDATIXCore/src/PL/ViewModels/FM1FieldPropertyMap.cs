@@ -19,9 +19,9 @@ namespace DALDATIX.Core.PL.ViewModels
 		private static readonly List<Item> FieldToVMProperty;
 		private static readonly Dictionary<string, Item> FieldItems;
 		/// <summary>
-		/// Matches the first run of digits in a list value, used by getListItem.
+		/// Matches the first run of digits, with an optional leading minus sign, in a list value, used by getListItem.
 		/// </summary>
-		private static readonly Regex propertyNumber = new Regex(@"\d+", RegexOptions.Compiled);
+		private static readonly Regex propertyNumber = new Regex(@"-?\d+", RegexOptions.Compiled);
 
 		static FM1FieldPropertyMap()
 		{
@@ -2268,11 +2268,10 @@ namespace DALDATIX.Core.PL.ViewModels
 				                                GetValues = (field, vm) => null,
                                                 SetValue = (vmValue, vm, refValue) =>
                                                 {
-                                                    // SelectedValue and Caption end up as Is139_32,
-                                                    // because the last assignment overrides Is140.
+                                                    // SelectedValue and Caption end up as Is140.
                                                     vmValue.Caption = vmValue.Value.SelectedValue = vm._documentPersonal.Is140;
                                                     vm.AddedInModelForApprovedList.AddOrChange(refValue);
-                                                    vmValue.Value.SelectedValue = vmValue.Caption = vm._documentPersonal.Is139_32;
+                                                    vmValue.Value.SelectedValue = vmValue.Caption = vm._documentPersonal.Is140;
                                                 }
 				                            },
 				                        new Item
@@ -2722,7 +2721,7 @@ namespace DALDATIX.Core.PL.ViewModels
 							                                          ? new ObservableList<DocumentFieldValue>()
 							                                          : vm._data.DocumentType.NextFlexFormMajorVersion.HasValue
 							                                                ? SharedViewModel.StaticViewDataRepository.LoadDocFieldContainer(
-											                                      Convert.ToInt32(vm.getContainerId(vm._data.DocumentType.DocumentTemplateId,vm._data.DocumentType.MajorVersion.ToString(), field)), vm._data.DocumentType.DocumentTemplateId)
+											                                      Convert.ToInt32(vm.getContainerId(vm._data.DocumentType.DocumentTemplateId,vm._data.DocumentType.NextFlexFormMajorVersion.ToString(), field)), vm._data.DocumentType.DocumentTemplateId)
 							                                                  : null,
 								                                SetValue = (vmValue, vm, refValue) =>
 				                                        vmValue.Value.SelectedValue = vmValue.Caption = vm._documentPersonal.ServiceProvisionCase151201Id.ToString(CultureInfo.InvariantCulture)
@@ -3251,7 +3250,7 @@ namespace DALDATIX.Core.PL.ViewModels
 		private static string getListItem(string value)
 		{
 			string ret = value;
-			// Only the first run of digits in the value is matched. The switch then compares that
+			// Only the first run of digits, with any leading minus sign, is matched. The switch then compares that
 			// text with the listed literals; any other text leaves the value unchanged as the
 			// caption.
 			Match m = propertyNumber.Match(value);
