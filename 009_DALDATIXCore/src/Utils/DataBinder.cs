@@ -26,10 +26,12 @@ namespace DALDATIX.Core.Utils {
             // TFor or TOut gets its own compiled delegate.
             string cacheKey = string.Format("{0}/{1}/{2}", typeof (TFor), typeof (TOut), expr);
 
-            // The cache is a plain Dictionary with no lock, so concurrent first calls may compile
-            // twice or race on the write.
-            if (Cache.ContainsKey(cacheKey))
-                return ((Func<TFor, TOut>) Cache[cacheKey]);
+            // The cache is a plain Dictionary guarded by a lock, so concurrent first calls may
+            // compile twice but do not race on the write.
+            lock (Cache) {
+                if (Cache.ContainsKey(cacheKey))
+                    return ((Func<TFor, TOut>) Cache[cacheKey]);
+            }
 
             // The parameter is typed object and converted to TFor, so the compiled lambda casts
             // its argument before the first member access.
@@ -60,7 +62,9 @@ namespace DALDATIX.Core.Utils {
             xpBody = Expression.Convert(xpBody, typeof (TOut));
 
             var result = Expression.Lambda<Func<TFor, TOut>>(xpBody, new[]{xpLambdaArg}).Compile();
-            Cache[cacheKey] = result;
+            lock (Cache) {
+                Cache[cacheKey] = result;
+            }
 
             return result;
         }
