@@ -110,8 +110,9 @@ namespace DALDATIX.Core.Utils
         public static string GetEnumDescription(this Enum value)
         {
             // fieldInfo is null for a value that is not a named member, such as a combined flags
-            // value, so GetCustomAttributes throws there.
+            // value, so an empty string is returned there.
             FieldInfo fieldInfo = value.GetType().GetField(value.ToString());
+            if (fieldInfo == null) return String.Empty;
             var attributes = (DescriptionAttribute[])fieldInfo.GetCustomAttributes(typeof(DescriptionAttribute), true);
             return attributes.Length > 0 ? attributes[0].Description : String.Empty;
         }
