@@ -96,14 +96,14 @@ namespace DALDATIX.Core.PrintEngine {
 
 			List<Grid> grids = Descendants<Grid>(content).Concat(new[] { content }).ToList();
 
-			// Screen coordinates are used only as differences from this value, so each grid's
-			// offset is relative to the top of the element being printed.
-			double rootGridOffset = toPrint.PointToScreen(new Point()).Y;
+			// Positions are taken in layout units relative to the element being printed, so each
+			// grid's offset is relative to the top of the element being printed.
+			double rootGridOffset = toPrint.TranslatePoint(new Point(), toPrint).Y;
 
 
 			List<RowDefinitionO> rows = new List<RowDefinitionO>();
 			foreach (Grid g in grids) {
-				double t = g.PointToScreen(new Point()).Y - rootGridOffset;
+				double t = g.TranslatePoint(new Point(), toPrint).Y - rootGridOffset;
 				for (int i = 0; i < g.RowDefinitions.Count; i++) {
 					// Rows holding a nested grid are skipped because that grid's own rows are
 					// added instead and give finer break points.
@@ -123,7 +123,7 @@ namespace DALDATIX.Core.PrintEngine {
 				// A page breaks before the first row whose bottom would pass the page height
 				// measured from the last break. A row taller than a page still ends up alone,
 				// starting its own page, and is cut by the next break.
-				if (row.offset - lastOffset + row.row.ActualHeight > pageHeight) {
+				if (row.offset - lastOffset + row.row.ActualHeight > pageHeight && row.offset > lastOffset) {
 					offsets.Add(row.offset);
 					lastOffset = row.offset;
 				}
