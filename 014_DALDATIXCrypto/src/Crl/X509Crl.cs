@@ -21,7 +21,7 @@ namespace DALDATIX.Crypto.Crl
 
             // The file must hold Base64 text; the PEM header and footer are stripped, and
             // whitespace left between them is skipped by Convert.FromBase64String.
-            using (var fs = new FileStream(crlPath, FileMode.Open))
+            using (var fs = new FileStream(crlPath, FileMode.Open, FileAccess.Read))
             {
                 using (var reader = new StreamReader(fs))
                 {
