@@ -13,6 +13,8 @@
 #define CRYPT_VERIFYCONTEXT 0xF0000000u
 #define PP_ENUMCONTAINERS 2
 #define PP_NAME 4
+#define PP_KEYEXCHANGE_PIN 0x20
+#define PP_SIGNATURE_PIN 0x21
 #define CRYPT_FIRST 1
 #define PUBLICKEYBLOB 6
 #define PRIVATEKEYBLOB 7
@@ -128,6 +130,16 @@ BOOL CryptGetProvParam(csp_prov *hProv, DWORD dwParam, BYTE *pbData, DWORD *pdwD
         free(names[i]);
     free(names);
     return result;
+}
+
+/* A container here holds no PIN: a PIN handed over is taken as it is. */
+BOOL CryptSetProvParam(csp_prov *hProv, DWORD dwParam, const BYTE *pbData, DWORD dwFlags)
+{
+    if (!hProv || !pbData)
+        return csp_fail(ERROR_INVALID_PARAMETER);
+    if (dwParam != PP_KEYEXCHANGE_PIN && dwParam != PP_SIGNATURE_PIN)
+        return csp_fail(NTE_BAD_TYPE);
+    return TRUE;
 }
 
 BOOL CryptGetUserKey(csp_prov *hProv, DWORD dwKeySpec, csp_key **phUserKey)

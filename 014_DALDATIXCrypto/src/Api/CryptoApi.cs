@@ -28,6 +28,9 @@ namespace DALDATIX.Crypto.Api
         public static extern bool CryptGetProvParam(IntPtr hProv, uint dwParam, StringBuilder pbData, ref int pdwDataLen, uint dwFlags);
 
         [DllImport(Advapi32, SetLastError = true)]
+        public static extern bool CryptSetProvParam(IntPtr hProv, uint dwParam, byte[] pbData, uint dwFlags);
+
+        [DllImport(Advapi32, SetLastError = true)]
         public static extern bool CryptGetUserKey(IntPtr hProv, uint dwKeySpec, ref IntPtr phUserKey);
 
         [DllImport(Advapi32, SetLastError = true)]

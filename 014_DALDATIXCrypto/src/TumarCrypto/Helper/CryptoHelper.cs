@@ -118,10 +118,18 @@ namespace DALDATIX.Crypto.TumarCrypto.Helper
                 containerName = containerName.Substring(10);
 
             IntPtr ptr;
-            // CRYPT_SILENT means no provider UI, so a container needing a PIN fails instead of
-            // prompting.
+            // CRYPT_SILENT means no provider UI: the password is handed to the provider as the
+            // container's PIN, and a container needing a PIN without one fails instead of prompting.
             if (CryptoApi.CryptAcquireContext(out ptr, containerName, null, providerType, CRYPT_SILENT))
+            {
+                if (!string.IsNullOrEmpty(password))
+                {
+                    var pin = Encoding.Default.GetBytes(password + "\0");
+                    CryptoApi.CryptSetProvParam(ptr, PP_KEYEXCHANGE_PIN, pin, 0);
+                    CryptoApi.CryptSetProvParam(ptr, PP_SIGNATURE_PIN, pin, 0);
+                }
                 return ptr;
+            }
 
             return IntPtr.Zero;
         }
