@@ -40,7 +40,7 @@ namespace DALDATIX.Crypto.TumarCrypto.Services.Ocsp
                 // wording or casing counts as an invalid signature.
                 quittance.IsSignValid = signStatusText.Equals(SignStatusValidText);
 
-                if (!quittance.IsSignValid)
+                if (quittance.IsSignValid)
                     quittance.IsCertificateValid = certificateStatusText.Equals(CertificateStatusValidText);
 
                 return quittance;
