@@ -77,7 +77,8 @@ namespace DALDATIX.DataManager.Managers
                             // The CLOB is read before the connection is disposed; reading it later
                             // would fail. An out value that is not well-formed XML is wrapped as
                             // an unknown error by the catch below.
-                            document.Body.LoadXml(((OracleClob) outMessBody.Value).Value);
+                            if (Convert.ToInt32(result.Value) == 0)
+                                document.Body.LoadXml(((OracleClob) outMessBody.Value).Value);
                         }
                         catch (OracleException exOra)
                         {
