@@ -453,7 +453,7 @@ namespace DALDATIX.DataManager.Managers
         }
 
         /// <summary>
-        /// Returns null when the reader yields no row. Callers must handle a null result.
+        /// Returns the assembly name and connection string from the package's output parameters.
         /// </summary>
         public IConnectionParameter LoadConnectionParam(ISourceType sourceType)
         {
@@ -479,9 +479,8 @@ namespace DALDATIX.DataManager.Managers
 
                     var requestSourceType = new OracleParameter("pSoursetype", OracleDbType.Varchar2) {Direction = ParameterDirection.Input, Value = sourceType.Name};
 
-                    // The assembly name and connection string are bound as Output parameters, yet
-                    // the values are taken from reader columns with the same names. The Output
-                    // parameter values are never read.
+                    // The assembly name and connection string are bound as Output parameters and
+                    // their values are read from them after the call.
                     var resultAssembly = new OracleParameter("vAssemblyname", OracleDbType.Varchar2) {Direction = ParameterDirection.Output};
 
                     var resultConnectionString = new OracleParameter("vMainconnectstring", OracleDbType.Varchar2) {Direction = ParameterDirection.Output};
@@ -502,12 +501,9 @@ namespace DALDATIX.DataManager.Managers
                                 throw new DataManagerException(null, ExceptionType.DataLogicException, Convert.ToInt32(resultPar.Value));
                             }
 
-                            if (reader.Read())
-                            {
-                                result = new ConnectionParameter();
-                                result.AssemblyName = reader["vAssemblyname"].ToString();
-                                result.ConnectionString = reader["vMainconnectstring"].ToString();
-                            }
+                            result = new ConnectionParameter();
+                            result.AssemblyName = resultAssembly.Value.ToString();
+                            result.ConnectionString = resultConnectionString.Value.ToString();
                         }
                     }
                     catch (OracleException oex)
