@@ -83,10 +83,9 @@ namespace DALDATIX.DataManager.Managers
             // concurrent first requests for the same type load the directory only once.
             lock (Authorization.SyncRoot)
             {
-                // The cache lookup uses only the directory type. Once a type is stored, later
-                // calls return the stored list whatever languageCode they pass, so the language of
-                // the first successful load is the one kept.
-                if (DirectoryStorage.Contains(directoryType))
+                // The cache is keyed by directory type only, so it is used only for the default
+                // language code 1. Other languages are read from the database on every call.
+                if (languageCode == 1 && DirectoryStorage.Contains(directoryType))
                     return DirectoryStorage.GetAll(directoryType);
 
 
@@ -170,7 +169,8 @@ namespace DALDATIX.DataManager.Managers
 
                 // The list is stored only after every row has been read without error. A failed
                 // load leaves nothing in the cache, and the next call queries the database again.
-                DirectoryStorage.Add(directoryType, listItems);
+                if (languageCode == 1)
+                    DirectoryStorage.Add(directoryType, listItems);
 
                 return listItems;
             }
