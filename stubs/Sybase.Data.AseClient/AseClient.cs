@@ -12,6 +12,7 @@ namespace Sybase.Data.AseClient
     {
         Integer,
         Date,
+        DateTime,
         VarChar
     }
 

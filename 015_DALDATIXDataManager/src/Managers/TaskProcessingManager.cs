@@ -328,7 +328,8 @@ namespace DALDATIX.DataManager.Managers
                                         };
                         var errordescription = new OracleParameter("errordescription", OracleDbType.Varchar2)
                                                {
-                                                   Direction = ParameterDirection.Output
+                                                   Direction = ParameterDirection.Output,
+                                                   Size = 8000
                                                };
                         // The order of these Add calls is the positional order ODP.NET uses by
                         // default. The read procedure must take minid, the result ref cursor,
@@ -539,10 +540,42 @@ namespace DALDATIX.DataManager.Managers
                         try
                         {
                             command.Connection = conn;
-                            // The procedure's output parameters are checked while the reader is
-                            // still open, before any row is read.
+                            // The procedure's output parameters are checked after all rows have
+                            // been read and the reader closed, since they are only set then.
                             using (System.Data.SqlClient.SqlDataReader reader = command.ExecuteReader())
                             {
+                                // The same rules as the Oracle reader apply here: string columns,
+                                // a null result when there are no rows, and the procedure's code
+                                // passed through.
+                                if (reader != null && reader.HasRows)
+                                {
+                                    int fCount = reader.FieldCount;
+                                    var dtResult = new DataTable();
+                                    dtResult.Locale = CultureInfo.InvariantCulture;
+                                    for (int cntr = 0; cntr < fCount; cntr++)
+                                    {
+                                        var dcol = new DataColumn();
+                                        dcol.ColumnName = reader.GetName(cntr);
+                                        dtResult.Columns.Add(dcol);
+                                    }
+
+                                    while (reader.Read())
+                                    {
+                                        DataRow dtRow = dtResult.NewRow();
+                                        for (int cntr = 0; cntr < fCount; cntr++)
+                                        {
+                                            dtRow[reader.GetName(cntr)] = reader.GetValue(cntr);
+                                        }
+
+                                        dtResult.Rows.Add(dtRow);
+                                    }
+
+                                    res = new DataSet();
+                                    res.Locale = CultureInfo.InvariantCulture;
+                                    res.Tables.Add(dtResult);
+                                }
+
+                                reader.Close();
                                 if (errorcode.Value == DBNull.Value || errorcode.Value == null)
                                 {
                                     erroreCode = -1000000; 
@@ -581,36 +614,6 @@ namespace DALDATIX.DataManager.Managers
 
                                 erroreCode = Convert.ToInt32(errorcode.Value);
                                 errorDescription = errordescription.Value.ToString();
-                                // The same rules as the Oracle reader apply here: string columns,
-                                // a null result when there are no rows, and the procedure's code
-                                // passed through.
-                                if (reader != null && reader.HasRows)
-                                {
-                                    int fCount = reader.FieldCount;
-                                    var dtResult = new DataTable();
-                                    dtResult.Locale = CultureInfo.InvariantCulture;
-                                    for (int cntr = 0; cntr < fCount; cntr++)
-                                    {
-                                        var dcol = new DataColumn();
-                                        dcol.ColumnName = reader.GetName(cntr);
-                                        dtResult.Columns.Add(dcol);
-                                    }
-
-                                    while (reader.Read())
-                                    {
-                                        DataRow dtRow = dtResult.NewRow();
-                                        for (int cntr = 0; cntr < fCount; cntr++)
-                                        {
-                                            dtRow[reader.GetName(cntr)] = reader.GetValue(cntr);
-                                        }
-
-                                        dtResult.Rows.Add(dtRow);
-                                    }
-
-                                    res = new DataSet();
-                                    res.Locale = CultureInfo.InvariantCulture;
-                                    res.Tables.Add(dtResult);
-                                }
                             }
                         }
                         catch (System.Data.SqlClient.SqlException msEx)
@@ -706,12 +709,12 @@ namespace DALDATIX.DataManager.Managers
                                 valP = task.NextParamDate;
                                 break;
                             case "DATETIMEHISTORY":
-                                typeP = AseDbType.Date;
+                                typeP = AseDbType.DateTime;
                                 valP = task.NextParamDateTime;
                                 break;
                         }
                         // The Ase provider names parameters with the @ prefix. DATETIMEHISTORY is
-                        // sent as AseDbType.Date here, as with DATEHISTORY.
+                        // sent as AseDbType.DateTime here, so its time part is kept.
                         var minidparam = new AseParameter("@minid", typeP)
                         {
                             Direction = ParameterDirection.Input,
