@@ -67,6 +67,11 @@ namespace DALDATIX.FileWorker
             {
                 string pathFolders = s[0];
 
+                if (pathFolders.Length > 0 && !Directory.Exists(pathFolders))
+                {
+                    Directory.CreateDirectory(pathFolders);
+                }
+
                 // Stops one short of the last segment, which is taken as the file name; for
                 // "C:\a\b\f.txt" it creates "C:\a" then "C:\a\b". Paths using '/' form one segment
                 // and get no folders created.
