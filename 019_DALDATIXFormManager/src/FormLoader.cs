@@ -107,24 +107,6 @@ namespace DALDATIX.FormManager
             {
                 throw new GetFormVersionException(SimpleResourceManager.Current.GetString(this, "GetFormVersionException"));
             }
-            // The cache is checked by document version before the form type is considered, so a
-            // builder cached for this version is reused whatever formType asks for.
-            IFormBuilder builder = FormStorage.Find(documentVersion);
-            if (builder != null)
-            {
-                try
-                {
-                    ISDFOForm f = FormStorage.Load(config, builder, managerBuilder, document);
-                    if (f != null)
-                    {
-                        return f;
-                    }
-                }
-                catch (Exception ex)
-                {
-                    throw new CreateInstanceFormException(ex.Message, ex);
-                }
-            }
             DllInfo dllInfo;
             try
             {
@@ -143,6 +125,23 @@ namespace DALDATIX.FormManager
                 // form type.
                 throw new GetInfoDllException(string.Format(SimpleResourceManager.Current.GetString(this, "GetInfoDLLException"), documentVersion));
             }
+            // The cache is checked by the DllVersion of the default entry for formType.
+            IFormBuilder builder = FormStorage.Find(dllInfo.DllVersion);
+            if (builder != null)
+            {
+                try
+                {
+                    ISDFOForm f = FormStorage.Load(config, builder, managerBuilder, document);
+                    if (f != null)
+                    {
+                        return f;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    throw new CreateInstanceFormException(ex.Message, ex);
+                }
+            }
             string dll = FormManagerConfig.AppPath + @"\" + dllInfo.DllName;
             if (!System.IO.File.Exists(dll))
             {
@@ -156,9 +155,9 @@ namespace DALDATIX.FormManager
                 // This overload passes no config to the builder, unlike the other two.
                 fb.SetBuilderData(managerBuilder, document);
                 ISDFOForm f = fb.Load();
-                // Cached under the document version, so later calls for this version reuse this
-                // default builder.
-                FormStorage.Add(documentVersion, fb);
+                // Cached under the DllVersion of the default entry, so later calls for this form
+                // type reuse this default builder.
+                FormStorage.Add(dllInfo.DllVersion, fb);
                 return f;
             }
             catch (Exception ex)
