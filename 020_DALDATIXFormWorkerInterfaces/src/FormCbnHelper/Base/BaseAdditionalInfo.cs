@@ -69,7 +69,7 @@ namespace DALDATIX.FormWorkerInterfaces.FormCbnHelper.Base
 		public DateTime? DateIssuance { get; set; }
 
 		/// <summary>
-		/// partinfoNumberDocIdentity is not reset here, so a cleared record keeps its document
+		/// partinfoNumberDocIdentity is reset here, so a cleared record keeps no document
 		/// number.
 		/// </summary>
 		public override void ClearProperty()
@@ -81,6 +81,7 @@ namespace DALDATIX.FormWorkerInterfaces.FormCbnHelper.Base
 			DateBirdth = null;
 			DocumentIdentity = null;
 			partinfoSeriesDocIdentity = string.Empty;
+			partinfoNumberDocIdentity = string.Empty;
 			partinfoIssuedDocument = string.Empty;
 			DateIssuance = null;
 			base.ClearProperty();
