@@ -41,13 +41,13 @@ namespace DALDATIX.FormWorkerInterfaces.FormCbnHelper
 		/// <summary>
 		/// Имя руководителя организации-заявителя
 		/// </summary>
-		[XmlElement("HeadSurname ")]
+		[XmlElement("HeadSurname")]
 		public string HeadSurname {get; set;}
 
 		/// <summary>
 		/// Отчество руководителя организации-заявителя
 		/// </summary>
-		[XmlElement("HeadMidleName ")]
+		[XmlElement("HeadMidleName")]
 		public string HeadMidleName {get; set;}
   
         /// <summary>
