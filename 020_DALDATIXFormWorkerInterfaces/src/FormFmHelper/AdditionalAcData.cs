@@ -107,7 +107,7 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper
         public void ReadXml(XmlReader reader)
         {
             // Moves onto the wrapper element so its IsAc attribute can be examined.
-            reader.Read();
+            reader.MoveToContent();
 
             // при ключе равном false все остальные поля отсутствуют
             if (reader.HasAttributes)
@@ -124,14 +124,20 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper
                     // moves forward only; a missing string element becomes an empty string.
                     if (reader.MoveToElement() && IsAc)
                     {
+                        reader.ReadStartElement();
                         DocumentIdentity = XmlSerializerHelper.ReadAsInt(new { DocumentIdentity }, reader);
                         SeriesDocIdentity = reader.IsStartElement("SeriesDocIdentity") ? reader.ReadElementContentAsString() : string.Empty;
                         NumberDocIdentity = reader.IsStartElement("NumberDocIdentity") ? reader.ReadElementContentAsString() : string.Empty;
                         DateIssuance = XmlSerializerHelper.ReadAsDateTime(new { DateIssuance }, reader);
                         DocumentIssued = reader.IsStartElement("DocumentIssued") ? reader.ReadElementContentAsString() : string.Empty;
+                        reader.ReadEndElement();
+                        return;
                     }
                 }
             }
+            // Without the document fields the whole wrapper is passed over.
+            reader.MoveToElement();
+            reader.Skip();
         }
 
         /// <summary>
