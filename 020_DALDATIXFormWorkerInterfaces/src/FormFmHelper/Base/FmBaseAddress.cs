@@ -227,7 +227,10 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper.Base
         /// </summary>
         public void ReadXml(XmlReader reader)
         {
+            bool isEmptyElement = reader.IsEmptyElement;
             reader.Read();
+            if (isEmptyElement)
+                return;
 
             Country      = XmlSerializerHelper.ReadAsInt(new { Country }, reader);
 
@@ -237,6 +240,8 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper.Base
             Street       = reader.IsStartElement("Street")       ? reader.ReadElementContentAsString() : string.Empty;
             HomeNumber   = reader.IsStartElement("HomeNumber")   ? reader.ReadElementContentAsString() : string.Empty;
             OfficeNumber = reader.IsStartElement("OfficeNumber") ? reader.ReadElementContentAsString() : string.Empty;
+
+            reader.ReadEndElement();
         }
 
         /// <summary>
