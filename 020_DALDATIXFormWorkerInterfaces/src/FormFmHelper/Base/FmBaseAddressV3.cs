@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Xml;
 using System.Xml.Serialization;
 using System.ComponentModel;
@@ -439,27 +440,38 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper.Base
         /// </summary>
         public void ReadXml(XmlReader reader)
         {
+            bool isEmpty = reader.IsEmptyElement;
             reader.Read();
 
             // An absent element gives an empty string, not null; Country set this way stays empty
             // rather than null.
             Country      = reader.IsStartElement("Country")      ? reader.ReadElementContentAsString() : string.Empty;
+            // The Code attribute is read while the reader is still on its element, before the
+            // element content is consumed.
+            AreaCode         = reader.IsStartElement("Area")         ? ReadCode(reader) : null;
             Area         = reader.IsStartElement("Area")         ? reader.ReadElementContentAsString() : string.Empty;
+            DistrictCode     = reader.IsStartElement("District")     ? ReadCode(reader) : null;
             District     = reader.IsStartElement("District")     ? reader.ReadElementContentAsString() : string.Empty;
+            TownCode         = reader.IsStartElement("Town")         ? ReadCode(reader) : null;
             Town         = reader.IsStartElement("Town")         ? reader.ReadElementContentAsString() : string.Empty;
+            StreetCode       = reader.IsStartElement("Street")       ? ReadCode(reader) : null;
             Street       = reader.IsStartElement("Street")       ? reader.ReadElementContentAsString() : string.Empty;
+            HomeNumberCode   = reader.IsStartElement("HomeNumber")   ? ReadCode(reader) : null;
             HomeNumber   = reader.IsStartElement("HomeNumber")   ? reader.ReadElementContentAsString() : string.Empty;
+            OfficeNumberCode = reader.IsStartElement("OfficeNumber") ? ReadCode(reader) : null;
             OfficeNumber = reader.IsStartElement("OfficeNumber") ? reader.ReadElementContentAsString() : string.Empty;
             PostalCode   = reader.IsStartElement("PostalCode")   ? reader.ReadElementContentAsString() : string.Empty;
 
-            // The anonymous object passes the property name together with its current text; the
-            // Code attribute is read through the helper after all strings are consumed.
-            AreaCode         = XmlSerializerHelper.ReadAttributeAsInt(new { Area },         "Code", reader);
-            DistrictCode     = XmlSerializerHelper.ReadAttributeAsInt(new { District },     "Code", reader);
-            TownCode         = XmlSerializerHelper.ReadAttributeAsInt(new { Town },         "Code", reader);
-            StreetCode       = XmlSerializerHelper.ReadAttributeAsInt(new { Street },       "Code", reader);
-            HomeNumberCode   = XmlSerializerHelper.ReadAttributeAsInt(new { HomeNumber },   "Code", reader);
-            OfficeNumberCode = XmlSerializerHelper.ReadAttributeAsInt(new { OfficeNumber }, "Code", reader);
+            if (!isEmpty && reader.MoveToContent() == XmlNodeType.EndElement)
+                reader.ReadEndElement();
+        }
+
+        private static int? ReadCode(XmlReader reader)
+        {
+            int value;
+            return int.TryParse(reader.GetAttribute("Code"), NumberStyles.Integer, CultureInfo.InvariantCulture, out value)
+                ? value
+                : (int?)null;
         }
 
         /// <summary>
