@@ -120,6 +120,10 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper.Base
                     reader.ReadEndElement();
                 }
             }
+            else if (reader.IsStartElement("URAddress"))
+            {
+                reader.Read();
+            }
 
             if (reader.IsStartElement("ACAddress") && !reader.IsEmptyElement)
             {
