@@ -112,6 +112,10 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper.Base
                     reader.ReadEndElement();
                 }
             }
+            else if (reader.IsStartElement("URAddress"))
+            {
+                reader.Read();
+            }
 
             if (reader.IsStartElement("ACAddress") && !reader.IsEmptyElement)
             {
