@@ -172,6 +172,8 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper
             SecondName              = reader.IsStartElement("SecondName")              ? reader.ReadElementContentAsString() : string.Empty;
             MiddleName              = reader.IsStartElement("MiddleName")              ? reader.ReadElementContentAsString() : string.Empty;
             MemberCommunityCityCode = reader.IsStartElement("MemberCommunityCityCode") ? reader.ReadElementContentAsString() : string.Empty;
+
+            reader.ReadEndElement();
         }
 
         /// <summary>
