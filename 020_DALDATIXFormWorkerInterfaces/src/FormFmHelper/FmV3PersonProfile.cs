@@ -262,8 +262,8 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper
             {
                 var orgAreaCode = reader.ReadContentAsString();
                 // Unlike the DOM read, a non-numeric Code throws a FormatException here. An empty
-                // Code, which WriteXml produces for a null Id, also throws.
-                OrganisationAreaId = Convert.ToInt32(orgAreaCode);
+                // Code, which WriteXml produces for a null Id, is read back as null.
+                OrganisationAreaId = string.IsNullOrEmpty(orgAreaCode) ? (int?)null : Convert.ToInt32(orgAreaCode);
                 // Returns from the attribute to the element so its text can be read;
                 // ReadElementContentAsString then moves past the end tag.
                 if (reader.MoveToElement())
@@ -284,7 +284,7 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper
                 && reader.ReadAttributeValue())
             {
                 var organisationSityCode = reader.ReadContentAsString();
-                OrganisationSityId = Convert.ToInt32(organisationSityCode);
+                OrganisationSityId = string.IsNullOrEmpty(organisationSityCode) ? (int?)null : Convert.ToInt32(organisationSityCode);
                 if (reader.MoveToElement())
                 {
                     OrganisationSity = reader.ReadElementContentAsString();
@@ -304,7 +304,7 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper
                 && reader.MoveToAttribute("Code") && reader.ReadAttributeValue())
             {
                 var orgDistrictCode = reader.ReadContentAsString();
-                OrganisationDistrictId = Convert.ToInt32(orgDistrictCode);
+                OrganisationDistrictId = string.IsNullOrEmpty(orgDistrictCode) ? (int?)null : Convert.ToInt32(orgDistrictCode);
                 if (reader.MoveToElement())
                 {
                     OrganisationDistrict = reader.ReadElementContentAsString();
@@ -321,7 +321,7 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper
                 && reader.MoveToAttribute("Code") && reader.ReadAttributeValue())
             {
                 var organisationStreetCode = reader.ReadContentAsString();
-                OrganisationStreetId = Convert.ToInt32(organisationStreetCode);
+                OrganisationStreetId = string.IsNullOrEmpty(organisationStreetCode) ? (int?)null : Convert.ToInt32(organisationStreetCode);
                 if (reader.MoveToElement())
                 {
                     OrganisationStreet = reader.ReadElementContentAsString();
@@ -339,7 +339,7 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper
                 && reader.MoveToAttribute("Code") && reader.ReadAttributeValue())
             {
                 var organisationHouseCode = reader.ReadContentAsString();
-                OrganisationHouseId = Convert.ToInt32(organisationHouseCode);
+                OrganisationHouseId = string.IsNullOrEmpty(organisationHouseCode) ? (int?)null : Convert.ToInt32(organisationHouseCode);
                 if (reader.MoveToElement())
                 {
                     OrganisationHouse = reader.ReadElementContentAsString();
@@ -357,7 +357,7 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper
                 && reader.MoveToAttribute("Code") && reader.ReadAttributeValue())
             {
                 var organisationOfficeCode = reader.ReadContentAsString();
-                OrganisationOfficeId = Convert.ToInt32(organisationOfficeCode);
+                OrganisationOfficeId = string.IsNullOrEmpty(organisationOfficeCode) ? (int?)null : Convert.ToInt32(organisationOfficeCode);
                 if (reader.MoveToElement())
                 {
                     OrganisationOffice = reader.ReadElementContentAsString();
@@ -388,6 +388,11 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper
                 AdditionalAcData = new AdditionalAcData();
                 
                 AdditionalAcData.ReadXml(reader);
+            }
+
+            if (reader.NodeType == XmlNodeType.EndElement)
+            {
+                reader.ReadEndElement();
             }
         }
 
