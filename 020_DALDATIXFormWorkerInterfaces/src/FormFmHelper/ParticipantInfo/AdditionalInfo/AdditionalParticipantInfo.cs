@@ -114,7 +114,11 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper.ParticipantInfo.AdditionalI
         /// </summary>
         public void ReadXml(XmlReader reader)
         {
+            int depth = reader.Depth;
+            bool isEmpty = reader.IsEmptyElement;
             reader.Read();
+            if (isEmpty)
+                return;
             if(reader.IsStartElement("PersonType"))
             {
                 _serializer = new XmlSerializer(typeof(FmPersonType));
@@ -159,6 +163,11 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper.ParticipantInfo.AdditionalI
                         break;
                 }
             }
+
+            while (reader.Depth > depth && !reader.EOF)
+                reader.Skip();
+            if (reader.NodeType == XmlNodeType.EndElement)
+                reader.ReadEndElement();
         }
 
         /// <summary>
