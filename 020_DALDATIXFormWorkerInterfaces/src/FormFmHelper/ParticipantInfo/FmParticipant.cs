@@ -544,6 +544,7 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper.ParticipantInfo
             // This steps past the participant's start element onto its first child. Every read
             // below expects the children in the exact order WriteXml writes them, and an element
             // out of order is skipped as if absent.
+            bool isEmptyParticipant = reader.IsEmptyElement;
             reader.Read();
 
             MemberId = XmlSerializerHelper.ReadAsInt(new { MemberId }, reader);
@@ -668,6 +669,12 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper.ParticipantInfo
                 {
                     reader.ReadEndElement();
                 }
+            }
+
+            // Consume the participant's own closing tag so the caller continues at the next sibling.
+            if (!isEmptyParticipant && reader.MoveToContent() == XmlNodeType.EndElement)
+            {
+                reader.ReadEndElement();
             }
         }
 
