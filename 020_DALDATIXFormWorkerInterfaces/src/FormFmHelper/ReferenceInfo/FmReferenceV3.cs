@@ -142,6 +142,8 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper.ReferenceInfo
         /// </summary>
         public void ReadXml(XmlReader reader)
         {
+            bool isEmptyWrapper = reader.IsEmptyElement;
+
             // Steps past the wrapping start element onto the first child.
             reader.Read();
 
@@ -151,6 +153,11 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper.ReferenceInfo
             // out comes back as empty.
             ReferenceOperationNumber = reader.IsStartElement("ReferenceOperationNumber") ? reader.ReadElementContentAsString() : string.Empty;
             ReferencerDocOperationNumber = reader.IsStartElement("ReferencerDocOperationNumber") ? reader.ReadElementContentAsString() : string.Empty;
+
+            if (!isEmptyWrapper)
+            {
+                reader.ReadEndElement();
+            }
         }
 
         public void WriteXml(XmlWriter writer)
