@@ -50,7 +50,7 @@ namespace DALDATIX.FormWorkerInterfaces.Helper.XmlHelper
                     reader.Read();
                 }
             }
-            else
+            else if (reader.NodeType != XmlNodeType.Element)
             {
                 reader.Read(); // если дошли до конца и NodeType != XmlNodeType.Element
             }
@@ -117,7 +117,7 @@ namespace DALDATIX.FormWorkerInterfaces.Helper.XmlHelper
                             if (reader.ReadAttributeValue())
                             {
                                 var val = reader.ReadContentAsString();
-                                return Convert.ToInt32(val);
+                                return string.IsNullOrEmpty(val) ? (int?)null : Convert.ToInt32(val);
                             }
                         }
                     }
