@@ -208,7 +208,7 @@ namespace DALDATIX.Messager.Server
 
         public void SendMessageToAll(MessagerType messageType, object messageContent)
         {
-            foreach (var client in _clients.Keys)
+            foreach (var client in Clients)
             {
                 SendMessageTo(client, messageType, messageContent);
             }
@@ -216,7 +216,7 @@ namespace DALDATIX.Messager.Server
 
         public ClientInfo GetClientByName(string clientName)
         {
-            foreach (var clientView in _clients.Keys)
+            foreach (var clientView in Clients)
             {
                 if (clientView.ModuleName == clientName)
                 {
@@ -296,7 +296,7 @@ namespace DALDATIX.Messager.Server
                         //set client info
                         requestMessage.Client = clientInfo;
                         //add connection client to client list
-                        _clients.Add(clientInfo, tcpClient);
+                        lock (_syncRoot) { _clients.Add(clientInfo, tcpClient); }
                         //raise the connection event
                         InvokeClientConnected(new ClientConnectedEventArgs(clientInfo));
                         //handle other request
@@ -363,8 +363,7 @@ namespace DALDATIX.Messager.Server
                     if (message.MessagerType == MessagerType.DisconnectionRequest)
                     {
                         InvokeClientDisconnected(new ClientDisconnectedEventArgs(clientInfoView));
-                        _clients[clientInfoView].Close();
-                        _clients.Remove(clientInfoView);
+                        lock (_syncRoot) { _clients[clientInfoView].Close(); _clients.Remove(clientInfoView); }
                         return;
                     }
                     else
@@ -380,7 +379,7 @@ namespace DALDATIX.Messager.Server
                 {
                     if (!tcpClient.Connected)
                     {
-                        _clients.Remove(clientInfoView);
+                        lock (_syncRoot) { _clients.Remove(clientInfoView); }
                         InvokeClientDisconnected(new ClientDisconnectedEventArgs(clientInfoView));
                     }
                     return;
@@ -389,13 +388,13 @@ namespace DALDATIX.Messager.Server
                 {
                     if (!tcpClient.Connected)
                     {
-                        _clients.Remove(clientInfoView);
+                        lock (_syncRoot) { _clients.Remove(clientInfoView); }
                         InvokeClientDisconnected(new ClientDisconnectedEventArgs(clientInfoView));
                     }
                     return;
                 }
             }
-            _clients.Remove(clientInfoView);
+            lock (_syncRoot) { _clients.Remove(clientInfoView); }
             InvokeClientDisconnected(new ClientDisconnectedEventArgs(clientInfoView));
         }
 
