@@ -280,10 +280,12 @@ namespace DALDATIX.ProxyTransport.Base
                 return count;
             }
             // Status stays busy for the whole receive and always ends as Wait. If ReceiveData
-            // throws, Status keeps this value and no completion events are raised.
+            // throws, Status still returns to Wait, but no completion events are raised.
             Status = isboosterlogic?ProxyTransportStatus.Booster:ProxyTransportStatus.CheckIncoming;
             InvokeCheckIncomingStatusChanged(new TransportCheckIncomingStatusChangedEventArgs(Status));
             int res;
+            try
+            {
             // DocumentsNotFound is raised only when ReceiveData returns false with result code 0
             // and the check is manual.
             if (!ReceiveData(out res, out count) &&res==0&&!IsCheckIncomingAuto)
@@ -291,8 +293,12 @@ namespace DALDATIX.ProxyTransport.Base
                 InvokeDocumentsNotFound(new DocumentsNotFoundEventArgs(TransportType));
             }
             InvokeCheckIncomingProcessComplete();
+            }
+            finally
+            {
             Status = ProxyTransportStatus.Wait;
             InvokeCheckIncomingStatusChanged(new TransportCheckIncomingStatusChangedEventArgs(Status));
+            }
             return count;
         }
 
