@@ -239,8 +239,11 @@ namespace DALDATIX.ProxyTransport.Converters
             {
                 var encoding = GetEncoding(originalDocument);
 
-                //если первый элемент не описание кодировки и версии документа то добавляем
-                if(originalDocument.FirstChild.NodeType != XmlNodeType.XmlDeclaration)
+                //описание кодировки и версии документа ставим такое же, как при проверке
+                if(originalDocument.FirstChild.NodeType == XmlNodeType.XmlDeclaration)
+                {
+                    originalDocument.RemoveChild(originalDocument.FirstChild);
+                }
                 {
                     var declaration = originalDocument
                         .CreateXmlDeclaration("1.0", encoding.HeaderName, null);
