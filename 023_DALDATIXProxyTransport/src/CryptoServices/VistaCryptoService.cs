@@ -69,7 +69,7 @@ namespace DALDATIX.ProxyTransport.CryptoServices
                         }
 
                         //Провека по OCSP в определенных случаях
-                        if (DocumentUtils.MustPassOcspControl(doc))
+                        if (_x509CertificateControl.UseOcspService && DocumentUtils.MustPassOcspControl(doc))
                         {
                             var status = _x509CertificateControl.GetOcspStatus(sertificate);
                             switch (status)

@@ -18,9 +18,8 @@ namespace DALDATIX.ProxyTransport.Helper
         /// </summary>
         public static bool MustPassOcspControl(XmlDocument document)
         {
-            // The indexer looks for a "Version" element directly under the document node, meaning
-            // the root element itself must be named Version.
-            XmlNode versionNode = document["Version"];
+            // The indexer looks for a "Version" element directly under the root element.
+            XmlNode versionNode = document.DocumentElement == null ? null : document.DocumentElement["Version"];
             if (versionNode == null)
             {
                 return false;
