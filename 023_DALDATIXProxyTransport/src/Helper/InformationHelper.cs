@@ -109,6 +109,11 @@ namespace DALDATIX.ProxyTransport.Helper
                 {
                     if (InformationForm != null && !InformationForm.IsDisposed)
                     {
+                        if (InformationForm.InvokeRequired)
+                        {
+                            InformationForm.BeginInvoke(new MethodInvoker(Close));
+                            return;
+                        }
                         InformationForm.Dispose();
                     }
                     _isShowed = false;
