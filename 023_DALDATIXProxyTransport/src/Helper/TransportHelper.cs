@@ -62,7 +62,8 @@ namespace DALDATIX.ProxyTransport.Helper
         {
             // Only a leading declaration is read; a document without one, or with no encoding
             // attribute, does not take this path.
-            if (document.FirstChild.NodeType == XmlNodeType.XmlDeclaration)
+            if (document.FirstChild.NodeType == XmlNodeType.XmlDeclaration
+                && !string.IsNullOrEmpty(((XmlDeclaration)document.FirstChild).Encoding))
             {
                 var node = (XmlDeclaration)document.FirstChild;
                 // An unknown encoding name in the declaration makes GetEncoding throw, which is
