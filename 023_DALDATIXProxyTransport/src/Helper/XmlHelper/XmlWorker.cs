@@ -200,14 +200,16 @@ namespace DALDATIX.ProxyTransport.Helper.XmlHelper
 
         /// <summary>
         /// FirstChild must exist, so an empty document throws here. A declaration without an
-        /// encoding attribute makes Encoding.GetEncoding fail on the empty name.
+        /// encoding attribute falls back to UTF-8.
         /// </summary>
         private static Encoding GetEncoding(XmlDocument document)
         {
             if (document.FirstChild.NodeType == XmlNodeType.XmlDeclaration)
             {
                 var xmlDeclaration = (XmlDeclaration)document.FirstChild;
-                return Encoding.GetEncoding(xmlDeclaration.Encoding);
+                return String.IsNullOrEmpty(xmlDeclaration.Encoding)
+                    ? Encoding.GetEncoding("UTF-8")
+                    : Encoding.GetEncoding(xmlDeclaration.Encoding);
             }
 
             return Encoding.GetEncoding("UTF-8");
