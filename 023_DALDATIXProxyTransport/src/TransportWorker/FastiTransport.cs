@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using FtpFastiWrapper;
@@ -31,19 +32,28 @@ namespace DALDATIX.ProxyTransport.TransportWorker {
         public FastiTransport(FastiTransportConfig fastiTransportConfig, IDocumentConverter documentConverter)
             : base(documentConverter) {
             _fastiTransportConfig = fastiTransportConfig;
+            Interlocked.Increment(ref _instanceCount);
         }
+
+        private static int _instanceCount;
 
         /// <summary>
         /// Releases the library in reverse order of Init: session state first, then the loaded
         /// native library; both checks let the finalizer run even when Init stopped early.
         /// </summary>
         ~FastiTransport() {
-            if (FtpFastiDynamic.IsFastiInit) {
-                FtpFastiDynamic.DeInit();
+            if (Interlocked.Decrement(ref _instanceCount) != 0) {
+                return;
             }
 
-            if (FtpFastiDynamic.IsInit) {
-                FtpFastiDynamic.FreeDynamicLib();
+            lock (FtpFastiDynamic.Locker) {
+                if (FtpFastiDynamic.IsFastiInit) {
+                    FtpFastiDynamic.DeInit();
+                }
+
+                if (FtpFastiDynamic.IsInit) {
+                    FtpFastiDynamic.FreeDynamicLib();
+                }
             }
         }
 
@@ -327,10 +337,10 @@ namespace DALDATIX.ProxyTransport.TransportWorker {
                                                     continue;
                                                 }
 
-                                                // The callback is only assigned here, not
-                                                // re-registered with the library, after
-                                                // reconnecting.
+                                                // The callback is assigned and re-registered
+                                                // with the library after reconnecting.
                                                 MessageCallBack = CalbackMessageGetFile;
+                                                FtpFastiDynamic.RegCallback(MessageCallBack);
                                                 coderesult = FtpFastiDynamic.GetFileTo(filename,
                                                                                        TransportHelper.AppPath + "\\");
                                             }
@@ -803,11 +813,13 @@ namespace DALDATIX.ProxyTransport.TransportWorker {
         public override void Disconect() {
             try {
                 if (Status != ProxyTransportStatus.Error) {
-                    if (FtpFastiDynamic.IsConnect()) {
-                        FtpFastiDynamic.Disconnect();
+                    lock (FtpFastiDynamic.Locker) {
+                        if (FtpFastiDynamic.IsConnect()) {
+                            FtpFastiDynamic.Disconnect();
+                        }
+                        _informationHelper.Close();
+                        FtpFastiDynamic.DeInit();
                     }
-                    _informationHelper.Close();
-                    FtpFastiDynamic.DeInit();
                 }
             } catch (Exception) {
             }
