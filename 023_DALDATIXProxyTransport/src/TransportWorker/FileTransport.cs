@@ -304,10 +304,18 @@ namespace DALDATIX.ProxyTransport.TransportWorker
             foreach (FileInfo file in files)
             {
                 byte[] sourceMessage = null;
-                var reader = new BinaryReader(File.OpenRead(file.FullName));
+                BinaryReader reader = null;
                 try
                 {
+                    reader = new BinaryReader(File.OpenRead(file.FullName));
                     sourceMessage = reader.ReadBytes((int) reader.BaseStream.Length);
+                }
+                catch (Exception ex)
+                {
+                    log.Info("Exception on read: " + ex.Message);
+                    filecomplete++;
+                    InvokeReceiveDataProcessChanged(new ReceiveDataProcessChangedEventArgs(filecomplete));
+                    continue;
                 }
                 finally
                 {
