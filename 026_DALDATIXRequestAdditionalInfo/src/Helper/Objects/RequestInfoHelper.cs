@@ -48,10 +48,11 @@ namespace DALDATIX.RequestAdditionalInfo.Helper.Objects
 
                 return this._requestDateTime;
             }
-            // The setter discards the value, so a deserialized time is never kept; the first read
-            // always sets a new one.
+            // The setter keeps the value, so a deserialized time is kept; the first read
+            // sets a new one only when none was given.
             set
             {
+                this._requestDateTime = value;
             }
         }
 
