@@ -223,7 +223,7 @@ namespace DALDATIX.SlcWorker.Base
 
         /// <summary>
         /// Type 1: value &gt; start; 2: value &gt;= start; 3: value &lt; start; 4: value &lt;=
-        /// start; 5: value == start; 6 needs value &lt; start and value &lt; end. Any other Type,
+        /// start; 5: value == start; 6 needs start &lt;= value &lt;= end. Any other Type,
         /// including null, passes.
         /// </summary>
         private static bool ValidateInt(long value, long start, long end, int? type)
@@ -251,9 +251,9 @@ namespace DALDATIX.SlcWorker.Base
                         return false;
                     break;
                 case 6:
-                    // With the open default bounds (MinValue, MaxValue) type 6 always fails, since
-                    // no value is below long.MinValue.
-                    if (start <= value || value >= end)
+                    // With the open default bounds (MinValue, MaxValue) type 6 accepts any
+                    // value.
+                    if (value < start || value > end)
                         return false;
                     break;
             }
