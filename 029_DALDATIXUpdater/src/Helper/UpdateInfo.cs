@@ -49,7 +49,7 @@ namespace DALDATIX.Updater.Helper
         {
             var dir = new DirectoryInfo(modulePath);
             // Only top-level files are checked; subfolders are ignored, and an empty folder counts
-            // as valid.
+            // as valid only when the list is empty.
             foreach (var fileInfo in dir.GetFiles("*.*", SearchOption.TopDirectoryOnly))
             {
                 var info = fileInfo;
@@ -65,8 +65,9 @@ namespace DALDATIX.Updater.Helper
                 if (!EqualsHash(fileInfo, validInfo.Hash)) //Если хэш не тот.
                     return false;
             }
-            // Listed files missing from the folder do not make the result false; only extra or
-            // changed files do.
+            // Listed files missing from the folder also make the result false.
+            foreach (var listed in UpdateFileList)
+                if (!File.Exists(Path.Combine(modulePath, listed.Name))) return false;
             return true;
         }
 
