@@ -85,7 +85,7 @@ namespace DALDATIX.FormWorkerInterfaces.Helper.XmlHelper
                     reader.Read();
                 }
             }
-            else
+            else if (reader.NodeType != XmlNodeType.Element)
             {
                 reader.Read(); // если дошли до конца и NodeType != XmlNodeType.Element
             }
@@ -135,7 +135,7 @@ namespace DALDATIX.FormWorkerInterfaces.Helper.XmlHelper
                     reader.Read();
                 }
             }
-            else
+            else if (reader.NodeType != XmlNodeType.Element)
             {
                 reader.Read(); // если дошли до конца и NodeType != XmlNodeType.Element
             }
@@ -172,7 +172,7 @@ namespace DALDATIX.FormWorkerInterfaces.Helper.XmlHelper
                     reader.Read();
                 }
             }
-            else
+            else if (reader.NodeType != XmlNodeType.Element)
             {
                 reader.Read(); // если дошли до конца и NodeType != XmlNodeType.Element
             }
@@ -211,7 +211,7 @@ namespace DALDATIX.FormWorkerInterfaces.Helper.XmlHelper
                     reader.Read();
                 }
             }
-            else
+            else if (reader.NodeType != XmlNodeType.Element)
             {
                 reader.Read(); // если дошли до конца и NodeType != XmlNodeType.Element
             }
