@@ -101,6 +101,11 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper
                 AdditionalAcData = new AdditionalAcData();
                 AdditionalAcData.ReadXml(reader);
             }
+
+            if (reader.NodeType == XmlNodeType.EndElement)
+            {
+                reader.ReadEndElement();
+            }
         }
 
         /// <summary>
