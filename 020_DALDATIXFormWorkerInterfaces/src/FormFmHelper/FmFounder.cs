@@ -88,6 +88,8 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper
             // The anonymous object supplies the element name "MemberCommunityCityCode" to the
             // helper.
             MemberCommunityCityCode = XmlSerializerHelper.ReadAsInt(new { MemberCommunityCityCode }, reader);
+
+            reader.ReadEndElement();
         }
 
         public void WriteXml(XmlWriter writer)
