@@ -81,6 +81,8 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper
             // The anonymous object passes the property name "BankAddress" to the helper as the
             // element name.
             BankAddress = XmlSerializerHelper.ReadAsInt(new { BankAddress }, reader);
+
+            reader.ReadEndElement();
         }
 
         public void WriteXml(XmlWriter writer)
