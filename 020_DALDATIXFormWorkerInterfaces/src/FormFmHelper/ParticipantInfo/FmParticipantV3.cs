@@ -690,6 +690,10 @@ namespace DALDATIX.FormWorkerInterfaces.FormFmHelper.ParticipantInfo
 
             #endregion
            
+            if (reader.NodeType == XmlNodeType.EndElement)
+            {
+                reader.ReadEndElement();
+            }
         }
 
         public void WriteXml(XmlWriter writer)
