@@ -88,5 +88,16 @@ namespace Common.Tests
             Assert.Equal("NN", read.ReadValue("Other", "TransportType"));
             Assert.Equal(string.Empty, read.ReadValue("Transport", "Missing"));
         }
+
+        [Fact]
+        public void WritingIntoANewFolderCreatesIt()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
+            FileWorker.WriteAllText(folder + @"\description.txt", "Неверная подпись", false, Encoding.UTF8);
+
+            Assert.Equal("Неверная подпись", File.ReadAllText(Path.Combine(folder, "description.txt")));
+            Directory.Delete(folder, true);
+        }
     }
 }
