@@ -481,9 +481,9 @@ namespace DALDATIX.DataManager.Managers
 
                     // The assembly name and connection string are bound as Output parameters and
                     // their values are read from them after the call.
-                    var resultAssembly = new OracleParameter("vAssemblyname", OracleDbType.Varchar2) {Direction = ParameterDirection.Output};
+                    var resultAssembly = new OracleParameter("vAssemblyname", OracleDbType.Varchar2, 4000) {Direction = ParameterDirection.Output};
 
-                    var resultConnectionString = new OracleParameter("vMainconnectstring", OracleDbType.Varchar2) {Direction = ParameterDirection.Output};
+                    var resultConnectionString = new OracleParameter("vMainconnectstring", OracleDbType.Varchar2, 4000) {Direction = ParameterDirection.Output};
 
                     command.Parameters.Add(resultPar);
                     command.Parameters.Add(requestSourceType);

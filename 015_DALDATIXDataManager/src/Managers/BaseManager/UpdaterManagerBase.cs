@@ -256,7 +256,7 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         // Both out values are filled in only when the call succeeds; a non-zero
                         // status is checked after they are assigned.
                         OracleParameter date = new OracleParameter("vDate", OracleDbType.Date) { Direction = ParameterDirection.Output };
-                        OracleParameter vers = new OracleParameter("vVersion", OracleDbType.Varchar2) { Direction = ParameterDirection.Output };
+                        OracleParameter vers = new OracleParameter("vVersion", OracleDbType.Varchar2, 30) { Direction = ParameterDirection.Output };
 
                         cmd.Parameters.Add(result);
                         cmd.Parameters.Add(userip);
