@@ -115,6 +115,17 @@ namespace CoreLib.Tests
         }
 
         [Fact]
+        public void DataFormatRuleTakesKazakhPersonName()
+        {
+            var doc = new Doc(("A", DataType.TEXT, "Әлібек"));
+            var rule = Rule(new DataFormatRule { Predicate = "true", DataFormat = DataFormat.PERSON_NAME, ErrorTemplate = "неверное имя", ErrorTemplateKz = "-" }, doc, "A");
+
+            rule.Verify(doc, doc);
+
+            Assert.Empty(doc.Errors);
+        }
+
+        [Fact]
         public void CompareValueRuleComparesWithSampleField()
         {
             var doc = new Doc(("A", DataType.NUMBER, "3"), ("B", DataType.NUMBER, "2"));
