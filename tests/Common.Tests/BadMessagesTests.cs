@@ -60,6 +60,17 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void RemovingAMessageDeletesItsFolder()
+        {
+            var work = MakeStorage(new UTF8Encoding(false));
+            var storage = new DirectoryBadMessagesStorage(work);
+
+            storage.RemoveBadMessage(storage.GetUnhandledBadMessagesList().Single());
+
+            Assert.False(Directory.Exists(Path.Combine(work, "13.12.2026", "msg1")));
+        }
+
+        [Fact]
         public void ReloadReadsTheMessageInTheGivenEncoding()
         {
             var win1251 = Encoding.GetEncoding(1251);

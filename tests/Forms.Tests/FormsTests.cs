@@ -173,6 +173,69 @@ namespace Forms.Tests
             Assert.Equal(1, registered);
         }
 
+        [Fact]
+        public void ContactFormSavesTheChosenDocumentTypeId()
+        {
+            var types = new List<IStaticDirectoryElementItem> { NewDataObject<IStaticDirectoryElementItem>("StaticDirectoryElementItem"), NewDataObject<IStaticDirectoryElementItem>("StaticDirectoryElementItem") };
+            types[0].ID = 7; types[0].Name = "Паспорт";
+            types[1].ID = 3; types[1].Name = "Удостоверение личности";
+            var contact = NewDataObject<IContactInfo>("ContactInfo");
+            contact.DocumentType = 3;
+            IContactInfo saved = null;
+            using (var form = new SFMContactForm { Directories = () => types, contactDataGetter = () => contact, sfmDataGetter = NewDataObject<IOrganizationShotInfo>("OrganizationShotInfo") })
+            {
+                form.SFMContactFormSave += (s, e) => saved = e.ContactInfo;
+                form.Show();
+                Click(form.buttonOK);
+            }
+            Assert.Equal(3, saved.DocumentType);
+        }
+
+        [Fact]
+        public void FounderWithoutResidenceIsSavedWithoutOne()
+        {
+            var items = new Dictionary<StaticDirectoryType, List<IStaticDirectoryItem>>();
+            foreach (var (type, id, name) in new[] { (StaticDirectoryType.FounderType, 1, "Юридическое лицо"), (StaticDirectoryType.Organisation, 5, "ТОО"), (StaticDirectoryType.Residence, 398, "Казахстан") })
+            {
+                var item = NewDataObject<IStaticDirectoryItem>("StaticDirectoryItem");
+                item.ID = id;
+                item.Name = name;
+                items[type] = new List<IStaticDirectoryItem> { item };
+            }
+            var founder = NewDataObject<IFounder>("Founder");
+            founder.TypeId = 1;
+            founder.OrganisationId = 5;
+            founder.NameUR = "ТОО Альфа";
+            IFounder saved = null;
+            using (var form = new OrganisationFounderForm { SelectFounder = founder, GuideDirectoryItemsGet = type => items[type] })
+            {
+                form.OrganisationFounderFormShow += (s, e) => saved = e.Founder;
+                form.Show();
+                Click(form.Controls.OfType<Button>().Single(b => b.Name == "buttonSave"));
+            }
+            Assert.Equal(5, saved.OrganisationId);
+            Assert.Null(saved.ResidentId);
+        }
+
+        [Fact]
+        public void OfmReportGetsTheChosenMessageStage()
+        {
+            var report = NewDataObject<IOfmReport>("OfmReport");
+            report.ParamsVisible = "000001";
+            IOfmReport shown = null;
+            using (var form = new ReportsOfmForm { DirectoryItemsGetter = type => new List<IStaticDirectoryItem>() })
+            {
+                form.ShowReport += (s, e) => shown = e.Report;
+                form.Show();
+                form.Fill();
+                form.FillReportsList(new List<IReport> { report });
+                ((ListView) form.Controls.Find("tblReports", true).Single()).Items[0].Selected = true;
+                ((ComboBox) form.Controls.Find("MessageStageBox", true).Single()).SelectedIndex = 2;
+                typeof(ReportsOfmForm).GetMethod("ShowReportForm", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null);
+            }
+            Assert.Equal(2, shown.MessageStage);
+        }
+
         private class ShortUser : IShortUser
         {
             public long ID { get; set; }
