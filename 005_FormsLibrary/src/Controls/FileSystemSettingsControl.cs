@@ -67,14 +67,22 @@ namespace FormsLibrary.Controls
 
         private void BrowseInPath_Click(object sender, EventArgs e)
         {
-            // Cancelling the folder dialog returns an empty string, which clears the stored path.
+            // Cancelling the folder dialog returns an empty string, which keeps the stored path.
             // The export path behaves the same way.
-            PathImportDocuments = SelectFolderPath();
+            string path = SelectFolderPath();
+            if (path.Length != 0)
+            {
+                PathImportDocuments = path;
+            }
         }
 
         private void BrowseOutPath_Click(object sender, EventArgs e)
         {
-            PathExportDocuments = SelectFolderPath();
+            string path = SelectFolderPath();
+            if (path.Length != 0)
+            {
+                PathExportDocuments = path;
+            }
         }
 
         private void InitializeBinding()
