@@ -259,5 +259,23 @@ namespace Forms.Tests
             form.UpdateUsers(users, 0);
             Assert.Equal(2, list.Objects.Cast<IShortUser>().Count());
         }
+
+        [Fact]
+        public void PitaOrganisationWithoutDateShowsNoDate()
+        {
+            var dated = NewDataObject<IPitaOrgDirectoryItem>("PitaOrgDirectoryItem");
+            dated.Date = new DateTime(2020, 3, 5);
+            var undated = NewDataObject<IPitaOrgDirectoryItem>("PitaOrgDirectoryItem");
+            using (var form = new GuidePitaListForm { GuideElementPitaOrgListGetter = (status, type) => new List<IPitaOrgDirectoryItem> { dated, undated } })
+            {
+                form.Show();
+                var list = (ObjectListViewComponent.ObjectListView)form.Controls.Find("objectListViewGuideTeroristOrganization", true)[0];
+                var date = form.Controls.Find("textBoxDate", true)[0];
+                list.Items[0].Selected = true;
+                Assert.Equal("5.3.2020", date.Text);
+                list.Items[1].Selected = true;
+                Assert.Equal("", date.Text);
+            }
+        }
     }
 }

@@ -53,6 +53,19 @@ namespace Infra.Tests
             Assert.Contains("value=\"Russian\"", File.ReadAllText(Directory.GetFiles(_dir, "*.config", SearchOption.AllDirectories)[0]));
         }
 
+        // The settings form at the first start: the box shows the default, the user's value is read back and saved.
+        [Fact]
+        public void NewFileKeepsAValueSetBeforeSave()
+        {
+            var settings = Open();
+            Assert.Equal("203.0.113.20", settings.FastiServer);
+            settings.FastiServer = "127.0.0.1";
+            Assert.Equal("127.0.0.1", settings.FastiServer);
+            settings.Save();
+
+            Assert.Equal("127.0.0.1", Open().FastiServer);
+        }
+
         [Fact]
         public void ReloadDropsUnsavedChanges()
         {
