@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using System.Threading.Tasks;
 using System.Xml;
 using ConfigurationHandler;
 using DALDATIX.DataManager.Common.Enums;
@@ -92,6 +93,56 @@ public class ExchangeTests
 
         envelope.SelectSingleNode("/ExportData/SignedData/Data/Root/A").InnerText = "подмена";
         Assert.Equal(SignatureValidateStatus.EdsIncorrect, converter.Verify(envelope));
+    }
+
+    // An original carrying its own declaration (here "UTF-8") is signed over the declaration that the check rebuilds.
+    [Fact]
+    public void DocumentWithItsOwnDeclarationChecksValid()
+    {
+        var converter = TransportBuilder.CreateDocumentConverter(
+            TransportBuilder.GetVistaCryptoService(new FileTransportConfig { ProfileName = "client" }));
+        var document = new XmlDocument();
+        document.LoadXml("<?xml version=\"1.0\" encoding=\"UTF-8\"?><Root><A>текст</A></Root>");
+        Assert.Equal(SignatureValidateStatus.Valid,
+            converter.Verify(converter.DocumentToConvert(document, "ТОО Клиент", "GARRONO", true, TransportType.FileSystem)));
+    }
+
+    // A document of the version and basis that DocumentUtils names is checked by the OCSP server once one is set (a
+    // "revoked" receipt reads OcspRevoked); with no server set its signature reads Valid.
+    [Fact]
+    public void SuspiciousDocumentIsCheckedByOcsp()
+    {
+        var document = new XmlDocument();
+        document.LoadXml("<Root><MessageInformation><SubmissionsBasises>2</SubmissionsBasises></MessageInformation>" +
+                         "<Version>E5505800-A19B-47ed-AF5F-9A8BAF169E52</Version></Root>");
+        var converter = TransportBuilder.CreateDocumentConverter(
+            TransportBuilder.GetVistaCryptoService(new FileTransportConfig { ProfileName = "client" }));
+        var envelope = converter.DocumentToConvert(document, "ТОО Клиент", "GARRONO", true, TransportType.FileSystem);
+        Assert.Equal(SignatureValidateStatus.Valid, converter.Verify(envelope));
+
+        var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        probe.Start();
+        string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)probe.LocalEndpoint).Port + "/ocsp/";
+        probe.Stop();
+        using (var http = new System.Net.HttpListener())
+        {
+            http.Prefixes.Add(url);
+            http.Start();
+            Task.Run(() =>
+            {
+                foreach (var answer in new[] { "KEY", "<ul><li>Квитанция OCSP</li><li>------------------------------------.</li>" +
+                                                      "<li>Сертификат: CN=Тест</li><li>Статус сертификата: 1 (отозван)</li></ul>" })
+                {
+                    var context = http.GetContext();
+                    var bytes = Encoding.GetEncoding(1251).GetBytes(answer);
+                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    context.Response.Close();
+                }
+            });
+            var checker = TransportBuilder.CreateDocumentConverter(TransportBuilder.GetVistaCryptoService(
+                new FileTransportConfig { ProfileName = "client", OcspConfig = new OcspConfig { Server = url } }));
+            Assert.Equal(SignatureValidateStatus.OcspRevoked, checker.Verify(envelope));
+        }
     }
 
     // A CRL (CrlPath, CryptoCrlPathValue) that lists the signer's certificate (its issuer and serial): signing refuses,

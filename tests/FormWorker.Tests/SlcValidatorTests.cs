@@ -62,6 +62,18 @@ namespace FormWorker.Tests
             Assert.Equal("Не указан номер сообщения\nДлина количества участников больше 3\nНе указан критерий подозрительности\n", reason);
         }
 
+        // An integer rule of Type 6 takes a value between its bounds.
+        [Fact]
+        public void ValueBetweenTheBoundsOfATypeSixRulePasses()
+        {
+            var validator = new DALDATIX.SlcWorker.Validators.XmlValidator();
+            validator.LoadParam(new List<IXmlValidatorParams> { Mock.Of<IXmlValidatorParams>(p => p.ExpressionType == 1 &&
+                p.ExpressionValue == "/Root/MessageInformation/ParticipantCount" && p.Description == 2 && p.Type == 6 &&
+                p.StartValue == "1" && p.EndValue == "10" && p.ErrorDescription == "Количество участников не от 1 до 10") });
+            string reason;
+            Assert.True(validator.IsValidate(Doc("e5505800-a19b-47ed-af5f-9a8baf169e52", "<ParticipantCount>5</ParticipantCount>"), out reason), reason);
+        }
+
         [Fact]
         public void UnknownVersionIsNotSupported()
         {

@@ -49,6 +49,30 @@ namespace Transport.Tests
             Assert.Equal("local", File.ReadAllText(target));
         }
 
+        // A listed file missing from the update folder is reported before any file is copied.
+        [Fact]
+        public void MissingListedFileIsReportedBeforeCopying()
+        {
+            var dir = MakeUpdate(Guid.NewGuid().ToString(), "v4", "v4");
+            var file = Path.Combine(dir, "LastUpdateInfo", "LastUpdateInfo.xml");
+            var serializer = new XmlSerializer(typeof(UpdateInfo));
+            UpdateInfo info;
+            using (var stream = File.OpenRead(file))
+                info = (UpdateInfo)serializer.Deserialize(stream);
+            info.UpdateFileList.Add(new UpdateFileInfo { Name = "gone.txt", Length = 1, Hash = "00" });
+            using (var stream = File.Create(file))
+                serializer.Serialize(stream, info);
+            var target = Path.Combine(ModulePath, "upd.txt");
+            var before = File.Exists(target) ? File.ReadAllText(target) : null;
+
+            var updater = new ModuleUpdater(dir);
+            ModuleUpdaterException error = null;
+            updater.ShitException += (s, e) => error = e.Exception;
+            updater.RunUpdate();
+            Assert.NotNull(error);
+            Assert.Equal(before, File.Exists(target) ? File.ReadAllText(target) : null);
+        }
+
         [Fact]
         public void HashMismatchIsReported()
         {
