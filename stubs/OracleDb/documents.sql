@@ -830,7 +830,7 @@ begin
     result := 0;
 end $$;
 
--- The value passes the check (as XmlValidatorBase compares: by pType against the start value, 6 below both bounds).
+-- The value passes the check (as XmlValidatorBase compares: by pType against the start value, 6 between both bounds).
 create or replace function pkg_messverifyprocs.passes(pvalue text, pverifytype numeric, ptype numeric, pstart text, pend text)
 returns boolean
 language plpgsql immutable as $$
@@ -867,7 +867,7 @@ begin
         else return true;
     end case;
     return case ptype when 1 then v > s when 2 then v >= s when 3 then v < s when 4 then v <= s when 5 then v = s
-                      when 6 then v > s and v < e else true end;
+                      when 6 then v >= s and v <= e else true end;
 end $$;
 
 -- Checks the document by the XPath checks of its version. result 0 when it passes; else -2011, with the failed checks'
