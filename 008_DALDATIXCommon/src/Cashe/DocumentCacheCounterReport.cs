@@ -337,10 +337,10 @@ namespace DALDATIX.Common.Cashe
                 return;
             }
 
-            // If nothing is loaded yet, the documents are fetched and the groups for every counter
-            // type are built first. The change is then applied to a complete cache rather than a
-            // cache holding only this document.
-            if (_allDocuments == null)
+            // If nothing is loaded yet, or the groups were cleared, the documents are fetched and
+            // the groups for every counter type are built first. The change is then applied to a
+            // complete cache rather than a cache holding only this document.
+            if (_allDocuments == null || _documentsCache.Count == 0)
             {
                 GeDocuments();
                 if (_allDocuments == null)
