@@ -300,13 +300,15 @@ namespace DALDATIX.Common.Cashe
             {
                 GeDocuments();
                 log.Info("After GeDocuments()");
+                if (_allDocuments == null)
+                {
+                    return;
+                }
                 foreach (IDocumentTypeInfo type in _documentTypes)
                 {
                     GetCachedDocuments(type.Status);
                 }
             }
-            // Loading can fail and leave the list null, because errors are only reported. An empty
-            // list keeps the update going.
             _allDocuments = _allDocuments ?? new List<IDocumentInfo>();
             log.Info("After _allDocuments");
             int current = _allDocuments.FindIndex(0, _allDocuments.Count, x => x.ID == documentInfo.ID);
