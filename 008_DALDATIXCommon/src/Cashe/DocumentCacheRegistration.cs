@@ -166,6 +166,15 @@ namespace DALDATIX.Common.Cashe
             }
         }
 
+        private bool MatchesFilter(IDocumentInfo x)
+        {
+            return x.CreatedDate.IsBetween(_filterOptions.SendDateBegin ?? DateTime.MinValue,
+                                           _filterOptions.SendDateEnd ?? DateTime.MaxValue) &&
+                   x.VelvazoName.HasValueAndContainsWithoutCase(_filterOptions.SfmName) &&
+                   x.CodeSFM.HasValueAndEquals(_filterOptions.SfmType) &&
+                   x.SourceType.HasValueAndEquals(_filterOptions.SourceType);
+        }
+
         public event EventHandler CountersChanged;
 
         private void InvokeCountersChanged()
@@ -334,7 +343,7 @@ namespace DALDATIX.Common.Cashe
                 }
             }
             log.Info("After foreach (DocumentStatus status in _documentsCache.Keys)");
-            foreach (DocumentStatus status in settings.Select(setting => (DocumentStatus) setting.DocumentStatus))
+            foreach (DocumentStatus status in settings.Where(setting => MatchesFilter(documentInfo)).Select(setting => (DocumentStatus) setting.DocumentStatus))
             {
                 if (_documentsCache.ContainsKey(status))
                 {
@@ -468,8 +477,8 @@ namespace DALDATIX.Common.Cashe
                                 y => y.Status == x.Status && x.WorkStage == y.WorkStage && x.MessageType == y.MessageType))
                         .ToList();
 
-                // Date, sender, SFM type and source filters are applied only here, when a status
-                // is first built. Documents added through ChangeCache skip these filters.
+                // Date, sender, SFM type and source filters are applied here, when a status is
+                // first built, and to documents added through ChangeCache.
                 var filteredResult =
                     result
                         .Where(
