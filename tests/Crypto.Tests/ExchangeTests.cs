@@ -13,6 +13,8 @@ using DALDATIX.ProxyTransport.Configuration;
 using DALDATIX.ProxyTransport.Enums;
 using DALDATIX.ProxyTransport.Helper;
 using DALDATIX.ProxyTransport.Interfaces;
+using FtpFastiWrapper;
+using FtpFastiWrapper.Vista.ClientConfig;
 using Xunit;
 
 // Sending and receiving through 023's transports as the programs build them (TransportBuilder), signing through the
@@ -173,6 +175,20 @@ public class ExchangeTests
         byte[] body = parts.SelectMany(p => p).ToArray();
         return new[] { tag }.Concat(body.Length < 128 ? new[] { (byte)body.Length } : new byte[] { 0x81, (byte)body.Length })
             .Concat(body).ToArray();
+    }
+
+    // "2": a VistaClient still lists its working folder through the Fasti2 library after a later client is disposed.
+    [Fact]
+    public void VistaClientWorksAfterALaterOneIsDisposed()
+    {
+        string dll = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libfasti2.so"), folder = Path.Combine(Root, "vista");
+        Directory.CreateDirectory(folder);
+        File.WriteAllText(Path.Combine(folder, "doc.1.xml"), "<Root/>");
+        var first = new VistaClient(dll, new FileSystemConfig { LocalPath = folder }, new Fasti2ClientConfig());
+        new VistaClient(dll, new FileSystemConfig { LocalPath = folder }, new Fasti2ClientConfig()).Dispose();
+
+        first.ConnectToFileSystem();
+        Assert.Contains(first.GetFilesFromFileSystem(), f => f.Name == "doc.1.xml");
     }
 
     // "1": the pcftp7 user "self" on this machine's exchange server, taking the one type.
