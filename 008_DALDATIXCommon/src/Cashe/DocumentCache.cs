@@ -197,10 +197,11 @@ namespace DALDATIX.Common.Cashe
             log.Info("Entering...");
             FillSettings();
             log.Info("After FillSettings()");
+            if (_settings == null)
+                return;
             // These are the settings that match this exact document by Status, WorkStage and
             // MessageType. Their DocumentStatus values decide which cache lists will hold the
-            // document after the update. If _settings is still null here because loading failed,
-            // this line throws.
+            // document after the update.
             var settings =
                 _settings.Where(
                     x =>
