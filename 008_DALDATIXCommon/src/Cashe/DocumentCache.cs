@@ -210,6 +210,8 @@ namespace DALDATIX.Common.Cashe
 
             FillDocumentTypes();
             log.Info("After FillDocumentTypes()");
+            if (_documentTypes == null)
+                return;
             // This pairs every setting with every document type and keeps the settings whose
             // DocumentStatus matches a type's status. The result is the set of settings visible to
             // this role, so a document whose MessageType has no such setting is ignored and no
