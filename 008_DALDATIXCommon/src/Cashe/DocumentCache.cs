@@ -231,6 +231,8 @@ namespace DALDATIX.Common.Cashe
             {
                 GeDocuments();
                 log.Info("After GeDocuments()");
+                if (_allDocuments == null)
+                    return;
                 foreach (DocumentStatus status in _documentTypes.Select(x => x.Status))
                 {
                     GetCachedDocuments(status);
