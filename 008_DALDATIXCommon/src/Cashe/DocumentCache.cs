@@ -190,6 +190,22 @@ namespace DALDATIX.Common.Cashe
             }
         }
 
+        private bool MatchesFilter(IDocumentInfo x)
+        {
+            return x.CreatedDate.IsBetween(_filterOptions.SendDateBegin ?? DateTime.MinValue, _filterOptions.SendDateEnd ?? DateTime.MaxValue) &&
+                   x.AmountCurrency.IsBetween(_filterOptions.AmountCurrencyBegin ?? decimal.MinValue, _filterOptions.AmountCurrencyEnd ?? decimal.MaxValue) &&
+                   x.AmountCurrencyTenge.IsBetween(_filterOptions.AmountCurrencyTengeBegin ?? decimal.MinValue, _filterOptions.AmountCurrencyTengeEnd ?? decimal.MaxValue) &&
+                   x.DocumentNumber.IsBetween(_filterOptions.NumberBegin ?? decimal.MinValue, _filterOptions.NumberEnd ?? decimal.MaxValue) &&
+                   x.CurrencyCode.HasValueAndEquals(_filterOptions.Currencycode) &&
+                   x.IDTypeOperation.HasValueAndEquals(_filterOptions.IdTypeOperation) &&
+                   x.IDViewOperation.HasValueAndEquals(_filterOptions.IdViewOperation) &&
+                   x.Messreason.HasValueAndEquals(_filterOptions.Reason) &&
+                   x.OperationStatus.HasValueAndEquals(_filterOptions.OperationStatus) &&
+                   x.VelvazoName.HasValueAndContainsWithoutCase(_filterOptions.SfmName) &&
+                   x.CodeSFM.HasValueAndEquals(_filterOptions.SfmType) &&
+                   x.SourceType.HasValueAndEquals(_filterOptions.SourceType) && x.ReportsType.HasValueAndEquals(_filterOptions.DocumentType);
+        }
+
         public void ChangeCache(IDocumentInfo documentInfo)
         {
             if (documentInfo == null)
@@ -267,9 +283,9 @@ namespace DALDATIX.Common.Cashe
             }
             log.Info("After foreach (DocumentStatus status in _documentsCache.Keys)");
             // The document is added only to the statuses whose settings match it, and each touched
-            // list is re-sorted newest PostedDate first. The user filter options are not applied
-            // here, so a changed document can appear even when a full reload would filter it out.
-            foreach (DocumentStatus status in settings.Select(setting => (DocumentStatus)setting.DocumentStatus))
+            // list is re-sorted newest PostedDate first. The user filter options are applied as a
+            // full reload applies them, so a changed document they exclude is not re-added.
+            foreach (DocumentStatus status in settings.Where(setting => MatchesFilter(documentInfo)).Select(setting => (DocumentStatus)setting.DocumentStatus))
             {
                 if (_documentsCache.ContainsKey(status))
                 {
