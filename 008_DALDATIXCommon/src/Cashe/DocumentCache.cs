@@ -377,12 +377,13 @@ namespace DALDATIX.Common.Cashe
         /// <summary>
         /// This builds the list for every configured status in one pass, not only the requested
         /// one, and adds a counter for each newly built status. Statuses already present are kept
-        /// as they are. It returns an empty list for Unknown, when nothing is loaded, or when no
-        /// setting maps to the status. It raises CountersChanged even when nothing new was built.
+        /// as they are. It returns an empty list for Unknown, when nothing or no settings are
+        /// loaded, or when no setting maps to the status. It raises CountersChanged even when
+        /// nothing new was built.
         /// </summary>
         IEnumerable<IDocumentInfo> GetCachedDocuments(DocumentStatus status)
         {
-            if (status == DocumentStatus.Unknown || _allDocuments == null)
+            if (status == DocumentStatus.Unknown || _allDocuments == null || _settings == null)
                 return new List<IDocumentInfo>(0);
 
             if (_documentsCache.ContainsKey(status))
