@@ -240,10 +240,10 @@ namespace DALDATIX.Common.Cashe
             if (countTypes.Count < 1)
                 return;
             log.Info("After countTypes.Count < 1");
-            // When nothing has been loaded yet, the full document set is fetched and every role
-            // status is built first. The incoming change is then applied on top of a complete
-            // cache, not on top of an empty one.
-            if (_allDocuments == null)
+            // When nothing has been loaded yet, or the status lists were cleared, the full document
+            // set is fetched and every role status is built first. The incoming change is then
+            // applied on top of a complete cache, not on top of an empty one.
+            if (_allDocuments == null || _documentsCache.Count == 0)
             {
                 GeDocuments();
                 log.Info("After GeDocuments()");
