@@ -279,6 +279,28 @@ namespace ClientForms.Tests
             Assert.Equal(end, next.ReceiveDateEnd);
         }
 
+        // A filter change that keeps the receive dates keeps the loaded documents; one received next (TransportLogic
+        // hands it to ChangeCache) joins the whole Входящие list rather than a list holding only itself.
+        [Fact]
+        public void ADocumentReceivedAfterAFilterChangeJoinsTheWholeList()
+        {
+            long earlier = Received(2);
+            Cache.Clear();
+            Cache.Get(DocumentStatus.Incoming);
+            var options = Cache.FilterOptions;
+            options.Reason = 2;
+            Cache.SaveFilterOptions(options);
+            long received = Received(2);
+
+            Cache.ChangeCache(Builder.DocumentManager.LoadDocumentInfo(received));
+
+            var listed = Cache.Get(DocumentStatus.Incoming).ToList();
+            options.Reason = null;
+            Cache.SaveFilterOptions(options);
+            Assert.Contains(listed, d => d.ID == received);
+            Assert.Contains(listed, d => d.ID == earlier);
+        }
+
         /// <summary>Runs the action in the filter dialog once the caller has shown it (it is modal), then closes it.</summary>
         private static void InFilter(Action<DocumentFilterForm> action)
         {
