@@ -474,8 +474,8 @@ namespace DALDATIX.Common.Cashe
 
         #region Методы открытого класса
         /// <summary>
-        /// A change to the receive date window, or to the day count in rolling mode, drops the
-        /// loaded documents so they are fetched again with the new range. Other changes only
+        /// A change to the receive date window, a switch to rolling mode, or a change of its day
+        /// count drops the loaded documents so they are fetched again with the new range. Other changes only
         /// rebuild the per-status lists from the documents already loaded. Options equal to the
         /// current ones are ignored.
         /// </summary>
@@ -485,7 +485,7 @@ namespace DALDATIX.Common.Cashe
                 return;
             if (options.IsReceiveDateNow)
             {
-                if (options.ReceiveDayCount != _filterOptions.ReceiveDayCount)
+                if (!_filterOptions.IsReceiveDateNow || options.ReceiveDayCount != _filterOptions.ReceiveDayCount)
                 {
                     Clear();
                 }
