@@ -7,7 +7,7 @@ using DALDATIX.Core.PL.Utils;
 namespace DALDATIX.Core.PL.ViewModels
 {
 	/// <summary>
-	/// State of FM1FieldPropertyMap read by FM1FieldPropertyMap.2.cs: the view model it maps onto
+	/// State of FM1FieldPropertyMap read by FM1FieldPropertyMap.FieldAccess.cs: the view model it maps onto
 	/// and the field-to-property map, keyed by document field ID.
 	/// </summary>
 	internal partial class FM1FieldPropertyMap
