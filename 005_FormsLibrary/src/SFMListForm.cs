@@ -67,7 +67,7 @@ namespace FormsLibrary
         /// <summary>
         ///     Делегат выдачи списка контактных лиц организаций малого предпринимательства
         /// </summary>
-        public СontactListGetter contactListGetter { get; set; }
+        public ContactListGetter contactListGetter { get; set; }
 
         /// <summary>
         ///     Делегат выдачи элементов справочников

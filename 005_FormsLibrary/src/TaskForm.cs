@@ -57,7 +57,7 @@ namespace FormsLibrary
                 ComboBoxTaskType.ValueMember = "Type";
                 ComboBoxTaskType.DisplayMember = "Description";
 
-                TextBoxBindingSourceType.DataSource = DirectoryDataGetter(StaticDirectoryType.BindingSourсeType);//типы источников данных
+                TextBoxBindingSourceType.DataSource = DirectoryDataGetter(StaticDirectoryType.BindingSourceType);//типы источников данных
                 TextBoxBindingSourceType.ValueMember = "Name";
                 TextBoxBindingSourceType.DisplayMember = "Description";
 

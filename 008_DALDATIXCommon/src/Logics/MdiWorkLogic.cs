@@ -108,7 +108,7 @@ namespace DALDATIX.Common.Logics
                 // Every item must carry a Tag, or Equals on null throws.
                 if (item.Tag.Equals(form))
                 {
-                    СheckItem(item);
+                    CheckItem(item);
                     break;
                 }
             }
@@ -141,7 +141,7 @@ namespace DALDATIX.Common.Logics
             _mainForm.ResumeLayout();
         }
 
-        static void СheckItem(ToolStripMenuItem needchecked)
+        static void CheckItem(ToolStripMenuItem needchecked)
         {
             if (_mainForm == null)
                 return;

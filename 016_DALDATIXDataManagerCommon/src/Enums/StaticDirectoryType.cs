@@ -62,7 +62,7 @@ namespace DALDATIX.DataManager.Common.Enums
         #region SFM specific
 
         TaskKind = 10001,
-        BindingSourсeType = 10002,
+        BindingSourceType = 10002,
         IntervalType = 10003,
         DBFieldsType = 10004,
 

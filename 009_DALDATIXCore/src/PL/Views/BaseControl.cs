@@ -54,7 +54,7 @@ namespace DALDATIX.Core.PL.Views
 			get { return _closeForm ?? (_closeForm = new RelayCommand(() => Form.Close())); }
 		}
 
-		public System.Windows.Input.ICommand СhooseLanguage
+		public System.Windows.Input.ICommand ChooseLanguage
 		{
 			get
 			{

@@ -10,7 +10,7 @@ namespace DALDATIX.Core.PL.Views.SLCRulesEditor
 		/// The dialog closes with OK only when the view model is valid; otherwise it stays open so
 		/// the user can fix the errors.
 		/// </summary>
-		protected void ОКButton_OnClick(object sender, RoutedEventArgs e)
+		protected void OKButton_OnClick(object sender, RoutedEventArgs e)
 		{
 			if (((RuleViewModel)DataContext).IsValid())
 			{
