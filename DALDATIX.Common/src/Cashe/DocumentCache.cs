@@ -190,6 +190,10 @@ namespace DALDATIX.Common.Cashe
             }
         }
 
+        /// <summary>
+        /// The user filter, as the fill pass and ChangeCache apply it. Each bound left unset falls
+        /// back to the type's min or max value, so IsBetween does not restrict that side.
+        /// </summary>
         private bool MatchesFilter(IDocumentInfo x)
         {
             return x.CreatedDate.IsBetween(_filterOptions.SendDateBegin ?? DateTime.MinValue, _filterOptions.SendDateEnd ?? DateTime.MaxValue) &&
@@ -389,27 +393,6 @@ namespace DALDATIX.Common.Cashe
             if (_documentsCache.ContainsKey(status))
                 return _documentsCache[status];
 
-            // Each bound left unset falls back to the type's min or max value, so IsBetween does
-            // not restrict that side.
-            var amountCurrencyBegin = _filterOptions.AmountCurrencyBegin != null ? _filterOptions.AmountCurrencyBegin.Value : decimal.MinValue;
-            var amountCurrencyEnd = _filterOptions.AmountCurrencyEnd != null ? _filterOptions.AmountCurrencyEnd.Value : decimal.MaxValue;
-            var amountCurrencyTengeBegin = _filterOptions.AmountCurrencyTengeBegin != null ? _filterOptions.AmountCurrencyTengeBegin.Value : decimal.MinValue;
-            var amountCurrencyTengeEnd = _filterOptions.AmountCurrencyTengeEnd != null ? _filterOptions.AmountCurrencyTengeEnd.Value : decimal.MaxValue;
-            var numberBegin = _filterOptions.NumberBegin != null ? _filterOptions.NumberBegin.Value : decimal.MinValue;
-            var numberEnd = _filterOptions.NumberEnd != null ? _filterOptions.NumberEnd.Value : decimal.MaxValue;
-            var sendDateBegin = _filterOptions.SendDateBegin != null ? _filterOptions.SendDateBegin.Value : DateTime.MinValue;
-            var sendDateEnd = _filterOptions.SendDateEnd != null ? _filterOptions.SendDateEnd.Value : DateTime.MaxValue;
-
-            var currencycode = _filterOptions.Currencycode;
-            var idTypeOperation = _filterOptions.IdTypeOperation;
-            var idViewOperation = _filterOptions.IdViewOperation;
-            var operationStatus = _filterOptions.OperationStatus;
-            var reason = _filterOptions.Reason;
-            var sfnName = _filterOptions.SfmName;
-            var sfnType = _filterOptions.SfmType;
-            var sourceType = _filterOptions.SourceType;
-            var documentType = _filterOptions.DocumentType;
-
             var settingsDistinct = _settings.Select(x => x.DocumentStatus).Distinct().ToList();
             foreach (var stat in settingsDistinct)
             {
@@ -420,19 +403,7 @@ namespace DALDATIX.Common.Cashe
 
                 // The settings match is applied before and after the user filter; for a given
                 // status both passes keep the same documents.
-                var temp = allDocumentsTemp.Where(x => x.CreatedDate.IsBetween(sendDateBegin, sendDateEnd) &&
-                                                       x.AmountCurrency.IsBetween(amountCurrencyBegin, amountCurrencyEnd) &&
-                                                       x.AmountCurrencyTenge.IsBetween(amountCurrencyTengeBegin, amountCurrencyTengeEnd) &&
-                                                       x.DocumentNumber.IsBetween(numberBegin, numberEnd) &&
-                                                       x.CurrencyCode.HasValueAndEquals(currencycode) &&
-                                                       x.CurrencyCode.HasValueAndEquals(currencycode) &&
-                                                       x.IDTypeOperation.HasValueAndEquals(idTypeOperation) &&
-                                                       x.IDViewOperation.HasValueAndEquals(idViewOperation) &&
-                                                       x.Messreason.HasValueAndEquals(reason) &&
-                                                       x.OperationStatus.HasValueAndEquals(operationStatus) &&
-                                                       x.VelvazoName.HasValueAndContainsWithoutCase(sfnName) &&
-                                                       x.CodeSFM.HasValueAndEquals(sfnType) &&
-                                                       x.SourceType.HasValueAndEquals(sourceType) && x.ReportsType.HasValueAndEquals(documentType));
+                var temp = allDocumentsTemp.Where(MatchesFilter);
                 var temp1 = temp.ToList();
                
                 var filtered = temp1.Where(x => settings.Exists(y => y.Status == x.Status && x.WorkStage == y.WorkStage && x.MessageType == y.MessageType));

@@ -187,6 +187,9 @@ namespace DALDATIX.Common.Cashe
             }
         }
 
+        /// <summary>
+        /// The user filter, as the fill pass and ChangeCache apply it.
+        /// </summary>
         private bool MatchesFilter(IDocumentInfo x)
         {
             return x.CreatedDate.IsBetween(_filterOptions.SendDateBegin ?? DateTime.MinValue,
@@ -505,13 +508,6 @@ namespace DALDATIX.Common.Cashe
                 return _documentsCache[status];
             }
 
-            DateTime sendDateBegin = _filterOptions.SendDateBegin ?? DateTime.MinValue;
-            DateTime sendDateEnd = _filterOptions.SendDateEnd ?? DateTime.MaxValue;
-
-            string sfnName = _filterOptions.SfmName;
-            int? sfnType = _filterOptions.SfmType;
-            int? sourceType = _filterOptions.SourceType;
-
             // One fill pass builds a group for every status named in the settings, not only the
             // requested one. Later calls for other statuses are served from the cache.
             var statuses = _settings.Select(x => x.DocumentStatus).Distinct().ToList();
@@ -529,11 +525,7 @@ namespace DALDATIX.Common.Cashe
                                                   x.WorkStage == y.WorkStage && 
                                                   x.MessageType == y.MessageType)).ToList();
 
-                List<IDocumentInfo> filteredItems = items.Where(x =>
-                                       x.CreatedDate.IsBetween(sendDateBegin, sendDateEnd) &&
-                                       x.VelvazoName.HasValueAndContainsWithoutCase(sfnName) &&
-                                       x.CodeSFM.HasValueAndEquals(sfnType) &&
-                                       x.SourceType.HasValueAndEquals(sourceType)).ToList();
+                List<IDocumentInfo> filteredItems = items.Where(MatchesFilter).ToList();
 
                 var sortedItems =
                     filteredItems.OrderByDescending(x => x.PostedDate).ToList();

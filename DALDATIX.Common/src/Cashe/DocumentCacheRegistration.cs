@@ -166,6 +166,10 @@ namespace DALDATIX.Common.Cashe
             }
         }
 
+        /// <summary>
+        /// The user filter, as the fill pass and ChangeCache apply it. Send-date bounds default to
+        /// the full DateTime range when unset, so a missing bound never excludes a document.
+        /// </summary>
         private bool MatchesFilter(IDocumentInfo x)
         {
             return x.CreatedDate.IsBetween(_filterOptions.SendDateBegin ?? DateTime.MinValue,
@@ -453,14 +457,6 @@ namespace DALDATIX.Common.Cashe
                 return _documentsCache[status];
             }
 
-            // Send-date bounds default to the full DateTime range when unset, so a missing bound
-            // never excludes a document.
-            DateTime sendDateBegin = _filterOptions.SendDateBegin.HasValue ? _filterOptions.SendDateBegin.GetValueOrDefault() : DateTime.MinValue;
-            DateTime sendDateEnd = _filterOptions.SendDateEnd.HasValue ? _filterOptions.SendDateEnd.GetValueOrDefault() : DateTime.MaxValue;
-            string sfnName = _filterOptions.SfmName;
-            int? sfmType = _filterOptions.SfmType;
-            int? sourceType = _filterOptions.SourceType;
-
             // One pass fills every status named in the settings, not just the requested one. A
             // status that is already cached keeps its list and counter, so counters are never
             // added twice.
@@ -481,12 +477,7 @@ namespace DALDATIX.Common.Cashe
                 // first built, and to documents added through ChangeCache.
                 var filteredResult =
                     result
-                        .Where(
-                            x =>
-                                x.CreatedDate.IsBetween(sendDateBegin, sendDateEnd) &&
-                                    x.VelvazoName.HasValueAndContainsWithoutCase(sfnName) &&
-                                        x.CodeSFM.HasValueAndEquals(sfmType) &&
-                                            x.SourceType.HasValueAndEquals(sourceType)).OrderByDescending(x => x.PostedDate).ToList();
+                        .Where(MatchesFilter).OrderByDescending(x => x.PostedDate).ToList();
                 var documentStatus = (DocumentStatus) st;
                 if (!_documentsCache.ContainsKey(documentStatus))
                 {
