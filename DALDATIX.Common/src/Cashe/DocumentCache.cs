@@ -259,7 +259,6 @@ namespace DALDATIX.Common.Cashe
 
                 }
             }
-            _allDocuments = _allDocuments ?? new List<IDocumentInfo>();
             log.Info("After _allDocuments");
             var index = _allDocuments.FindIndex(0, _allDocuments.Count, x => x.ID == documentInfo.ID);
             var documentExits = index != -1;
@@ -289,18 +288,21 @@ namespace DALDATIX.Common.Cashe
             // The document is added only to the statuses whose settings match it, and each touched
             // list is re-sorted newest PostedDate first. The user filter options are applied as a
             // full reload applies them, so a changed document they exclude is not re-added.
-            foreach (DocumentStatus status in settings.Where(setting => MatchesFilter(documentInfo)).Select(setting => (DocumentStatus)setting.DocumentStatus))
+            if (MatchesFilter(documentInfo))
             {
-                if (_documentsCache.ContainsKey(status))
+                foreach (DocumentStatus status in settings.Select(setting => (DocumentStatus)setting.DocumentStatus))
                 {
-                    _documentsCache[status].Add(documentInfo);
+                    if (_documentsCache.ContainsKey(status))
+                    {
+                        _documentsCache[status].Add(documentInfo);
+                    }
+                    else
+                    {
+                        _documentsCache.Add(status, new List<IDocumentInfo> { documentInfo });
+                    }
+                    _documentsCache[status] =
+                        _documentsCache[status].OrderByDescending(x => x.PostedDate).ToList();
                 }
-                else
-                {
-                    _documentsCache.Add(status, new List<IDocumentInfo> { documentInfo });
-                }
-                _documentsCache[status] =
-                    _documentsCache[status].OrderByDescending(x => x.PostedDate).ToList();
             }
             log.Info("After foreach (DocumentStatus status in settings.Select(setting => (DocumentStatus)setting.DocumentStatus))");
             // Counters are rebuilt from the cache lists before the event fires, so handlers that

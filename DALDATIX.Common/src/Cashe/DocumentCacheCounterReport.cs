@@ -356,7 +356,6 @@ namespace DALDATIX.Common.Cashe
                 }
             }
 
-            _allDocuments = _allDocuments ?? new List<IDocumentInfo>();
             // The document is matched by ID, so an update replaces the stored copy and a new
             // document is appended.
             int index = _allDocuments.FindIndex(0, _allDocuments.Count, x => x.ID == documentInfo.ID);
@@ -385,21 +384,24 @@ namespace DALDATIX.Common.Cashe
                 }
             }
 
-            foreach (DocumentStatus documentStatus in addingStatusesForDocument.Where(setting => MatchesFilter(documentInfo)).Select(setting => (DocumentStatus)setting.DocumentStatus))
+            if (MatchesFilter(documentInfo))
             {
-                if (_documentsCache.ContainsKey(documentStatus))
+                foreach (DocumentStatus documentStatus in addingStatusesForDocument.Select(setting => (DocumentStatus)setting.DocumentStatus))
                 {
-                    _documentsCache[documentStatus].Add(documentInfo);
-                }
-                else
-                {
-                    _documentsCache.Add(documentStatus, new List<IDocumentInfo> { documentInfo });
-                }
+                    if (_documentsCache.ContainsKey(documentStatus))
+                    {
+                        _documentsCache[documentStatus].Add(documentInfo);
+                    }
+                    else
+                    {
+                        _documentsCache.Add(documentStatus, new List<IDocumentInfo> { documentInfo });
+                    }
 
-                // Each group is re-sorted newest PostedDate first, the same order the fill pass
-                // uses.
-                _documentsCache[documentStatus] =
-                    _documentsCache[documentStatus].OrderByDescending(x => x.PostedDate).ToList();
+                    // Each group is re-sorted newest PostedDate first, the same order the fill pass
+                    // uses.
+                    _documentsCache[documentStatus] =
+                        _documentsCache[documentStatus].OrderByDescending(x => x.PostedDate).ToList();
+                }
             }
 
             // Counters are rebuilt from the group sizes so they match the cache after the change.

@@ -322,7 +322,6 @@ namespace DALDATIX.Common.Cashe
                     GetCachedDocuments(type.Status);
                 }
             }
-            _allDocuments = _allDocuments ?? new List<IDocumentInfo>();
             log.Info("After _allDocuments");
             int current = _allDocuments.FindIndex(0, _allDocuments.Count, x => x.ID == documentInfo.ID);
             bool documentExits = current != -1;
@@ -347,20 +346,23 @@ namespace DALDATIX.Common.Cashe
                 }
             }
             log.Info("After foreach (DocumentStatus status in _documentsCache.Keys)");
-            foreach (DocumentStatus status in settings.Where(setting => MatchesFilter(documentInfo)).Select(setting => (DocumentStatus) setting.DocumentStatus))
+            if (MatchesFilter(documentInfo))
             {
-                if (_documentsCache.ContainsKey(status))
+                foreach (DocumentStatus status in settings.Select(setting => (DocumentStatus) setting.DocumentStatus))
                 {
-                    _documentsCache[status].Add(documentInfo);
+                    if (_documentsCache.ContainsKey(status))
+                    {
+                        _documentsCache[status].Add(documentInfo);
+                    }
+                    else
+                    {
+                        _documentsCache.Add(status, new List<IDocumentInfo> {documentInfo});
+                    }
+                    // Each bucket is re-sorted newest PostedDate first, the same order
+                    // GetCachedDocuments produces.
+                    _documentsCache[status] = _documentsCache[status]
+                        .OrderByDescending(x => x.PostedDate).ToList();
                 }
-                else
-                {
-                    _documentsCache.Add(status, new List<IDocumentInfo> {documentInfo});
-                }
-                // Each bucket is re-sorted newest PostedDate first, the same order
-                // GetCachedDocuments produces.
-                _documentsCache[status] = _documentsCache[status]
-                    .OrderByDescending(x => x.PostedDate).ToList();
             }
             log.Info("After foreach (DocumentStatus status in settings.Select(setting => (DocumentStatus)setting.DocumentStatus))");
             // Counters are rebuilt from scratch from the cache, so they always match the bucket
