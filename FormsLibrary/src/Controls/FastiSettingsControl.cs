@@ -192,22 +192,13 @@ namespace FormsLibrary.Controls
 
         private void BrowseKeyPathClicked(object sender, EventArgs e)
         {
-            // SelectFolderPath returns an empty string when the dialog is not confirmed, so
-            // cancelling keeps the key path, and likewise the temp path below.
-            string path = SelectFolderPath();
-            if (path.Length != 0)
-            {
-                KeyPath = path;
-            }
+            // Cancelling keeps the key path, and likewise the temp path below.
+            KeyPath = SelectFolderPath(KeyPath);
         }
 
         private void BrowseTempPathClicked(object sender, EventArgs e)
         {
-            string path = SelectFolderPath();
-            if (path.Length != 0)
-            {
-                TempPath = path;
-            }
+            TempPath = SelectFolderPath(TempPath);
         }
 
         private void ChangePassiveModeClicked(object sender, EventArgs e)
@@ -255,9 +246,9 @@ namespace FormsLibrary.Controls
         }
 
         /// <summary>
-        /// Returns the chosen folder, or an empty string if the dialog is not confirmed.
+        /// Returns the chosen folder, or the given path if the dialog is not confirmed.
         /// </summary>
-        private static string SelectFolderPath()
+        private static string SelectFolderPath(string path)
         {
             using (FolderBrowserDialog fbd = new FolderBrowserDialog())
             {
@@ -267,7 +258,7 @@ namespace FormsLibrary.Controls
                 }
             }
 
-            return String.Empty;
+            return path;
         }
 
         protected override void Dispose(bool disposing)

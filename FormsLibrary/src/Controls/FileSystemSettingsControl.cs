@@ -67,22 +67,14 @@ namespace FormsLibrary.Controls
 
         private void BrowseInPath_Click(object sender, EventArgs e)
         {
-            // Cancelling the folder dialog returns an empty string, which keeps the stored path.
-            // The export path behaves the same way.
-            string path = SelectFolderPath();
-            if (path.Length != 0)
-            {
-                PathImportDocuments = path;
-            }
+            // Cancelling the folder dialog keeps the stored path. The export path behaves the same
+            // way.
+            PathImportDocuments = SelectFolderPath(PathImportDocuments);
         }
 
         private void BrowseOutPath_Click(object sender, EventArgs e)
         {
-            string path = SelectFolderPath();
-            if (path.Length != 0)
-            {
-                PathExportDocuments = path;
-            }
+            PathExportDocuments = SelectFolderPath(PathExportDocuments);
         }
 
         private void InitializeBinding()
@@ -98,7 +90,7 @@ namespace FormsLibrary.Controls
                                            false, DataSourceUpdateMode.OnPropertyChanged);
         }
 
-        private static string SelectFolderPath()
+        private static string SelectFolderPath(string path)
         {
             using (FolderBrowserDialog fbd = new FolderBrowserDialog())
             {
@@ -108,7 +100,7 @@ namespace FormsLibrary.Controls
                 }
             }
 
-            return String.Empty;
+            return path;
         }
 
         private void OnPropertyChanged(string propertyName)
