@@ -18,6 +18,7 @@ namespace DALDATIX.Core.BL
 		private Dictionary<string, string> _fileds;
 		private readonly IAdditionalInfoService _additionalInfoService;
 		private readonly Guid _lastVersion = Guid.Parse("EB5913D5-1A9C-4572-B075-0D3DB74D7FB8");
+		private Guid _fieldsVersion;
 
 		public FM1AdditionalInfoRequestValidator(IAdditionalInfoService additionalInfoService, IErrorHandlerService errorHandlerService, RuleService ruleService, IDirectoryService directoryService, ITimeService timeService) : base(errorHandlerService, ruleService, directoryService, timeService)
 		{
@@ -25,6 +26,7 @@ namespace DALDATIX.Core.BL
 			// The Version and ID XPaths must exist in this version's fields, or the dictionary
 			// lookups below throw KeyNotFoundException.
 			_fileds = ruleService.GetFields(_lastVersion).ToDictionary(f => f.ID, f => f.XPath);
+			_fieldsVersion = _lastVersion;
 
 		}
 
@@ -36,9 +38,10 @@ namespace DALDATIX.Core.BL
 			// The fields are reloaded here so that the ID lookup, which Validate runs first, uses
 			// the XPaths of the previous document's version. The field is shared, so one instance
 			// used from several threads mixes up field sets.
-			if (id != null)
+			if (id != _fieldsVersion)
 			{
 				_fileds = _ruleService.GetFields(id.Value).ToDictionary(f => f.ID, f => f.XPath);
+				_fieldsVersion = id.Value;
 			}
 			var version = new MessageVersion { VersionGuid = id };
 			return version;

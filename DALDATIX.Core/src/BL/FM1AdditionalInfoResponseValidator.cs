@@ -35,7 +35,7 @@ namespace DALDATIX.Core.BL
 			// The fields are reloaded here so that the ID lookup, which Validate runs first, uses
 			// the XPaths of the previous document's version; the instance holds per-document
 			// state.
-			if (id == null || id != _fieldsVersion)
+			if (id != _fieldsVersion)
 			{
 				_fileds = _ruleService.GetFields(id.Value).ToDictionary(f => f.ID, f => f.XPath);
 				_fieldsVersion = id.Value;
