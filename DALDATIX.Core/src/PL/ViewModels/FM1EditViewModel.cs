@@ -822,8 +822,8 @@ namespace DALDATIX.Core.PL.ViewModels
                 if (a.PropertyName == "_SelectedFounderIndex")
                     return;
 
-                // PropertyName[0] throws on a null or empty name, so this check must stay after
-                // any guard for an empty name.
+                // An empty name (all properties changed) reruns the rules without marking the
+                // document changed.
                 if (!String.IsNullOrEmpty(a.PropertyName) && a.PropertyName[0] != '_')
                     this.IsChanged = true;
                 ApplyRules();
