@@ -120,10 +120,8 @@ namespace Client.Tests
             Assert.Contains("Не найдены справочники, нужные для обработки: 99021", information.Text);
         }
 
-        // An FM1 report made in the FM1 editor is saved (FM1MessagesContext), and the receipt that accepts it is saved
-        // and read back as the documents form opens it (FM2MessagesContext for its version, FM1MessagesContext).
-        [Fact]
-        public void FM1ReportAndItsReceiptAreSaved()
+        // A new report in the FM1 editor.
+        private FM1EditViewModel NewReport()
         {
             // The editor fills the organisation in from the passport, which the passport job keeps.
             var passport = builder.SfmPassportManager.Get();
@@ -132,14 +130,21 @@ namespace Client.Tests
                 passport.VelvazoCode = 1;
                 builder.SfmPassportManager.Save(passport);
             }
-            FM1EditViewModel report;
             // The editor opens under the main window (ViewBuilderService takes the first open form).
             using (var main = new System.Windows.Forms.Form { IsMdiContainer = true })
             {
                 main.Show();
-                report = ServiceLocator.Instance.Get<FM1EditViewModel>(new Ninject.Parameters.ConstructorArgument("revisionGuid", (object)null),
+                return ServiceLocator.Instance.Get<FM1EditViewModel>(new Ninject.Parameters.ConstructorArgument("revisionGuid", (object)null),
                     new Ninject.Parameters.ConstructorArgument("sfmUser", (object)null));
             }
+        }
+
+        // An FM1 report made in the FM1 editor is saved (FM1MessagesContext), and the receipt that accepts it is saved
+        // and read back as the documents form opens it (FM2MessagesContext for its version, FM1MessagesContext).
+        [Fact]
+        public void FM1ReportAndItsReceiptAreSaved()
+        {
+            var report = NewReport();
             ServiceLocator.Instance.Get<IFM1EditViewModelEventHandler>().Save(report);
             Assert.True(report.ID > 0);
 
@@ -158,6 +163,22 @@ namespace Client.Tests
             Assert.Equal(ReceiptType.FM1Delivery, read.ReceiptType);
             Assert.Equal(report.ID, read.MessageID);
             Assert.Equal(receipt.DocumentIdentifier.ToUpper(), read.DocumentIdentifier);
+        }
+
+        // A report saved with no document type and no identity document types (stored empty) opens again.
+        [Fact]
+        public void FM1ReportWithoutDocumentTypesOpens()
+        {
+            var report = NewReport();
+            report.AddParticipant().TypeCode = (long)DirectoryValueEnums.ClientSFMType.Person;
+            ServiceLocator.Instance.Get<IFM1EditViewModelEventHandler>().Save(report);
+
+            var opened = NewReport();
+            ServiceLocator.Instance.Get<IFM1MessagesService>().FillFM1EditViewModel(report.ID, opened);
+
+            Assert.Equal(0, opened.DocumentTypeCode);
+            Assert.Equal(0, opened.IdentityCard.DocumentNameID);
+            Assert.Equal(0, opened.Participants.Single().Document.DocumentNameID);
         }
 
         // The directories view lists the local directories, each at its latest version (DirectoryContext).

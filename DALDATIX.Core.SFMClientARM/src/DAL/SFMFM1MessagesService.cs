@@ -98,10 +98,10 @@ namespace DALDATIX.Core.SFMClientARM.DAL
                 MESS_VELVAZO_ANNOUNCE_CONT annCont = velvazo.MESS_VELVAZO_ANNOUNCE_CONT;
                 MESS_VELVAZO_ANNOUNCE_SUBJ annSubj = velvazo.MESS_VELVAZO_ANNOUNCE_SUBJ;
                 MESS_VELVAZO_ANNOUNCE_OPER annOper = velvazo.MESS_VELVAZO_ANNOUNCE_OPER;
-                // Если сервер сообщений вернул 0 (UNDEFINED), то
+                // Если сервер сообщений вернул 0 (UNDEFINED) или пустое значение, то
                 // значение типа сообщения считается неопределённым, 
                 // и в модель сообщения ничего не записывается
-                if (info.MESS_TYPE != 0)
+                if (info.MESS_TYPE.GetValueOrDefault(0) != 0)
                     msg.DocumentTypeCode = (long)info.MESS_TYPE;
 
                 msg.OperationStatusCode = (long)info.MESS_OPER_STATUS.GetValueOrDefault(0);
@@ -154,7 +154,7 @@ namespace DALDATIX.Core.SFMClientARM.DAL
                 msg.OrganizationOPFCode = (long)(annSubj.VELVAZO_UR_OPF_CODE.GetValueOrDefault(0));
                 msg.IdentityCard = new IdentityDocument()
                 {
-                    DocumentNameID = (long)(annSubj.VELVAZO_DOC_TYPECODE),
+                    DocumentNameID = (long)(annSubj.VELVAZO_DOC_TYPECODE.GetValueOrDefault(0)),
                     Number = annSubj.VELVAZO_DOC_NUMBER,
                     Series = annSubj.VELVAZO_DOC_SERIES,
                     IssuedBy = annSubj.VELVAZO_DOC_WHOM,
@@ -210,7 +210,7 @@ namespace DALDATIX.Core.SFMClientARM.DAL
                     SetAddress(p.RealAddress, x.MEMBER_SEAT_AREA, x.MEMBER_SEAT_REGION, x.MEMBER_SEAT_SITY, x.MEMBER_SEAT_STREET, x.MEMBER_SEAT_HOUSE,
                         x.MEMBER_SEAT_OFFICE, Utility.ConvertToString(x.MEMBER_SEAT_POSTCODE, "D6"), x.MEMBER_SEAT_AREA_CODE, x.MEMBER_SEAT_REGION_CODE, x.MEMBER_SEAT_SITY_CODE);
                     p.AdditionalInfo = x.MEMBER_COMMENTS;
-                    p.Document.DocumentNameID = (long)x.MEMBER_AC_DOC_TYPECODE;
+                    p.Document.DocumentNameID = (long)x.MEMBER_AC_DOC_TYPECODE.GetValueOrDefault(0);
                     p.Document.Number = x.MEMBER_AC_DOC_NUMBER;
                     p.Document.Series = x.MEMBER_AC_DOC_SERIES;
                     p.Document.IssuedBy = x.MEMBER_AC_DOC_WHOM;
