@@ -1,6 +1,10 @@
+using System.IO;
 using System.Xml;
+using System.Xml.Serialization;
 using DALDATIX.DataManager.Common.Interfaces.Objects;
 using DALDATIX.FormWorkerInterfaces.FormCbnHelper;
+using DALDATIX.FormWorkerInterfaces.FormCbnHelper.ParticipantInfo.AdditionalInfo;
+using DALDATIX.FormWorkerInterfaces.FormFmHelper.ParticipantInfo.AdditionalInfo;
 using Moq;
 using Xunit;
 
@@ -38,6 +42,20 @@ namespace FormWorker.Tests
             Assert.Equal("ТОО Альфа", root.SelectSingleNode("Participants/Participant/AdditionalPersonInfo/AdditionalInformationUr/FullName").InnerText);
             Assert.Equal(version, root.SelectSingleNode("Version").InnerText);
             Assert.Equal("0f8fad5b-d9cb-469f-a165-70867728950e", root.SelectSingleNode("DocumentUniqueIdentifier").InnerText);
+        }
+
+        [Fact]
+        public void BothFormsReadPersonTypeOneAsALegalEntity()
+        {
+            const string xml = "<AdditionalPersonInfo><PersonType>1</PersonType></AdditionalPersonInfo>";
+            var cbn = (AdditionalPersonInfo)new XmlSerializer(typeof(AdditionalPersonInfo)).Deserialize(new StringReader(xml));
+            var fm = new AdditionalParticipantInfo();
+            var node = new XmlDocument();
+            node.LoadXml(xml);
+            fm.ReadXml(node.DocumentElement);
+
+            Assert.Equal("Ur", cbn.Type.ToString());
+            Assert.Equal("Ur", fm.Type.ToString());
         }
     }
 }

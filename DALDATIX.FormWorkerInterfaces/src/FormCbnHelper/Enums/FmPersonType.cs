@@ -27,9 +27,9 @@ namespace DALDATIX.FormWorkerInterfaces.FormCbnHelper.Enums
     /// </summary>
     public enum PersonType
     {
-        [XmlEnum("1")] Ac, //1- физ
+        [XmlEnum("2")] Ac, //2=физ
 
-        [XmlEnum("2")] Ur, //2=юр,
+        [XmlEnum("1")] Ur, //1=юр,
 
         [XmlEnum("3")] Ip, //3=ип
 
