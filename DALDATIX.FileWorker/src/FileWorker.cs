@@ -216,17 +216,17 @@ namespace DALDATIX.FileWorker
 
                 if (isReadOnly)
                 {
-                    // File.Replace fails on a read-only destination, so the flag is cleared first.
+                    // Overwriting fails on a read-only destination, so the flag is cleared first.
                     File.SetAttributes(destinationFileName, att & ~FileAttributes.ReadOnly);
                 }
 
-                // The backup path's folders must exist before File.Replace writes the old
-                // destination there.
+                // The backup path's folders must exist before the old destination is copied
+                // there.
                 TrainingFolders(tempPath);
 
-                // Replace moves the source rather than copying it, so the source file is gone
-                // afterwards; the old destination is kept at tempPath.
-                File.Replace(sourceFileName, destinationFileName, tempPath);
+                // The old destination is kept at tempPath, and the source stays where it is.
+                File.Copy(destinationFileName, tempPath, true);
+                File.Copy(sourceFileName, destinationFileName, true);
             }
             else
             {
