@@ -37,6 +37,9 @@ namespace DALDATIX.FileWorker
             using (FileStream fs = new FileStream(path, fileMode, FileAccess.Write))
             {
                 fs.Write(bytes, 0, bytes.Length);
+                // Cut at the bytes written, so a longer old file opened with OpenOrCreate keeps no
+                // tail of its own.
+                fs.SetLength(fs.Position);
                 fs.Flush();
                 fs.Close();
             }

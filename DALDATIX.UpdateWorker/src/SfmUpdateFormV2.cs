@@ -235,9 +235,6 @@ namespace DALDATIX.UpdateWorker
                         SimpleResourceManager.Current.GetString("SaveFile"),
                         SimpleResourceManager.Current.GetString("SqlTextFiles"), out fileName))
                     {
-                        // OpenOrCreate is passed on to FileWorker; if it keeps that FileMode's
-                        // meaning, a longer existing file is not truncated, so its old trailing
-                        // bytes may remain.
                         FileWorker.FileWorker.WriteAllBytes(fileName, moduleFileInfo.Buffer, FileMode.OpenOrCreate);
                         MessageBox.Show(SimpleResourceManager.Current.GetString("Saved"), SimpleResourceManager.Current.GetString("Information"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }

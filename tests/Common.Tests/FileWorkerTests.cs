@@ -22,5 +22,17 @@ namespace Common.Tests
             Assert.Equal(new byte[] { 9 }, File.ReadAllBytes(backup));
             Directory.Delete(dir, true);
         }
+
+        [Fact]
+        public void WritingOverALongerFileLeavesOnlyTheNewBytes()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            File.WriteAllBytes(path, new byte[] { 9, 9, 9 });
+
+            FileWorker.WriteAllBytes(path, new byte[] { 1 }, FileMode.OpenOrCreate);
+
+            Assert.Equal(new byte[] { 1 }, File.ReadAllBytes(path));
+            File.Delete(path);
+        }
     }
 }
