@@ -73,5 +73,15 @@ namespace Workers.Tests
             Assert.Equal("SFM.ClientARM", read.ModuleUsing.Single().ModuleName);
             Assert.Equal(new byte[] { 1, 2 }, ModuleHelper.CollectBuffer(read.BrokenFilesInfo, read.Length.Value));
         }
+
+        [Fact]
+        public void TheHandBuiltPackageXmlKeepsItsDescription()
+        {
+            var worker = new XmlWorker();
+
+            var back = worker.FillClass(worker.GetXml(new UpdateHelper { UpdateVersion = "2.4.1", Description = "Исправления" }));
+
+            Assert.Equal("Исправления", back.Description);
+        }
     }
 }

@@ -44,6 +44,10 @@ namespace DALDATIX.UpdateWorker.Helper
                     releaseDate.InnerText = general.ReleaseDate.Value.ToString("yyyy-MM-dd");
                 root.AppendChild(releaseDate);
 
+                XmlNode description = doc.CreateElement("Description");
+                description.InnerText = general.Description;
+                root.AppendChild(description);
+
                 XmlNode updateInformations = doc.CreateElement("UpdateInformations");
                 foreach (var information in general.Informations)
                 {
@@ -150,6 +154,10 @@ namespace DALDATIX.UpdateWorker.Helper
                 {
                     result.ReleaseDate = rDate;
                 }
+
+                XmlNode description = doc.DocumentElement["Description"];
+                if (description != null)
+                    result.Description = description.InnerText;
 
                 // Searches the whole document, so nested "UpdateInformations" elements are read
                 // too.
