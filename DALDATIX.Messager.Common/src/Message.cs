@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using DALDATIX.Messager.Common.Enums;
 using DALDATIX.Messager.Common.Exceptions;
@@ -58,7 +62,7 @@ namespace DALDATIX.Messager.Common
         {
             using (var ms = new MemoryStream(bytes))
             {
-                var f = new BinaryFormatter();
+                var f = new BinaryFormatter { Binder = new MessageBinder() };
                 try
                 {
                     return (Message)f.Deserialize(ms);
@@ -72,7 +76,7 @@ namespace DALDATIX.Messager.Common
 
         public static Message Deserialize(Stream stream)
         {
-            var f = new BinaryFormatter();
+            var f = new BinaryFormatter { Binder = new MessageBinder() };
             try
             {
                 return (Message)f.Deserialize(stream);
@@ -80,6 +84,25 @@ namespace DALDATIX.Messager.Common
             catch (Exception)
             {
                 throw new MessageCastException();
+            }
+        }
+
+        /// <summary>
+        /// Lets the formatter make only the types that messages carry: the message, its client and type, the
+        /// client's address, and as content a string, a bool, a list of strings or an update error (an exception
+        /// with the errors inside it); any other type stops the read.
+        /// </summary>
+        private sealed class MessageBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == typeof(Message) || type == typeof(ClientInfo) || type == typeof(MessagerType) || type == typeof(IPAddress) ||
+                    type == typeof(AddressFamily) || type == typeof(List<string>) || (type != null && typeof(Exception).IsAssignableFrom(type)))
+                {
+                    return type;
+                }
+                throw new SerializationException(typeName);
             }
         }
     }

@@ -1,10 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using DALDATIX.Messager.Common;
 using DALDATIX.Messager.Common.Configuration;
 using DALDATIX.Messager.Common.Enums;
+using DALDATIX.Messager.Common.Exceptions;
 using DALDATIX.Messager.Server;
+using DALDATIX.Updater.Exceptions;
 using Xunit;
 
 namespace Transport.Tests
@@ -41,6 +46,24 @@ namespace Transport.Tests
             }
             server.Close();
             Assert.Equal("привет", got.MessageContent);
+        }
+
+        [Serializable]
+        public class Note
+        {
+            public string Text;
+        }
+
+        // What a workplace answers (its open forms, an update error) reads back; content of another type is refused.
+        [Fact]
+        public void DeserializeReadsOnlyTheTypesMessagesCarry()
+        {
+            var me = new ClientInfo("Client", IPAddress.Parse("127.0.0.1"));
+            Func<object, object> roundTrip = content => MessageBinarySerializer.Deserialize(new MemoryStream(
+                MessageBinarySerializer.Serialize(new Message(me, MessagerType.NormalMessage, content)))).MessageContent;
+            Assert.Equal(new List<string> { "Документы" }, roundTrip(new List<string> { "Документы" }));
+            Assert.Equal("диск", ((Exception)roundTrip(new ModuleUpdaterException("нет", new IOException("диск")))).InnerException.Message);
+            Assert.Throws<MessageCastException>(() => roundTrip(new Note { Text = "привет" }));
         }
     }
 }
