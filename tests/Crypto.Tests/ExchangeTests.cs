@@ -9,11 +9,14 @@ using System.Xml;
 using ConfigurationHandler;
 using DALDATIX.DataManager.Common.Enums;
 using DALDATIX.ProxyTransport;
+using DALDATIX.ProxyTransport.Base;
 using DALDATIX.ProxyTransport.Configuration;
 using DALDATIX.ProxyTransport.Enums;
+using DALDATIX.ProxyTransport.Events;
 using DALDATIX.ProxyTransport.Helper;
 using DALDATIX.ProxyTransport.Interfaces;
 using FtpFastiWrapper;
+using FtpFastiWrapper.Enums;
 using FtpFastiWrapper.Vista.ClientConfig;
 using Xunit;
 
@@ -81,6 +84,37 @@ public class ExchangeTests
         Assert.Equal("GARRONO", received.Receiver);
         Assert.Equal((SignatureValidateStatus)(-1), received.IsEdsValid);
         Assert.False(File.Exists(file));
+    }
+
+    // A transport whose send fails with an I/O error: its out folder does not exist.
+    class MissingFolderTransport : BaseDALDATIXTransport
+    {
+        public MissingFolderTransport() : base(TransportBuilder.CreateDocumentConverter(
+            TransportBuilder.GetVistaCryptoService(new FileTransportConfig { ProfileName = "client" }))) { }
+        protected override void SendData(TransportInternalMessage message, bool isboosterlogic) =>
+            File.WriteAllBytes(Path.Combine(Root, "missing", message.FileName), message.Message);
+        protected override bool ReceiveData(out int coderesult, out int[] count) { coderesult = 0; count = new int[2]; return false; }
+        protected override void ReceiveSuccessfully(TransportInternalMessage transportMessage) { }
+        public override void Init() { }
+        public override void Disconect() { }
+        public override bool IsConnect() => true;
+        public override bool Connect(ConnectionType connectionType) => true;
+        public override bool IsInit => true;
+        public override void CloseInformationWindows(int seconds) { }
+        public override System.Windows.Forms.Form InvokerForm { set { } }
+        public override TransportType TransportType => TransportType.FileSystem;
+    }
+
+    // A send that fails otherwise than with DocumentSendException is reported: DocumentIsNotSent, and the error to the caller.
+    [Fact]
+    public void FailedSendIsReportedAsNotSent()
+    {
+        var transport = new MissingFolderTransport();
+        DocumentIsNotSentEventArgs notSent = null;
+        transport.DocumentIsNotSent += (s, e) => notSent = e;
+        Assert.Throws<DirectoryNotFoundException>(() => transport.Send(new TransportMessage { Message = Document(), Receiver = "GARRONO",
+            FileName = "doc.2.xml", MessageType = MessageType.Document }, false));
+        Assert.Equal("doc.2.xml", notSent.Message.FileName);
     }
 
     // The CryptoAPI signature of the "5" / "2" converter: the envelope's document checks Valid, a changed one reads

@@ -238,12 +238,14 @@ namespace DALDATIX.ProxyTransport.Base
             catch (FtpFastiDynamicException ex)
             {
                 Logger.WriteMessage("Метод: SendData TransportInternalMessage.Type = " + transportInternalMessage.Type + " ошибка: " + ex.Message + "\nStackTrace:\n" + ex.StackTrace);
-                return;
+                InvokeDocumentNotSended(new DocumentIsNotSentEventArgs(ex.Message, 0, transportMessage, incomingMessage));
+                throw;
             }
             catch (Exception e)
             {
                 Logger.WriteMessage("Метод: SendData TransportInternalMessage.Type = " + transportInternalMessage.Type + " ошибка: " + e.Message + "\nStackTrace:\n" + e.StackTrace);
-                return;
+                InvokeDocumentNotSended(new DocumentIsNotSentEventArgs(e.Message, 0, transportMessage, incomingMessage));
+                throw;
             }
             finally
             {
