@@ -181,6 +181,42 @@ namespace Client.Tests
             Assert.Equal(0, opened.Participants.Single().Document.DocumentNameID);
         }
 
+        // A received request for additional information that passes its checks but whose save fails is answered with an
+        // error, not with a receipt that reports none.
+        [Fact]
+        public void RequestWhoseSaveFailsIsAnsweredWithError()
+        {
+            var id = Guid.NewGuid().ToString("D").ToUpper();
+            var file = new XElement("ExportData", new XElement("SignedData",
+                new XElement("Data", new XElement("Root",
+                    new XElement("Version", "EB5913D5-1A9C-4572-B075-0D3DB74D7FB8"), new XElement("DocumentUniqueIdentifier", id))),
+                new XElement("Sender", "GARRONO"), new XElement("Receiver", "CLIENT"),
+                new XElement("TimeStamp", DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss"))));
+            var importer = kernel.Get<UnsavedRequestImporter>();
+
+            importer.Import("DocInfo.1." + id + ".xml", System.Text.Encoding.UTF8.GetBytes(file.ToString()), TransportType.FileSystem, SignatureValidateStatus.Matched);
+
+            Assert.NotEqual("0", importer.Sent.MessageBody.Root.Element("ErrorCode").Value);
+        }
+
+        /// <summary>ClientARM's importer of requests, whose save fails as a refusing database's would; the receipt is kept.</summary>
+        public class UnsavedRequestImporter : DALDATIX.Core.SFMClientARM.BL.FM1AdditionalInfoRequestImporter
+        {
+            public DALDATIX.Core.Common.BL.Models.Receipt Sent;
+
+            public UnsavedRequestImporter(SFMAdditionalInfoService service, IErrorHandlerService errors, DALDATIX.Core.DAL.SLC.RuleService rules,
+                DALDATIX.Core.BL.SLC.XmlLogicalValidator validator, IDirectoryService directories, IReceiptService receipts, ITimeService time)
+                : base(service, null, errors, rules, validator, directories, receipts, time) { }
+
+            protected override DALDATIX.Core.Common.BL.Models.Message SaveInStructuralForm(TransportMessage transportMessage, string fileName,
+                DALDATIX.Core.Common.BL.Models.VerificationResult result)
+            {
+                throw new InvalidOperationException("the database refused the message");
+            }
+
+            protected override void SendReceipt(DALDATIX.Core.Common.BL.Models.Receipt receipt, TransportType transport) { Sent = receipt; }
+        }
+
         // The directories view lists the local directories, each at its latest version (DirectoryContext).
         [Fact]
         public void DirectoriesListsLatestLocalDirectories()

@@ -221,8 +221,9 @@ namespace DALDATIX.Core.BL
 			catch (Exception ex)
 			{
 				// Keeps an error code already found by a validation step rather than replacing it
-				// with UnknownSystemError.
-				result = result ?? GetErrorResult(ErrorCode.UnknownSystemError);
+				// with UnknownSystemError; a result without an error (code 0) is replaced, so a failed
+				// save is not answered with a receipt that reports no error.
+				result = result != null && result.ErrorCode != 0 ? result : GetErrorResult(ErrorCode.UnknownSystemError);
 				_errorHandlerService.SaveMessageToErrorFolder(messageData, fileName, String.Format("{0}\n\n{1}", result.Error, ex), transport);
 				// Without a parsed transport message there is nothing to build a receipt from, so
 				// only the error folder copy is made.
