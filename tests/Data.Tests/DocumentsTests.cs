@@ -317,5 +317,26 @@ namespace Data.Tests
             Assert.True(updater.CheckUpdate(module));
             Assert.Equal("3.0.1", module.Version);
         }
+
+        [Fact]
+        public void InstalledModuleVersionIsReadBack()
+        {
+            var updater = new Authorization("RU", "SFM.AdminARM").Authorize(Server, "admin", "admin").SfmUpdaterManager;
+            var module = updater.Create();
+            module.ModuleName = "Module" + DateTime.Now.Ticks;
+            module.Version = "3.0.2";
+            module.Ip = "10.0.0.1";
+            module.WindowsAccount = "user";
+            module.LastDate = new DateTime(2026, 1, 2, 3, 4, 5);
+            updater.SetModuleVersion(module);
+
+            var read = updater.Create();
+            read.ModuleName = module.ModuleName;
+            read.Ip = module.Ip;
+            read.WindowsAccount = module.WindowsAccount;
+            updater.GetModuleVersion(read);
+            Assert.Equal(module.LastDate, read.LastDate);
+            Assert.Equal("3.0.2", read.Version);
+        }
     }
 }

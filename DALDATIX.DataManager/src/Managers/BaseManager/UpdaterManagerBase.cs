@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using Oracle.DataAccess.Client;
+using Oracle.DataAccess.Types;
 using DALDATIX.DataManager.Common.Exceptions;
 using DALDATIX.DataManager.Common.Exceptions.Enums;
 using DALDATIX.DataManager.Common.Interfaces.Managers;
@@ -269,9 +270,8 @@ namespace DALDATIX.DataManager.Managers.BaseManager
                         {
                             cmd.Connection = conn;
                             cmd.ExecuteNonQuery();
-                            // If the date is DB null, this cast fails and the error comes out as
-                            // ExceptionType.Exception, even though the status check below is never reached.
-                            update.LastDate = (DateTime?)date.Value;
+                            // The Date out value comes back as an OracleDate; a DB null gives no date.
+                            update.LastDate = ((OracleDate)date.Value).IsNull ? (DateTime?)null : ((OracleDate)date.Value).Value;
                             update.Version = vers.Value.ToString();
 
                         }
