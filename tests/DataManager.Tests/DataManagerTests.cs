@@ -43,6 +43,19 @@ namespace DataManager.Tests
             Assert.Null("x".ToBoolean());
         }
 
+        // Directories: asking for the blocked entries of a loaded directory gives those entries only.
+        [Fact]
+        public void DirectoryByStatusKeepsOnlyThatStatus()
+        {
+            DirectoryStorage.Add(StaticDirectoryType.OperationCodeType, new System.Collections.Generic.List<DALDATIX.DataManager.Common.Interfaces.Objects.IStaticDirectoryItem>
+            {
+                new StaticDirectoryItem(1, "Открытый", "Открытый", false, 1),
+                new StaticDirectoryItem(2, "Закрытый", "Закрытый", false, 0)
+            });
+            var blocked = new StaticDirectoryManager(new DbConfigurationManager()).GetDirectoryByStatus(StaticDirectoryType.OperationCodeType, StaticDirectoryStatus.Blocked);
+            Assert.Equal(new int?[] { 2 }, blocked.Select(i => i.ID));
+        }
+
         // Form controls: a label shows when the condition over the controls' values holds.
         [Theory]
         [InlineData("\"\"abc\"\" == \"\"abc\"\"", true)]

@@ -270,10 +270,11 @@ namespace DALDATIX.DataManager.Managers
         /// <returns>Список справочников</returns>
         public List<IStaticDirectoryItem> GetDirectoryByStatus(StaticDirectoryType directoryType, StaticDirectoryStatus directoryStatus)
         {
-            // The status argument does not reach the query. The result is exactly what
-            // Get(directoryType) returns with the default language code 1, and it comes from the
-            // cache if the type has already been loaded.
-            return Get(directoryType);
+            // Get(directoryType) loads the directory into DirectoryStorage (language code 1, from the
+            // cache if the type has already been loaded); the stored entries are then filtered by
+            // their StatusActive, and All takes every entry.
+            var items = Get(directoryType);
+            return directoryStatus == StaticDirectoryStatus.All ? items : DirectoryStorage.GetByStatus(directoryType, directoryStatus);
         }
 
         /// <summary>
