@@ -147,6 +147,25 @@ namespace CoreLib.Tests
             Assert.Equal(new[] { "нет в справочнике" }, doc.Errors);
         }
 
+        // Form 1's fixed fields are looked up by their codes; a participant's address starts at field 13, before district 14.
+        [Fact]
+        public void StaticFieldsOfForm1AreFoundByTheirCodes()
+        {
+            var fields = ("13_KIND_FM 14_KOD_CH 15_KOD_NP 16_PI_STR 17_PI_HSE 18_PI_OFF 19_PI_INDEX 20_PI_LASTNAME 21_PI_NAME 22_PI_SNAME "
+                + "23_PI_HZTYPE 24_PI_HZSER 25_PI_HZSERIAL 26_PI_HZVYDAN 27_PI_DATEVAL 28_PI_DATEBIRTH 29_PI_BIRTHPLACE 30_PI_KIND_FL "
+                + "31_PI_KODCHIEFV 32_PI_KODNP 33_PI_ST 34_PI_HSE 35_PI_OFF 36_PI_INDEX 37_PI_RE_KIND_FL 38_PI_RE_KIND_FL 39_PI_RE_KODCH "
+                + "40_PI_RE_KODNP 41_PI_RE_ST 42_PI_RE_HSE 43_PI_RE_OFF 44_PI_RE_INDEX").Split(' ').Select(id => new DocumentField { ID = id }).ToList();
+            var type = typeof(DocumentField).Assembly.GetType("DALDATIX.Core.PL.ViewModels.FM1FieldPropertyMap");
+            // The map's fields hold WPF types, whose stand-ins the Oracle client hands to Mono.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Oracle.DataAccess.Client.OracleConnection).TypeHandle);
+            var map = System.Activator.CreateInstance(type, new object[] { null, null, null });
+
+            var values = type.GetMethod("GetStaticFieldsValues", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(map, new object[] { fields, new List<DALDATIX.Core.PL.Models.FM1ParticipantModel>() });
+
+            Assert.Empty((System.Collections.IList)values);
+        }
+
         [Fact]
         public void RegistrationRequestMessageCreatorWritesNaturalPersonRequest()
         {

@@ -27,10 +27,10 @@ namespace DALDATIX.Core.PL.ViewModels {
             // get the last field and indexes that continue from the earlier blocks.
             int i = 0;
            
-            // TypeCode 1 participants get their RealAddress in fields 18 to 19. Every other type
+            // TypeCode 1 participants get their RealAddress in fields 13 to 19. Every other type
             // gets null there. For TypeCode 1, RealAddress must be non-null, or these lambdas
             // throw NullReferenceException.
-            DocumentField field = fields.First(f => f.ID == "18_KIND_FM");
+            DocumentField field = fields.First(f => f.ID == "13_KIND_FM");
             result.AddRange(datasource.Select(new Func<FM1ParticipantModel, ViewModelAdaptor.ViewModelValue>(
                 (p) => p.TypeCode == 1 ? new ViewModelAdaptor.ViewModelValue(field, p.RealAddress.AreaCode, i++) : new ViewModelAdaptor.ViewModelValue(field, (string)null, i++)
             )));
