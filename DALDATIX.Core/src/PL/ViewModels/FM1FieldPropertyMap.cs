@@ -569,11 +569,9 @@ namespace DALDATIX.Core.PL.ViewModels
 				                                        dfpCanvas.DocumentFieldId = field.Id;
 				                                        dfpCanvas.DocumentFieldField = field;
 				                                        dfpCanvas.DocumentId = vm._data.Id;
-				                                        // Requires SocialDemarcationValuesF3 to have a first
-				                                        // entry that is a SocialDemarcationValuesF3. An
-				                                        // empty list makes the cast result null and the
-				                                        // member access throw.
-				                                        vm.F1Value.Field49Value = (vm.SocialDemarcationValuesF3.FirstOrDefault() as SocialDemarcationValuesF3).LastName;
+				                                        // The first entry of SocialDemarcationValuesF3 gives
+				                                        // the value; an empty list leaves it null.
+				                                        vm.F1Value.Field49Value = (vm.SocialDemarcationValuesF3.FirstOrDefault() as SocialDemarcationValuesF3)?.LastName;
 				                                        return dfpCanvas;
 				                                    },
 				                                GetValues = (field,vm) => vm.SocialDemarcationValuesF3,
