@@ -212,10 +212,9 @@ namespace FormsLibrary
             // ValueMember "Name" must yield strings. If nothing is selected, the cast gives null.
             task.SourceName = (String)ComboBoxTaskSource.SelectedValue;
             task.IsLastError = checkBoxIsLastError.Checked;
-            // Precondition: the numeric boxes hold text that int.Parse accepts. Empty or
-            // out-of-range text throws here, and nothing in SaveBtn_Click catches it, so the
-            // fields already assigned above stay written to the task.
-            task.Priority = int.Parse(onlyDigitsTextBoxPriority.Text);
+            // An empty box, as FillFormData leaves it for a null value, stores null again, and so
+            // does out-of-range text, so the save never stops with the task half written.
+            task.Priority = MyConvert.ToInt32(onlyDigitsTextBoxPriority.Text);
             task.IsEnabled = checkBoxIsEnabled.Checked;
             task.DateLastRunWork = nullableDateTimePickerDateLastRunWork.Value;
             task.DateNextRunWork = nullableDateTimePickerDateNextRunWork.Value;
@@ -225,20 +224,21 @@ namespace FormsLibrary
             task.WriteProc = TextBoxWriteProc.Text;
             task.DateRunWork = nullableDateTimePickerDateRunWork.Value;
            
-            task.GoodTimeWork = int.Parse(onlyDigitsTextBoxGoodTimeWork.Text);
+            task.GoodTimeWork = MyConvert.ToInt32(onlyDigitsTextBoxGoodTimeWork.Text);
             task.GoodTimeWorkIntervalType = ComboBoxGoodTimeWorkIntervalType.SelectedValue.ToInt32();
 
-            task.ErrorResetTime = int.Parse(onlyDigitsTextBoxErrorResetTime.Text);
+            task.ErrorResetTime = MyConvert.ToInt32(onlyDigitsTextBoxErrorResetTime.Text);
             task.ResetErrorTimeIntervalType = ComboBoxResetErrorTimeIntervalType.SelectedValue.ToInt32();
 
-            task.RecalErrorTime = int.Parse(onlyDigitsTextBoxRecalErrorTime.Text);
+            task.RecalErrorTime = MyConvert.ToInt32(onlyDigitsTextBoxRecalErrorTime.Text);
             task.RecalErrorTimeIntervalType = ComboBoxRecalErrorTimeIntervalType.SelectedValue.ToInt32();
 
-            task.NextParamID = int.Parse(TextBoxNextParamID.Text);
+            task.NextParamID = MyConvert.ToInt32(TextBoxNextParamID.Text);
             // Parsed with the current culture, the same culture the ToString calls in FillFormData
-            // used to write this text, so unedited values read back the same way.
-            task.NextParamDate = DateTime.Parse(TextBoxNextParamDate.Text);
-            task.NextParamDateTime = DateTime.Parse(TextBoxNextParamDateTime.Text);
+            // used to write this text, so unedited values read back the same way; text that is no
+            // date, an empty box among it, stores null.
+            task.NextParamDate = MyConvert.ToDateTime(TextBoxNextParamDate.Text);
+            task.NextParamDateTime = MyConvert.ToDateTime(TextBoxNextParamDateTime.Text);
 
             task.BindingSourceType = TextBoxBindingSourceType.SelectedValue.ToInt32();
             task.ReadProcNext = TextBoxReadProcNext.Text;

@@ -218,6 +218,26 @@ namespace Forms.Tests
         }
 
         [Fact]
+        public void TaskWithClearedPriorityAndNoNextDateIsSavedWithoutThem()
+        {
+            var task = NewDataObject<ITask>("Task");
+            task.Name = "Выгрузка";
+            task.TaskType = "IMPORT";
+            task.Priority = 5;
+            ITask saved = null;
+            using (var form = new TaskForm { Task = task, SourceGetter = () => new List<ISourceShortData>(), TaskTypeGetter = () => new List<ITaskType>(), DirectoryDataGetter = type => new List<IStaticDirectoryItem>() })
+            {
+                form.FillComplete += (s, e) => saved = e.Task;
+                form.Show();
+                form.Controls.Find("onlyDigitsTextBoxPriority", true)[0].Text = "";
+                Click((Button)form.Controls.Find("buttonOK", true)[0]);
+            }
+            Assert.Same(task, saved);
+            Assert.Null(saved.Priority);
+            Assert.Null(saved.NextParamDate);
+        }
+
+        [Fact]
         public void OfmReportGetsTheChosenMessageStage()
         {
             var report = NewDataObject<IOfmReport>("OfmReport");
