@@ -297,15 +297,22 @@ namespace Data.Tests
             Assert.Equal(header.ExternalID, body.SelectSingleNode("/Root/DocumentUniqueIdentifier").InnerText);
         }
 
+        // A module of a new name at the given version, on one workplace.
+        private static IModuleUpdate NewModule(DALDATIX.DataManager.Common.Interfaces.Managers.IUpdaterManager updater, string version)
+        {
+            var module = updater.Create();
+            module.ModuleName = "Module" + DateTime.Now.Ticks;
+            module.Version = version;
+            module.Ip = "10.0.0.1";
+            module.WindowsAccount = "user";
+            return module;
+        }
+
         [Fact]
         public void PreparedModuleIsReadyForTheClients()
         {
             var updater = new Authorization("RU", "SFM.AdminARM").Authorize(Server, "admin", "admin").SfmUpdaterManager;
-            var module = updater.Create();
-            module.ModuleName = "Module" + DateTime.Now.Ticks;
-            module.Version = "3.0.1";
-            module.Ip = "10.0.0.1";
-            module.WindowsAccount = "user";
+            var module = NewModule(updater, "3.0.1");
             bool notFound;
             Assert.False(updater.IsUpdateRelevant(module, out notFound));
             Assert.True(notFound);
@@ -322,11 +329,7 @@ namespace Data.Tests
         public void InstalledModuleVersionIsReadBack()
         {
             var updater = new Authorization("RU", "SFM.AdminARM").Authorize(Server, "admin", "admin").SfmUpdaterManager;
-            var module = updater.Create();
-            module.ModuleName = "Module" + DateTime.Now.Ticks;
-            module.Version = "3.0.2";
-            module.Ip = "10.0.0.1";
-            module.WindowsAccount = "user";
+            var module = NewModule(updater, "3.0.2");
             module.LastDate = new DateTime(2026, 1, 2, 3, 4, 5);
             updater.SetModuleVersion(module);
 
