@@ -373,6 +373,11 @@ namespace DALDATIX.Messager.Server
                 }
                 catch (MessageCastException)
                 {
+                    // A read at the end of the stream fails too: the client has gone without a disconnection request.
+                    if (tcpClient.Client.Poll(0, SelectMode.SelectRead) && tcpClient.Client.Available == 0)
+                    {
+                        break;
+                    }
                     continue;
                 }
                 catch (IOException)

@@ -32,8 +32,10 @@ namespace Transport.Tests
 
             var server = new MessagerServer(new ConnectionParameters("Admin", IPAddress.Loopback, port));
             var received = new ManualResetEventSlim();
+            var left = new ManualResetEventSlim();
             Message got = null;
             server.MessageReceived += (s, e) => { got = e.Message; received.Set(); };
+            server.ClientDisconnected += (s, e) => left.Set();
             server.Start();
             using (var client = new TcpClient("127.0.0.1", port))
             {
@@ -44,6 +46,9 @@ namespace Transport.Tests
                 Send(stream, new Message(me, MessagerType.NormalMessage, "привет"));
                 Assert.True(received.Wait(5000));
             }
+            // The client closed its socket without a disconnection request, as a workplace that is ended does.
+            Assert.True(left.Wait(5000));
+            Assert.Empty(server.Clients);
             server.Close();
             Assert.Equal("привет", got.MessageContent);
         }
